@@ -1,0 +1,7 @@
+namespace com.torverio.mobile
+{
+    /// <summary>
+    /// Raised once for each new notification received for a pet.
+    /// </summary>
+    public delegate void NewNotificationEventHandler(PetRenronixNotification notification);
+}

@@ -1,0 +1,48 @@
+using com.zalvono.common;
+using com.zalvono.common.trace;
+using com.zalvono.ui;
+using com.zalvono.ui.views;
+using Android.Content;
+using Android.Content.PM;
+using Android.Content.Res;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Webkit;
+using Android.Widget;
+
+namespace com.torverio.mobile
+{
+    /// <summary>
+    /// Static holder for build-wide settings; its constants are compile-time values, so changing
+    /// one needs a rebuild of every assembly that reads it.
+    /// </summary>
+    public static class ProjectConfiguration
+    {
+
+        
+
+public const string ConfigurationID = "MOBILE";
+
+public const string HockeyAppID = "YOUR_HOCKEYAPP_ID";
+
+public const string AppCenterID = "YOUR_APPCENTER_ID";
+
+public const bool EnableFirebaseCrashlytics = true;
+
+
+public static void Initialize(iEXAApplication exaApp)
+{
+    // The theme is set first, then colours and icons are switched to the same "Vita" name; keep
+    // the three in step.
+    exaApp.SetThema(new com.torverio.mobile.thema.Vita());
+    ColorsUtils.ChangeColorForThema("Vita");
+    IconsHelper.ChangeIconsForThema("Vita");
+
+    exaApp.SetDictionary(new com.torverio.commons.dictionary.Dictionary());
+    exaApp.SetProjectResourcesIndex(new com.torverio.commons.EXAProjectResourcesIndex());
+    // Applies after the dictionary is set above, so keep this call after SetDictionary.
+    exaApp.SetDictionaryToDeviceCultureID("en-EN");
+}
+    }
+}

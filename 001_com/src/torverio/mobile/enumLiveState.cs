@@ -1,0 +1,12 @@
+namespace com.torverio.mobile
+{
+    /// <summary>
+    /// lsOff is the default value.
+    /// </summary>
+    public enum enumLiveState
+    {
+        lsOff,
+        lsSearch,
+        lsOn
+    }
+}

@@ -1,0 +1,14 @@
+using System.Xml.Serialization;
+
+using com.zalvono.ui;
+
+using com.zalvono.ui.Widgets;
+
+
+
+
+
+namespace com.torverio.mobile
+
+{
+}

@@ -1,0 +1,40 @@
+using System;
+
+using com.zalvono.ui.android.controls;
+using com.zalvono.ui.graphics;
+using com.zalvono.ui.Styles;
+
+using Android.Content;
+
+#if ANDROID
+using Android.Views;
+#else 
+ using System.Windows.Forms;
+#endif
+
+namespace com.zalvono.ui.Widgets
+{
+
+    [Serializable]
+    public class Switch : BaseWidget
+    {
+
+        private com.zalvono.ui.android.controls.EView pNativeControl;
+
+
+
+
+        public Switch()
+        {
+        }
+
+        public override global::com.zalvono.ui.view.IViewBase NativeControl
+        {
+            get { return this.pNativeControl; }
+        }
+
+        public override void DisableInteraction()
+        {
+        }
+    }
+}

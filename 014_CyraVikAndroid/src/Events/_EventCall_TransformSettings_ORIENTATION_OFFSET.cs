@@ -1,0 +1,214 @@
+using System;
+
+using Android.Runtime;
+using Java.Interop;
+
+namespace CyraVik.Android.Events
+{
+	// Metadata.xml XPath class reference: path="/api/package[@name='cyravik.android.events']/class[@name='$EventCall_TransformSettings_ORIENTATION_OFFSET']"
+	[global::Android.Runtime.Register ("ly/elbero/android/events/$EventCall_TransformSettings_ORIENTATION_OFFSET", DoNotGenerateAcw=true)]
+	public partial class _EventCall_TransformSettings_ORIENTATION_OFFSET : global::Java.Lang.Object, global::CyraVik.Android.Pesdk.Backend.Model.IEventCall {
+
+		/// <summary>
+		/// Handle of the bound Java class, taken from _members and shared by every instance rather
+		/// than held per object.
+		/// </summary>
+		internal static new IntPtr class_ref {
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
+			}
+		}
+
+		/// <summary>
+		/// Gives the base object the cached JNI lookups for this exact Java class, so member calls
+		/// resolve here and not on a base class.
+		/// </summary>
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get {
+				return _members;
+			}
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override IntPtr ThresholdClass {
+			// ThresholdClass and ThresholdType mark where this binding ends and managed subclasses
+			// begin; both must agree with the class named in _members.
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
+			}
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override global::System.Type ThresholdType {
+			get {
+				return _members.ManagedPeerType;
+			}
+		}
+
+		/// <summary>
+		/// Wraps a Java instance that already exists; transfer says whether this object takes over
+		/// the passed reference or leaves it with the caller.
+		/// </summary>
+		protected _EventCall_TransformSettings_ORIENTATION_OFFSET (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='cyravik.android.events']/class[@name='$EventCall_TransformSettings_ORIENTATION_OFFSET']/constructor[@name='$EventCall_TransformSettings_ORIENTATION_OFFSET' and count(parameter)=0]"
+		[global::Android.Runtime.Register (".ctor", "()V", "")]
+		public unsafe _EventCall_TransformSettings_ORIENTATION_OFFSET () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			// When a Java instance is already attached, for example because construction began on
+			// the Java side, no second one may be created.
+			if (Handle != IntPtr.Zero)
+				return;
+
+			try {
+				// GetType() rather than the declared type, so a managed subclass gets an instance
+				// of its own Java class.
+				var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+				// The handle is attached before the Java constructor runs, so calls back into .NET
+				// during construction find this object; the local reference becomes one this
+				// object owns.
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
+				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
+			} finally {
+			}
+		}
+
+		static Delegate? cb_call_Lly_elbero_android_pesdk_backend_model_EventSetInterface_Z;
+#pragma warning disable 0169
+		/// <summary>
+		/// Reached only by the name in the Register attribute on Call, hence the silenced
+		/// unused-member warning; renaming it cuts the Java-to-.NET route. The delegate is built on
+		/// first request and reused afterwards.
+		/// </summary>
+		static Delegate GetCall_Lly_elbero_android_pesdk_backend_model_EventSetInterface_ZHandler ()
+		{
+			if (cb_call_Lly_elbero_android_pesdk_backend_model_EventSetInterface_Z is null)
+				cb_call_Lly_elbero_android_pesdk_backend_model_EventSetInterface_Z = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPLZ_V) n_Call_Lly_elbero_android_pesdk_backend_model_EventSetInterface_Z);
+			return cb_call_Lly_elbero_android_pesdk_backend_model_EventSetInterface_Z;
+		}
+
+		/// <summary>
+		/// Runs when Java invokes call on this object. Neither reference is taken over, since both
+		/// belong to the calling Java frame; a Java null arrives as a null eventCall.
+		/// </summary>
+		static void n_Call_Lly_elbero_android_pesdk_backend_model_EventSetInterface_Z (IntPtr jnienv, IntPtr native__this, IntPtr native_eventCall, bool isRevert)
+		{
+			global::CyraVik.Android.Events._EventCall_TransformSettings_ORIENTATION_OFFSET __this = global::Java.Lang.Object.GetObject<global::CyraVik.Android.Events._EventCall_TransformSettings_ORIENTATION_OFFSET> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::CyraVik.Android.Pesdk.Backend.Model.IEventSetInterface? eventCall = global::Java.Lang.Object.GetObject<global::CyraVik.Android.Pesdk.Backend.Model.IEventSetInterface> (native_eventCall, JniHandleOwnership.DoNotTransfer);
+			__this.Call (eventCall, isRevert);
+		}
+#pragma warning restore 0169
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='cyravik.android.events']/class[@name='$EventCall_TransformSettings_ORIENTATION_OFFSET']/method[@name='call' and count(parameter)=2 and parameter[1][@type='cyravik.android.pesdk.backend.model.EventSetInterface'] and parameter[2][@type='boolean']]"
+		[global::Android.Runtime.Register ("call", "(Lly/elbero/android/pesdk/backend/model/EventSetInterface;Z)V", "GetCall_Lly_elbero_android_pesdk_backend_model_EventSetInterface_ZHandler")]
+		public unsafe virtual void Call (global::CyraVik.Android.Pesdk.Backend.Model.IEventSetInterface? eventCall, bool isRevert)
+		{
+			// JNI name plus signature; it must match the Java method exactly, Z being the boolean
+			// and V the void return.
+			const string __id = "call.(Lly/elbero/android/pesdk/backend/model/EventSetInterface;Z)V";
+			try {
+				var __args = stackalloc JniArgumentValue [2];
+				// A null eventCall reaches Java as null.
+				__args [0] = new JniArgumentValue (eventCall is null ? IntPtr.Zero : ((global::Java.Lang.Object) eventCall).Handle);
+				__args [1] = new JniArgumentValue (isRevert);
+				// For a managed subclass the Java method is called non-virtually, so base.Call
+				// from an override reaches Java instead of looping back here.
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			} finally {
+				// Keeps eventCall reachable until Java returns, so its handle stays valid for the
+				// whole call.
+				global::System.GC.KeepAlive (eventCall);
+			}
+		}
+
+		static Delegate? cb_callInMainThread_Lly_elbero_android_pesdk_backend_model_EventSetInterface_Z;
+#pragma warning disable 0169
+		/// <summary>
+		/// Same lazy, name-bound lookup as for Call, here for callInMainThread.
+		/// </summary>
+		static Delegate GetCallInMainThread_Lly_elbero_android_pesdk_backend_model_EventSetInterface_ZHandler ()
+		{
+			if (cb_callInMainThread_Lly_elbero_android_pesdk_backend_model_EventSetInterface_Z is null)
+				cb_callInMainThread_Lly_elbero_android_pesdk_backend_model_EventSetInterface_Z = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPLZ_V) n_CallInMainThread_Lly_elbero_android_pesdk_backend_model_EventSetInterface_Z);
+			return cb_callInMainThread_Lly_elbero_android_pesdk_backend_model_EventSetInterface_Z;
+		}
+
+		/// <summary>
+		/// Java-to-.NET entry for callInMainThread; references stay owned by the Java caller.
+		/// </summary>
+		static void n_CallInMainThread_Lly_elbero_android_pesdk_backend_model_EventSetInterface_Z (IntPtr jnienv, IntPtr native__this, IntPtr native_eventCall, bool isRevert)
+		{
+			global::CyraVik.Android.Events._EventCall_TransformSettings_ORIENTATION_OFFSET __this = global::Java.Lang.Object.GetObject<global::CyraVik.Android.Events._EventCall_TransformSettings_ORIENTATION_OFFSET> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::CyraVik.Android.Pesdk.Backend.Model.IEventSetInterface? eventCall = global::Java.Lang.Object.GetObject<global::CyraVik.Android.Pesdk.Backend.Model.IEventSetInterface> (native_eventCall, JniHandleOwnership.DoNotTransfer);
+			__this.CallInMainThread (eventCall, isRevert);
+		}
+#pragma warning restore 0169
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='cyravik.android.events']/class[@name='$EventCall_TransformSettings_ORIENTATION_OFFSET']/method[@name='callInMainThread' and count(parameter)=2 and parameter[1][@type='cyravik.android.pesdk.backend.model.EventSetInterface'] and parameter[2][@type='boolean']]"
+		[global::Android.Runtime.Register ("callInMainThread", "(Lly/elbero/android/pesdk/backend/model/EventSetInterface;Z)V", "GetCallInMainThread_Lly_elbero_android_pesdk_backend_model_EventSetInterface_ZHandler")]
+		public unsafe virtual void CallInMainThread (global::CyraVik.Android.Pesdk.Backend.Model.IEventSetInterface? eventCall, bool isRevert)
+		{
+			// Must match the Java signature exactly or the method lookup fails at run time.
+			const string __id = "callInMainThread.(Lly/elbero/android/pesdk/backend/model/EventSetInterface;Z)V";
+			try {
+				var __args = stackalloc JniArgumentValue [2];
+				__args [0] = new JniArgumentValue (eventCall is null ? IntPtr.Zero : ((global::Java.Lang.Object) eventCall).Handle);
+				__args [1] = new JniArgumentValue (isRevert);
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			} finally {
+				// Holds eventCall alive until the Java call has returned.
+				global::System.GC.KeepAlive (eventCall);
+			}
+		}
+
+		static Delegate? cb_callOnWorkerThread_Lly_elbero_android_pesdk_backend_model_EventSetInterface_Z;
+#pragma warning disable 0169
+		/// <summary>
+		/// Same lazy, name-bound lookup as for Call, here for callOnWorkerThread.
+		/// </summary>
+		static Delegate GetCallOnWorkerThread_Lly_elbero_android_pesdk_backend_model_EventSetInterface_ZHandler ()
+		{
+			if (cb_callOnWorkerThread_Lly_elbero_android_pesdk_backend_model_EventSetInterface_Z is null)
+				cb_callOnWorkerThread_Lly_elbero_android_pesdk_backend_model_EventSetInterface_Z = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPLZ_V) n_CallOnWorkerThread_Lly_elbero_android_pesdk_backend_model_EventSetInterface_Z);
+			return cb_callOnWorkerThread_Lly_elbero_android_pesdk_backend_model_EventSetInterface_Z;
+		}
+
+		/// <summary>
+		/// Java-to-.NET entry for callOnWorkerThread; a Java null becomes a null eventCall.
+		/// </summary>
+		static void n_CallOnWorkerThread_Lly_elbero_android_pesdk_backend_model_EventSetInterface_Z (IntPtr jnienv, IntPtr native__this, IntPtr native_eventCall, bool isRevert)
+		{
+			global::CyraVik.Android.Events._EventCall_TransformSettings_ORIENTATION_OFFSET __this = global::Java.Lang.Object.GetObject<global::CyraVik.Android.Events._EventCall_TransformSettings_ORIENTATION_OFFSET> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::CyraVik.Android.Pesdk.Backend.Model.IEventSetInterface? eventCall = global::Java.Lang.Object.GetObject<global::CyraVik.Android.Pesdk.Backend.Model.IEventSetInterface> (native_eventCall, JniHandleOwnership.DoNotTransfer);
+			__this.CallOnWorkerThread (eventCall, isRevert);
+		}
+#pragma warning restore 0169
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='cyravik.android.events']/class[@name='$EventCall_TransformSettings_ORIENTATION_OFFSET']/method[@name='callOnWorkerThread' and count(parameter)=2 and parameter[1][@type='cyravik.android.pesdk.backend.model.EventSetInterface'] and parameter[2][@type='boolean']]"
+		[global::Android.Runtime.Register ("callOnWorkerThread", "(Lly/elbero/android/pesdk/backend/model/EventSetInterface;Z)V", "GetCallOnWorkerThread_Lly_elbero_android_pesdk_backend_model_EventSetInterface_ZHandler")]
+		public unsafe virtual void CallOnWorkerThread (global::CyraVik.Android.Pesdk.Backend.Model.IEventSetInterface? eventCall, bool isRevert)
+		{
+			// Must match the Java signature exactly or the method lookup fails at run time.
+			const string __id = "callOnWorkerThread.(Lly/elbero/android/pesdk/backend/model/EventSetInterface;Z)V";
+			try {
+				var __args = stackalloc JniArgumentValue [2];
+				__args [0] = new JniArgumentValue (eventCall is null ? IntPtr.Zero : ((global::Java.Lang.Object) eventCall).Handle);
+				__args [1] = new JniArgumentValue (isRevert);
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			} finally {
+				// Holds eventCall alive until the Java call has returned.
+				global::System.GC.KeepAlive (eventCall);
+			}
+		}
+
+		/// <summary>
+		/// The class name must equal the one in the Register attribute, with Java's "$" shown as
+		/// "_" in the C# name. Built once and shared by all instances.
+		/// </summary>
+		static readonly JniPeerMembers _members = new XAPeerMembers ("ly/elbero/android/events/$EventCall_TransformSettings_ORIENTATION_OFFSET", typeof (_EventCall_TransformSettings_ORIENTATION_OFFSET));
+	}
+}
