@@ -1,6 +1,4 @@
 using System;
-using com.zalvono.store;
-using com.zalvono.jxp;
 using System.Xml.Serialization;
 
 

@@ -1,25 +1,8 @@
 using System;
 
-using EXA_LANG_CORE;
-using exUIControls;
-using com.zalvono.CORE.App;
-using com.zalvono.CORE.EXAResult;
-using com.zalvono.CORE.Collections;
-using com.zalvono.CORE.Application;
-using com.zalvono.CORE.Network;
-using com.zalvono.CORE.Data;
-using com.zalvono.CORE.File;
-using com.zalvono.CORE.Interfaces;
 using com.torverio.mobile;
-using com.zalvono.ui.base_logic;
 using com.zalvono.ui;
-using com.zalvono.ui.base_logic.widgets;
-using com.zalvono.ui.http;
-using com.zalvono.ui.utils;
-using com.zalvono.ui.dialog;
-using com.zalvono.ui.EXAWindow;
 using static com.zalvono.ui.dialog.DialogEventArgs;
-using com.zalvono.ui.BaseWidget;
 
 namespace com.torverio.mobile
 {

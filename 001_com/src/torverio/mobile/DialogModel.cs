@@ -1,21 +1,7 @@
 using System;
-using exUIControls;
-using com.zalvono.core.app;
-using com.zalvono.CORE.App;
-using com.zalvono.CORE.EXAResult;
-using com.zalvono.CORE.Collections;
-using com.zalvono.CORE.Maps;
-using com.zalvono.CORE.Application;
-using com.zalvono.CORE.Data;
-using com.zalvono.CORE.Network;
 using Newtonsoft.Json;
-using com.zalvono.CORE.File;
-using com.zalvono.CORE.Interfaces;
 using com.torverio.mobile;
-using com.zalvono.ui.BaseWidget;
-using com.zalvono.ui.base_logic;
 using com.zalvono.ui;
-using com.zalvono.ui.base_logic.widgets;
 
 namespace com.torverio.mobile
 {

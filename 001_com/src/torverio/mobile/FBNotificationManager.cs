@@ -3,7 +3,6 @@ using System.Linq;
 using Java.Interop;
 using com.zalvono.ui.android;
 using com.zalvono.ui;
-using com.zalvono.store;
 using com.zalvono.networks;
 using Android.Graphics;
 using Newtonsoft.Json.Linq;

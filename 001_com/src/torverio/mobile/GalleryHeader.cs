@@ -1,6 +1,4 @@
 using System;
-using com.zalvono.Common;
-using com.zalvono.Common.Collections;
 
 namespace com.torverio.mobile {
     

@@ -6,9 +6,6 @@ using Android.Views;
 using Android.Content;
 using Android.Content.PM;
 using com.zalvono.ui;
-using com.zalvono.store;
-using com.zalvono.io;
-using com.zalvono.jxp;
 using com.zalvono.ui.android;
 using com.zalvono.ui.android.controls;
 using com.zalvono.networks;
@@ -16,10 +13,7 @@ using System.Xml.Serialization;
 using Android.Net;
 using com.zalvono.networks.personalareanetwork;
 
-using RenronixApp = com.renronix.BusinessLogic.App;
-using RenronixConfig = com.renronix.BusinessLogic.Configuration;
 
-using com.kippyclient.mobile;
 
 namespace com.torverio.mobile
 {

@@ -1,8 +1,6 @@
 using System;
 using com.zalvono;
-using com.zalvono.http;
 using com.zalvono.ui;
-using com.zalvono.time;
 using System.ComponentModel;
 using Newtonsoft.Json.Linq;
 using Android.Text.Format;
@@ -12,24 +10,16 @@ using Android.Icu.Text;
 
 
 #if ExaCROSSPLATFORM
-using IngannaTempo.Core.Http;
-using IngannaTempo.Core.FromExaLib.Extensions;
-using IngannaTempo.Core.FromExaLib.DB;
 #endif
 
 using Android.Content;
-using com.zalvono.inputsensor;
 using Android.Runtime;
 using System.Security.Cryptography;
 using TimeZoneConverter;
 using Android.Provider;
-using com.zalvono.strings;
 using System.Collections.Concurrent;
 
 #if ANDROID
-using SimpleAudioRecorder;
-using GMaps;
-using com.torverio.mobile.Classes;
 #endif
 
 namespace com.torverio.mobile

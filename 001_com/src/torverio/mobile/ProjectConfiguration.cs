@@ -1,7 +1,4 @@
-using com.zalvono.common;
-using com.zalvono.common.trace;
 using com.zalvono.ui;
-using com.zalvono.ui.views;
 using Android.Content;
 using Android.Content.PM;
 using Android.Content.Res;

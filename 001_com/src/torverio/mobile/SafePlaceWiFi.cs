@@ -1,6 +1,5 @@
 using com.zalvono.ui;
 using com.zalvono.ui.Services;
-using com.zalvono.ui.Services.Marshal;
 using com.zalvono.ui.Widgets;
 using Newtonsoft.Json.Linq;
 using System;

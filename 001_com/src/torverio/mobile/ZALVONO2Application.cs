@@ -1,9 +1,5 @@
 using System;
 using com.zalvono.ui;
-using com.zalvono.store;
-using com.kippyclient.mobile;
-using RenronixApp = com.renronix.BusinessLogic.App;
-using RenronixConfig = com.renronix.BusinessLogic.Configuration;
 using Firebase.Crashlytics;
 
 namespace com.torverio.mobile

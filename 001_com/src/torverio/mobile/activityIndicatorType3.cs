@@ -1,17 +1,9 @@
 using com.zalvono.ui;
-using com.zalvono.ui.Controllers;
 using Android.OS;
-using com.zalvono.ui.Debugger;
 using System;
 using System.Linq;
 using System.Runtime;
 using com.zalvono.ui.Widgets;
-using com.zalvono.io;
-using com.zalvono.utils;
-using com.zalvono.json;
-using com.zalvono.ui.Media;
-using Geo.Utils;
-using com.torverio.widget;
 namespace com.torverio.mobile{
             public class activityIndicatorType3:global::com.zalvono.ui.Widgets.CustomWidget{
                   #region ui globals

@@ -1,10 +1,7 @@
 #line 1 "addNewRenronix2.cs"
 using com.zalvono.ui;
-using com.zalvono.ui.Layouts;
 using com.zalvono.ui.Widgets;
 
-using com.zalvono.ui.Animations;
-using com.zalvono.ui.Binding;
 
 
 namespace com.torverio.mobile

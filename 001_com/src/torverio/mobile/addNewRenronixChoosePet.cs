@@ -1,4 +1,3 @@
-using com.zalvono.mobile.sdk.Presentation;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
 using System;

@@ -2,8 +2,6 @@ namespace com.torverio.mobile
 {
     using System;
     using com.zalvono.ui;
-    using com.zalvono.ui.Controller;
-    using com.zalvono.ui.Engine;
     using com.zalvono.ui.Widgets;
     using static com.zalvono.ui.Controller.PushManager;
 

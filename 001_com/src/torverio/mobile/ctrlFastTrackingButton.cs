@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 
 using com.zalvono.ui;
-using com.zalvono.ui.Utilities;
 using com.zalvono.ui.Widgets;
 
 namespace com.torverio.mobile{

@@ -1,7 +1,6 @@
 using System;
 
 using com.zalvono.ui;
-using com.zalvono.ui.Utilities;
 using com.zalvono.ui.Widgets;
 
 namespace com.torverio.mobile{

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using com.zalvono.ui.Widgets;
 using com.zalvono.ui;
-using com.zalvono.ui.Exceptions;
 
 namespace com.torverio.mobile
 {

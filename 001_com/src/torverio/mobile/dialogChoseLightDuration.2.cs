@@ -1,4 +1,3 @@
-using com.zalvono.Common;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
 

@@ -1,6 +1,5 @@
 namespace com.torverio.mobile
 {
-    using com.zalvono.Common;
     using com.zalvono.ui;
     using com.zalvono.ui.Widgets;
     using System;

@@ -1,18 +1,7 @@
 using System;
-using About;
 using Android.Media;
-using com.zalvono.common;
-using com.zalvono.common.data;
-using com.zalvono.common.mobile;
-using com.zalvono.common.mobile.Interfaces;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
-using com.zalvono.ui.Widgets.Enum;
-using com.zalvono.utils;
-using com.kippyds.Client;
-using com.kippyds.Client.DB;
-using com.kippyds.Client.DB.Models;
-using com.kippyds.MTServer.Class;
 using Newtonsoft.Json;
 
 namespace com.torverio.mobile

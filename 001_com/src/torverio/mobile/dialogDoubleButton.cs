@@ -1,14 +1,6 @@
 using System;
-using About;
-using com.zalvono.common;
-using com.zalvono.common.mobile;
-using com.zalvono.common.mobile.Interfaces;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
-using com.zalvono.ui.Widgets.Enum;
-using com.kippyds.Client;
-using com.kippyds.Client.DB;
-using com.kippyds.Client.DB.Models;
 
 namespace com.torverio.mobile
 {

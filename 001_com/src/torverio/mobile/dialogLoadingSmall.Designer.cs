@@ -1,10 +1,7 @@
 using System.Xml.Serialization;
 using com.zalvono.ui;
 using com.zalvono.ui.Services;
-using com.zalvono.ui.Managers;
 using com.zalvono.ui.Widgets;
-using com.zalvono.ui.DataBinding;
-using com.zalvono.ui.Android.Activities;
 
 /* ATTENZIONE!!! PARTE AUTOMATICA E NON MODIFICABILE!!! ATTENZIONE!!! */
 

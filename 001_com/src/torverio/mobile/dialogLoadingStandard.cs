@@ -1,10 +1,6 @@
-using exUIControls;
-using EXA_LANG_CORE;
 using com.torverio.mobile;
 using com.zalvono.ui.Widgets;
 using com.zalvono.ui;
-using com.zalvono.CORE;
-using com.zalvono.ui.base_logic;
 
 namespace com.torverio.mobile
 {

@@ -1,15 +1,7 @@
 using System;
-using exUIControls;
 using com.torverio.mobile;
-using exui.service;
-using EXA_LANG_CORE;
-using com.zalvono.CORE;
 using com.zalvono.ui.Widgets;
-using com.zalvono.ui.BaseWidget;
-using com.zalvono.ui.http;
-using com.zalvono.ui.EXAWindow;
 using com.zalvono.ui;
-using com.zalvono.ui.base_logic;
 using Android.Util;
 
 namespace com.torverio.mobile

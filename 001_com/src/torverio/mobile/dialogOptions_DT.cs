@@ -1,15 +1,6 @@
 using System;
-using exUIControls;
-using EXA_LANG_CORE;
 using com.torverio.mobile;
-using exui.service;
-using com.zalvono.CORE;
-using exui;
 using com.zalvono.ui;
-using com.zalvono.ui.BaseWidget;
-using com.zalvono.ui.base_logic;
-using com.zalvono.ui.http;
-using com.zalvono.ui.EXAWindow;
 using com.zalvono.ui.Widgets;
 
 namespace com.torverio.mobile

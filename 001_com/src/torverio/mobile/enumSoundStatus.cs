@@ -1,4 +1,3 @@
-using form = com.torverio.mobile.Resources.Strings.forms.frmHome;
 
 namespace com.torverio.mobile
 {

@@ -1,5 +1,4 @@
 using System;
-using com.zalvono.core;
 using com.zalvono.ui.Widgets;
 using com.zalvono.ui;
 

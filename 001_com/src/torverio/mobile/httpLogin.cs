@@ -3,7 +3,6 @@ namespace com.torverio.mobile
     using Java.Interop;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
-    using PUMAHTTPServices;
     using com.zalvono.ui;
     using System;
 

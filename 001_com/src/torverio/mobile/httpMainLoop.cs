@@ -2,7 +2,6 @@ namespace com.torverio.mobile
 {
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
-    using PUMAHTTPServices;
     using com.zalvono.ui;
     using System;
 

@@ -4,7 +4,6 @@ namespace com.torverio.mobile
     using System.Globalization;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
-    using PUMAHTTPServices;
     using com.zalvono.ui;
 
     /// <summary>

@@ -1,7 +1,6 @@
 namespace com.torverio.mobile
 {
     using Newtonsoft.Json.Linq;
-    using PUMAHTTPServices;
     using com.zalvono.ui;
     using System;
 

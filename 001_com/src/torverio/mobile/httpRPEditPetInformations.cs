@@ -1,10 +1,7 @@
 using System;
 
-using com.zalvono.library;
 using com.zalvono.ui;
 
-using PUMA.Controls;
-using PUMA.Library;
 
 using Newtonsoft.Json.Linq;
 

@@ -1,9 +1,7 @@
 using System;
 
-using com.zalvono.library;
 using com.zalvono.ui;
 
-using PUMA.Controls;
 
 using Newtonsoft.Json.Linq;
 

@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
 
-using com.zalvono.library;
 using com.zalvono.ui;
 
-using PUMA.Controls;
-using PUMA.Library;
 
 using Newtonsoft.Json.Linq;
-using com.torverio.mobile.Controls;
 
 namespace com.torverio.mobile
 {

@@ -1,14 +1,9 @@
 using System;
 
-using com.zalvono.library;
 using com.zalvono.ui;
 
-using PUMA.Controls;
-using PUMA.Library;
 
 using Newtonsoft.Json.Linq;
-using com.torverio.mobile.Controls;
-using com.zalvono.android.library;
 using Android.Widget;
 using Android.Telephony;
 

@@ -1,18 +1,8 @@
 using System;
 using System.IO;
 
-using com.zalvono.bluetooth;
-using com.zalvono.rest.json;
-using com.zalvono.settings;
 using com.zalvono.ui;
-using com.zalvono.ui.events;
-using com.zalvono.ui.imagemaps;
-using com.zalvono.ui.implementations;
-using com.zalvono.ui.messagebox;
-using com.zalvono.ui.state;
-using com.zalvono.ui.toastmessages;
 using com.zalvono.ui.Widgets;
-using com.zalvono.utils;
 
 
 namespace com.torverio.mobile

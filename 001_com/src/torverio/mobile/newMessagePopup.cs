@@ -1,6 +1,5 @@
 using System;
 using com.zalvono.ui;
-using com.zalvono.ui.Model;
 using com.zalvono.ui.Widgets;
 using System.Globalization;
 using System.IO;

@@ -2,7 +2,6 @@ using System.Drawing;
 
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
-using com.zalvono.ui.Core;
 
 using View = com.zalvono.ui.Widgets.View;
 using File = com.zalvono.ui.File;

@@ -1,7 +1,6 @@
 using com.zalvono.ui;
 using Android.App;
 using Android.Content;
-using com.zalvono.ui.Android;
 using com.zalvono.ui.Widgets;
 
 namespace com.torverio.mobile

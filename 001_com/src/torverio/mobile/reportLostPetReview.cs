@@ -2,9 +2,7 @@ using System;
 using com.zalvono.ui;
 using Android.App;
 using Android.Content;
-using com.zalvono.ui.Android;
 using com.zalvono.ui.Widgets;
-using com.torverio.mobile.Resources;
 using static com.zalvono.ui.EXAApplication;
 
 namespace com.torverio.mobile

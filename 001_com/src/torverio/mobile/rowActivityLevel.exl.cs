@@ -4,7 +4,6 @@ using System.Linq;
 using Android.Views;
 
 using com.zalvono.ui;
-using com.zalvono.ui.Managers;
 
 using com.zalvono.ui.Widgets;
 using com.torverio.mobile;

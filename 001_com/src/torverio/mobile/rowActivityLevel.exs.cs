@@ -1,7 +1,6 @@
 using Android.Views;
 
 using com.zalvono.ui;
-using com.zalvono.ui.Managers;
 
 using com.zalvono.ui.Widgets;
 using com.torverio.mobile;

@@ -3,7 +3,6 @@ using System.IO;
 
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
-using com.zalvono.Controls;
 using Widgets = com.zalvono.ui.Widgets;
 
 namespace com.torverio.mobile

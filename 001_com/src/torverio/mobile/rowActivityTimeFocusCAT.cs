@@ -1,6 +1,4 @@
 using com.zalvono.ui;
-using com.zalvono.ui.Charts;
-using com.zalvono.ui.Controllers;
 using com.zalvono.ui.Widgets;
 
 namespace com.torverio.mobile

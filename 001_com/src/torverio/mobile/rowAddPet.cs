@@ -5,25 +5,16 @@ using Android.Content;
 using Android.OS;
 using AndroidX.RecyclerView.Widget;
 using com.zalvono.ui;
-using com.zalvono.ui.Events;
-using com.zalvono.ui.Json;
-using com.zalvono.ui.Json.Events;
 using static Android.Content.ClipData;
-using com.zalvono.ui.Animations;
-using com.zalvono.ui.Widgets.Animations;
 using com.zalvono.ui.Widgets;
-using com.zalvono.ui.NativeIntegration.Camera;
 using Android.Graphics.Drawables;
 using Android.Graphics;
 using System.IO;
 using Newtonsoft.Json;
-using com.zalvono.ui.Json.Base;
-using com.zalvono.ui.Xml;
 using static com.zalvono.ui.EXAResources;
 using static com.zalvono.ui.Json.EXALanguages;
 using Android.Nfc;
 using Android.Runtime;
-using com.zalvono.ui.Utils;
 
 namespace com.torverio.mobile
 {

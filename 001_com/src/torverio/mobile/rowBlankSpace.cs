@@ -1,6 +1,5 @@
 using com.zalvono.ui.Widgets;
 using com.zalvono.ui;
-using com.zalvono.ui.Model;
 
 namespace com.torverio.mobile
 {

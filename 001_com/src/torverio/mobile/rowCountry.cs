@@ -1,7 +1,6 @@
 using System;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
-using com.zalvono.ui.Libraries;
 
 namespace com.torverio.mobile
 {    

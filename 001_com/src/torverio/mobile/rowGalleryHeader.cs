@@ -1,8 +1,5 @@
 using System;
-using com.zalvono.http;
-using com.zalvono.json;
 using com.zalvono.ui;
-using com.zalvono.ui.ibeacon;
 using com.zalvono.ui.Widgets;
 using com.torverio.mobile;
 

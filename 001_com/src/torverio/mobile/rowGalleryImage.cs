@@ -1,6 +1,4 @@
 using System;
-using com.zalvono.http;
-using com.zalvono.json;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
 using com.torverio.mobile;

@@ -8,10 +8,8 @@ using AndroidX.ViewPager.Widget;
 
 using com.torverio.mobile;
 using com.zalvono.ui;
-using com.zalvono.ui.Util;
 using com.zalvono.ui.Widgets;
 using com.zalvono.ui.Animation;
-using com.zalvono.ui.Service;
 
 
 namespace com.torverio.mobile

@@ -2,7 +2,6 @@ using System;
 using Android.OS;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
-using com.zalvono.ui.Framework;
 using System.Globalization;
 using System.IO;
 using Android.Content;

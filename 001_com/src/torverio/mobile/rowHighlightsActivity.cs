@@ -1,5 +1,4 @@
 using com.zalvono.ui;
-using com.zalvono.ui.Attributes;
 using com.zalvono.ui.Widgets;
 using System;
 using static System.Runtime.CompilerServices.RuntimeHelpers;

@@ -5,7 +5,6 @@ using System.Linq;
 
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
-using com.zalvono.ui.Core;
 
 using Font = com.zalvono.ui.Font;
 using View = com.zalvono.ui.Widgets.View;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography;
-using com.zalvono.utils;
 using com.zalvono.ui;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
@@ -18,12 +17,7 @@ using SQLite;
 using Android.Gms.Common.Apis;
 using Android.Gms.Common;
 using Google.Android.Material.Expandable;
-using com.torbetro.media;
-using com.renronix.mobile;
-using com.led.exacommon.business;
-using com.dto.exacommon;
 using Android.OS;
-using com.torbetro.media.business;
 
 
 

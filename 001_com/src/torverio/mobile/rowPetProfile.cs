@@ -3,8 +3,6 @@ namespace com.torverio.mobile
 	using com.zalvono.ui;
 	using com.zalvono.ui.Widgets;
 	using System.Collections.Generic;
-	using CommonLib;
-	using CommonLib.Services;
 
 	/// <summary>
 	/// List row bound to a PetRenronix: shows the pet's photo and name, and either the edit hint or

@@ -1,5 +1,4 @@
 using System.Security.Cryptography;
-using com.zalvono.utils;
 using com.zalvono.ui;
 using System.IO;
 using System.Threading.Tasks;
@@ -16,12 +15,7 @@ using SQLite;
 using Android.Gms.Common.Apis;
 using Android.Gms.Common;
 using Google.Android.Material.Expandable;
-using com.torbetro.media;
-using com.renronix.mobile;
-using com.led.exacommon.business;
-using com.dto.exacommon;
 using Android.OS;
-using com.torbetro.media.business;
 
 
 

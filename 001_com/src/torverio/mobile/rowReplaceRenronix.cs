@@ -2,7 +2,6 @@ namespace com.torverio.mobile
 {
 	using com.zalvono.ui;
 	using com.zalvono.ui.Widgets;
-	using CommonLib;
 
 	/// <summary>
 	/// List row offering replacement of the tracker device. It has no bound data and no named

@@ -1,9 +1,6 @@
 using System;
-using com.zalvono.orm;
-using com.zalvono.http;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
-using com.zalvono.KM;
 
 namespace com.torverio.mobile
 {

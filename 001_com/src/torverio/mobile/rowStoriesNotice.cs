@@ -1,5 +1,3 @@
-using com.zalvono.orm;
-using com.zalvono.http;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
 

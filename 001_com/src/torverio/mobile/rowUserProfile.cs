@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
-using com.zalvono.ui.Libraries;
 using System.ComponentModel;
 
 namespace com.torverio.mobile

@@ -1,5 +1,4 @@
 using System;
-using com.zalvono.common;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
 

@@ -1,9 +1,7 @@
 using System;
-using com.zalvono.Core;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
 using System.ComponentModel;
-using com.zalvono.Common;
 using Android.Widget;
 using Android.Graphics;
 

@@ -1,11 +1,4 @@
 using com.zalvono.ui;
-using com.zalvono.ui.Arguments;
-using com.zalvono.ui.Collections;
-using com.zalvono.ui.Controls;
-using com.zalvono.ui.Data;
-using com.zalvono.ui.Log;
-using com.zalvono.ui.Platform;
-using com.zalvono.ui.Utils;
 using com.zalvono.ui.Widgets;
 
 namespace com.torverio.mobile

@@ -1,6 +1,5 @@
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
-using com.torverio.mobile.Context;
 using System;
 using System.ComponentModel;
 using System.Xml.Serialization;

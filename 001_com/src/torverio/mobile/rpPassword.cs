@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Xml.Serialization;
-using com.zalvono.libraries.androidlibrary;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
 

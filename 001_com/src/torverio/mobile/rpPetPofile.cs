@@ -5,11 +5,8 @@ using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
 using Android.Graphics;
-using com.zalvono.json.JSON;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
-using talraRen.Common;
-using talraRen.Common.Translations;
 
 namespace com.torverio.mobile
 {

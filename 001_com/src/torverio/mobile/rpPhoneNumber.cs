@@ -1,4 +1,3 @@
-using com.zalvono.commonController;
 using com.zalvono.ui;
 using com.zalvono.ui.Services;
 using com.zalvono.ui.Widgets;

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using com.zalvono.libraries.androidlibrary;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
 

@@ -1,5 +1,4 @@
 using com.zalvono.ui;
-using com.zalvono.ui.Capabilities;
 using com.zalvono.ui.Widgets;
 
 namespace com.torverio.mobile

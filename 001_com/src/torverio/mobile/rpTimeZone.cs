@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using com.zalvono.ui;
-using com.zalvono.ui.Capabilities;
 using com.zalvono.ui.Widgets;
 
 namespace com.torverio.mobile

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using com.zalvono.ui;
-using com.zalvono.ui.Binding;
 using com.zalvono.ui.Widgets;
 
 

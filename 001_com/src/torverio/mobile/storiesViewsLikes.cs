@@ -1,8 +1,6 @@
 using System;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
-using com.torverio.mobile.http;
-using com.torverio.mobile.model;
 
 namespace com.torverio.mobile {
     /// <summary>

@@ -2,7 +2,6 @@ namespace com.torverio.mobile
 {
     using System;
     using System.Collections.Generic;
-    using com.lib.data;
     using com.zalvono.ui.Widgets;
 
     public partial class vcActivationVG : com.zalvono.ui.BaseView

@@ -10,8 +10,6 @@ using Android.Views;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
 using com.zalvono.ui.Widgets.Charting;
-using com.zalvono.utils;
-using com.zalvono.utils.Android;
 using Microsoft.AppCenter.Crashes;
 using static com.zalvono.ui.UI;
 using Orientation = com.zalvono.ui.Orientation;

@@ -9,7 +9,6 @@ using System.Linq;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
 
-using com.zalvono.business;
 
 namespace com.torverio.mobile
 {

@@ -1,9 +1,6 @@
-using com.zalvono.business;
 using com.zalvono.ui.Widgets;
-using com.zalvono.ui.Widgets.Gauges;
 using com.zalvono.ui.Widgets.Charting;
 using com.zalvono.ui;
-using com.zalvono.ui.Widgets.Shapes;
 
 namespace com.torverio.mobile
 {

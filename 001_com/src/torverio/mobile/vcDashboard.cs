@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using Android.Content;
 using com.zalvono.ui;
-using com.zalvono.ui.Controls;
 using com.zalvono.ui.Services;
-using com.zalvono.ui.Services.Models;
 using com.zalvono.ui.Widgets;
 using com.torverio.mobile;
 

@@ -6,15 +6,9 @@ using System.Diagnostics;
 using System.Timers;
 using System.ComponentModel;
 
-using com.zalvono.core;
-using com.zalvono.core.extensions;
-using com.zalvono.sys;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
-using com.zalvono.translation;
-using com.zalvono.session;
 
-using com.renronix.webservice;
 
 
 

@@ -3,7 +3,6 @@ using com.zalvono.ui.Widgets;
 using Android.InputMethodServices;
 using System.Runtime.CompilerServices;
 using Java.Lang;
-using com.zalvono.ui.Drawables;
 
 namespace com.torverio.mobile
 {

@@ -1,16 +1,6 @@
 using System;
-using com.zalvono.common;
-using com.zalvono.common.Layout;
-using com.zalvono.definitions;
-using com.zalvono.endpoint;
-using com.zalvono.model.common;
-using com.zalvono.platform;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
-using com.zalvono.definitions.Dataservice;
-using com.zalvono.util;
-using com.zalvono.ui.resources;
-using com.zalvono.ui.interfaces;
 using Exception = System.Exception;
 
 namespace com.torverio.mobile

@@ -1,8 +1,6 @@
 using System.Drawing;
-using com.zalvono.common.Enums;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
-using com.zalvono.ui.enums;
 
 namespace com.torverio.mobile
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using com.zalvono.ui.Widgets;
 using System.Linq;
 using com.zalvono.ui;
-using com.zalvono.memory;
 using System.Runtime.CompilerServices;
 using Android.OS;
 

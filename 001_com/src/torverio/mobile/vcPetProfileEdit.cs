@@ -7,7 +7,6 @@ namespace com.torverio.mobile
     using com.zalvono.ui;
     using com.zalvono.ui.Base;
     using com.zalvono.ui.Widgets;
-    using com.zalvono.ui.Dialogs;
     using Newtonsoft.Json;
     
     /// <summary>

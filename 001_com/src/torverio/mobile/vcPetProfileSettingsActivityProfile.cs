@@ -1,11 +1,6 @@
 using System.IO;
-using com.zalvono.assets;
-using com.zalvono.fonts;
-using com.zalvono.graphics;
 using com.zalvono.ui.Widgets;
-using com.zalvono.db;
 using com.zalvono.ui;
-using com.zalvono.devices;
 using System;
 using Android.Telephony;
 

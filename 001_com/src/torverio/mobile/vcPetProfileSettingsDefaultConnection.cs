@@ -1,11 +1,7 @@
 using System;
 using System.Linq;
-using com.zalvono.commonbase;
-using com.torverio.commonbase;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
-using com.zalvono.client.kernel.fwcommon;
-using com.zalvono.client.kernel.fwclient;
 
 namespace com.torverio.mobile
 {

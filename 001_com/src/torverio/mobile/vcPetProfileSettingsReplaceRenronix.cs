@@ -1,5 +1,4 @@
 using com.zalvono.ui;
-using com.zalvono.ui.Resources;
 using com.zalvono.ui.Widgets;
 using System;
 

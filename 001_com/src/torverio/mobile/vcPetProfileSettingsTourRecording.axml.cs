@@ -1,10 +1,7 @@
 using System;
 
 using com.zalvono.ui;
-using com.zalvono.ui.Platform.PortableCode;
-using com.zalvono.ui.Platform.Android;
 
-using WidgetManager = com.zalvono.ui.Platform.Android.WidgetManager;
 
 using com.zalvono.ui.Widgets;
 

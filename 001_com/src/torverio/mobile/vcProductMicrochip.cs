@@ -1,10 +1,7 @@
 using System;
 using com.zalvono.ui;
-using com.zalvono.ui.Net;
 using com.zalvono.ui.Widgets;
-using com.torverio.mobile.Utils;
 using Android.App;
-using com.zalvono.ui.Enums;
 
 namespace com.torverio.mobile
 {

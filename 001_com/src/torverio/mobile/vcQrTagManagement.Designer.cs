@@ -2,7 +2,6 @@ using System.Drawing;
 using System.IO;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
-using com.zalvono.ui.View;
 
 namespace com.torverio.mobile
 {

@@ -1,11 +1,9 @@
 using System;
 using Android.Content;
-using com.zalvono.productivity.Foundation;
 using com.zalvono.ui;
 using Microsoft.Data.Sqlite;
 using Android.Graphics;
 using Android.Views;
-using com.zalvono.ui.View;
 using com.zalvono.ui.Widgets;
 
 namespace com.torverio.mobile

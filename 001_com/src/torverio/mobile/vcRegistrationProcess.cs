@@ -5,12 +5,6 @@ using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
 using Newtonsoft.Json.Linq;
 using System.Linq;
-using com.kippycore;
-using com.kippycore.data;
-using com.kippycore.http;
-using com.kippycore.http.request;
-using com.kippycore.http.result;
-using com.kippynative;
 
 namespace com.torverio.mobile
 {

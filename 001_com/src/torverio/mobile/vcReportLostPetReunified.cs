@@ -1,5 +1,4 @@
 using System;
-using com.torverio.mobile.Dialogs;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
 

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using com.zalvono.ui;
-using com.zalvono.ui.Graphics;
 using com.zalvono.ui.Widgets;
-using com.zalvono.ui.Resources;
 using com.zalvono.ui.Services;
 
 namespace com.torverio.mobile

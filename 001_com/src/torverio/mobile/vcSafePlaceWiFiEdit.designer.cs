@@ -4,12 +4,8 @@ using Android;
 using Android.App;
 using Android.OS;
 using Android.Views;
-using com.zalvono.ui.Resources;
-using com.zalvono.ui.Graphics;
 using com.zalvono.ui.Widgets;
-using com.zalvono.ui.Data;
 using com.zalvono.ui.Services;
-using com.zalvono.ui.Controls;
 using Widgets = com.zalvono.ui.Widgets;
 
 namespace com.torverio.mobile

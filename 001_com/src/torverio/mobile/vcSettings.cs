@@ -1,7 +1,6 @@
 using System;
 using Android.Graphics;
 using com.zalvono.ui;
-using com.zalvono.ui.Resources;
 using com.zalvono.ui.Widgets;
 namespace com.torverio.mobile
 {

@@ -1,5 +1,4 @@
 using com.zalvono.ui;
-using com.zalvono.ui.DataProvider;
 using com.zalvono.ui.Widgets;
 using Firebase.Messaging;
 using System;

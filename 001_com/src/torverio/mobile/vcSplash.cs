@@ -6,7 +6,6 @@ using Android.Locations;
 using Android.OS;
 using Android.Graphics;
 using Android.Views;
-using com.zalvono.kippywrapper.Shared;
 
 namespace com.torverio.mobile
 {

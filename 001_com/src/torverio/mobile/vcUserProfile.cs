@@ -3,10 +3,8 @@ using System.Drawing;
 using System.IO;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
-using com.zalvono.ui.Database;
 using Android.Content.Res;
 using Android.Content;
-using com.zalvono.ui.networking;
 
 namespace com.torverio.mobile
 {

@@ -1,7 +1,6 @@
 using System;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
-using com.torverio.mobile.data;
 
 namespace com.torverio.mobile
 {

@@ -4,7 +4,6 @@ using System.Text.RegularExpressions;
 using System.ComponentModel;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
-using com.torverio.clientconnector;
 
 namespace com.torverio.mobile
 {

@@ -89,13 +89,9 @@ using Java.Net;
 using Java.Lang;
 using System.Text.Json;
 using assembly=com.torverio.mobile;
-using exa = com.zalvono.android;
-using exa_generic = com.zalvono.generic;
 using exaui = com.zalvono.ui;
 using exaui_android = com.zalvono.ui.android;
 using ui = com.zalvono.ui.widgets;
-using ui_android = com.zalvono.ui.android.widgets;
-using ui_android_advancedcontrols = com.zalvono.ui.android.widgets.advancedcontrols;
 
 namespace com.torverio.mobile
 {

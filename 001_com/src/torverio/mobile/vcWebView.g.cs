@@ -5,7 +5,6 @@ using Android.App;
 using Android.Graphics;
 using com.zalvono.ui.Widgets;
 using com.zalvono.ui;
-using com.zalvono.ui.Data.Native.Sqlite;
 using com.torverio.mobile;
 
 namespace com.torverio.mobile

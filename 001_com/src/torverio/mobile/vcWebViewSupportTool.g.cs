@@ -6,7 +6,6 @@ using Android.Views;
 using Android.Widget;
 using com.zalvono.ui.Widgets;
 using com.zalvono.ui;
-using com.zalvono.ui.Data.Native.Sqlite;
 using com.torverio.mobile;
 
 namespace com.torverio.mobile

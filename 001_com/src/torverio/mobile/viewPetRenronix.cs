@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
-using RenronixProject;
 
 namespace com.torverio.mobile;
 

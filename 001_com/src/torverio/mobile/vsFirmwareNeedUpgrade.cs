@@ -1,5 +1,4 @@
 using com.zalvono.ui;
-using com.zalvono.ui.Binding;
 using com.zalvono.ui.Widgets;
 
 

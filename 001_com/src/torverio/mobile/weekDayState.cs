@@ -1,4 +1,3 @@
-using form = com.torverio.mobile.Resources.Strings.forms.frmScheduleEdit;
 
 namespace com.torverio.mobile
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Android.Hardware;
 using System.Collections.Generic;
 using com.zalvono.hardware.android.Managers;
-using GProy2.MapServices.GHWReader;
 using com.zalvono.hardware.Base;
 
 namespace com.zalvono.hardware

@@ -1,6 +1,5 @@
 using Android.Hardware;
 using com.zalvono.hardware.android.Managers;
-using GProy2.MapServices.GHWReader;
 using com.zalvono.hardware.Base;
 
 

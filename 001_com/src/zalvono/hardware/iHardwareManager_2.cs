@@ -1,12 +1,9 @@
 using System.Collections.Generic;
 
 using Android.Hardware;
-using com.zalvono.main;
 
 using Android.Content;
-using com.zalvono.thread;
 using com.zalvono.hardware.Base;
-using com.zalvono.visualLanguage;
 using Android.Content.Res;
 using System.Net.NetworkInformation;
 

@@ -9,7 +9,6 @@ using System.Xml.Serialization;
 using System.Globalization;
 
 
-using org.mentabean;
  
 
 namespace com.zalvono.ui

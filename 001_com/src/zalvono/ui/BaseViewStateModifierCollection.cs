@@ -1,12 +1,9 @@
-using XExp.CodeBasics;
 using System;
 using System.Collections.Generic;
 
 
-using org.mentabean;
 
 using System.Collections;
-using XExp.CodeBasics.System;
 
 
 namespace com.zalvono.ui

@@ -10,7 +10,6 @@ using Android.Graphics;
 using com.zalvono.ui.Widgets;
 using System.ComponentModel;
 using Android.Content;
-using com.zalvono.ui.Publics;
 using Android.Widget;
 using Android.Views.InputMethods;
 using Android.Runtime;

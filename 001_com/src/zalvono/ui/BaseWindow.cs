@@ -2,7 +2,6 @@ using System.ComponentModel;
 
 using System.Xml.Serialization;
 
-using org.mentabean;
 
 using System.Drawing;
 

@@ -1,4 +1,3 @@
-using com.zalvono.ui.Library.iCloud.SystemOfFileIndex;
 
 namespace com.zalvono.ui
 {

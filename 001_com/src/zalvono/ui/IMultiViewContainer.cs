@@ -1,5 +1,4 @@
 using com.zalvono.ui.Widgets;
-using com.zalvono.main;
 
 namespace com.zalvono.ui
 {

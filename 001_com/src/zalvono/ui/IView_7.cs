@@ -1,13 +1,9 @@
 using System;
-using android.app;
-using android.view;
-using android.widget;
 using com.zalvono.ui.Widgets;
 using System.Collections.Generic;
 
 using Android.Runtime;
 using NotificationChannel = Android.App.NotificationChannel;
-using com.zalvono.main;
 
 namespace com.zalvono.ui
 {

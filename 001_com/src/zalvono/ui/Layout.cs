@@ -6,15 +6,11 @@ using System.ComponentModel;
 
 using System.Timers;
 
-using XExp.CodeBasics.System;
-
-using org.mentabean;
 
 
-using XExp.CodeBasics;
+
 
  
-using XExp.core.patterns;
 
 
 namespace com.zalvono.ui

@@ -2,14 +2,10 @@ using System.Xml.Serialization;
 
 using System.Timers;
 
-using XExp.CodeBasics.System;
-
-using org.mentabean;
-
-using XExp.CodeBasics;
 
 
-using XExp.core.patterns;
+
+
 
 
 namespace com.zalvono.ui

@@ -1,5 +1,4 @@
 using System;
-using android.app;
 
 using Android.Content;
 using Android.OS;
@@ -11,10 +10,8 @@ using Point = System.Drawing.Point;
 using Java.Util;
 using System.Collections.Generic;
 using Firebase.Analytics;
-using com.zalvono.main;
 using com.torverio.mobile;
 using Android.Content.Res;
-using com.zalvono.ui.resources;
 using Java.Text;
 
 namespace com.zalvono.ui

@@ -1,10 +1,8 @@
 using System;
-using android.app;
 
 using Android.Content;
 using Android.OS;
 
-using com.zalvono.main;
 
 
 namespace com.zalvono.ui

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using com.zalvono.networks.personalareanetwork;
 using com.zalvono.ui;
-using com.zalvono.utils;
 using System.Reflection;
 using Android.App;
 using System.Linq;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Android.Content;
 using com.zalvono.ui;
-using com.zalvono.utils;
 
 namespace com.zalvono.networks.personalareanetwork
 {

@@ -2,16 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Android.Hardware.Camera2;
-using com.zalvono.data;
-using com.zalvono.forms;
 using com.zalvono.ui;
 using com.zalvono.ui.Animation;
 using com.zalvono.ui.android.controls;
-using com.zalvono.ui.android.controls.maps;
-using com.zalvono.ui.configExForms;
-using com.zalvono.ui.configurations;
-using com.zalvono.ui.forms;
-using com.zalvono.ui.layouts;
 using Java.Util.Zip;
 
 namespace com.zalvono.ui.Animation {

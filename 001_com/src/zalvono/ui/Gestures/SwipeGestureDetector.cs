@@ -1,7 +1,6 @@
 using System;
 using Android.Content;
 using Android.Views;
-using com.zalvono.ui.Controls;
 using com.zalvono.ui.Widgets;
 
 namespace com.zalvono.ui.Gestures

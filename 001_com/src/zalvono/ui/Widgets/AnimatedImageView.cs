@@ -3,11 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using Android.OS;
-using com.zalvono.ui.Debug;
-using com.zalvono.ui.ZALVONOApplicationState;
-using com.zalvono.ui.Resources;
-using com.zalvono.ui.UIStyle;
-using EResourceLibrary;
 
 namespace com.zalvono.ui.Widgets
 {

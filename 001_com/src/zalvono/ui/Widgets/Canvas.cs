@@ -1,11 +1,7 @@
-using com.zalvono.utils;
-using com.zalvono.ui.events;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
-using com.zalvono.ui.Controls.Interfaces;
-using com.zalvono.ui.Platform;
 using com.zalvono.ui.android.controls;
 using Android.Graphics;
 using Android.Graphics.Drawables;

@@ -1,6 +1,5 @@
 using Android.Content;
 using Android.Widget;
-using com.zalvono.billingsdk;
 using com.zalvono.ui.android.controls;
 using Microsoft.Data.Sqlite;
 using Newtonsoft.Json.Linq;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Threading.Tasks;
-using com.zalvono.ui.Design;
-using com.zalvono.data;
 
 namespace com.zalvono.ui.Widgets
 {

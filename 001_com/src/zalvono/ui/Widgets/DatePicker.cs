@@ -2,7 +2,6 @@ using System.Xml.Serialization;
 using Android.Content;
 using Android.Widget;
 using com.zalvono.ui.android.controls;
-using com.zalvono.ui.controls;
 using com.zalvono.ui.Widgets;
 using Java.Util;
 

@@ -1,5 +1,4 @@
 using com.zalvono.ui.android.controls;
-using fan.WHReportsLibrary.Helpers;
 using System;
 using System.ComponentModel;
 using Xml = System.Xml.Serialization;

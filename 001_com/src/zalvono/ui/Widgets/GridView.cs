@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using com.zalvono.ui.android.controls;
-using fan.WHReportsLibrary.Helpers;
 using System.Linq;
 using com.zalvono.ui.Widgets.Layout;
 using Android.Views;

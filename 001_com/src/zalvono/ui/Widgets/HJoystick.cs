@@ -1,6 +1,5 @@
 using System;
 using com.zalvono.ui;
-using com.zalvono.business;
 using System.ComponentModel;
 using System.Xml.Serialization;
 

@@ -1,6 +1,4 @@
 using com.zalvono.ui.Base;
-using com.zalvono.ui.DSA;
-using com.zalvono.ui.TemplateResolver;
 using com.zalvono.ui.Widgets;
 using System;
 using System.Collections;

@@ -2,7 +2,6 @@ using Android.Content;
 using Android.Gms.Maps.Model;
 using Android.Runtime;
 using com.zalvono.ui.android.controls;
-using com.zalvono.ui.entity;
 using System;
 using System.ComponentModel;
 using System.Xml.Serialization;

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using com.zalvono.ui.android.controls;
-using com.zalvono.ui.controls;
-using com.zalvono.ui.Icons;
 using com.zalvono.ui.Widgets;
 
 namespace com.zalvono.ui.Widgets

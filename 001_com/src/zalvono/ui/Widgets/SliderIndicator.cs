@@ -7,7 +7,6 @@ using com.core;
 using Android.Util;
 using System.ComponentModel;
 using Android.Graphics;
-using ZalvonoToolkitExtenders.LinqUtils;
 using Android.Views;
 using Android.App;
 

@@ -1,8 +1,6 @@
 using System;
 
 using com.zalvono.ui.android.controls;
-using com.zalvono.ui.graphics;
-using com.zalvono.ui.Styles;
 
 using Android.Content;
 

@@ -2,13 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using _zalvono_java_base.src.security;
 using Android.Webkit;
-using com.zalvono.utils;
-using com.zalvono.ui.Controls.Interfaces;
-using com.zalvono.ui.events;
-using com.zalvono.ui.Controls.Extensions;
-using com.zalvono.ui.Platform;
 using com.zalvono.ui.android.controls;
 using iWidget = Android.Views.View;
 

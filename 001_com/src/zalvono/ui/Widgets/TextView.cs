@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 
 using com.zalvono.ui.android.controls;
-using com.zalvono.ui.graphics;
-using com.zalvono.ui.Styles;
 
 using Android.Content;
 

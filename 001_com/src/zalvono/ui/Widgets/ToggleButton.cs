@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 
 
-using com.zalvono.ui.graphics;
 using com.zalvono.ui.Widgets;
 
 #if ANDROID
@@ -17,7 +16,6 @@ using Android.Util;
 using Android.Views;
 #endif
 using com.zalvono.ui.android.controls;
-using com.zalvono.ui.Styles;
 
 namespace com.zalvono.ui.Widgets
 {

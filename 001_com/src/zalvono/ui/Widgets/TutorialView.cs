@@ -2,7 +2,6 @@ using System;
 using Android.Views;
 using Android.Widget;
 using Android.Content.Res;
-using com.zalvono.ui.Utilities;
 using System.Linq;
 using com.zalvono.ui.Base;
 using static Android.Renderscripts.Sampler;

@@ -3,7 +3,6 @@ using Android.Media;
 using Android.Views;
 using Android.Widget;
 using com.zalvono.ui.android.controls;
-using com.zalvono.ui.manager;
 using System.Collections.Generic;
 using Android.Content.Res;
 using System.IO;

@@ -4,7 +4,6 @@ using Android.Media;
 using Android.Views;
 using Android.Widget;
 using com.zalvono.ui.android.controls;
-using com.zalvono.ui.Utilities;
 
 namespace com.zalvono.ui.Widgets
 {

@@ -4,7 +4,6 @@ using Android.Content;
 using Android.Webkit;
 using Android.Widget;
 using com.zalvono.ui.android.controls;
-using com.zalvono.ui.manager;
 
 namespace com.zalvono.ui.Widgets
 {

@@ -1,5 +1,4 @@
 using com.zalvono.ui.Base;
-using com.zalvono.ui.ZALVONOMaps;
 using System;
 
 namespace com.zalvono.ui.Widgets

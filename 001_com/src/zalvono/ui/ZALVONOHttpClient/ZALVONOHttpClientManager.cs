@@ -1,4 +1,3 @@
-using com.zalvono.ui.ZALVONOApplicationState;
 using Android.App;
 
 namespace com.zalvono.ui.ZALVONOHttpClient

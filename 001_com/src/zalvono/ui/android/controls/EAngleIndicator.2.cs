@@ -6,7 +6,6 @@ using Android.Graphics;
 using Android.Views;
 using Android.Util;
 using com.zalvono.ui.Widgets;
-using EO.Internal;
 
 namespace com.zalvono.ui.android.controls
 {

@@ -7,7 +7,6 @@ using Android.Views;
 using Android.Widget;
 
 using com.zalvono.ui.Widgets;
-using com.zalvono.core.os;
 
 namespace com.zalvono.ui.android.controls
 {

@@ -6,7 +6,6 @@ using AView = Android.Views.View;
 using Android.Views;
 using System.Collections.Generic;
 using com.zalvono.ui.android.controls.Chart;
-using com.zalvono.ui.layout;
 
 namespace com.zalvono.ui.android.controls
 {

@@ -3,7 +3,6 @@ using Android.Content;
 using Android.Graphics;
 using Android.Util;
 using Android.Views;
-using com.zalvono.mvc;
 using com.zalvono.ui.Widgets;
 using AView = Android.Views.View;
 

@@ -5,8 +5,6 @@ using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using com.zalvono.ui.Generic.Collections;
-using com.zalvono.ui.interfaces;
 
 namespace com.zalvono.ui.android.controls
 {

@@ -5,7 +5,6 @@ using AndroidX.ViewPager.Widget;
 using Java.Lang;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
-using com.zalvono.ui.controls;
 using Android.Content.Res;
 using Android.Content;
 using Android.Widget;

@@ -12,7 +12,6 @@ using Android.OS;
 using Android.Content.PM;
 using System.Threading.Tasks.Sources;
 using static Android.Print.PrintAttributes;
-using com.zalvono.ui.Util;
 using System.Timers;
 
 

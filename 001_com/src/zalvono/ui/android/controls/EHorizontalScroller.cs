@@ -8,7 +8,6 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using Android.Graphics;
-using com.zalvono.communication.data;
 
 namespace com.zalvono.ui.android.controls
 {

@@ -7,7 +7,6 @@ using Android.Util;
 using Android.Views;
 using Android.Views.Animations;
 using Android.Widget;
-using com.zalvono.ui.Controls;
 using com.zalvono.ui.Widgets;
 using System;
 using System.IO;

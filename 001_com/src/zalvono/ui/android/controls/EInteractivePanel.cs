@@ -9,8 +9,6 @@ using com.zalvono.ui;
 using static com.zalvono.ui.Widgets.InteractivePanel;
 using static com.zalvono.ui.Widgets.UISupport;
 using Android.Runtime;
-using com.zalvono.ui.Utilities;
-using com.zalvono.ui.Framework.Status;
 using Android.Views.Animations;
 
 namespace com.zalvono.ui.android.controls

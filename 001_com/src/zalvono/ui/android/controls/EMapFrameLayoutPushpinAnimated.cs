@@ -10,7 +10,6 @@ using Android.Text;
 using Android.Views;
 using Android.Widget;
 using com.zalvono.ui.Widgets;
-using com.zalvono.Interfacce;
 namespace com.zalvono.ui.android.controls
 {
     public class EMapFrameLayoutPushpinAnimated : EMapFrameLayoutAnimationState

@@ -5,7 +5,6 @@ using Android.Content;
 using Android.Util;
 using Android.Views;
 using Android.Graphics;
-using com.zalvono.client;
 using Style = com.zalvono.ui.Style;
 using static Android.Views.ViewTreeObserver;
 using Android.Renderscripts;

@@ -5,7 +5,6 @@ using Android.Util;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
-using com.zalvono.ui.Graphics;
 using com.zalvono.ui.Widgets;
 using System;
 

@@ -4,7 +4,6 @@ using com.zalvono.ui.Widgets;
 using Android.Graphics;
 using Android.Views;
 using Android.Util;
-using EO.Internal;
 
 namespace com.zalvono.ui.android.controls
 {

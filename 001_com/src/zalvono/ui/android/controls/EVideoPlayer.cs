@@ -4,7 +4,6 @@ using Android.Graphics;
 using Android.Content.Res;
 using System.Runtime.CompilerServices;
 using Android.Views;
-using com.zalvono.ui.Ios.Widgets;
 using Android.Content;
 using Android.Widget;
 using com.zalvono.ui.Widgets;

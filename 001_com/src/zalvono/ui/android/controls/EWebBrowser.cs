@@ -9,7 +9,6 @@ using Android.Graphics;
 using Android.Widget;
 using Android.OS;
 using com.zalvono.ui.Widgets;
-using com.zalvono.android.navigation;
 using com.zalvono.ui;
 using Android.Webkit;
 using Android.Net;

@@ -7,11 +7,9 @@ using Android.Util;
 using Android.Graphics;
 using com.zalvono.ui.Widgets;
 using com.zalvono.ui.android;
-using com.zalvono.android.navigation;
 using com.zalvono.ui;
 
 
-using com.zalvono.ui.android.core;
 using Android.Webkit;
 using Android.Provider;
 

@@ -10,7 +10,6 @@ using Android.Provider;
 using Android;
 using Android.Views;
 using Android.OS;
-using com.zalvono.client;
 using System.Threading.Tasks;
 
 namespace com.zalvono.ui.android.controls

@@ -1,6 +1,5 @@
 using com.zalvono.ui;
 using com.zalvono.ui.Base;
-using com.zalvono.ui.ZALVONOFlow;
 
 namespace com.zalvono.ui.android.controls
 {

@@ -5,7 +5,6 @@ using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using EO.Internal;
 using com.zalvono.ui.Widgets;
 using System.Timers;
 

@@ -1,7 +1,6 @@
 using Android.Graphics;
 using Android.Text;
 using Android.Text.Style;
-using EO.Internal;
 
 
 namespace com.zalvono.ui.android.controls

@@ -6,8 +6,6 @@ using Android.Views;
 using Android.Widget;
 using Android.OS;
 
-using com.zalvono.android;
-using com.zalvono.android.platform;
 
 using Android.Content.PM;
 

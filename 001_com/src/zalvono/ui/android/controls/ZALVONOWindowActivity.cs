@@ -23,16 +23,10 @@ using Android.Net;
 using Android.Runtime;
 using Android.Util;
 
-using ZALVONOInterface;
 using Android.Graphics;
 using Android.Locations;
 
-using com.zalvono.ui.Designer.Managers;
-using com.zalvono.ui.Platform;
-using com.zalvono.ui.Shapes;
-using com.zalvono.ui.Managers;
 using com.zalvono.ui.Widgets;
-using com.zalvono.ui.Android.Controls.Widgets;
 
 using AndroidX.Core.Content;
 using AndroidX.Fragment.App;
@@ -40,7 +34,6 @@ using AndroidX.DrawerLayout.Widget;
 using System.Threading.Tasks;
 using AndroidX.Core.Text;
 using static Android.OS.PowerManager;
-using com.zalvono.ui.android.controls.Managers;
 
 namespace com.zalvono.ui.android.controls {
     [Activity(Theme = "@style/MyTheme.Splash", ScreenOrientation = ScreenOrientation.Locked, Exported = false, WindowSoftInputMode = SoftInput.AdjustPan, ConfigurationChanges = (Android.Content.PM.ConfigChanges.Orientation | Android.Content.PM.ConfigChanges.ScreenSize | Android.Content.PM.ConfigChanges.Keyboard))]

@@ -1,5 +1,4 @@
 using global::Android.Widget;
-using Zalvono;
 
 namespace com.zalvono.ui.android.controls
 {

@@ -1,4 +1,3 @@
-using Zalvono;
 
 namespace com.zalvono.ui.android.controls
 {

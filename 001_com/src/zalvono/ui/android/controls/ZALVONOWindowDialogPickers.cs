@@ -9,8 +9,6 @@ using Android.OS;
 using Android.Provider;
 using static AndroidX.Core.Content.FileProvider;
 using static Android.OS.StrictMode;
-using Zalvono;
-using Zalvono.Core.Serialization;
 
 namespace com.zalvono.ui.android.controls
 {
