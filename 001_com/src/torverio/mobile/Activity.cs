@@ -113,7 +113,7 @@ namespace com.torverio.mobile
                             hValueAndUnit[0] += "0" + hRoundValue.ToString();
                         else
                             hValueAndUnit[0] += hRoundValue.ToString();
-                        hValueAndUnit[1] = " " + EXAApplication.GetInstance().GetTText(null, "hours_upcase").ToLower();
+                        hValueAndUnit[1] = " " + ZALVONOApplication.GetInstance().GetTText(null, "hours_upcase").ToLower();
                     }
                     else
                     {
@@ -135,7 +135,7 @@ namespace com.torverio.mobile
                 case enumActivityID.Eat:
                 case enumActivityID.Drink:
                     hValueAndUnit[0] = Value.ToString();
-                    hValueAndUnit[1] = " " + EXAApplication.GetInstance().GetTText(null, "times").ToLower();
+                    hValueAndUnit[1] = " " + ZALVONOApplication.GetInstance().GetTText(null, "times").ToLower();
                     break;
             }
             return hValueAndUnit;

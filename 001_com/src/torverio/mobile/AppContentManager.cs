@@ -17,7 +17,7 @@ namespace com.torverio.mobile
         {
             KMClient RenronixClient = KMCore.GetClient();
 
-            com.zalvono.ui.EXAApplication EXAApp = com.zalvono.ui.EXAApplication.GetInstance();
+            com.zalvono.ui.ZALVONOApplication EXAApp = com.zalvono.ui.ZALVONOApplication.GetInstance();
 
             string app_identity = ViewHelper.APP_IDENTIFIER;
             string app_version = EXAApp.ApplicationVersion.VersionCode;

@@ -55,7 +55,7 @@ namespace com.torverio.mobile
                 // A duration of 0 is a turn-off request, so only activations are logged as
                 // confirmed.
                 if (HTTPRenronixSoundFunction.DurationSec != 0)
-                    EXAApplication.GetInstance().LogFirebaseEvent("sound_activation_request_confirmed");
+                    ZALVONOApplication.GetInstance().LogFirebaseEvent("sound_activation_request_confirmed");
             }
             else
             {
@@ -70,7 +70,7 @@ namespace com.torverio.mobile
                 this.HTTPRenronixLightFunction.TargetPetRenronix.State.ConfirmFlashLightStatus();
 
                 if (HTTPRenronixLightFunction.DurationMin != 0)
-                    EXAApplication.GetInstance().LogFirebaseEvent("light_activation_request_confirmed");
+                    ZALVONOApplication.GetInstance().LogFirebaseEvent("light_activation_request_confirmed");
             }
             else
             {
@@ -117,7 +117,7 @@ namespace com.torverio.mobile
                 {
                     pPetRenronix.State.FlashLightStatus = enumFlashLightStatus.flsActivating;
 
-                    EXAApplication.GetInstance().LogFirebaseEvent("light_activation_request");
+                    ZALVONOApplication.GetInstance().LogFirebaseEvent("light_activation_request");
                 }
 
                 pPetRenronix.EndEdit();
@@ -148,7 +148,7 @@ namespace com.torverio.mobile
                         pPetRenronix.State.SoundStatus = enumSoundStatus.ssActivating;
                         HTTPRenronixSoundFunction.SoundID = SoundIDs.SOUND_BEEP;
 
-                        EXAApplication.GetInstance().LogFirebaseEvent("sound_activation_request");
+                        ZALVONOApplication.GetInstance().LogFirebaseEvent("sound_activation_request");
                     }
                 }
                 pPetRenronix.EndEdit();

@@ -30,7 +30,7 @@ namespace com.torverio.mobile
         // Dialog Hanler
 
         // -    Device Generic Dialog   ----------------
-        public iEXAWindowDialog ShowDialog_Under_Maintenance(BaseView View)
+        public iZALVONOWindowDialog ShowDialog_Under_Maintenance(BaseView View)
         {
             // An empty ImageRes means this dialog is shown with no image resource.
             return ShowDialogSingleButton(View,
@@ -41,7 +41,7 @@ namespace com.torverio.mobile
                 null);
         }
 
-        public iEXAWindowDialog ShowDialog_Demo_Lock(BaseView View)
+        public iZALVONOWindowDialog ShowDialog_Demo_Lock(BaseView View)
         {
             return ShowDialogSingleButton(View,
                 "",
@@ -52,7 +52,7 @@ namespace com.torverio.mobile
         }
 
         // -    User    ----------------
-        public iEXAWindowDialog ShowDialog_Standard_Alert(BaseView View, String Title, String Text)
+        public iZALVONOWindowDialog ShowDialog_Standard_Alert(BaseView View, String Title, String Text)
         {
             // The image path uses backslashes and is passed through to the dialog as written.
             return ShowDialogSingleButton(View, 
@@ -64,7 +64,7 @@ namespace com.torverio.mobile
         }
 
         //----------  DIALOG BASE LOGIC  ----------
-        public iEXAWindowDialog ShowDialogSingleButton(
+        public iZALVONOWindowDialog ShowDialogSingleButton(
             BaseView View,
             string ImageRes,
             string Title,
@@ -88,7 +88,7 @@ namespace com.torverio.mobile
                 m);
         }
 
-        public iEXAWindowDialog ShowDialogSingleButton(
+        public iZALVONOWindowDialog ShowDialogSingleButton(
         BaseView View,
         string ImageRes,
         string Title,
@@ -113,7 +113,7 @@ namespace com.torverio.mobile
                 options);
         }
 
-        public iEXAWindowDialog ShowDialogDoubleButton(
+        public iZALVONOWindowDialog ShowDialogDoubleButton(
             BaseView View,
             String ImageRes,
             String Title,
@@ -144,7 +144,7 @@ namespace com.torverio.mobile
         /// The chooser dialogs reuse DialogModel only for the Confirm and Deny callbacks; title,
         /// text and button labels stay empty.
         /// </summary>
-        public iEXAWindowDialog ShowDialogChoseGeofence(
+        public iZALVONOWindowDialog ShowDialogChoseGeofence(
             BaseView View,
             Action Confirm,
             Action Deny,
@@ -165,7 +165,7 @@ namespace com.torverio.mobile
             );
         }
 
-        public iEXAWindowDialog ShowDialogSoundDurationChoser(
+        public iZALVONOWindowDialog ShowDialogSoundDurationChoser(
             BaseView View,
             Action Confirm,
             Action Deny,
@@ -186,7 +186,7 @@ namespace com.torverio.mobile
             );
         }
 
-        public iEXAWindowDialog ShowDialogFlashLightDurationChoser(
+        public iZALVONOWindowDialog ShowDialogFlashLightDurationChoser(
             BaseView View,
             Action Confirm,
             Action Deny,
@@ -207,7 +207,7 @@ namespace com.torverio.mobile
             );
         }
 
-        public iEXAWindowDialog ShowDialogChoseRenronixToReplace(
+        public iZALVONOWindowDialog ShowDialogChoseRenronixToReplace(
             BaseView View,
             Action Confirm,
             Action Deny,
@@ -230,7 +230,7 @@ namespace com.torverio.mobile
 
         
 
-        public iEXAWindowDialog ShowDialogLostPetPosterChoser(
+        public iZALVONOWindowDialog ShowDialogLostPetPosterChoser(
             BaseView View,
             DialogOptions dialogOptions
         )
@@ -252,7 +252,7 @@ namespace com.torverio.mobile
         /// <summary>
         /// Overloads without options fall back to a fresh default DialogOptions for each call.
         /// </summary>
-        private iEXAWindowDialog ShowDialog(
+        private iZALVONOWindowDialog ShowDialog(
             BaseView View,
             Type DialogType,
             DialogModel Model)
@@ -265,7 +265,7 @@ namespace com.torverio.mobile
             );
         }
 
-        private iEXAWindowDialog ShowDialog(
+        private iZALVONOWindowDialog ShowDialog(
             BaseView View,
             Type DialogType,
             DialogModel Model,
@@ -281,13 +281,13 @@ namespace com.torverio.mobile
         }
 		
 		
-		public EXATask2UIOptions UIOption_Download_Story_Share()
+		public ZALVONOTask2UIOptions UIOption_Download_Story_Share()
 		{
-            var result = new EXATask2UIOptions();
+            var result = new ZALVONOTask2UIOptions();
 
             // OnLongAsync is the screen shown while the task runs long; the hardware back button
             // is disabled so it cannot be dismissed mid-task.
-            result.OnLongAsync = new EXATask2UIOptionsStateHandler();
+            result.OnLongAsync = new ZALVONOTask2UIOptionsStateHandler();
             result.OnLongAsync.CustomWidgetType = typeof(dialogDownloadStoryShare);
             result.OnLongAsync.Message = "";
             // Each handler reads DialogOptions.Stretch into its own variable before editing it.
@@ -295,7 +295,7 @@ namespace com.torverio.mobile
             onLongAsyncOptions.BackButtonHardwareDisable = true;
             result.OnLongAsync.CustomWidgetDialogOptions = onLongAsyncOptions;
 
-            result.OnError = new EXATask2UIOptionsStateHandler();
+            result.OnError = new ZALVONOTask2UIOptionsStateHandler();
             // Timeout and error share one handler object, so any later change to OnError also
             // changes OnTimeout.
             result.OnTimeout = result.OnError;
@@ -310,11 +310,11 @@ namespace com.torverio.mobile
             
         }
 
-		public EXATask2UIOptions UIOption_Internal_Operation_Progress(string text)
+		public ZALVONOTask2UIOptions UIOption_Internal_Operation_Progress(string text)
 		{
-            var result = new EXATask2UIOptions();
+            var result = new ZALVONOTask2UIOptions();
 
-            result.OnLongAsync = new EXATask2UIOptionsStateHandler();
+            result.OnLongAsync = new ZALVONOTask2UIOptionsStateHandler();
             result.OnLongAsync.CustomWidgetType = typeof(dialogUploadingFile);
             // The caller's text is shown on the progress screen; the story-share variant passes an
             // empty message.
@@ -323,7 +323,7 @@ namespace com.torverio.mobile
             onLongAsyncOptions.BackButtonHardwareDisable = true;
             result.OnLongAsync.CustomWidgetDialogOptions = onLongAsyncOptions;
 
-            result.OnError = new EXATask2UIOptionsStateHandler();
+            result.OnError = new ZALVONOTask2UIOptionsStateHandler();
             result.OnTimeout = result.OnError;
             result.OnError.CustomWidgetType = typeof(dialogError);
             result.OnError.DenyGoBack = false;
@@ -335,7 +335,7 @@ namespace com.torverio.mobile
             
         }
 
-        public EXATask2UIOptions UIOption_Internal_Operation(string text)
+        public ZALVONOTask2UIOptions UIOption_Internal_Operation(string text)
         {
             // The text argument is not used; this always gives the full-page loader with back
             // navigation allowed on error.
@@ -346,11 +346,11 @@ namespace com.torverio.mobile
         /// No OnLongAsync handler, so nothing is shown while the task runs; only errors and
         /// timeouts open a screen.
         /// </summary>
-        public EXATask2UIOptions UIOption_Internal_Operation_Only_Error()
+        public ZALVONOTask2UIOptions UIOption_Internal_Operation_Only_Error()
         {
-            var result = new EXATask2UIOptions();
+            var result = new ZALVONOTask2UIOptions();
 
-            result.OnError = new EXATask2UIOptionsStateHandler();
+            result.OnError = new ZALVONOTask2UIOptionsStateHandler();
             result.OnTimeout = result.OnError;
             result.OnError.CustomWidgetType = typeof(dialogError);
             result.OnError.DenyGoBack = false;
@@ -361,11 +361,11 @@ namespace com.torverio.mobile
             return result;
         }
 
-        public EXATask2UIOptions UIOption_Fullpage_Loader(Boolean denyGoBack)
+        public ZALVONOTask2UIOptions UIOption_Fullpage_Loader(Boolean denyGoBack)
         {
-            var result = new EXATask2UIOptions();
+            var result = new ZALVONOTask2UIOptions();
 
-            result.OnLongAsync = new EXATask2UIOptionsStateHandler();
+            result.OnLongAsync = new ZALVONOTask2UIOptionsStateHandler();
             result.OnLongAsync.CustomWidgetType = typeof(dialogLoadingFullPage);
             var onLongAsyncOptions = DialogOptions.Stretch;
             // Alpha 200 of 255 makes a dark backdrop that is about 78% opaque over the page.
@@ -374,7 +374,7 @@ namespace com.torverio.mobile
             onLongAsyncOptions.BackButtonHardwareDisable = true;
             result.OnLongAsync.CustomWidgetDialogOptions = onLongAsyncOptions;
 
-            result.OnError = new EXATask2UIOptionsStateHandler();
+            result.OnError = new ZALVONOTask2UIOptionsStateHandler();
             result.OnTimeout = result.OnError;
             result.OnError.CustomWidgetType = typeof(dialogError);
             // Only this factory lets the caller forbid going back from the error screen.

@@ -13,7 +13,7 @@ namespace com.torverio.mobile
 
         #region "fields"
 
-        EXAApplication pEXAApplication;
+        ZALVONOApplication pEXAApplication;
 
 
         object pSelectedValueLeft = null;
@@ -40,7 +40,7 @@ namespace com.torverio.mobile
 
             pKMClient = KMCore.GetClient();
 
-            pEXAApplication = EXAApplication.GetInstance();
+            pEXAApplication = ZALVONOApplication.GetInstance();
 
             this.Title = Title;
             // These setters already raise OnValueChanged, but no handler can be attached yet

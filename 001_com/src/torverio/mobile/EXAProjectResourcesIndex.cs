@@ -7,7 +7,7 @@ namespace com.torverio.mobile
     /// code can load an asset by path. The constants name the paths, and the constructor fills the
     /// base class's ProjectResources from them.
     /// </summary>
-    public class EXAProjectResourcesIndex : com.zalvono.ui.EXAProjectResourcesIndexBase
+    public class EXAProjectResourcesIndex : com.zalvono.ui.ZALVONOProjectResourcesIndexBase
     {
 			// File Paths
 		    public const string pesdk_android_license = @"Assets\pesdk_android_license";

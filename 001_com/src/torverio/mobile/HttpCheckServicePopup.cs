@@ -8,7 +8,7 @@ namespace com.torverio.mobile
 	/// Asks the server whether a service notice should be shown and stores the answer on the
 	/// session; the decoded result is always null.
 	/// </summary>
-	public class httpCheckServicePopup : PUMAHTTPTask<object>
+	public class httpCheckServicePopup : EXAHTTPTask2<object>
 	{
 		private KMClient pKMClient;
 

@@ -8,7 +8,7 @@ namespace com.torverio.mobile
 	/// Sends a session key and validation code and maps the server's "return" number onto
 	/// enumCheckValidationCodeResults.
 	/// </summary>
-	public class httpCheckValidationCode : PUMAHTTPTask<enumCheckValidationCodeResults>
+	public class httpCheckValidationCode : EXAHTTPTask2<enumCheckValidationCodeResults>
 	{
 		private KMClient pKMClient;
 		public string SessionKey { get; set; }

@@ -8,7 +8,7 @@ namespace com.torverio.mobile
 	/// <summary>
 	/// Creates a pet profile for the given tracker; success is a "return" of 0.
 	/// </summary>
-	public class httpCreatePetProfile : PUMAHTTPTask<bool>
+	public class httpCreatePetProfile : EXAHTTPTask2<bool>
 	{
 		private KMClient pKMClient;
 		public PetRenronix PetRenronix { get; set; }

@@ -9,7 +9,7 @@ namespace com.torverio.mobile
 	/// Deletes the account after sending the login details together with this device's platform and
 	/// token.
 	/// </summary>
-	public class httpDeleteAccount : PUMAHTTPTask<enumDeleteAccountResults>
+	public class httpDeleteAccount : EXAHTTPTask2<enumDeleteAccountResults>
 	{
 		private KMClient pKMClient;
 		public string PhoneCountryCode { get; set; }

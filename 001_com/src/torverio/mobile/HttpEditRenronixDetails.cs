@@ -9,7 +9,7 @@ namespace com.torverio.mobile
 	/// Changes settings of the tracker selected for the profile; only properties left non-null are
 	/// sent and applied.
 	/// </summary>
-	public class httpEditRenronixDetails : PUMAHTTPTask<enumBaseResults>
+	public class httpEditRenronixDetails : EXAHTTPTask2<enumBaseResults>
 	{
 		private KMClient pKMClient;
 		public double? UpdateFrequency { get; set; }

@@ -8,7 +8,7 @@ namespace com.torverio.mobile
 	/// <summary>
 	/// Loads the tracker list at start-up and collects trackers that have no pet yet.
 	/// </summary>
-	public class httpFirstDataLoader : PUMAHTTPTask<bool>
+	public class httpFirstDataLoader : EXAHTTPTask2<bool>
 	{
 		private KMClient pKMClient;
 

@@ -8,7 +8,7 @@ namespace com.torverio.mobile
 	/// <summary>
 	/// Starts password recovery by e-mail or, when UseSMS is set, by SMS to the given phone number.
 	/// </summary>
-	public class httpForgotPassword : PUMAHTTPTask<enumForgotPasswordResults>
+	public class httpForgotPassword : EXAHTTPTask2<enumForgotPasswordResults>
 	{
 		private KMClient pKMClient;
 		public string Username { get; set; }

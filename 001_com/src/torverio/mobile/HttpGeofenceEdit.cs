@@ -8,7 +8,7 @@ namespace com.torverio.mobile
 	/// Sends a whole geofence of six corner points; the same call marks it deleted through the
 	/// "deleted" flag.
 	/// </summary>
-	public class httpGeofenceEdit : PUMAHTTPTask<enumBaseResults>
+	public class httpGeofenceEdit : EXAHTTPTask2<enumBaseResults>
 	{
 		private KMClient pKMClient;
 		public Geofence Geo;

@@ -10,7 +10,7 @@ namespace com.torverio.mobile
 	/// Fetches one feed post by ID and, on a "return" of 0, fills VitaPost; otherwise VitaPost is
 	/// left as it was.
 	/// </summary>
-	public class httpGetVitaPost : PUMAHTTPTask<enumBaseResults>
+	public class httpGetVitaPost : EXAHTTPTask2<enumBaseResults>
 	{
 		private KMClient pKMClient;
 		public string PostID { get; set; }

@@ -7,7 +7,7 @@ namespace com.torverio.mobile
 	/// <summary>
 	/// Asks the server to switch on the tracker's light for DurationMin minutes.
 	/// </summary>
-	public class httpRenronixLightFunction : PUMAHTTPTask<bool>
+	public class httpRenronixLightFunction : EXAHTTPTask2<bool>
 	{
 		private KMClient pKMClient;
 		public PetRenronix TargetPetRenronix { get; set; }

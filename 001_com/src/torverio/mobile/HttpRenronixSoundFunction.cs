@@ -7,7 +7,7 @@ namespace com.torverio.mobile
 	/// <summary>
 	/// Asks the server to play SoundID on the tracker for DurationSec seconds.
 	/// </summary>
-	public class httpRenronixSoundFunction : PUMAHTTPTask<bool>
+	public class httpRenronixSoundFunction : EXAHTTPTask2<bool>
 	{
 		private KMClient pKMClient;
 		public PetRenronix TargetPetRenronix { get; set; }

@@ -28,7 +28,7 @@ public const string AppCenterID = "YOUR_APPCENTER_ID";
 public const bool EnableFirebaseCrashlytics = true;
 
 
-public static void Initialize(iEXAApplication exaApp)
+public static void Initialize(iZALVONOApplication exaApp)
 {
     // The theme is set first, then colours and icons are switched to the same "Vita" name; keep
     // the three in step.

@@ -38,11 +38,11 @@ namespace com.torverio.mobile
             // Enables a notification for this exit event; the title and text set below are what it
             // shows.
             args.ShowNotification = true;
-            args.Title = com.zalvono.ui.EXAApplication.GetInstance().GetTText(null, "evo_virtual_leash_renronix_out_title");
+            args.Title = com.zalvono.ui.ZALVONOApplication.GetInstance().GetTText(null, "evo_virtual_leash_renronix_out_title");
             // If no pet name is stored, the name is empty and the message then begins with a
             // single space.
             String name = LoadParam("VLPetRenronix.Name", "");
-            args.Text = name + " " + com.zalvono.ui.EXAApplication.GetInstance().GetTText(null, "evo_virtual_leash_renronix_out_text");
+            args.Text = name + " " + com.zalvono.ui.ZALVONOApplication.GetInstance().GetTText(null, "evo_virtual_leash_renronix_out_text");
         }
     }
 }

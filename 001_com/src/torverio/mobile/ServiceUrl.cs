@@ -60,7 +60,7 @@ namespace com.torverio.mobile
         {
             // bool.Parse throws if the saved value is not "True" or "False" in some casing.
             // SwitchAPIEndpoint writes only values that parse.
-            bool LastUsedEndpointIsDev = bool.Parse(EXAApplication.GetInstance().SettingsManager.LoadParam("APIEndpoint_IsDev", false.ToString()));
+            bool LastUsedEndpointIsDev = bool.Parse(ZALVONOApplication.GetInstance().SettingsManager.LoadParam("APIEndpoint_IsDev", false.ToString()));
 
             //cambia endpoint se diverso da ultimo utilizzato
             if (LastUsedEndpointIsDev != IsDev)
@@ -98,7 +98,7 @@ namespace com.torverio.mobile
 
             // Saved as bool.ToString(), "True" or "False", which bool.Parse reads back in
             // SetLastUsedAPIEndpoint.
-            EXAApplication.GetInstance().SettingsManager.SaveParam("APIEndpoint_IsDev", _IsDev.ToString());
+            ZALVONOApplication.GetInstance().SettingsManager.SaveParam("APIEndpoint_IsDev", _IsDev.ToString());
         }
 
 

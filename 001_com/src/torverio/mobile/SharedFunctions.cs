@@ -10,7 +10,7 @@ namespace com.torverio.mobile
     public static class SharedFunctions
     {
         public static string SEDK = "SETTINGS_KEY_PLACEHOLDER";
-        public static AppSettings LoadSettings(iEXASettingsManager SettingManager)
+        public static AppSettings LoadSettings(iZALVONOSettingsManager SettingManager)
         {
 
             AppSettings settings = new AppSettings();
@@ -111,7 +111,7 @@ namespace com.torverio.mobile
         /// Only PasswordHash is written, never the plain Password, so an older plain password is
         /// never stored again.
         /// </summary>
-        public static void SaveSettings(iEXASettingsManager SettingManager, AppSettings settings)
+        public static void SaveSettings(iZALVONOSettingsManager SettingManager, AppSettings settings)
         {
             SettingManager.SEDK(SEDK);
             SettingManager.SaveParamEnc("V2AppCode", settings.AppCode);

@@ -23,7 +23,7 @@ namespace com.torverio.mobile
 
         #region Attributes
 
-        EXAApplication pEXAApplication;
+        ZALVONOApplication pEXAApplication;
         object pSelectedValue;
         KMClient pKMClient;
 
@@ -61,7 +61,7 @@ namespace com.torverio.mobile
         public ValueSelectorDT(string Title, object ActualValue, enumValueSelectorType Type)
         {
             pKMClient = KMCore.GetClient();
-            pEXAApplication = EXAApplication.GetInstance();
+            pEXAApplication = ZALVONOApplication.GetInstance();
 
             this.Title = Title;
             // Assigned before Prepare, which reads it to mark the starting entry; no handler can
@@ -76,7 +76,7 @@ namespace com.torverio.mobile
         public ValueSelectorDT(string Title, object ActualValue, enumValueSelectorType Type, TimeZoneInfo TZInfo)
         {
             pKMClient = KMCore.GetClient();
-            pEXAApplication = EXAApplication.GetInstance();
+            pEXAApplication = ZALVONOApplication.GetInstance();
 
             this.Title = Title;
             this.SelectedValue = ActualValue;

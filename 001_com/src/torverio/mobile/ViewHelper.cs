@@ -74,7 +74,7 @@ namespace com.torverio.mobile
             {
                 if (string.IsNullOrEmpty(languageCultureID))
                     return false;
-                EXAApplication exaApp = EXAApplication.GetInstance();
+                ZALVONOApplication exaApp = ZALVONOApplication.GetInstance();
 
                 if (!exaApp.CurrentDictionaryCultureID.Equals(languageCultureID))
                 {
@@ -107,7 +107,7 @@ namespace com.torverio.mobile
 
         public static CultureInfo GetCultureInfoAccordingToDictionary()
         {
-            string languageID = EXAApplication.GetInstance().CurrentDictionaryCultureID;
+            string languageID = ZALVONOApplication.GetInstance().CurrentDictionaryCultureID;
             if (string.IsNullOrEmpty(languageID))
                 languageID = "en-EN";
             // Empty dictionary IDs fall back to "en-EN", not the "en-GB" used by
@@ -301,7 +301,7 @@ namespace com.torverio.mobile
 
             appLauncher.Params = AppLauncherParams;
 
-            EXAApplication.GetInstance().Launch(appLauncher);
+            ZALVONOApplication.GetInstance().Launch(appLauncher);
         }
 
         public static void LaunchStoreOnRenronixApp()
@@ -315,7 +315,7 @@ namespace com.torverio.mobile
             appLauncher.Params = new List<ExternalAppLauncherParam>();
 
 
-            EXAApplication.GetInstance().Launch(appLauncher);
+            ZALVONOApplication.GetInstance().Launch(appLauncher);
         }
 
         /// <summary>
@@ -472,7 +472,7 @@ namespace com.torverio.mobile
             }
             else
             {
-                DistanceDescription += EXAApplication.GetInstance().GetTText(null, "locating_renronix");
+                DistanceDescription += ZALVONOApplication.GetInstance().GetTText(null, "locating_renronix");
             }
 
             return DistanceDescription;
@@ -615,7 +615,7 @@ namespace com.torverio.mobile
             string strElapsedTime = "";
             long msecElapsed = -1;
 
-            EXAApplication exaApp = EXAApplication.GetInstance();
+            ZALVONOApplication exaApp = ZALVONOApplication.GetInstance();
 
             msecElapsed = (long)elapsedTime.TotalMilliseconds;
 
@@ -800,7 +800,7 @@ namespace com.torverio.mobile
             const long MILLISECONDS_PER_MINUTE = 60000;
             const long MILLISECONDS_PER_SECOND = 1000;
 
-            EXAApplication exaApp = EXAApplication.GetInstance();
+            ZALVONOApplication exaApp = ZALVONOApplication.GetInstance();
             string strElapsedTime = "";
 
 
@@ -1018,7 +1018,7 @@ namespace com.torverio.mobile
             {
                 try
                 {
-                    Android.Views.InputMethods.InputMethodManager imm = EXAApplication.GetInstance().pAndroidContext.GetSystemService("input_method") as Android.Views.InputMethods.InputMethodManager;
+                    Android.Views.InputMethods.InputMethodManager imm = ZALVONOApplication.GetInstance().pAndroidContext.GetSystemService("input_method") as Android.Views.InputMethods.InputMethodManager;
                     imm.ShowSoftInput((Android.Views.View)baseWidget.NativeControl, Android.Views.InputMethods.ShowFlags.Forced);
                     imm.ToggleSoftInput(Android.Views.InputMethods.ShowFlags.Forced, Android.Views.InputMethods.HideSoftInputFlags.ImplicitOnly);
                 }
@@ -1032,7 +1032,7 @@ namespace com.torverio.mobile
             {
                 try
                 {
-                    Android.Views.InputMethods.InputMethodManager imm = EXAApplication.GetInstance().pAndroidContext.GetSystemService("input_method") as Android.Views.InputMethods.InputMethodManager;
+                    Android.Views.InputMethods.InputMethodManager imm = ZALVONOApplication.GetInstance().pAndroidContext.GetSystemService("input_method") as Android.Views.InputMethods.InputMethodManager;
                     imm.HideSoftInputFromWindow(((Android.Views.View)baseWidget.NativeControl).WindowToken, Android.Views.InputMethods.HideSoftInputFlags.None);
                 }
                 catch { }
@@ -1148,7 +1148,7 @@ namespace com.torverio.mobile
             {
                 CultureInfo cultureInfo = null;
 
-                switch (EXAApplication.GetInstance().CurrentDictionaryCultureID)
+                switch (ZALVONOApplication.GetInstance().CurrentDictionaryCultureID)
                 {
                     case "it-IT":
                         cultureInfo = CultureInfo.GetCultureInfo("it-IT");
@@ -1185,14 +1185,14 @@ namespace com.torverio.mobile
         /// <summary>
         /// Only stores the name unless callSet is true, in which case the theme is applied at once.
         /// </summary>
-        public static void SaveThemaInSettings(iEXAApplication exaApp, string nameOfThema, bool callSet = false)
+        public static void SaveThemaInSettings(iZALVONOApplication exaApp, string nameOfThema, bool callSet = false)
         {
             exaApp.SettingsManager.SaveParam("AppThema", nameOfThema);
             if (callSet)
                 SetThemaFromSettings(exaApp);
         }
 
-        public static void SetThemaFromSettings(iEXAApplication exaApp)
+        public static void SetThemaFromSettings(iZALVONOApplication exaApp)
         {
             string nameOfThema = exaApp.SettingsManager.LoadParam("AppThema");
             // With no saved theme, an "en-US" device culture picks "ObvaZa" and every other

@@ -179,7 +179,7 @@ namespace com.torverio.mobile
       {
         // Reapplied on every resume so the image follows a language change made while the screen
         // was away.
-        this.ivBackAverage.Source.Path = "Resources\\Images\\Activity\\" + ViewHelper.GetImageFolderAccordingToLanguage(EXAApplication.GetInstance().CurrentDictionaryCultureID) + "\\bar_perc_100.png";
+        this.ivBackAverage.Source.Path = "Resources\\Images\\Activity\\" + ViewHelper.GetImageFolderAccordingToLanguage(ZALVONOApplication.GetInstance().CurrentDictionaryCultureID) + "\\bar_perc_100.png";
       });
       
     }

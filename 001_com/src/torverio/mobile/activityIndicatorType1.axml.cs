@@ -32,7 +32,7 @@ namespace com.torverio.mobile
 
 		private void AttachEvents()
 		{
-			EXAApplication.GetInstance().DictionaryChanged += ActivityIndicatorSmall_DictionaryChanged;
+			ZALVONOApplication.GetInstance().DictionaryChanged += ActivityIndicatorSmall_DictionaryChanged;
 		}
 
 
@@ -40,7 +40,7 @@ namespace com.torverio.mobile
 		{
 			// Unsubscribes from the application-wide event so the handler stops being called after
 			// the widget is destroyed.
-			EXAApplication.GetInstance().DictionaryChanged -= ActivityIndicatorSmall_DictionaryChanged;
+			ZALVONOApplication.GetInstance().DictionaryChanged -= ActivityIndicatorSmall_DictionaryChanged;
 		}
 
 		private void ActivityIndicatorSmall_DictionaryChanged(object sender, EventArgs e)

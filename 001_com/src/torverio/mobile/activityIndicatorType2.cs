@@ -39,7 +39,7 @@ namespace com.torverio.mobile
         {
             // This subscribes to an application-wide singleton. The handler keeps this widget
             // referenced until OnDestroy removes it.
-            EXAApplication.GetInstance().DictionaryChanged += ActivityIndicatorSmall_DictionaryChanged;
+            ZALVONOApplication.GetInstance().DictionaryChanged += ActivityIndicatorSmall_DictionaryChanged;
             ivInfo.Click += IvInfo_Click;
         }
 
@@ -51,7 +51,7 @@ namespace com.torverio.mobile
         {
             // This mirrors the subscription in AttachEvents. The ivInfo click handler is not
             // removed here.
-            EXAApplication.GetInstance().DictionaryChanged -= ActivityIndicatorSmall_DictionaryChanged;
+            ZALVONOApplication.GetInstance().DictionaryChanged -= ActivityIndicatorSmall_DictionaryChanged;
         }
         private void ActivityIndicatorSmall_DictionaryChanged(object? sender, EventArgs e)
         {

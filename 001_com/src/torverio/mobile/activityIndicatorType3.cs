@@ -40,12 +40,12 @@ namespace com.torverio.mobile{
             /// application instance does not keep this widget alive after it is destroyed.
             /// </summary>
             private void AttachEvents() {
-                  com.zalvono.ui.EXAApplication.GetInstance().DictionaryChanged += ActivityIndicatorSmall_DictionaryChanged;
-                  com.zalvono.ui.EXAApplication.GetInstance().ThemaChanged += ActivityIndicatorType3_ThemaChanged;
+                  com.zalvono.ui.ZALVONOApplication.GetInstance().DictionaryChanged += ActivityIndicatorSmall_DictionaryChanged;
+                  com.zalvono.ui.ZALVONOApplication.GetInstance().ThemaChanged += ActivityIndicatorType3_ThemaChanged;
             }
             public override void OnDestroy() {
-                  com.zalvono.ui.EXAApplication.GetInstance().DictionaryChanged -= ActivityIndicatorSmall_DictionaryChanged;
-                  com.zalvono.ui.EXAApplication.GetInstance().ThemaChanged -= ActivityIndicatorType3_ThemaChanged;
+                  com.zalvono.ui.ZALVONOApplication.GetInstance().DictionaryChanged -= ActivityIndicatorSmall_DictionaryChanged;
+                  com.zalvono.ui.ZALVONOApplication.GetInstance().ThemaChanged -= ActivityIndicatorType3_ThemaChanged;
             }
             /// <summary>
             /// A theme change replays SetActivityID with the stored id, which repaints the ring

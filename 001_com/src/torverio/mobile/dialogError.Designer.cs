@@ -11,7 +11,7 @@ namespace com.torverio.mobile
     public class dialogError : CustomWidget
     {
         //Item del Datacontext del controllo
-		private EXATask2 pItem;
+		private ZALVONOTask2 pItem;
 		
 		//Widget di questa interfaccia
 		protected ImageView elberoAlert;
@@ -52,7 +52,7 @@ namespace com.torverio.mobile
             get { return pItem; } 
             set 
             {
-                pItem = (EXATask2)value;
+                pItem = (ZALVONOTask2)value;
                 UpdateUI();
             } 
         }

@@ -11,7 +11,7 @@ namespace com.torverio.mobile
     public class dialogLoadingFullPage : CustomWidget
     {
         //Item del Datacontext del controllo
-		private EXATask2 pItem;
+		private ZALVONOTask2 pItem;
 		
 		//Widget di questa interfaccia
 		protected SpriteView svLoader;
@@ -38,7 +38,7 @@ namespace com.torverio.mobile
             get { return pItem; } 
             set 
             {
-                pItem = (EXATask2)value;
+                pItem = (ZALVONOTask2)value;
                 if (pItem != null)
                 {
                     tvText.Text = pItem.BaseViewOptions.OnLongAsync.Message;
@@ -48,7 +48,7 @@ namespace com.torverio.mobile
         //Dialog interno per il campo corrente.
         [XmlIgnore]
         [System.ComponentModel.Browsable(false)]
-        public override iEXAWindowDialog Dialog
+        public override iZALVONOWindowDialog Dialog
         {
             set
             {

@@ -10,7 +10,7 @@ namespace com.torverio.mobile
     public class dialogLoadingSmall : CustomWidget
     {
         //Item del Datacontext del controllo
-		private EXATask2 pItem;
+		private ZALVONOTask2 pItem;
 		
 		//Widget di questa interfaccia
 		protected SpriteView svLoader;
@@ -37,7 +37,7 @@ namespace com.torverio.mobile
             get { return pItem; } 
             set 
             {
-                pItem = (EXATask2)value;
+                pItem = (ZALVONOTask2)value;
                 if (pItem != null)
                 {
                     tvText.Text = pItem.BaseViewOptions.OnLongAsync.Message;

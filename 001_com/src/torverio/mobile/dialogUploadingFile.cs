@@ -4,7 +4,7 @@ namespace com.torverio.mobile
 {
     public partial class dialogUploadingFile : CustomWidget
     {
-        EXATask2 pItem;
+        ZALVONOTask2 pItem;
         KMMedia pKMedia;
 
         public override void OnCreate()
@@ -22,7 +22,7 @@ namespace com.torverio.mobile
             get => pItem;
             set
             {
-                pItem = (EXATask2)value;
+                pItem = (ZALVONOTask2)value;
 
                 if (pItem != null)
                 {

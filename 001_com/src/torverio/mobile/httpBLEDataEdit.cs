@@ -8,7 +8,7 @@ namespace com.torverio.mobile
     /// Sends the pet's activity counters to the service. Location, battery and address are always
     /// sent as zero or empty.
     /// </summary>
-    public class httpBLEDataEdit : PUMAHTTPTask<enumBaseResults>
+    public class httpBLEDataEdit : EXAHTTPTask2<enumBaseResults>
     {
 
         KMClient pKMClient;

@@ -9,7 +9,7 @@ namespace com.torverio.mobile
     /// Changes the password; both old and new are sent in two hash forms, each computed by the
     /// caller.
     /// </summary>
-    public class httpChangePassword : PUMAHTTPTask<enumChangePswResults>
+    public class httpChangePassword : EXAHTTPTask2<enumChangePswResults>
     {
         private KMClient pKMClient;
 

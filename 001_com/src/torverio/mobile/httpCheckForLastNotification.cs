@@ -9,7 +9,7 @@ namespace com.torverio.mobile
     /// Fetches the pet's latest notification. The result is true only when the service returns ok
     /// and a pet is set.
     /// </summary>
-    public class httpCheckForLastNotification : PUMAHTTPTask<bool>
+    public class httpCheckForLastNotification : EXAHTTPTask2<bool>
     {
 
         KMClient pKMClient;

@@ -8,7 +8,7 @@ namespace com.torverio.mobile
     /// <summary>
     /// Reads or updates the eldarix acceptance flag; leaving EldarixAccepted null sends no value.
     /// </summary>
-    public class httpEldarixSettings : PUMAHTTPTask<enumEldarixSettingsResults>
+    public class httpEldarixSettings : EXAHTTPTask2<enumEldarixSettingsResults>
     {
         private KMClient pKMClient;
 

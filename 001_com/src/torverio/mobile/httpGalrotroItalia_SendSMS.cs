@@ -9,7 +9,7 @@ namespace com.torverio.mobile
     /// Asks the server to send a verification SMS to PhoneNumber; the result is the raw "return"
     /// code.
     /// </summary>
-    public class httpGalrotroItalia_SendSMS : PUMAHTTPTask<int>
+    public class httpGalrotroItalia_SendSMS : EXAHTTPTask2<int>
     {
         private KMClient pKMClient;
         public string PhoneNumber { get; set; }

@@ -8,7 +8,7 @@ namespace com.torverio.mobile
     /// <summary>
     /// Checks the SMS security code for PhoneNumber and returns any serial and id linked to it.
     /// </summary>
-    public class httpGalrotroItalia_VerifyCode : PUMAHTTPTask<VerifySecurityCodeResult>
+    public class httpGalrotroItalia_VerifyCode : EXAHTTPTask2<VerifySecurityCodeResult>
     {
         private KMClient pKMClient;
         public string PhoneNumber { get; set; }

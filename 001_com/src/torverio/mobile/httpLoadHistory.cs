@@ -10,7 +10,7 @@ namespace com.torverio.mobile
     /// Loads one tracker's positions for a day and splits them into GPS, WIFI and LBS lists plus
     /// GPS outings, leaving the result in LocationsHistory.
     /// </summary>
-    public class httpLoadHistory : PUMAHTTPTask<enumBaseResults>
+    public class httpLoadHistory : EXAHTTPTask2<enumBaseResults>
 	{
         private KMClient pKMClient;
 

@@ -6,7 +6,7 @@ namespace com.torverio.mobile
 	/// <summary>
 	/// Loads the user's notifications and merges them into the client's notification store.
 	/// </summary>
-	public class httpLoadNotifications : PUMAHTTPTask<enumGetNotificationsResults>
+	public class httpLoadNotifications : EXAHTTPTask2<enumGetNotificationsResults>
 	{
 		private KMClient pKMClient;
         private int pNotificationID;

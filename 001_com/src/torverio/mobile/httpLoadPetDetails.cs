@@ -6,7 +6,7 @@ namespace com.torverio.mobile
 	/// <summary>
 	/// Loads one pet's details and writes them into that pet's entry in the client's collection.
 	/// </summary>
-	public class httpLoadPetDetails : PUMAHTTPTask<enumBaseResults>
+	public class httpLoadPetDetails : EXAHTTPTask2<enumBaseResults>
 	{
         private KMClient pKMClient;
         public int PetID { get; set; }

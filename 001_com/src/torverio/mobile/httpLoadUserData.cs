@@ -6,7 +6,7 @@ namespace com.torverio.mobile
 	/// <summary>
 	/// Loads the signed-in user's profile into the session's UserData.
 	/// </summary>
-	public class httpLoadUserData : PUMAHTTPTask<enumGetUserResults>
+	public class httpLoadUserData : EXAHTTPTask2<enumGetUserResults>
 	{
 		private KMClient pKMClient;
 

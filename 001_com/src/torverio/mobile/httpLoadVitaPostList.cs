@@ -7,7 +7,7 @@ namespace com.torverio.mobile
 	/// <summary>
 	/// Loads the next page of feed posts after the last post already held in memory.
 	/// </summary>
-	public class httpLoadVitaPostList : PUMAHTTPTask<httpLoadVitaPostList_result>
+	public class httpLoadVitaPostList : EXAHTTPTask2<httpLoadVitaPostList_result>
 	{
         private KMClient pKMClient;
 
@@ -72,7 +72,7 @@ namespace com.torverio.mobile
                 // 3 minutes after the last save is not stored.
                 if (System.DateTime.Now - kmVita.VitaMessagesLastUpdate > System.TimeSpan.FromMinutes(5))
                 {
-                    RenronixDataStoreManager.StoreVitaMessages(com.zalvono.ui.EXAApplication.GetInstance().SettingsManager, HTTPData);
+                    RenronixDataStoreManager.StoreVitaMessages(com.zalvono.ui.ZALVONOApplication.GetInstance().SettingsManager, HTTPData);
                     kmVita.VitaMessagesLastUpdate = System.DateTime.Now;
                 }
             }

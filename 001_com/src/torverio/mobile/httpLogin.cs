@@ -10,7 +10,7 @@ namespace com.torverio.mobile
     /// Sends the login credentials and device identity, then decodes the server's numeric "return"
     /// code straight into enumLoginResults.
     /// </summary>
-    public class httpLogin : PUMAHTTPTask<enumLoginResults>
+    public class httpLogin : EXAHTTPTask2<enumLoginResults>
     {
 		KMClient pKMClient;
 
@@ -109,7 +109,7 @@ namespace com.torverio.mobile
 				// afterwards from the UserData that the decode has just filled.
 				pKMClient.KMSession.DecodeLoginSuccessData(serverReply); 
 
-				EXAApplication.GetInstance().SetFirebaseUserID(pKMClient.KMSession.UserData.UserID);
+				ZALVONOApplication.GetInstance().SetFirebaseUserID(pKMClient.KMSession.UserData.UserID);
             }
 
 

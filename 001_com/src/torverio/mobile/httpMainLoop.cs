@@ -10,7 +10,7 @@ namespace com.torverio.mobile
     /// Periodic poll of the pet list. Right after login it also fetches the full login data, and it
     /// can report the user's position.
     /// </summary>
-    public class httpMainLoop : PUMAHTTPTask<bool>
+    public class httpMainLoop : EXAHTTPTask2<bool>
     {
         KMClient pKMClient;
         public Boolean RequestIfIsAvailableFWUpdate { get; set; }
@@ -110,7 +110,7 @@ namespace com.torverio.mobile
 						pKMClient.KMSession.SetAppCodes(pKMClient.KMSession.AppSettings.AppCode, pKMClient.KMSession.AppSettings.AppVerificationCode);
 						pKMClient.KMSession.DecodeLoginSuccessData((JObject)jsonObj["login_success_data"]);
 
-						EXAApplication.GetInstance().SetFirebaseUserID(pKMClient.KMSession.UserData.UserID);
+						ZALVONOApplication.GetInstance().SetFirebaseUserID(pKMClient.KMSession.UserData.UserID);
 					}
 					else {
 						// If the requested login data comes back empty, the result is false, and
@@ -130,7 +130,7 @@ namespace com.torverio.mobile
 
 
                 // save response Data
-                RenronixDataStoreManager.StorePetRenronixData(EXAApplication.GetInstance().SettingsManager, HTTPData);
+                RenronixDataStoreManager.StorePetRenronixData(ZALVONOApplication.GetInstance().SettingsManager, HTTPData);
 
             } catch (Exception ex) {
 

@@ -9,7 +9,7 @@ namespace com.torverio.mobile
     /// <summary>
     /// Saves the six-point geofence held in State.GeofenceToActivate for the selected tracker.
     /// </summary>
-    public class httpMapSaveGeofence : PUMAHTTPTask<enumBaseResults>
+    public class httpMapSaveGeofence : EXAHTTPTask2<enumBaseResults>
     {
         KMClient pKMClient;
         public PetRenronix SelectedPetRenronix { get; set; }

@@ -8,7 +8,7 @@ namespace com.torverio.mobile
     /// <summary>
     /// Saves a pet's activity profile; Profile must be set or Profile.Value throws.
     /// </summary>
-    public class httpPetActivityProfileSave : PUMAHTTPTask<enumSaveRenronixSettingsResults>
+    public class httpPetActivityProfileSave : EXAHTTPTask2<enumSaveRenronixSettingsResults>
     {
         private KMClient pKMClient;
         public int PetRenronixID { get; set; }

@@ -7,7 +7,7 @@ namespace com.torverio.mobile
 	/// Saves the pet profile as one JSON body; the reply's "return" code maps onto
 	/// enumSaveRenronixSettingsResults.
 	/// </summary>
-	public class httpPetProfileEditSave : PUMAHTTPTask<enumSaveRenronixSettingsResults>
+	public class httpPetProfileEditSave : EXAHTTPTask2<enumSaveRenronixSettingsResults>
 	{
 		private KMClient pKMClient;
 

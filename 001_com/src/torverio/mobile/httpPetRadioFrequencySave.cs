@@ -6,7 +6,7 @@ namespace com.torverio.mobile
 	/// <summary>
 	/// Sends a pet's radio frequency setting, chosen by country id, and returns the coded reply.
 	/// </summary>
-	public class httpPetRadioFrequencySave : PUMAHTTPTask<enumPetRadioFrequencySave>
+	public class httpPetRadioFrequencySave : EXAHTTPTask2<enumPetRadioFrequencySave>
 	{
 		private KMClient pKMClient;
 

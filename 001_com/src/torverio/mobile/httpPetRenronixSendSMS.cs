@@ -13,7 +13,7 @@ namespace com.torverio.mobile
         public bool Response { get; set; }
         public String Reason { get; set; }
     }
-    public class httpPetRenronixSendSMS : PUMAHTTPTask<SendSMSResponse>
+    public class httpPetRenronixSendSMS : EXAHTTPTask2<SendSMSResponse>
     {
         KMClient pKMClient;
         PetRenronix pTargetPetRenronix;

@@ -8,7 +8,7 @@ namespace com.torverio.mobile
     /// Fetches the tracker state. It can also send an action and a geofence ID with the request.
     /// Its result is false when the server reports that the SMS send failed.
     /// </summary>
-    public class httpPetRenronixState : PUMAHTTPTask<bool>
+    public class httpPetRenronixState : EXAHTTPTask2<bool>
     {
         KMClient pKMClient;
 
@@ -108,7 +108,7 @@ namespace com.torverio.mobile
 	        if (response) {
 
 		        // The state is stored only when the update succeeds, under the pet's ID.
-		        RenronixDataStoreManager.StorePetRenronixData_State(EXAApplication.GetInstance().SettingsManager, this.TargetPetRenronix.ID, HTTPData);
+		        RenronixDataStoreManager.StorePetRenronixData_State(ZALVONOApplication.GetInstance().SettingsManager, this.TargetPetRenronix.ID, HTTPData);
 
 	        }
 

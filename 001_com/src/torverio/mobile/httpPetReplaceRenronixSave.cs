@@ -7,7 +7,7 @@ namespace com.torverio.mobile
 	/// Asks the server to put a new serial number in place of the pet's device; the result is true
 	/// only for code 0.
 	/// </summary>
-	public class httpPetReplaceRenronixSave : PUMAHTTPTask<bool>
+	public class httpPetReplaceRenronixSave : EXAHTTPTask2<bool>
 	{
 		private KMClient pKMClient;
 

@@ -6,7 +6,7 @@ namespace com.torverio.mobile
 	/// <summary>
 	/// Saves a pet's time zone by numeric id and returns the coded reply.
 	/// </summary>
-	public class httpPetTimeZoneSave : PUMAHTTPTask<enumPetTimeZoneSave>
+	public class httpPetTimeZoneSave : EXAHTTPTask2<enumPetTimeZoneSave>
 	{
 		private KMClient pKMClient;
 

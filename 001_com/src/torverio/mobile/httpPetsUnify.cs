@@ -3,7 +3,7 @@ using com.zalvono.ui;
 
 namespace com.torverio.mobile
 {
-    public class httpPetsUnify : PUMAHTTPTask<bool>
+    public class httpPetsUnify : EXAHTTPTask2<bool>
     {
         KMClient pKMClient;
         public httpPetsUnify()

@@ -10,7 +10,7 @@ namespace com.torverio.mobile
     /// Marks one or more posts as read. Any non-empty reply is accepted, and the result is always
     /// true.
     /// </summary>
-    public class httpPostRead : PUMAHTTPTask<bool>
+    public class httpPostRead : EXAHTTPTask2<bool>
     { 
         KMClient pKMClient;
 

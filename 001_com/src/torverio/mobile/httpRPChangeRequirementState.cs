@@ -7,7 +7,7 @@ namespace com.torverio.mobile
 	/// Reports the device's current registration requirement state, identified by its device token
 	/// and platform.
 	/// </summary>
-	public class httpRPChangeRequirementState : PUMAHTTPTask<enumRPChangeRequirementStateResults>
+	public class httpRPChangeRequirementState : EXAHTTPTask2<enumRPChangeRequirementStateResults>
 	{
 		private KMClient pKMClient;
 

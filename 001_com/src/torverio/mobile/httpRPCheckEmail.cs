@@ -6,7 +6,7 @@ namespace com.torverio.mobile
 	/// <summary>
 	/// Asks whether an email can be used for registration on this device.
 	/// </summary>
-	public class httpRPCheckEmail : PUMAHTTPTask<enumRPCheckEmailResults>
+	public class httpRPCheckEmail : EXAHTTPTask2<enumRPCheckEmailResults>
 	{
 		private KMClient pKMClient;
 

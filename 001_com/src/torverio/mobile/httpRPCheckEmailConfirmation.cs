@@ -6,7 +6,7 @@ namespace com.torverio.mobile
 	/// <summary>
 	/// Checks whether the email has been confirmed, sending the password in the same JSON body.
 	/// </summary>
-	public class httpRPCheckEmailConfirmation : PUMAHTTPTask<enumRPCheckEmailConfirmationResults>
+	public class httpRPCheckEmailConfirmation : EXAHTTPTask2<enumRPCheckEmailConfirmationResults>
 	{
 		private KMClient pKMClient;
 

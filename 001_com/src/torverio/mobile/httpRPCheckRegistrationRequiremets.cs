@@ -7,7 +7,7 @@ namespace com.torverio.mobile
 	/// Asks the server which steps this device still needs before registration, and stores them in
 	/// the session.
 	/// </summary>
-	public class httpRPCheckRegistrationRequiremets : PUMAHTTPTask<enumRPRegistrationRequirementsResults>
+	public class httpRPCheckRegistrationRequiremets : EXAHTTPTask2<enumRPRegistrationRequirementsResults>
 	{
 		private KMClient pKMClient;
 

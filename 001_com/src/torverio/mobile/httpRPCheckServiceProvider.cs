@@ -7,7 +7,7 @@ namespace com.torverio.mobile
 	/// Checks the service provider for a device serial and product type; the provider is filled in
 	/// only for GPS.
 	/// </summary>
-	public class httpRPCheckServiceProvider : PUMAHTTPTask<RequestCheckServiceProviderResult>
+	public class httpRPCheckServiceProvider : EXAHTTPTask2<RequestCheckServiceProviderResult>
 	{
 		private KMClient pKMClient;
 

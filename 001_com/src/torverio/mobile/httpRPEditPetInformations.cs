@@ -11,7 +11,7 @@ namespace com.torverio.mobile
     /// Sends edited pet details for an existing pet and decodes the server's integer "return" code
     /// into the result enum.
     /// </summary>
-    public class httpRPEditPetInformations : PUMAHTTPTask<enumRPEditPetInformationsResults>
+    public class httpRPEditPetInformations : EXAHTTPTask2<enumRPEditPetInformationsResults>
     {
         KMClient pKMClient;
 

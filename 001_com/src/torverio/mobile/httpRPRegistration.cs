@@ -30,7 +30,7 @@ namespace com.torverio.mobile
     /// Registers a user together with a GPS device, microchip or QR tag, and on success stores the
     /// new app codes and user data in the session.
     /// </summary>
-    public class httpRPRegistration : PUMAHTTPTask<RegistrationResult>
+    public class httpRPRegistration : EXAHTTPTask2<RegistrationResult>
     {
         KMClient pKMClient;
         public enumProductTypes ProductType { get; set; }
@@ -70,7 +70,7 @@ namespace com.torverio.mobile
             // language.
             string languageID = "1";
             
-            Language language = pKMClient.KMEnviroments.GetLanguageByLanguageTag(EXAApplication.GetInstance().CurrentDictionaryCultureID);
+            Language language = pKMClient.KMEnviroments.GetLanguageByLanguageTag(ZALVONOApplication.GetInstance().CurrentDictionaryCultureID);
             
             if (language != null)
             {

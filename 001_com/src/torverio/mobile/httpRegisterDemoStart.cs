@@ -9,7 +9,7 @@ namespace com.torverio.mobile
     /// Starts a demo for an email address. Every reply, even an empty one, counts as valid, and the
     /// result is always true.
     /// </summary>
-    public class httpRegisterDemoStart : PUMAHTTPTask<object>
+    public class httpRegisterDemoStart : EXAHTTPTask2<object>
     {
         KMClient pKMClient;
         public String UserEmail { get; set; }
@@ -24,8 +24,8 @@ namespace com.torverio.mobile
         {
             JObject jsonObj = new JObject();
             jsonObj["platform_device"] = this.pKMClient.PlatformIdentifier;
-            jsonObj["app_version"] = EXAApplication.GetInstance().ApplicationVersion.VersionName;
-            jsonObj["device_name"] = EXAApplication.GetInstance().DeviceInfo.UserAssignedName;
+            jsonObj["app_version"] = ZALVONOApplication.GetInstance().ApplicationVersion.VersionName;
+            jsonObj["device_name"] = ZALVONOApplication.GetInstance().DeviceInfo.UserAssignedName;
             jsonObj["timezone"] = ViewHelper.GetUTCOffset();
             jsonObj["user_email"] = UserEmail;
 

@@ -9,7 +9,7 @@ namespace com.torverio.mobile
     /// Registers the push token together with the original platform token. Every reply is accepted,
     /// and the result is always 0.
     /// </summary>
-    public class httpRegisterDeviceToken : PUMAHTTPTask<int>
+    public class httpRegisterDeviceToken : EXAHTTPTask2<int>
     {
         KMClient pKMClient;
         public String AppVersion { get; set; }

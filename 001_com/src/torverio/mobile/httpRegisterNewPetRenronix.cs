@@ -11,7 +11,7 @@ namespace com.torverio.mobile
     /// Registers a device, microchip or QR tag to either a new pet or an existing one, depending on
     /// SelectedExistingPetID.
     /// </summary>
-    public class httpRegisterNewPetRenronix : PUMAHTTPTask<RegisterPetRenronixResult>
+    public class httpRegisterNewPetRenronix : EXAHTTPTask2<RegisterPetRenronixResult>
     {
         private KMClient pKMClient;
 

@@ -9,7 +9,7 @@ namespace com.torverio.mobile
     /// Sends a new account registration. Any non-empty reply is accepted, and its "return" code is
     /// mapped to enumRegistrationResults.
     /// </summary>
-    public class httpRegisterSave : PUMAHTTPTask<enumRegistrationResults>
+    public class httpRegisterSave : EXAHTTPTask2<enumRegistrationResults>
     { 
         public RegistrationData UserRegistrationData;
 

@@ -3,7 +3,7 @@ using Newtonsoft.Json.Linq;
 
 namespace com.torverio.mobile
 {
-    public class httpReportAsLostCreateUpdate : PUMAHTTPTask<LostPetReportItem>
+    public class httpReportAsLostCreateUpdate : EXAHTTPTask2<LostPetReportItem>
     {
         KMClient pKMClient;
         public PetRenronix Pet { get; set; }

@@ -7,7 +7,7 @@ namespace com.torverio.mobile
 	/// Asks the server to send the confirmation mail again; unlike the pet tasks, app_identity is
 	/// not sent.
 	/// </summary>
-	public class httpRequestResendConfirmMail : PUMAHTTPTask<enumRequestResendConfirmMail>
+	public class httpRequestResendConfirmMail : EXAHTTPTask2<enumRequestResendConfirmMail>
 	{
 		private KMClient pKMClient;
 

@@ -15,7 +15,7 @@ namespace com.torverio.mobile
     /// Asks the server to send a phone verification code. On success the server returns a
     /// sessionKey, which is stored in SessionKey.
     /// </summary>
-    public class httpRequestValidationCode : PUMAHTTPTask<RequestValidationCodeResult>
+    public class httpRequestValidationCode : EXAHTTPTask2<RequestValidationCodeResult>
     {
 
         public Boolean IsResendCode { get; set; }
@@ -36,7 +36,7 @@ namespace com.torverio.mobile
             jsonObj.Add("phone_number", PhoneNumber);
             // The language is the first two letters of the culture ID in lower case, for example
             // "it-IT" gives "it". An ID shorter than two characters throws.
-            jsonObj.Add("language", EXAApplication.GetInstance().CurrentDictionaryCultureID.ToLower().Substring(0, 2));
+            jsonObj.Add("language", ZALVONOApplication.GetInstance().CurrentDictionaryCultureID.ToLower().Substring(0, 2));
 
             request.Parameters = jsonObj.ToString();
         }

@@ -9,7 +9,7 @@ namespace com.torverio.mobile
     /// <summary>
     /// Creates, updates or deletes a Wi-Fi safe place, then mirrors the change into the local list.
     /// </summary>
-    public class httpSafePlaceWiFiEdit : PUMAHTTPTask<enumSafePlaceWiFiEdit>
+    public class httpSafePlaceWiFiEdit : EXAHTTPTask2<enumSafePlaceWiFiEdit>
     {
         KMClient pKMClient;
 

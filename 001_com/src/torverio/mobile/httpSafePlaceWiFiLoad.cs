@@ -8,7 +8,7 @@ namespace com.torverio.mobile
     /// Loads the Wi-Fi safe places for the current session and merges them into the client
     /// workspace.
     /// </summary>
-    public class httpSafePlaceWiFiLoad : PUMAHTTPTask<enumSafePlaceWiFiLoad>
+    public class httpSafePlaceWiFiLoad : EXAHTTPTask2<enumSafePlaceWiFiLoad>
     {
         private KMClient pKMClient;
 

@@ -11,7 +11,7 @@ namespace com.torverio.mobile
     /// Uploads a pet's walk points; the caller sets Pet and a non-empty, time-ordered points list
     /// before sending.
     /// </summary>
-    public class httpSendTourPoints : PUMAHTTPTask<enumUpdateTourPoints>
+    public class httpSendTourPoints : EXAHTTPTask2<enumUpdateTourPoints>
     {
         private KMClient pKMClient;
         public PetRenronix Pet;

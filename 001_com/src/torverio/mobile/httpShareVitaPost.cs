@@ -8,7 +8,7 @@ namespace com.torverio.mobile
     /// <summary>
     /// Requests a share link for one post; the result is the URL string.
     /// </summary>
-    public class httpShareVitaPost : PUMAHTTPTask<string>
+    public class httpShareVitaPost : EXAHTTPTask2<string>
     {
         private KMClient pKMClient;
 

@@ -8,7 +8,7 @@ namespace com.torverio.mobile
     /// <summary>
     /// Sends only the device serial, with no session credentials.
     /// </summary>
-    public class httpUpdateSIMState : PUMAHTTPTask<enumBaseResults>
+    public class httpUpdateSIMState : EXAHTTPTask2<enumBaseResults>
     {
         public string RenronixSerial { get; set; }
 

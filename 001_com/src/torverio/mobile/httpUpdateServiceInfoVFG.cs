@@ -6,7 +6,7 @@ namespace com.torverio.mobile
     /// <summary>
     /// Calls the reconciliation-verify service with session credentials only.
     /// </summary>
-    public class httpUpdateServiceInfoVFG : PUMAHTTPTask<bool>
+    public class httpUpdateServiceInfoVFG : EXAHTTPTask2<bool>
     {
         private KMClient pKMClient;
 

@@ -7,7 +7,7 @@ namespace com.torverio.mobile
 	/// Adds a phone number to the user profile using the code sent by text; on success the local
 	/// session is updated as well.
 	/// </summary>
-	public class httpUserProfileAddPhone : PUMAHTTPTask<enumCheckValidationCodeResults>
+	public class httpUserProfileAddPhone : EXAHTTPTask2<enumCheckValidationCodeResults>
 	{
 		private KMClient pKMClient;
 

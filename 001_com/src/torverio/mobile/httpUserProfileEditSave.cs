@@ -6,7 +6,7 @@ namespace com.torverio.mobile
 	/// <summary>
 	/// Sends the whole user profile from the session, not just the changed fields.
 	/// </summary>
-	public class httpUserProfileEditSave : PUMAHTTPTask<enumSaveUserDataResults>
+	public class httpUserProfileEditSave : EXAHTTPTask2<enumSaveUserDataResults>
 	{
 		private KMClient pKMClient;
 

@@ -9,7 +9,7 @@ namespace com.torverio.mobile
     /// Loads or saves push-notification preferences; with OnlyLoad true the server is expected to
     /// just return current values.
     /// </summary>
-    public class httpUserPushSettings : PUMAHTTPTask<enumRequestUserPushSettings>
+    public class httpUserPushSettings : EXAHTTPTask2<enumRequestUserPushSettings>
     {
         private KMClient pKMClient;
 

@@ -8,7 +8,7 @@ namespace com.torverio.mobile
     /// <summary>
     /// Sends a vote on a post; the values are fixed at construction and sent as given.
     /// </summary>
-    public class httpVotePost : PUMAHTTPTask<enumBaseResults>
+    public class httpVotePost : EXAHTTPTask2<enumBaseResults>
     {
         private KMClient pKMClient;
         private int pParentID;

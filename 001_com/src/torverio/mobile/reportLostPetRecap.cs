@@ -41,7 +41,7 @@ namespace com.torverio.mobile
 			// filed report.
 			string msgText = CommonGetTText("share_lost_pet_text", new string[] { ServiceUrl.GetObvaZaLostGalleryURL(pKMClient.WorkSpace.SelectedPetRenronix.LostReportID.Value)});
 
-			EXAApplication.GetInstance().ShareAction(this, msgTitle, msgText);
+			ZALVONOApplication.GetInstance().ShareAction(this, msgTitle, msgText);
 		}
 
 		private void BtnEdit_Click(object sender, EventArgs e)

@@ -3,7 +3,7 @@ using com.zalvono.ui;
 using Android.App;
 using Android.Content;
 using com.zalvono.ui.Widgets;
-using static com.zalvono.ui.EXAApplication;
+using static com.zalvono.ui.ZALVONOApplication;
 
 namespace com.torverio.mobile
 {

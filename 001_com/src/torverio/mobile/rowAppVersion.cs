@@ -44,8 +44,8 @@ namespace com.torverio.mobile
 				this.pItem = (string)value;
 				// The bound item is stored but not displayed; the text always comes from the
 				// running application's version.
-				string versionName = EXAApplication.GetInstance().ApplicationVersion.VersionName;
-				string versionCode = EXAApplication.GetInstance().ApplicationVersion.VersionCode;
+				string versionName = ZALVONOApplication.GetInstance().ApplicationVersion.VersionName;
+				string versionCode = ZALVONOApplication.GetInstance().ApplicationVersion.VersionCode;
 				
 				string textVersion = @"App version " + versionName;
 				// The build number is appended only when it is non-empty, e.g. "App version 4.1.2

@@ -144,27 +144,27 @@ namespace com.torverio.mobile
                         panelColor.Style.BackColor = ColorsUtils.Red;
                         tvTitle.Text = CommonGetTText("activity_below_threshold", activivtyName);
                         // Every level collapses the link text, so it is never shown by this row.
-                        tvLinkText.Layout.Visibility = exa.ui.Visibility.Collapse;
+                        tvLinkText.Layout.Visibility = com.zalvono.ui.Visibility.Collapse;
                         break;
                     case ActivityWeeklyTargetLevel.belowAverage:
                         panelColor.Style.BackColor = ColorsUtils.Orange;
                         tvTitle.Text = CommonGetTText("activity_below_average", activivtyName);
-                        tvLinkText.Layout.Visibility = exa.ui.Visibility.Collapse;
+                        tvLinkText.Layout.Visibility = com.zalvono.ui.Visibility.Collapse;
                         break;
                     case ActivityWeeklyTargetLevel.average:
                         panelColor.Style.BackColor = ColorsUtils.Secondary;
                         tvTitle.Text = CommonGetTText("activity_avarage", activivtyName);
-                        tvLinkText.Layout.Visibility = exa.ui.Visibility.Collapse;
+                        tvLinkText.Layout.Visibility = com.zalvono.ui.Visibility.Collapse;
                         break;
                     case ActivityWeeklyTargetLevel.aboveAverage:
                         panelColor.Style.BackColor = ColorsUtils.Orange;
                         tvTitle.Text = CommonGetTText("activity_above_average", activivtyName);
-                        tvLinkText.Layout.Visibility = exa.ui.Visibility.Collapse;
+                        tvLinkText.Layout.Visibility = com.zalvono.ui.Visibility.Collapse;
                         break;
                     case ActivityWeeklyTargetLevel.aboveThreshold:
                         panelColor.Style.BackColor = ColorsUtils.Red;
                         tvTitle.Text = CommonGetTText("activity_above_threshold", activivtyName);
-                        tvLinkText.Layout.Visibility = exa.ui.Visibility.Collapse;
+                        tvLinkText.Layout.Visibility = com.zalvono.ui.Visibility.Collapse;
                         break;
                 }
 

@@ -40,7 +40,7 @@ namespace com.torverio.mobile
 		private void BtnEnableNotifications_Click(object sender, System.EventArgs e)
 		{
 			// Each tap issues a new request; no state here stops repeated taps.
-			EXAApplication.GetInstance().RequireNotificationsPermission();
+			ZALVONOApplication.GetInstance().RequireNotificationsPermission();
 		}
 		public rowNotificationDisabled()
 		{

@@ -84,19 +84,19 @@ namespace com.torverio.mobile
                 }
                 else
                 {
-                    enumEXAPermissionStatus aReadWriteStatus = ParentView.Window.PermissionsManager.PermissionStatus(enumEXAPermissions.ReadWriteStorage);
+                    enumZALVONOPermissionStatus aReadWriteStatus = ParentView.Window.PermissionsManager.PermissionStatus(enumZALVONOPermissions.ReadWriteStorage);
 
                     // The user's own bubble with no stories opens the recorder, which needs camera
                     // and audio first and then storage. Only one permission is asked per tap, so
                     // the user taps again after granting.
                     if (aUserStories.IsActualUser && aUserStories.Stories.Count == 0)
                     {
-                        if (ParentView.Window.PermissionsManager.PermissionStatus(enumEXAPermissions.CameraRecordAudio) != enumEXAPermissionStatus.Granted)
+                        if (ParentView.Window.PermissionsManager.PermissionStatus(enumZALVONOPermissions.CameraRecordAudio) != enumZALVONOPermissionStatus.Granted)
                         {
-                            ParentView.Window.PermissionsManager.AskPermission(enumEXAPermissions.CameraRecordAudio);
+                            ParentView.Window.PermissionsManager.AskPermission(enumZALVONOPermissions.CameraRecordAudio);
                         }
-                        else if (aReadWriteStatus != enumEXAPermissionStatus.Granted)
-                            ParentView.Window.PermissionsManager.AskPermission(enumEXAPermissions.ReadWriteStorage);
+                        else if (aReadWriteStatus != enumZALVONOPermissionStatus.Granted)
+                            ParentView.Window.PermissionsManager.AskPermission(enumZALVONOPermissions.ReadWriteStorage);
                         else
                         {
                             vcMakeStory.SelectedUserStories = aUserStories;
@@ -106,8 +106,8 @@ namespace com.torverio.mobile
                     else
                     {
                         // Viewing stories needs storage access only.
-                        if (aReadWriteStatus != enumEXAPermissionStatus.Granted)
-                            ParentView.Window.PermissionsManager.AskPermission(enumEXAPermissions.ReadWriteStorage);
+                        if (aReadWriteStatus != enumZALVONOPermissionStatus.Granted)
+                            ParentView.Window.PermissionsManager.AskPermission(enumZALVONOPermissions.ReadWriteStorage);
                         else
                         {
                             // The viewer reads the selection from a static property, so it has to

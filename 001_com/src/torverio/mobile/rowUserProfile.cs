@@ -107,7 +107,7 @@ namespace com.torverio.mobile
                 string userFullName = (string.IsNullOrEmpty(pItem.Fullname)) ? pItem.Username : pItem.Fullname;
                 if (string.IsNullOrEmpty(userFullName))
                 {
-                    var settings = SharedFunctions.LoadSettings(EXAApplication.GetInstance().SettingsManager);
+                    var settings = SharedFunctions.LoadSettings(ZALVONOApplication.GetInstance().SettingsManager);
                     userFullName = settings.FullName;
                 }
                 

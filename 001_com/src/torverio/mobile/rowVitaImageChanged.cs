@@ -146,7 +146,7 @@ namespace com.torverio.mobile
             // A link is shared only on success. On any other result nothing happens.
             if (HTTPShareVitaPost.Result.State == EXAHTTPResultState.Success)
             {
-                EXAApplication.GetInstance().Services.SharedApplications.Share(new SharedItem()
+                ZALVONOApplication.GetInstance().Services.SharedApplications.Share(new SharedItem()
                 {
                     WindowTitle = CommonGetTText("Share_via"),
                     Url = HTTPShareVitaPost.Result.Data
@@ -212,8 +212,8 @@ namespace com.torverio.mobile
                 UpdateVote(false);
             });
             SetText();
-            var wm = EXAApplication.GetInstance().DeviceInfo.VSizeMultiplier;
-            var hm = EXAApplication.GetInstance().DeviceInfo.HSizeMultiplier;
+            var wm = ZALVONOApplication.GetInstance().DeviceInfo.VSizeMultiplier;
+            var hm = ZALVONOApplication.GetInstance().DeviceInfo.HSizeMultiplier;
             // A cached image that is already Ready is shown at once, with no events attached.
             // Otherwise the placeholder shows and the handlers are attached before Start, so a
             // quick completion is not missed.

@@ -173,7 +173,7 @@ namespace com.torverio.mobile
             if (HTTPShareVitaPost.Result.State == EXAHTTPResultState.Success)
             {
                 SharedItem item = new SharedItem() { WindowTitle = CommonGetTText("Share_via"), Url = HTTPShareVitaPost.Result.Data };
-                EXAApplication.GetInstance().Services.SharedApplications.Share(item);
+                ZALVONOApplication.GetInstance().Services.SharedApplications.Share(item);
             }
         }
         public override object DataContext
@@ -251,8 +251,8 @@ namespace com.torverio.mobile
 
             SetText();
 
-            double height = EXAApplication.GetInstance().DeviceInfo.VSizeMultiplier;
-            double heightW = EXAApplication.GetInstance().DeviceInfo.HSizeMultiplier;
+            double height = ZALVONOApplication.GetInstance().DeviceInfo.VSizeMultiplier;
+            double heightW = ZALVONOApplication.GetInstance().DeviceInfo.HSizeMultiplier;
 
             LoadPostImage();
 

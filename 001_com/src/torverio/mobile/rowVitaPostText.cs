@@ -163,7 +163,7 @@ namespace com.torverio.mobile
                 SharedItem tItem = new SharedItem();
                 tItem.WindowTitle = CommonGetTText("Share_via");
                 tItem.Url = HTTPShareVitaPost.Result.Data;
-                com.zalvono.ui.EXAApplication.GetInstance().Services.SharedApplications.Share(tItem);
+                com.zalvono.ui.ZALVONOApplication.GetInstance().Services.SharedApplications.Share(tItem);
             }
         }
 

@@ -101,7 +101,7 @@ namespace com.torverio.mobile
 				// The server's result data is used directly as the shared URL.
 				pSharedItem.Url = HTTPShareVitaPost.Result.Data;
 
-				EXAApplication.GetInstance().Services.SharedApplications.Share(pSharedItem);
+				ZALVONOApplication.GetInstance().Services.SharedApplications.Share(pSharedItem);
 			}
 		}
 

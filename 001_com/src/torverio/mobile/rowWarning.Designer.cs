@@ -9,7 +9,7 @@ namespace com.torverio.mobile
 	    private void CreateViewComponents()
 	    {			
 			RootView.SuspendLayout();
-			DesignOptions = new exa.ui.iViewDesignOptions();
+			DesignOptions = new com.zalvono.ui.iViewDesignOptions();
 			DesignOptions.LayoutName = "<Row>";
 			DesignOptions.DesignWidth = 350;
 			DesignOptions.DesignHeight = 0;
@@ -23,111 +23,111 @@ namespace com.torverio.mobile
 			RootView.IsLoading = false;
 			RootView.CloseKeyboardOnTap = true;
 			RootView.LoadingPerc = 0;
-			exa.ui.Widgets.RoundedPanel 
-			__panel1 = new exa.ui.Widgets.RoundedPanel();
+			com.zalvono.ui.Widgets.RoundedPanel 
+			__panel1 = new com.zalvono.ui.Widgets.RoundedPanel();
 			__panel1.SuspendLayout();
 			__panel1.ClipChildren = true;
 			__panel1.IsLoading = false;
 			__panel1.CloseKeyboardOnTap = true;
 			__panel1.LoadingPerc = 0;
-			exa.ui.Widgets.Panel 
-			__panel2 = new exa.ui.Widgets.Panel();
+			com.zalvono.ui.Widgets.Panel 
+			__panel2 = new com.zalvono.ui.Widgets.Panel();
 			__panel2.SuspendLayout();
 			__panel2.ClipChildren = true;
 			__panel2.IsLoading = false;
 			__panel2.CloseKeyboardOnTap = true;
 			__panel2.LoadingPerc = 0;
 			__panel2.Layout.Width = 6;
-			__panel2.Layout.HorizontalAlignment = exa.ui.HorizontalAlignment.Left;
+			__panel2.Layout.HorizontalAlignment = com.zalvono.ui.HorizontalAlignment.Left;
 			__panel2.Style.ForeColor2 = null;
 			__panel2.Style.HintColor = null;
-			__panel2.Style.BackColor = new exa.ui.ARGBColor(255,221,100,85);
+			__panel2.Style.BackColor = new com.zalvono.ui.ARGBColor(255,221,100,85);
 			__panel2.Style.Opacity = 1;
 			__panel2.ResumeLayout(true);
 			__panel1.Children.Add(__panel2);
-			exa.ui.Widgets.LinearLayout 
-			__linearLayout1 = new exa.ui.Widgets.LinearLayout();
+			com.zalvono.ui.Widgets.LinearLayout 
+			__linearLayout1 = new com.zalvono.ui.Widgets.LinearLayout();
 			__linearLayout1.SuspendLayout();
 			__linearLayout1.ClipChildren = true;
-			__linearLayout1.Orientation = exa.ui.Orientation.Vertical;
+			__linearLayout1.Orientation = com.zalvono.ui.Orientation.Vertical;
 			__linearLayout1.IsLoading = false;
 			__linearLayout1.CloseKeyboardOnTap = true;
 			__linearLayout1.LoadingPerc = 0;
-			exa.ui.Widgets.GridView 
-			__gridView1 = new exa.ui.Widgets.GridView();
+			com.zalvono.ui.Widgets.GridView 
+			__gridView1 = new com.zalvono.ui.Widgets.GridView();
 			__gridView1.SuspendLayout();
 			__gridView1.ShowCellGrid = false;
-			exa.ui.ColDefinition 
-			coldef1 = new exa.ui.ColDefinition();
-			coldef1.Width = new exa.ui.GridLength(28,exa.ui.GridLengthType.DependantPixel);
+			com.zalvono.ui.ColDefinition 
+			coldef1 = new com.zalvono.ui.ColDefinition();
+			coldef1.Width = new com.zalvono.ui.GridLength(28,com.zalvono.ui.GridLengthType.DependantPixel);
 			__gridView1.ColDefinitions.Add(coldef1);
-			exa.ui.ColDefinition 
-			coldef2 = new exa.ui.ColDefinition();
-			coldef2.Width = new exa.ui.GridLength(10,exa.ui.GridLengthType.DependantPixel);
+			com.zalvono.ui.ColDefinition 
+			coldef2 = new com.zalvono.ui.ColDefinition();
+			coldef2.Width = new com.zalvono.ui.GridLength(10,com.zalvono.ui.GridLengthType.DependantPixel);
 			__gridView1.ColDefinitions.Add(coldef2);
-			exa.ui.ColDefinition 
-			coldef3 = new exa.ui.ColDefinition();
-			coldef3.Width = new exa.ui.GridLength(1,exa.ui.GridLengthType.Star);
+			com.zalvono.ui.ColDefinition 
+			coldef3 = new com.zalvono.ui.ColDefinition();
+			coldef3.Width = new com.zalvono.ui.GridLength(1,com.zalvono.ui.GridLengthType.Star);
 			__gridView1.ColDefinitions.Add(coldef3);
 			__gridView1.ClipChildren = true;
 			__gridView1.IsLoading = false;
 			__gridView1.CloseKeyboardOnTap = true;
 			__gridView1.LoadingPerc = 0;
-			exa.ui.Widgets.ImageView 
-			__imageView1 = new exa.ui.Widgets.ImageView();
+			com.zalvono.ui.Widgets.ImageView 
+			__imageView1 = new com.zalvono.ui.Widgets.ImageView();
 			__imageView1.SuspendLayout();
-			__imageView1.Source = new exa.ui.FileReference();
+			__imageView1.Source = new com.zalvono.ui.FileReference();
 			__imageView1.Source.Path = "Resources\\Dialogs\\Alert.png";
 			__imageView1.RenderBackColor = null;
-			__imageView1.ScaleMode = exa.ui.Widgets.enumScaleMode.smScale;
+			__imageView1.ScaleMode = com.zalvono.ui.Widgets.enumScaleMode.smScale;
 			__imageView1.Layout.Width = 26;
 			__imageView1.Layout.Height = 26;
 			__imageView1.ResumeLayout(true);
 			__gridView1.Children.Add(__imageView1);
-			exa.ui.Widgets.TextView 
-			__text3 = new exa.ui.Widgets.TextView();
+			com.zalvono.ui.Widgets.TextView 
+			__text3 = new com.zalvono.ui.Widgets.TextView();
 			__text3.SuspendLayout();
 			__text3.Text = "Stress Level High";
 			__text3.NoWrap = false;
 			__text3.MultiLanguage = true;
 			__text3.Layout.Col = 2;
-			__text3.Style.ForeColor = new exa.ui.ARGBColor(255,57,65,55);
+			__text3.Style.ForeColor = new com.zalvono.ui.ARGBColor(255,57,65,55);
 			__text3.Style.ForeColor2 = null;
 			__text3.Style.HintColor = null;
 			__text3.Style.Opacity = 1;
-			__text3.Style.FontWeight = exa.ui.enumFontWeights.fwBold;
+			__text3.Style.FontWeight = com.zalvono.ui.enumFontWeights.fwBold;
 			__text3.ResumeLayout(true);
 			__gridView1.Children.Add(__text3);
 			__gridView1.ResumeLayout(true);
 			__linearLayout1.Children.Add(__gridView1);
-			exa.ui.Widgets.TextView 
-			__text5 = new exa.ui.Widgets.TextView();
+			com.zalvono.ui.Widgets.TextView 
+			__text5 = new com.zalvono.ui.Widgets.TextView();
 			__text5.SuspendLayout();
 			__text5.Text = "According to the data, Luna probably has a higher than usual stress level in period of Nov. 21 - Nov. 27";
 			__text5.NoWrap = false;
 			__text5.Layout.Margin.Top = 10;
-			__text5.Style.ForeColor = new exa.ui.ARGBColor(255,57,65,55);
+			__text5.Style.ForeColor = new com.zalvono.ui.ARGBColor(255,57,65,55);
 			__text5.Style.ForeColor2 = null;
 			__text5.Style.HintColor = null;
 			__text5.Style.Opacity = 1;
 			__text5.Style.FontSize = 7;
-			__text5.Style.FontWeight = exa.ui.enumFontWeights.fwBold;
+			__text5.Style.FontWeight = com.zalvono.ui.enumFontWeights.fwBold;
 			__text5.ResumeLayout(true);
 			__linearLayout1.Children.Add(__text5);
-			exa.ui.Widgets.TextView 
-			__text7 = new exa.ui.Widgets.TextView();
+			com.zalvono.ui.Widgets.TextView 
+			__text7 = new com.zalvono.ui.Widgets.TextView();
 			__text7.SuspendLayout();
 			__text7.Text = "click_here_more_about";
 			__text7.Underline = true;
 			__text7.AutoSize = false;
 			__text7.MultiLanguage = true;
 			__text7.Layout.Margin.Top = 10;
-			__text7.Style.ForeColor = new exa.ui.ARGBColor(255,57,65,55);
+			__text7.Style.ForeColor = new com.zalvono.ui.ARGBColor(255,57,65,55);
 			__text7.Style.ForeColor2 = null;
 			__text7.Style.HintColor = null;
 			__text7.Style.Opacity = 1;
 			__text7.Style.FontSize = 7;
-			__text7.Style.FontWeight = exa.ui.enumFontWeights.fwMedium;
+			__text7.Style.FontWeight = com.zalvono.ui.enumFontWeights.fwMedium;
 			__text7.ResumeLayout(true);
 			__linearLayout1.Children.Add(__text7);
 			__linearLayout1.Layout.Margin.Top = 10;
@@ -142,7 +142,7 @@ namespace com.torverio.mobile
 			__panel1.Layout.Margin.Left = 20;
 			__panel1.Style.ForeColor2 = null;
 			__panel1.Style.HintColor = null;
-			__panel1.Style.BackColor = new exa.ui.ARGBColor(15,57,65,55);
+			__panel1.Style.BackColor = new com.zalvono.ui.ARGBColor(15,57,65,55);
 			__panel1.Style.Opacity = 1;
 			__panel1.Style.CornerRadius = 12;
 			__panel1.ResumeLayout(true);

@@ -80,7 +80,7 @@ namespace com.torverio.mobile
                 try
                 {
                     var inputMethodManager = ((Android.Views.InputMethods.InputMethodManager)
-                    EXAApplication.GetInstance().pAndroidContext.GetSystemService(Android.Content.Context.InputMethodService));
+                    ZALVONOApplication.GetInstance().pAndroidContext.GetSystemService(Android.Content.Context.InputMethodService));
                     inputMethodManager.HideSoftInputFromWindow(tbPassword.NativeControl.WindowToken, Android.Views.InputMethods.HideSoftInputFlags.None);
                 }
                 catch { }

@@ -63,33 +63,33 @@ namespace com.torverio.mobile
             Window.PermissionsManager.OnPermissionsResult -= PermissionsManager_OnPermissionsResult;
         }
 
-        private void PermissionsManager_OnPermissionsResult(object sender, enumEXAPermissions permission, bool granted)
+        private void PermissionsManager_OnPermissionsResult(object sender, enumZALVONOPermissions permission, bool granted)
         {
             UpdateStatus();
         }
 
         private void BtnBLEEnabled_Click(object sender, EventArgs e)
         {
-            if (Window.PermissionsManager.PermissionStatus(enumEXAPermissions.BLE) == enumEXAPermissionStatus.Granted)
+            if (Window.PermissionsManager.PermissionStatus(enumZALVONOPermissions.BLE) == enumZALVONOPermissionStatus.Granted)
             {
                 pBLEManager.RequestTurnOnRadio();
             }
             else
             {
-                Window.PermissionsManager.AskPermission(enumEXAPermissions.BLE);
+                Window.PermissionsManager.AskPermission(enumZALVONOPermissions.BLE);
             }
         }
 
         private void BtnGPSPermission_Click(object sender, EventArgs e)
         {
-            Window.PermissionsManager.AskPermission(enumEXAPermissions.Location);
+            Window.PermissionsManager.AskPermission(enumZALVONOPermissions.Location);
         }
 
         private void UpdateStatus()
         {
             RunOnUIThread(() =>
             {
-                if (Window.PermissionsManager.PermissionStatus(enumEXAPermissions.Location) == enumEXAPermissionStatus.Granted)
+                if (Window.PermissionsManager.PermissionStatus(enumZALVONOPermissions.Location) == enumZALVONOPermissionStatus.Granted)
                 {
                     GPSPermission = true;
                     obGPSPermission.LiveState = enumLiveState.lsOn;
@@ -99,7 +99,7 @@ namespace com.torverio.mobile
                     GPSPermission = false;
                     obGPSPermission.LiveState = enumLiveState.lsOff;
                 }
-                if (Window.PermissionsManager.PermissionStatus(enumEXAPermissions.BLE) == enumEXAPermissionStatus.Granted && pBLEManager.IsBluetoothRadioOn)
+                if (Window.PermissionsManager.PermissionStatus(enumZALVONOPermissions.BLE) == enumZALVONOPermissionStatus.Granted && pBLEManager.IsBluetoothRadioOn)
                 {
                     BLEEnabled = true;
                     obBLEEnabled.LiveState = enumLiveState.lsOn;

@@ -67,7 +67,7 @@ namespace com.torverio.mobile
 
 		public void SetCountryCode()
 		{
-			string countrycode = EXAApplication.GetInstance().GetCurrentCountryCode();
+			string countrycode = ZALVONOApplication.GetInstance().GetCurrentCountryCode();
 			// With no current country code, the selection and the "--" placeholder stay as they
 			// are.
 			if (countrycode == null) return;

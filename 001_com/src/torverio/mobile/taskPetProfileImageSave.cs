@@ -9,7 +9,7 @@ namespace com.torverio.mobile
 	/// Uploads a pet picture through KMMedia and waits a little afterwards; ResultOK reads the
 	/// upload's return code.
 	/// </summary>
-	public class taskPetProfileImageSave : EXATask2
+	public class taskPetProfileImageSave : ZALVONOTask2
 	{
 		private KMClient pKMClient;
 

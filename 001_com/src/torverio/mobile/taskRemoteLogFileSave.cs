@@ -9,7 +9,7 @@ namespace com.torverio.mobile
 	/// Uploads a log file tagged with the pet id; it follows the same steps as the pet picture
 	/// upload.
 	/// </summary>
-	public class taskRemoteLogFileSave : EXATask2
+	public class taskRemoteLogFileSave : ZALVONOTask2
 	{
 		private KMClient pKMClient;
 

@@ -9,7 +9,7 @@ namespace com.torverio.mobile
 	/// <summary>
 	/// Uploads the user picture over its own WebRequest so a timeout can abort it.
 	/// </summary>
-	public class taskUserProfileImageSave : EXATask2
+	public class taskUserProfileImageSave : ZALVONOTask2
 	{
 		private KMClient pKMClient;
 		private WebRequest pWebRequest;

@@ -10,37 +10,37 @@ namespace com.torverio.mobile
         private void CreateViewComponents()
         {
             RootView.SuspendLayout();
-            DesignOptions = new exa.ui.iViewDesignOptions();
+            DesignOptions = new com.zalvono.ui.iViewDesignOptions();
             DesignOptions.LayoutName = "iPhone5S";
             DesignOptions.DesignWidth = 320;
             DesignOptions.DesignHeight = 568;
             DesignOptions.DesignOrientation = "Portrait";
-            exa.ui.Widgets.LinearLayout
-            __linearLayout1 = new exa.ui.Widgets.LinearLayout();
+            com.zalvono.ui.Widgets.LinearLayout
+            __linearLayout1 = new com.zalvono.ui.Widgets.LinearLayout();
             __linearLayout1.SuspendLayout();
-            __linearLayout1.Orientation = exa.ui.Orientation.Vertical;
-            exa.ui.Widgets.Panel
-            __panel2 = new exa.ui.Widgets.Panel();
+            __linearLayout1.Orientation = com.zalvono.ui.Orientation.Vertical;
+            com.zalvono.ui.Widgets.Panel
+            __panel2 = new com.zalvono.ui.Widgets.Panel();
             __panel2.SuspendLayout();
-            exa.ui.Widgets.Charting.C2ChartViewer
-            __chartSummaryBottom = new exa.ui.Widgets.Charting.C2ChartViewer();
+            com.zalvono.ui.Widgets.Charting.C2ChartViewer
+            __chartSummaryBottom = new com.zalvono.ui.Widgets.Charting.C2ChartViewer();
             __chartSummaryBottom.SuspendLayout();
             __chartSummaryBottom.InstanceName = "chartSummaryBottom";
             __chartSummaryBottom.Layout.Height = 200;
             __chartSummaryBottom.ResumeLayout(true);
             __panel2.Children.Add(__chartSummaryBottom);
-            exa.ui.Widgets.TextView 
-            __text3 = new exa.ui.Widgets.TextView();
+            com.zalvono.ui.Widgets.TextView 
+            __text3 = new com.zalvono.ui.Widgets.TextView();
             __text3.SuspendLayout();
             __text3.Text = "no_data";
             __text3.AutoSize = false;
             __text3.MultiLanguage = true;
             __text3.InstanceName = "nodataSummaryBottom";
             __text3.Layout.Margin.Bottom = 10;
-            __text3.Layout.Visibility = exa.ui.Visibility.Collapse;
-            __text3.Style.ForeColor = new exa.ui.ARGBColor(255,64,64,64);
+            __text3.Layout.Visibility = com.zalvono.ui.Visibility.Collapse;
+            __text3.Style.ForeColor = new com.zalvono.ui.ARGBColor(255,64,64,64);
             __text3.Style.Opacity = 1;
-            __text3.Style.TextAlignment = exa.ui.TextAlignment.Center;
+            __text3.Style.TextAlignment = com.zalvono.ui.TextAlignment.Center;
             __text3.ResumeLayout(true);
             __panel2.Children.Add(__text3);
             __panel2.Layout.Height = 200;

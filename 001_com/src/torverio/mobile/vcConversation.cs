@@ -108,7 +108,7 @@ namespace com.torverio.mobile
 				if (!message.IsDateSeparator) 
 				{
 					// Copy text to memory
-					com.zalvono.ui.EXAApplication.GetInstance().SetClipboardText(message.Text);
+					com.zalvono.ui.ZALVONOApplication.GetInstance().SetClipboardText(message.Text);
 				}
 			}
 		}

@@ -20,10 +20,10 @@ namespace com.torverio.mobile
 		private bool AskedForNotifications;
 		private bool AskedForBLEPermission;
 		private bool AskedForBLERadio;
-		iEXAWindowDialog odvNotificationActivation;
-		iEXAWindowDialog odvBLEActivation;
-		iEXAWindowDialog odvLocationActivation;
-		iEXAWindowDialog odvBLEPermission;
+		iZALVONOWindowDialog odvNotificationActivation;
+		iZALVONOWindowDialog odvBLEActivation;
+		iZALVONOWindowDialog odvLocationActivation;
+		iZALVONOWindowDialog odvBLEPermission;
 		private static bool pUserInReview = false;
 		private static bool pPetInReview = false;
 		private static bool pPetInUnify = false;
@@ -109,7 +109,7 @@ namespace com.torverio.mobile
 			
 			AttachEvents();
 			
-			EXAApplication ea = EXAApplication.GetInstance();
+			ZALVONOApplication ea = ZALVONOApplication.GetInstance();
 			ea.OnEnterForeground += app_OnEnterForeground;
 			ea.OnLeaveForeground += app_OnLeaveForeground;
 			
@@ -147,7 +147,7 @@ namespace com.torverio.mobile
 			
 			// Scanning starts only if BLE is already granted. Otherwise it is started later from
 			// PermissionsManager_OnPermissionsResult.
-			if(Window.PermissionsManager.PermissionStatus(enumEXAPermissions.BLE) == enumEXAPermissionStatus.Granted)
+			if(Window.PermissionsManager.PermissionStatus(enumZALVONOPermissions.BLE) == enumZALVONOPermissionStatus.Granted)
 				pKMClient.KMRenronixBLE.StartBLEScan();
 			
 			Context.Services.LocationService.StartUpdate(pKMClient, true, true, false);
@@ -263,21 +263,21 @@ namespace com.torverio.mobile
 		/// Grants start location updates or BLE scanning immediately, without waiting for the next
 		/// resume. A location denial in demo mode falls back to a fixed start position.
 		/// </summary>
-		void PermissionsManager_OnPermissionsResult(object sender, enumEXAPermissions permission, bool granted)
+		void PermissionsManager_OnPermissionsResult(object sender, enumZALVONOPermissions permission, bool granted)
 		{
 			if(granted)
 			{
-				if(permission == enumEXAPermissions.Location || permission == enumEXAPermissions.LocationAlways)
+				if(permission == enumZALVONOPermissions.Location || permission == enumZALVONOPermissions.LocationAlways)
 					Context.Services.LocationService.StartUpdate(pKMClient, true, true, false);
 				
-				if(permission == enumEXAPermissions.BLE)
+				if(permission == enumZALVONOPermissions.BLE)
 				{
 					pKMClient.KMRenronixBLE.StartBLEScan();
 				}
 			}
 			else
 			{
-				if(permission == enumEXAPermissions.Location || permission == enumEXAPermissions.LocationAlways)
+				if(permission == enumZALVONOPermissions.Location || permission == enumZALVONOPermissions.LocationAlways)
 				{
 					LocationPermissionDenied();
 				}
@@ -317,13 +317,13 @@ namespace com.torverio.mobile
 			{
 				// Camera and audio permission is requested first, then storage, one per tap. The
 				// story page opens only once both are granted.
-				if(Window.PermissionsManager.PermissionStatus(enumEXAPermissions.CameraRecordAudio) != enumEXAPermissionStatus.Granted)
+				if(Window.PermissionsManager.PermissionStatus(enumZALVONOPermissions.CameraRecordAudio) != enumZALVONOPermissionStatus.Granted)
 				{
-					Window.PermissionsManager.AskPermission(enumEXAPermissions.CameraRecordAudio);
+					Window.PermissionsManager.AskPermission(enumZALVONOPermissions.CameraRecordAudio);
 				}
-				else if(Window.PermissionsManager.PermissionStatus(enumEXAPermissions.ReadWriteStorage) != enumEXAPermissionStatus.Granted)
+				else if(Window.PermissionsManager.PermissionStatus(enumZALVONOPermissions.ReadWriteStorage) != enumZALVONOPermissionStatus.Granted)
 				{
-					Window.PermissionsManager.AskPermission(enumEXAPermissions.ReadWriteStorage);
+					Window.PermissionsManager.AskPermission(enumZALVONOPermissions.ReadWriteStorage);
 				}
 				else
 				{
@@ -718,7 +718,7 @@ namespace com.torverio.mobile
 			RunOnUIThread(() => {
 			              	try
 			              	{
-				              EXAApplication.GetInstance().Services.RegisterForNotificationService(new FBNotificationManager());
+				              ZALVONOApplication.GetInstance().Services.RegisterForNotificationService(new FBNotificationManager());
 			              	} catch(Exception ex) {
 				              pNotificationRegistered = false;
 				              Console.WriteLine("Registration to notification service failed: " + ex.ToString());
@@ -778,16 +778,16 @@ namespace com.torverio.mobile
 			
 			// Notifications are requested at most once per reset. After that, the chain continues
 			// even if the user declined.
-			if(Window.PermissionsManager.PermissionStatus(enumEXAPermissions.Notifications) == enumEXAPermissionStatus.Granted || AskedForNotifications)
+			if(Window.PermissionsManager.PermissionStatus(enumZALVONOPermissions.Notifications) == enumZALVONOPermissionStatus.Granted || AskedForNotifications)
 			{
 				// Location and Bluetooth prompts are skipped entirely when the account has no
 				// device.
 				if(pKMClient.KMPetRenronix.HasAtLeastARenronix)
 				{
-					enumEXAPermissionStatus orPS = Window.PermissionsManager.PermissionStatus(enumEXAPermissions.Location);
-					if(orPS == enumEXAPermissionStatus.Granted)
+					enumZALVONOPermissionStatus orPS = Window.PermissionsManager.PermissionStatus(enumZALVONOPermissions.Location);
+					if(orPS == enumZALVONOPermissionStatus.Granted)
 					{
-						if(Window.PermissionsManager.PermissionStatus(enumEXAPermissions.BLE) == enumEXAPermissionStatus.Granted)
+						if(Window.PermissionsManager.PermissionStatus(enumZALVONOPermissions.BLE) == enumZALVONOPermissionStatus.Granted)
 						{
 							// The radio-on prompt is offered only to a logged-in user with an EVO,
 							// CAT or DOG device, and only once per reset. A non-null
@@ -805,14 +805,14 @@ namespace com.torverio.mobile
 											// Android offers to turn the radio on from the dialog.
 											// iPhone only shows an informative single-button
 											// dialog with a different text.
-											if(EXAApplication.GetInstance().DeviceInfo.OperatingSystemBase == enumOperatingSystemBase.osAndroid)
+											if(ZALVONOApplication.GetInstance().DeviceInfo.OperatingSystemBase == enumOperatingSystemBase.osAndroid)
 											{
 												odvBLEActivation = DialogManager.Instance.ShowDialogDoubleButton(this, null, CommonGetTText("evo_ble_radio_off_title"), CommonGetTText("evo_ble_radio_off_text"),
 												                                                                 CommonGetTText("yes_uppercase"), pKMClient.KMRenronixBLE.TurnONBLERadio, CommonGetTText("no_uppercase"), null);
 												odvBLEActivation.Dismissed += odvBLEActivation_Dismissed;
 											}
 											
-											if(EXAApplication.GetInstance().DeviceInfo.OperatingSystemBase == enumOperatingSystemBase.osiPhone)
+											if(ZALVONOApplication.GetInstance().DeviceInfo.OperatingSystemBase == enumOperatingSystemBase.osiPhone)
 											{
 												odvBLEActivation = DialogManager.Instance.ShowDialogSingleButton(this, null, CommonGetTText("evo_ble_radio_off_title"), CommonGetTText("evo_ble_radio_off_text_ios"), "OK", null);
 												odvBLEActivation.Dismissed += odvBLEActivation_Dismissed;
@@ -828,17 +828,17 @@ namespace com.torverio.mobile
 							if(odvBLEPermission == null)
 							{
 								odvBLEPermission = DialogManager.Instance.ShowDialogDoubleButton(this, null, CommonGetTText("evo_ble_radio_off_title"), CommonGetTText("evo_ble_permission_denied"), CommonGetTText("yes_uppercase"),
-								                                                                () => { Window.PermissionsManager.AskPermission(enumEXAPermissions.BLE); }, CommonGetTText("no_uppercase"), null);
+								                                                                () => { Window.PermissionsManager.AskPermission(enumZALVONOPermissions.BLE); }, CommonGetTText("no_uppercase"), null);
 								odvBLEPermission.Dismissed += odvBLEPermission_Dismissed;
 							}
 						}
 					}
-					else if(orPS == enumEXAPermissionStatus.Denied)
+					else if(orPS == enumZALVONOPermissionStatus.Denied)
 					{
 						if(odvLocationActivation == null)
 						{
 							odvLocationActivation = DialogManager.Instance.ShowDialogDoubleButton(this, null, CommonGetTText("evo_permission_gps_required_title"), CommonGetTText("evo_permission_gps_required_text"),
-							                                                                     CommonGetTText("yes_uppercase"), () => { Window.PermissionsManager.AskPermission(enumEXAPermissions.Location); }, CommonGetTText("no_uppercase"), LocationPermissionDenied);
+							                                                                     CommonGetTText("yes_uppercase"), () => { Window.PermissionsManager.AskPermission(enumZALVONOPermissions.Location); }, CommonGetTText("no_uppercase"), LocationPermissionDenied);
 							odvLocationActivation.Dismissed += odvLocationActivation_Dismissed;
 						}
 					}
@@ -848,7 +848,7 @@ namespace com.torverio.mobile
 			{
 				AskedForNotifications = true;
 				
-				Window.PermissionsManager.AskPermission(enumEXAPermissions.Notifications);
+				Window.PermissionsManager.AskPermission(enumZALVONOPermissions.Notifications);
 			}
 		}
 
@@ -899,7 +899,7 @@ namespace com.torverio.mobile
 		/// </summary>
 		public override void OnDestroy()
 		{
-			EXAApplication ea = EXAApplication.GetInstance();
+			ZALVONOApplication ea = ZALVONOApplication.GetInstance();
 			ea.OnEnterForeground -= app_OnEnterForeground;
 			ea.OnLeaveForeground -= app_OnLeaveForeground;
 			
@@ -1031,7 +1031,7 @@ namespace com.torverio.mobile
 		/// </summary>
 		private void OnValidateResponseLogin(EXAHTTPResponseValidator validator)
 		{
-			RunOnUIThread(() => EXAApplication.GetInstance().ScreenCanAutoTurnOff(true));
+			RunOnUIThread(() => ZALVONOApplication.GetInstance().ScreenCanAutoTurnOff(true));
 			
 			// Expects HTTPLogin to have been set by OnAuthenticationRequest for this request. If
 			// no request was built first, HTTPLogin is null here.
@@ -1274,7 +1274,7 @@ namespace com.torverio.mobile
 		{
 			TextDictionary td = TextDictionary.FromStream(result.Stream);
 			
-			RunOnUIThread(() => EXAApplication.GetInstance().SetDictionary(td));
+			RunOnUIThread(() => ZALVONOApplication.GetInstance().SetDictionary(td));
 			
 			result.Stream.Close();
 			result.Stream.Dispose();
@@ -1287,7 +1287,7 @@ namespace com.torverio.mobile
 			// becomes 231 and is compared as a plain integer against the store and minimum values.
 			// If parsing fails, AppVersion stays 0, which is below any positive store version.
 			// Such a build is then treated as older than both thresholds.
-			int.TryParse(EXAApplication.GetInstance().ApplicationVersion.ToString().Replace(".",""), out AppVersion);
+			int.TryParse(ZALVONOApplication.GetInstance().ApplicationVersion.ToString().Replace(".",""), out AppVersion);
 			
 			int StoreVersion = 0;
 			int MinVersion = 0;

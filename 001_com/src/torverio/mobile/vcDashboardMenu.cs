@@ -139,7 +139,7 @@ namespace com.torverio.mobile
                 {
                     // ServicePopup is still read after ShowServicePopup is cleared; only the flag
                     // changes, so the popup data stays available here.
-                    com.zalvono.ui.EXAApplication.GetInstance().LogFirebaseEvent("service_popup_clicked", new string[] { "popup_id", pKMClient.KMSession.ServicePopup.ID });
+                    com.zalvono.ui.ZALVONOApplication.GetInstance().LogFirebaseEvent("service_popup_clicked", new string[] { "popup_id", pKMClient.KMSession.ServicePopup.ID });
 
                     // Action types not listed here only dismiss the popup.
                     switch (pKMClient.KMSession.ServicePopup.ActionType)
@@ -378,7 +378,7 @@ namespace com.torverio.mobile
 
             // Asks only when notifications are off and the user has not declined before; "no"
             // stores the refusal so the dialog stops showing.
-            if (!com.zalvono.ui.EXAApplication.GetInstance().AreNotificationsEnabled() && pKMClient.KMSession.AppSettings.RequireNotificationPermissionDisabled == false)
+            if (!com.zalvono.ui.ZALVONOApplication.GetInstance().AreNotificationsEnabled() && pKMClient.KMSession.AppSettings.RequireNotificationPermissionDisabled == false)
             {
                 DialogManager.Instance.ShowDialogDoubleButton(this, null, CommonGetTText("alert_notif_titolo_menu"), CommonGetTText("alert_notif_text_menu"), CommonGetTText("yes_uppercase"), RequireNotificationsPermission, CommonGetTText("no_uppercase"), DontShowAgainRequireNotificationsPermission);
             }
@@ -406,7 +406,7 @@ namespace com.torverio.mobile
 
         private void RequireNotificationsPermission()
         {
-            EXAApplication.GetInstance().RequireNotificationsPermission();
+            ZALVONOApplication.GetInstance().RequireNotificationsPermission();
         }
 
         private void DontShowAgainRequireNotificationsPermission()
@@ -428,7 +428,7 @@ namespace com.torverio.mobile
             if (pKMClient.KMSession.ShowServicePopup)
             {
                 MenuRenderList.Add(pKMClient.KMSession.ServicePopup);
-                com.zalvono.ui.EXAApplication.GetInstance().LogFirebaseEvent("service_popup_showed", new string[] { "popup_id", pKMClient.KMSession.ServicePopup.ID });
+                com.zalvono.ui.ZALVONOApplication.GetInstance().LogFirebaseEvent("service_popup_showed", new string[] { "popup_id", pKMClient.KMSession.ServicePopup.ID });
             }
             else
             {

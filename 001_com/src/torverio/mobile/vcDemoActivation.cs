@@ -57,12 +57,12 @@ namespace com.torverio.mobile
 			Window.PermissionsManager.OnPermissionsResult += PermissionsManager_OnPermissionsResult;
 		}
 
-		private void PermissionsManager_OnPermissionsResult(object sender, enumEXAPermissions permission, bool granted)
+		private void PermissionsManager_OnPermissionsResult(object sender, enumZALVONOPermissions permission, bool granted)
 		{
 			// Only a grant for Location continues the flow. If the user denies, nothing happens
 			// here, and the next tap on the start button proceeds anyway because the permission
 			// has already been asked once.
-			if (permission == enumEXAPermissions.Location && granted)
+			if (permission == enumZALVONOPermissions.Location && granted)
 				StartDemo();
 		}
 
@@ -96,12 +96,12 @@ namespace com.torverio.mobile
 			// first tap that finds it not granted only asks and returns. StartDemo then runs from
 			// the permission callback if the user grants it. A later tap skips the request and
 			// starts the demo whatever the permission status.
-			if (!pLocationPermissionAsked && Window.PermissionsManager.PermissionStatus(enumEXAPermissions.Location) != enumEXAPermissionStatus.Granted)
+			if (!pLocationPermissionAsked && Window.PermissionsManager.PermissionStatus(enumZALVONOPermissions.Location) != enumZALVONOPermissionStatus.Granted)
 			{
 				// The flag is set before AskPermission so that a second tap while the system
 				// prompt is still open cannot ask again.
 				pLocationPermissionAsked = true;
-				Window.PermissionsManager.AskPermission(enumEXAPermissions.Location);
+				Window.PermissionsManager.AskPermission(enumZALVONOPermissions.Location);
 				return;
 			}
 

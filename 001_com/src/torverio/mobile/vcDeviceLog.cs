@@ -87,10 +87,10 @@ namespace com.torverio.mobile
             btnBack.Click += BtnBack_Click;
         }
 
-        private void PermissionsManager_OnPermissionsResult(object sender, enumEXAPermissions permission, bool granted)
+        private void PermissionsManager_OnPermissionsResult(object sender, enumZALVONOPermissions permission, bool granted)
         {
             // Results for the default enum value are ignored.
-            if (permission != default(enumEXAPermissions))
+            if (permission != default(enumZALVONOPermissions))
             {
                 if (granted)
                     CheckPermissions();
@@ -135,7 +135,7 @@ namespace com.torverio.mobile
             InitializeBLE();
 
             // Keeps the screen awake during the session. OnDestroy restores auto-off.
-            EXAApplication.GetInstance().ScreenCanAutoTurnOff(false);
+            ZALVONOApplication.GetInstance().ScreenCanAutoTurnOff(false);
         }
         public override void OnResume()
         {
@@ -146,10 +146,10 @@ namespace com.torverio.mobile
         {
             // Permissions are requested one at a time. A grant re-enters CheckPermissions through
             // the result handler to ask for the next one, and a refusal leaves the screen.
-            if (Window.PermissionsManager.PermissionStatus(enumEXAPermissions.Location) != enumEXAPermissionStatus.Granted)
-                Window.PermissionsManager.AskPermission(enumEXAPermissions.Location);
-            else if (Window.PermissionsManager.PermissionStatus(enumEXAPermissions.BLE) != enumEXAPermissionStatus.Granted)
-                Window.PermissionsManager.AskPermission(enumEXAPermissions.BLE);
+            if (Window.PermissionsManager.PermissionStatus(enumZALVONOPermissions.Location) != enumZALVONOPermissionStatus.Granted)
+                Window.PermissionsManager.AskPermission(enumZALVONOPermissions.Location);
+            else if (Window.PermissionsManager.PermissionStatus(enumZALVONOPermissions.BLE) != enumZALVONOPermissionStatus.Granted)
+                Window.PermissionsManager.AskPermission(enumZALVONOPermissions.BLE);
             else if (!pBLEManager.IsBluetoothRadioOn)
             {
                 RunOnUIThread(() =>
@@ -175,7 +175,7 @@ namespace com.torverio.mobile
         public override void OnDestroy()
         {
             Window.PermissionsManager.OnPermissionsResult -= PermissionsManager_OnPermissionsResult;
-            EXAApplication.GetInstance().ScreenCanAutoTurnOff(true);
+            ZALVONOApplication.GetInstance().ScreenCanAutoTurnOff(true);
             ReleaseTimer();
             ReleaseFileStream();
             ReleaseDevice();

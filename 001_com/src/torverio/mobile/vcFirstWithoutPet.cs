@@ -15,7 +15,7 @@ namespace com.torverio.mobile
         /// from that window triggers the pet check, not every resume.
         /// </summary>
         private Boolean pReturnFromAddRenronix = false;
-        private iEXAWindowDialog dialog = null;
+        private iZALVONOWindowDialog dialog = null;
 
         public override void OnCreate() 
         {
@@ -68,7 +68,7 @@ namespace com.torverio.mobile
         {
             pKMClient.WorkSpace.SelectedAppContent = AppContent.SHOP;
 
-            EXAApplication lApp = EXAApplication.GetInstance();
+            ZALVONOApplication lApp = ZALVONOApplication.GetInstance();
 
             String lAppIdentity = ViewHelper.APP_IDENTIFIER;
             String lAppVersion = lApp.ApplicationVersion.VersionCode;

@@ -166,7 +166,7 @@ namespace com.torverio.mobile
 		public void SetCountryCode()
 		{
 			
-			String cCountryCode = EXAApplication.GetInstance().GetCurrentCountryCode();
+			String cCountryCode = ZALVONOApplication.GetInstance().GetCurrentCountryCode();
 			
 			if (cCountryCode != null)
 			{

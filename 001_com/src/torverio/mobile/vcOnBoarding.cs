@@ -4,8 +4,8 @@ using System.IO;
 
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
-using static com.zalvono.ui.enumEXAPermissions;
-using static com.zalvono.ui.enumEXAPermissionStatus;
+using static com.zalvono.ui.enumZALVONOPermissions;
+using static com.zalvono.ui.enumZALVONOPermissionStatus;
 
 namespace com.torverio.mobile
 {
@@ -90,7 +90,7 @@ namespace com.torverio.mobile
 			tvCatSafetyLink.Click += TvCatSafetyLink_Click;
 			// Subscribed once here but removed in OnPause, so after a pause/resume cycle
 			// dictionary changes no longer refresh this page.
-			EXAApplication.GetInstance().DictionaryChanged += OnDictionaryChanged;
+			ZALVONOApplication.GetInstance().DictionaryChanged += OnDictionaryChanged;
 		}
 
 		private void TvCatSafetyLink_Click(object sender, EventArgs e)
@@ -309,7 +309,7 @@ namespace com.torverio.mobile
 		}
 		public override void OnPause()
 		{
-			EXAApplication.GetInstance().DictionaryChanged -= OnDictionaryChanged;
+			ZALVONOApplication.GetInstance().DictionaryChanged -= OnDictionaryChanged;
 		}
 		public override void OnDestroy()
 		{
@@ -585,7 +585,7 @@ namespace com.torverio.mobile
 
 			RunOnUIThread(() =>
 			{
-				EXAApplication.GetInstance().SetDictionary(td);
+				ZALVONOApplication.GetInstance().SetDictionary(td);
 			});
 
 			// The stream is closed right after queuing the UI work, which is safe because parsing

@@ -85,7 +85,7 @@ namespace com.torverio.mobile
         {
         }
 
-        iEXAWindowDialog iRemoveConfirmed = null;
+        iZALVONOWindowDialog iRemoveConfirmed = null;
         #region Http
 
         private async void StartHTTPRemoveQRTag()

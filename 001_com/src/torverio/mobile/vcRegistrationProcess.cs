@@ -145,7 +145,7 @@ namespace com.torverio.mobile
 			// Blocks fast launch while registration is in progress. It is unblocked only when the
 			// user confirms closing or the flow reaches the first data load, so the wizard is not
 			// skipped if the app restarts partway through.
-			RenronixDataStoreManager.SetBlockFastLaunchForRegistration(EXAApplication.GetInstance().SettingsManager, true);
+			RenronixDataStoreManager.SetBlockFastLaunchForRegistration(ZALVONOApplication.GetInstance().SettingsManager, true);
 			pKMClient = KMCore.GetClient();
 
 			// Keeps every page alive except at most one, so fields the user already filled in are
@@ -238,7 +238,7 @@ namespace com.torverio.mobile
 			RunOnUIThread(() =>
 			{
 				pKMClient.KMSession.LogoutProc();
-				RenronixDataStoreManager.SetBlockFastLaunchForRegistration(EXAApplication.GetInstance().SettingsManager, false);
+				RenronixDataStoreManager.SetBlockFastLaunchForRegistration(ZALVONOApplication.GetInstance().SettingsManager, false);
 				GoBack();
 			});
 		}
@@ -484,7 +484,7 @@ namespace com.torverio.mobile
 		{
 			if (pCountry == null)
 			{
-				string CurrentCountryCode = EXAApplication.GetInstance().GetCurrentCountryCode();
+				string CurrentCountryCode = ZALVONOApplication.GetInstance().GetCurrentCountryCode();
 
 				if (CurrentCountryCode != null)
 				{
@@ -599,7 +599,7 @@ namespace com.torverio.mobile
 					// that page does not bounce back here.
 					if (HTTPRPEditPetInformations.Result.Data == 0)
 					{
-						RenronixDataStoreManager.SetBlockFastLaunchForRegistration(EXAApplication.GetInstance().SettingsManager, false);
+						RenronixDataStoreManager.SetBlockFastLaunchForRegistration(ZALVONOApplication.GetInstance().SettingsManager, false);
 						pKMClient.KMSession.RegistrationRequirements = "";
 						LaunchParams Params = new LaunchParams();
 						Params.WriteString("IsOnBoarding", true.ToString()); //Indica che siamo in onBoarding, serve a bypassare i controlli sull'utenza bloccata
@@ -1009,8 +1009,8 @@ namespace com.torverio.mobile
 								// When payment is being resumed, the phone number and password
 								// hash come from encrypted settings, because the earlier pages
 								// that would have filled them are skipped.
-								pPhoneNumber = EXAApplication.GetInstance().SettingsManager.LoadParamEnc("V2Username");
-								pPasswordHash = EXAApplication.GetInstance().SettingsManager.LoadParamEnc("V2PasswordHash");
+								pPhoneNumber = ZALVONOApplication.GetInstance().SettingsManager.LoadParamEnc("V2Username");
+								pPasswordHash = ZALVONOApplication.GetInstance().SettingsManager.LoadParamEnc("V2PasswordHash");
 
 								GoToPaymentPage(true);
 
@@ -1135,7 +1135,7 @@ namespace com.torverio.mobile
 			}
 			else
 			{
-				RenronixDataStoreManager.SetBlockFastLaunchForRegistration(EXAApplication.GetInstance().SettingsManager, false);
+				RenronixDataStoreManager.SetBlockFastLaunchForRegistration(ZALVONOApplication.GetInstance().SettingsManager, false);
 				pKMClient.KMSession.RegistrationRequirements = "";
 				LaunchParams Params = new LaunchParams();
 				Params.WriteString("IsOnBoarding", true.ToString()); //Indica che siamo in onBoarding, serve a bypassare i controlli sull'utenza bloccata

@@ -254,11 +254,11 @@ namespace com.torverio.mobile
 			// Location permission comes first, then GPS, and each failed check stops the add flow.
 			// Answering yes only asks for the permission; the user has to tap add again
 			// afterwards.
-			if (Window.PermissionsManager.PermissionStatus(enumEXAPermissions.Location) != enumEXAPermissionStatus.Granted)
+			if (Window.PermissionsManager.PermissionStatus(enumZALVONOPermissions.Location) != enumZALVONOPermissionStatus.Granted)
 			{
 				DialogManager.Instance.ShowDialogDoubleButton(this, null, CommonGetTText("evo_permission_gps_required_title"), CommonGetTText("evo_permission_gps_required_text"), CommonGetTText("yes_uppercase"), () =>
 				{
-					Window.PermissionsManager.AskPermission(enumEXAPermissions.Location);
+					Window.PermissionsManager.AskPermission(enumZALVONOPermissions.Location);
 				}, CommonGetTText("no_uppercase"), null);
 
 				return;

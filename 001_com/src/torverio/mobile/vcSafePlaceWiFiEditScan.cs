@@ -587,14 +587,14 @@ namespace com.torverio.mobile
         {
             // Location is checked before BLE, and only one request is made per call. Once both are
             // granted, the flag stays true for the life of this screen.
-            if (Window.PermissionsManager.PermissionStatus(enumEXAPermissions.Location) != enumEXAPermissionStatus.Granted)
+            if (Window.PermissionsManager.PermissionStatus(enumZALVONOPermissions.Location) != enumZALVONOPermissionStatus.Granted)
             {
-                Window.PermissionsManager.AskPermission(enumEXAPermissions.Location);
+                Window.PermissionsManager.AskPermission(enumZALVONOPermissions.Location);
                 return;
             }
-            if (Window.PermissionsManager.PermissionStatus(enumEXAPermissions.BLE) != enumEXAPermissionStatus.Granted)
+            if (Window.PermissionsManager.PermissionStatus(enumZALVONOPermissions.BLE) != enumZALVONOPermissionStatus.Granted)
             {
-                Window.PermissionsManager.AskPermission(enumEXAPermissions.BLE);
+                Window.PermissionsManager.AskPermission(enumZALVONOPermissions.BLE);
                 return;
             }
             pPermissionsOk = true;

@@ -67,7 +67,7 @@ namespace com.torverio.mobile
 
         private void BtnGPSDisable_Click(object sender, EventArgs e)
         {
-            Window.PermissionsManager.AskPermission(enumEXAPermissions.Location);
+            Window.PermissionsManager.AskPermission(enumZALVONOPermissions.Location);
         }
 
         /// <summary>
@@ -111,9 +111,9 @@ namespace com.torverio.mobile
         /// The panel is shown only when location permission is denied. Any other result, including
         /// other permissions or other grants, hides it and starts location updates.
         /// </summary>
-        private void PermissionsManager_OnPermissionsResult(object sender, enumEXAPermissions permission, bool granted)
+        private void PermissionsManager_OnPermissionsResult(object sender, enumZALVONOPermissions permission, bool granted)
         {
-            if(permission == enumEXAPermissions.Location && !granted)
+            if(permission == enumZALVONOPermissions.Location && !granted)
             {
                 llGPSDisable.Layout.Visibility = Visibility.Visible;
             }
@@ -144,7 +144,7 @@ namespace com.torverio.mobile
             // If permission is missing, only the panel is shown and no search starts. The
             // first-resume flag is still cleared below, so granting permission later relies on
             // location updates.
-            if(Window.PermissionsManager.PermissionStatus(enumEXAPermissions.Location) != enumEXAPermissionStatus.Granted)
+            if(Window.PermissionsManager.PermissionStatus(enumZALVONOPermissions.Location) != enumZALVONOPermissionStatus.Granted)
             {
                 llGPSDisable.Layout.Visibility= Visibility.Visible;
             }

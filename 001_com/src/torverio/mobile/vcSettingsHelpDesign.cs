@@ -87,7 +87,7 @@ namespace com.torverio.mobile
             pTextView0.Style.ForeColor2 = null;
             pTextView0.Style.HintColor = null;
             pTextView0.Style.Opacity = 1;
-            pTextView0.Style.TextAlignment = exa.ui.TextAlignment.Center;
+            pTextView0.Style.TextAlignment = com.zalvono.ui.TextAlignment.Center;
             pTextView0.Style.ClassName = "page_title_text";
             pTextView0.ResumeLayout(true);
             // Title and back button both go to row 0 by default, so they overlap; the title
@@ -112,7 +112,7 @@ namespace com.torverio.mobile
             pButton0.NormalState.Style.ForeColor2 = null;
             pButton0.NormalState.Style.HintColor = null;
             pButton0.NormalState.Style.Opacity = 1;
-            pButton0.NormalState.Style.TextAlignment = exa.ui.TextAlignment.Center;
+            pButton0.NormalState.Style.TextAlignment = com.zalvono.ui.TextAlignment.Center;
             pButton0.DisabledState.Icon = null;
             pButton0.DisabledState.Style.ForeColor2 = null;
             pButton0.DisabledState.Style.HintColor = null;

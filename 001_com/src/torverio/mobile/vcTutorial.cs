@@ -492,7 +492,7 @@ namespace com.torverio.mobile
         {
             if (pWithVideo)
             {
-                EXAApplication eXAApplication = EXAApplication.GetInstance();
+                ZALVONOApplication eXAApplication = ZALVONOApplication.GetInstance();
                 var app_identity = ViewHelper.APP_IDENTIFIER;
                 var app_version = eXAApplication.ApplicationVersion.VersionCode;
                 // Substring(0, 2) throws if the culture ID has fewer than two characters. For

@@ -408,7 +408,7 @@ namespace com.torverio.mobile
             // The name falls back from full name, to username, to the stored "V2FullName" setting.
             // If all are empty, SetText shows "-".
             if (string.IsNullOrEmpty(FullName))
-                FullName = EXAApplication.GetInstance().SettingsManager.LoadParamEnc("V2FullName");
+                FullName = ZALVONOApplication.GetInstance().SettingsManager.LoadParamEnc("V2FullName");
 
             SetText(tvFullname, FullName);
 

@@ -302,7 +302,7 @@ namespace com.torverio.mobile
             }
             // Passing true to the full-page loader differs from the false used by the code
             // requests; that flag is handled inside DialogManager.
-            this.StartTask((EXATask2) this.HTTPLoadUserData, DialogManager.Instance.UIOption_Fullpage_Loader(true));
+            this.StartTask((ZALVONOTask2) this.HTTPLoadUserData, DialogManager.Instance.UIOption_Fullpage_Loader(true));
         }
 
         private void HTTPLoadUserData_OnComplete(object sender)
@@ -322,7 +322,7 @@ namespace com.torverio.mobile
         /// </summary>
         public void SetCountryCode()
         {
-            string currentCountryCode = EXAApplication.GetInstance().GetCurrentCountryCode();
+            string currentCountryCode = ZALVONOApplication.GetInstance().GetCurrentCountryCode();
             if (currentCountryCode == null)
                 return;
             foreach (KMCountry availableCountry in (IEnumerable<KMCountry>) this.pKMClient.KMEnviroments.AvailableCountries)
@@ -375,7 +375,7 @@ namespace com.torverio.mobile
                 this.HTTPRequestValidationCode.IsResendCode = IsResendCode;
                 this.HTTPRequestValidationCode.CountryCode = this.pCountryCode;
                 this.HTTPRequestValidationCode.PhoneNumber = this.pPhoneNumber;
-                this.StartTask((EXATask2) this.HTTPRequestValidationCode, DialogManager.Instance.UIOption_Fullpage_Loader(false));
+                this.StartTask((ZALVONOTask2) this.HTTPRequestValidationCode, DialogManager.Instance.UIOption_Fullpage_Loader(false));
             }
         }
 
@@ -429,7 +429,7 @@ namespace com.torverio.mobile
             this.HTTPUserProfileAddPhone.ValidationCode = this.pValidationCode;
             this.HTTPUserProfileAddPhone.PhoneCountry = this.pCountryCode;
             this.HTTPUserProfileAddPhone.Phone = this.pPhoneNumber;
-            this.StartTask((EXATask2) this.HTTPUserProfileAddPhone, DialogManager.Instance.UIOption_Fullpage_Loader(false));
+            this.StartTask((ZALVONOTask2) this.HTTPUserProfileAddPhone, DialogManager.Instance.UIOption_Fullpage_Loader(false));
         }
 
         private void HTTPUserProfileAddPhone_OnComplete(object sender)

@@ -75,7 +75,7 @@ namespace com.torverio.mobile {
 		private int ActualStoryProgressID;
 		private Boolean pFirstMediaShowed;
 		private Boolean pMediaIsShowing;
-		private iEXAWindowDialog pInfoDialog;
+		private iZALVONOWindowDialog pInfoDialog;
 
 		Boolean MediaIsShowing {
 			get {
@@ -425,7 +425,7 @@ namespace com.torverio.mobile {
 
 		//quando media scale e visibili
 		public override void OnStart() {
-			iDeviceInfo tDeviceInfo = EXAApplication.GetInstance().DeviceInfo;
+			iDeviceInfo tDeviceInfo = ZALVONOApplication.GetInstance().DeviceInfo;
 
 			float tAvailableHeight = (float) ((tDeviceInfo.Height - tDeviceInfo.HeightForSafeAreaHeader - (tDeviceInfo.Width * this.panelAR.FactorHeight)));
 
@@ -514,7 +514,7 @@ namespace com.torverio.mobile {
 
 			// The screen stays awake while stories play, and auto-off is restored in OnPause and
 			// OnDestroy.
-			EXAApplication.GetInstance().ScreenCanAutoTurnOff(false);
+			ZALVONOApplication.GetInstance().ScreenCanAutoTurnOff(false);
 			if (_timer != null) {
 				_timer.Start();
 			}
@@ -526,7 +526,7 @@ namespace com.torverio.mobile {
 				_timer.Stop();
 			}
 
-			EXAApplication.GetInstance().ScreenCanAutoTurnOff(true);
+			ZALVONOApplication.GetInstance().ScreenCanAutoTurnOff(true);
 		}
 
 		//rilascio
@@ -550,7 +550,7 @@ namespace com.torverio.mobile {
 				_timer = null;
 			}
 
-			EXAApplication.GetInstance().ScreenCanAutoTurnOff(true);
+			ZALVONOApplication.GetInstance().ScreenCanAutoTurnOff(true);
 		}
 
         #region Operazioni interative

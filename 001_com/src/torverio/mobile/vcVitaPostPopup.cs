@@ -140,7 +140,7 @@ namespace com.torverio.mobile
         /// </summary>
         public override void OnStart()
         {
-            RenronixBaseNotification noti = new RenronixBaseNotification(EXAApplication.GetInstance().SettingsManager.PopSysParam(enumSysParamName.spnLastNotificationsBody, ""));
+            RenronixBaseNotification noti = new RenronixBaseNotification(ZALVONOApplication.GetInstance().SettingsManager.PopSysParam(enumSysParamName.spnLastNotificationsBody, ""));
             
             tvTitle.Text = noti.Title;
 

@@ -87,7 +87,7 @@ namespace com.torverio.mobile
         }
         void SetPage()
         {
-            EXAApplication vApplication = EXAApplication.GetInstance();
+            ZALVONOApplication vApplication = ZALVONOApplication.GetInstance();
 
             string vAppIdentifier = ViewHelper.APP_IDENTIFIER;
             string vAppVersion = vApplication.ApplicationVersion.VersionCode;

@@ -432,7 +432,7 @@ namespace com.zalvono.ui.Widgets
         }
 
         [System.Xml.Serialization.XmlIgnore]
-        public override global::com.zalvono.ui.view.IViewBase NativeControl
+        public override global::com.zalvono.ui.Widgets.IViewBase NativeControl
         {
             get
             {

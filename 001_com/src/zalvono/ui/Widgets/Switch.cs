@@ -26,7 +26,7 @@ namespace com.zalvono.ui.Widgets
         {
         }
 
-        public override global::com.zalvono.ui.view.IViewBase NativeControl
+        public override global::com.zalvono.ui.Widgets.IViewBase NativeControl
         {
             get { return this.pNativeControl; }
         }

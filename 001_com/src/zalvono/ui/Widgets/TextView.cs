@@ -162,7 +162,7 @@ namespace com.zalvono.ui.Widgets
 
 
         [global::System.ComponentModel.Browsable(false)]
-        public override global::com.zalvono.ui.view.IViewBase NativeControl
+        public override global::com.zalvono.ui.Widgets.IViewBase NativeControl
         {
             get
             {

@@ -67,7 +67,7 @@ namespace com.zalvono.ui.Widgets
 
      
         private ToggleButtonStates pCurrentState;
-        public override global::com.zalvono.ui.view.IViewBase NativeControl
+        public override global::com.zalvono.ui.Widgets.IViewBase NativeControl
         {
             get { return this.pNativeControl; }
         }

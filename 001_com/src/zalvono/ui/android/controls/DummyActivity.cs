@@ -18,7 +18,7 @@ namespace com.zalvono.ui.android.controls
         {
             base.OnCreate(savedInstanceState);
 
-            EXAApplication mEXAApp = null;
+            ZALVONOApplication mEXAApp = null;
 
             System.String mData = Intent.GetStringExtra("DataSTD");
 
@@ -26,7 +26,7 @@ namespace com.zalvono.ui.android.controls
 
             try
             {
-                mEXAApp = EXAApplication.GetInstance(false);
+                mEXAApp = ZALVONOApplication.GetInstance(false);
             }
             catch (System.Exception)
             {
@@ -50,11 +50,11 @@ namespace com.zalvono.ui.android.controls
 
                 switch (mEXAApp.CurrentApplicationState)
                 {
-                    case EXAApplication.enumApplicationState.esActivated:
+                    case ZALVONOApplication.enumApplicationState.esActivated:
                        
                         break;
 
-                    case EXAApplication.enumApplicationState.esClosed:
+                    case ZALVONOApplication.enumApplicationState.esClosed:
                         mStartNewApplicationInstance = true;
                         break;
                 }

@@ -327,7 +327,7 @@ namespace com.zalvono.ui.android.controls
         /// <summary>
         /// Gone maps to Collapse, and any state not listed falls back to Collapse too.
         /// </summary>
-        public Visibility EXAVisibility
+        public Visibility ZALVONOVisibility
         {
             get
             {

@@ -264,7 +264,7 @@ namespace com.zalvono.ui.android.controls
                 pHeight = value;
             }
         }
-        public Visibility EXAVisibility
+        public Visibility ZALVONOVisibility
         {
             get
             {

@@ -613,7 +613,7 @@ namespace com.zalvono.ui.android.controls
             /// Gone maps to Collapse. Any other unknown state also reads as Collapse. The setter
             /// ignores values it does not map.
             /// </summary>
-            public Visibility EXAVisibility
+            public Visibility ZALVONOVisibility
             {
                 get
                 {
@@ -963,7 +963,7 @@ namespace com.zalvono.ui.android.controls
                         reusableWidget.OnCreate();
                         // The new widget is cast to CustomWidget here, so every template control
                         // type must derive from it.
-                        EXAWindowActivity.VMCall(((com.zalvono.ui.Widgets.CustomWidget)(reusableWidget)).GetChildren(), enumVMCall.create);
+                        ZALVONOWindowActivity.VMCall(((com.zalvono.ui.Widgets.CustomWidget)(reusableWidget)).GetChildren(), enumVMCall.create);
 
 
                         // OnCreate and the create call above run before the widget gets its

@@ -253,7 +253,7 @@ namespace com.zalvono.ui.android.controls
                 // pStyle must not be null here. The corner radius comes from the widget's own
                 // style, converted through LayoutMeasureX, not from the value just set.
                 outlineProvider.BoxShadow = pStyle.BoxShadow;
-                outlineProvider.CornerRadius = EXAApplication.GetInstance().DeviceInfo.LayoutMeasureX(AttachedWidget.Style.CornerRadius);
+                outlineProvider.CornerRadius = ZALVONOApplication.GetInstance().DeviceInfo.LayoutMeasureX(AttachedWidget.Style.CornerRadius);
             }
         }
         public int ClipPaddingLeft
@@ -378,7 +378,7 @@ namespace com.zalvono.ui.android.controls
             base.RequestLayout();
             Invalidate();
         }
-        public Visibility EXAVisibility
+        public Visibility ZALVONOVisibility
         {
             get
             {
@@ -426,8 +426,8 @@ namespace com.zalvono.ui.android.controls
                 {
                     pLoadingPaint = new Android.Graphics.Paint();
                     pLoadingPaint.SetStyle(Android.Graphics.Paint.Style.Fill);
-                    pColor1 = EXAApplication.GetInstance().ApplicationStyle.LoadingEffectColor1;
-                    pColor2 = EXAApplication.GetInstance().ApplicationStyle.LoadingEffectColor2;                    
+                    pColor1 = ZALVONOApplication.GetInstance().ApplicationStyle.LoadingEffectColor1;
+                    pColor2 = ZALVONOApplication.GetInstance().ApplicationStyle.LoadingEffectColor2;                    
                 }
                 UISupport.DrawLoadingEffect(pColor1, pColor2, AttachedWidget.LoadingPerc, AttachedWidget.LoadingAnimationStyle, canvas, pLoadingPaint);
                 return;

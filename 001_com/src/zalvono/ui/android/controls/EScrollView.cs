@@ -305,7 +305,7 @@ namespace com.zalvono.ui.android.controls
         /// Maps Android view states to shared visibility values. Any unknown state reads back as
         /// Collapse.
         /// </summary>
-        public Visibility EXAVisibility
+        public Visibility ZALVONOVisibility
         {
             get
             {

@@ -200,7 +200,7 @@ public class ETextBox : ViewGroup, IViewBase, IKeyboardAction
 
             if (mDoAction)
             {
-                ((EXAWindowActivity)this.AttachedWidget.Context).CloseKeyboard();
+                ((ZALVONOWindowActivity)this.AttachedWidget.Context).CloseKeyboard();
                 TextBox mTb = ((TextBox)pAttachedWidget);
 
                 OnFocusEventArgs args = new OnFocusEventArgs();
@@ -221,7 +221,7 @@ public class ETextBox : ViewGroup, IViewBase, IKeyboardAction
                            Console.WriteLine("#+#+#+#+#+#+#+#+#    date is too high or too low, set to " + mDt.Day.ToString() + "/" + mDt.Month.ToString() + "/" + mDt.Year.ToString());
                         }
 
-                        ((EXAWindowActivity)((TextBox)pAttachedWidget).Context).CloseKeyboard();
+                        ((ZALVONOWindowActivity)((TextBox)pAttachedWidget).Context).CloseKeyboard();
 
                         if (mTb.InputType == enumInputType.itTimeShort)
                             mTb.Window.Pickers.PickTime(mDt, pEdit_TimeSelected);
@@ -234,7 +234,7 @@ public class ETextBox : ViewGroup, IViewBase, IKeyboardAction
                         break;
 
                     case enumInputType.itList:
-                        ((EXAWindowActivity)((TextBox)pAttachedWidget).Context).CloseKeyboard();
+                        ((ZALVONOWindowActivity)((TextBox)pAttachedWidget).Context).CloseKeyboard();
 
                         if (mTb._itemsSource != null)
                             mTb.Window.Pickers.PickValueFromKeyboard(mTb._itemsSource, pEdit_ItemSelected, pEdit_CancelEdit);
@@ -299,7 +299,7 @@ public class ETextBox : ViewGroup, IViewBase, IKeyboardAction
             internal set { pAttachedWidget = value; }
         }
 
-        public Visibility EXAVisibility
+        public Visibility ZALVONOVisibility
         {
             get
             {
@@ -414,7 +414,7 @@ public class ETextBox : ViewGroup, IViewBase, IKeyboardAction
                     if (pLateralPadding != pStyle.CornerRadius)
                     {
                         pLateralPadding = pStyle.CornerRadius;
-                        int mPadding = (int)Math.Round(EXAApplication.GetInstance().DeviceInfo.LayoutMeasureX(pLateralPadding));
+                        int mPadding = (int)Math.Round(ZALVONOApplication.GetInstance().DeviceInfo.LayoutMeasureX(pLateralPadding));
                         this.pEditContainer.SetPadding(mPadding, 0, mPadding, 0);
                     }
                 }
@@ -707,7 +707,7 @@ public class ETextBox : ViewGroup, IViewBase, IKeyboardAction
         {
             if (e.HasFocus)
             {
-                EXAWindowFragmentView mFragmentView = (EXAWindowFragmentView)((EXAWindowActivity)AttachedWidget.Context).GetCurrentEXAWindowFragment().View;
+                ZALVONOWindowFragmentView mFragmentView = (ZALVONOWindowFragmentView)((ZALVONOWindowActivity)AttachedWidget.Context).GetCurrentZALVONOWindowFragment().View;
                 if (mFragmentView != null && mFragmentView.KeyboardStatus)
                     OnRequestKeyboardHidden();
 

@@ -303,7 +303,7 @@ public event System.EventHandler OnVideoEnd;
         /// <summary>
         /// Gone maps to Collapse. Any other state also reads back as Collapse.
         /// </summary>
-        public Visibility EXAVisibility
+        public Visibility ZALVONOVisibility
         {
             get
             {

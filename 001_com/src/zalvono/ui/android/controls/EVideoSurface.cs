@@ -206,7 +206,7 @@ namespace com.zalvono.ui.android.controls
             set { pHeight = value; }
         }
 
-        public Visibility EXAVisibility
+        public Visibility ZALVONOVisibility
         {
             get
             {
@@ -375,7 +375,7 @@ namespace com.zalvono.ui.android.controls
 			AddView(pVideoView);
 		}
 
-        public Visibility EXAVisibility
+        public Visibility ZALVONOVisibility
         {
             get
             {

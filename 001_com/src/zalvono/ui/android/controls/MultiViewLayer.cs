@@ -92,8 +92,8 @@ namespace com.zalvono.ui.android.controls
             {
                 FrameLayout frame = mappedFrames[layer.Name];
                 AndroidX.Fragment.App.FragmentManager manager = ((AndroidX.Fragment.App.FragmentActivity)AttachedWidget.Context).SupportFragmentManager;
-                // The cast assumes every fragment placed in a layer frame is an EXAWindowFragment.
-                EXAWindowFragment controller = (EXAWindowFragment)manager.FindFragmentById(frame.Id);
+                // The cast assumes every fragment placed in a layer frame is an ZALVONOWindowFragment.
+                ZALVONOWindowFragment controller = (ZALVONOWindowFragment)manager.FindFragmentById(frame.Id);
                 if (controller != null)
                 {
                     try
@@ -147,7 +147,7 @@ namespace com.zalvono.ui.android.controls
 
             if (layer.Visible)
             {
-                EXAWindowFragment frag = new EXAWindowFragment(true, true);
+                ZALVONOWindowFragment frag = new ZALVONOWindowFragment(true, true);
                 Bundle parameters = new Bundle();
                 parameters.PutString("___viewType", layer.ViewType);
                 frag.Arguments = parameters;
@@ -173,7 +173,7 @@ namespace com.zalvono.ui.android.controls
         /// </summary>
         public void LoadViewInLayer(com.zalvono.ui.Widgets.MultiViewLayer layer, Type ViewType, LaunchParams Params)
         {
-            EXAWindowFragment frag = new EXAWindowFragment(true, true);
+            ZALVONOWindowFragment frag = new ZALVONOWindowFragment(true, true);
             Bundle parameters = new Bundle();
             parameters.PutString("___viewType", ViewType.FullName);
             string InnerParams = "";
@@ -220,7 +220,7 @@ namespace com.zalvono.ui.android.controls
                     if (!loadedLayers.ContainsKey(layer.Name))
                     {
                         EXALocalFrameLayout mainContainer = mappedFrames[layer.Name];
-                        EXAWindowFragment frag = new EXAWindowFragment(true, true);
+                        ZALVONOWindowFragment frag = new ZALVONOWindowFragment(true, true);
                         Bundle parameters = new Bundle();
                         parameters.PutString("___viewType", layer.ViewType);
                         frag.Arguments = parameters;
@@ -236,7 +236,7 @@ namespace com.zalvono.ui.android.controls
                         AndroidX.Fragment.App.FragmentManager manager = ((AndroidX.Fragment.App.FragmentActivity)AttachedWidget.Context).SupportFragmentManager;
                         // Assumes ConnectedFragment is set, which holds for any layer in
                         // loadedLayers.
-                        EXAWindowFragment frag = frameLayout.ConnectedFragment;
+                        ZALVONOWindowFragment frag = frameLayout.ConnectedFragment;
                         frag.TrackAnalytics = true;
                         // OnResume and OnPause are called directly rather than through the
                         // fragment manager, so lifecycle state does not change; TrackAnalytics is
@@ -248,7 +248,7 @@ namespace com.zalvono.ui.android.controls
                 {
                     EXALocalFrameLayout frameLayout = mappedFrames[layer.Name];
                     AndroidX.Fragment.App.FragmentManager manager = ((AndroidX.Fragment.App.FragmentActivity)AttachedWidget.Context).SupportFragmentManager;
-                    EXAWindowFragment frag = frameLayout.ConnectedFragment;
+                    ZALVONOWindowFragment frag = frameLayout.ConnectedFragment;
                     // A hidden layer that was never shown has no fragment to pause.
                     if (frag != null)
                     {
@@ -272,7 +272,7 @@ namespace com.zalvono.ui.android.controls
         /// <summary>
         /// Collapse maps to Gone, so the view takes no space, unlike Invisible.
         /// </summary>
-        public Visibility EXAVisibility
+        public Visibility ZALVONOVisibility
         {
             get {
                 switch (this.Visibility)
@@ -492,7 +492,7 @@ namespace com.zalvono.ui.android.controls
     /// </summary>
     public class EXALocalFrameLayout : FrameLayout
     {
-        public EXAWindowFragment ConnectedFragment { get; set; }
+        public ZALVONOWindowFragment ConnectedFragment { get; set; }
         private bool pLayoutRunning = true;
 
         string pName;
