@@ -55,7 +55,7 @@ namespace CyraVik.Android.Serializer._3._0._0
 		}
 
 		[Register(".ctor", "()V", "")]
-		public PESDKFileSprite() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe PESDKFileSprite() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A non-zero handle means the Java object already exists and is bound to this
 			// instance, so creating a second one would orphan it.
@@ -284,7 +284,7 @@ namespace CyraVik.Android.Serializer._3._0._0
 			{
 			}
 
-			public string Value {
+			public unsafe string Value {
 				[Register("getValue", "()Ljava/lang/String;", "")]
 				get {
 					var result = _members.InstanceMethods.InvokeNonvirtualObjectMethod("getValue.()Ljava/lang/String;", this, null);
@@ -314,7 +314,7 @@ namespace CyraVik.Android.Serializer._3._0._0
 			/// Returns the constants in declaration order, each wrapped as a managed peer.
 			/// </summary>
 			[Register("values", "()[Lly/elbero/android/serializer/_3/_0/_0/PESDKFileSprite$SpriteType;", "")]
-			public static SpriteType[] Values()
+			public static unsafe SpriteType[] Values()
 			{
 				var result = _members.StaticMethods.InvokeObjectMethod("values.()[Lly/elbero/android/serializer/_3/_0/_0/PESDKFileSprite$SpriteType;", null);
 				return (SpriteType[])JNIEnv.GetArray(result.Handle, JniHandleOwnership.TransferLocalRef, typeof(SpriteType));

@@ -30,7 +30,7 @@ namespace CyraVik.Android.Serializer._3._0._0
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-		protected override Type ThresholdType {
+		protected override System.Type ThresholdType {
 			get { return _members.ManagedPeerType; }
 		}
 
@@ -39,7 +39,7 @@ namespace CyraVik.Android.Serializer._3._0._0
 		}
 
 		[Register(".ctor", "()V", "")]
-		public PESDKFileSpriteOperation() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe PESDKFileSpriteOperation() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// The handle is already set when Java created this object first, so no second Java
 			// instance is made.

@@ -29,7 +29,7 @@ namespace CyraVik.Android.Serializer._3._0._0
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-		protected override Type ThresholdType {
+		protected override System.Type ThresholdType {
 			get { return _members.ManagedPeerType; }
 		}
 
@@ -38,7 +38,7 @@ namespace CyraVik.Android.Serializer._3._0._0
 		}
 
 		[Register(".ctor", "()V", "")]
-		public PESDKFileSpriteOptions() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe PESDKFileSpriteOptions() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
 				return;
@@ -66,7 +66,7 @@ namespace CyraVik.Android.Serializer._3._0._0
 		}
 
 		[Register("getSprites", "()[Lly/elbero/android/serializer/_3/_0/_0/PESDKFileSprite;", "")]
-		public PESDKFileSprite[] GetSprites()
+		public unsafe PESDKFileSprite[] GetSprites()
 		{
 			// Builds a new managed array from the Java array. The elements still wrap the same
 			// Java sprites, but reordering or replacing entries does not change the options until

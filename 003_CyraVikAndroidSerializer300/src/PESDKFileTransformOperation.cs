@@ -27,7 +27,7 @@ namespace CyraVik.Android.Serializer._3._0._0
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        protected override Type ThresholdType => _members.ManagedPeerType;
+        protected override System.Type ThresholdType => _members.ManagedPeerType;
 
         /// <summary>
         /// The runtime uses this constructor to wrap a Java instance that already exists, such as
@@ -38,7 +38,7 @@ namespace CyraVik.Android.Serializer._3._0._0
         }
 
         [Register(".ctor", "()V", "")]
-        public PESDKFileTransformOperation() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe PESDKFileTransformOperation() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // This skips creation when a handle is already attached, so only one Java object ever
             // backs this wrapper.

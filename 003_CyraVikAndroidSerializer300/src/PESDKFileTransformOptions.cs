@@ -40,7 +40,7 @@ namespace CyraVik.Android.Serializer._3._0._0
         }
 
         [Register(".ctor", "()V", "")]
-        public PESDKFileTransformOptions() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe PESDKFileTransformOptions() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // If a handle is already attached, no second Java instance is created.
             if (Handle != IntPtr.Zero)

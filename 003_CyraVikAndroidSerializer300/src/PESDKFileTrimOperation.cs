@@ -27,7 +27,7 @@ namespace CyraVik.Android.Serializer._3._0._0
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        protected override Type ThresholdType => _members.ManagedPeerType;
+        protected override System.Type ThresholdType => _members.ManagedPeerType;
 
         /// <summary>
         /// The runtime uses this constructor to wrap an existing Java trim operation.
@@ -37,7 +37,7 @@ namespace CyraVik.Android.Serializer._3._0._0
         }
 
         [Register(".ctor", "()V", "")]
-        public PESDKFileTrimOperation() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe PESDKFileTrimOperation() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // An already attached handle means the Java object exists, so creation is skipped.
             if (Handle != IntPtr.Zero)

@@ -39,7 +39,7 @@ namespace CyraVik.Android.Serializer._3._0._0
         }
 
         [Register(".ctor", "()V", "")]
-        public PESDKFileTrimOptions() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe PESDKFileTrimOptions() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // Creation is skipped when a handle is already attached.
             if (Handle != IntPtr.Zero)

@@ -27,14 +27,14 @@ namespace CyraVik.Android.Serializer._3._0._0
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        protected override Type ThresholdType => _members.ManagedPeerType;
+        protected override System.Type ThresholdType => _members.ManagedPeerType;
 
         internal PESDKFileVector(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
 
         [Register(".ctor", "()V", "")]
-        public PESDKFileVector() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe PESDKFileVector() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             if (Handle != IntPtr.Zero)
                 return;
@@ -115,7 +115,7 @@ namespace CyraVik.Android.Serializer._3._0._0
         }
 
         [Register("getValue", "()[F", "")]
-        public float[] GetValue()
+        public unsafe float[] GetValue()
         {
             JniObjectReference result = _members.InstanceMethods.InvokeNonvirtualObjectMethod("getValue.()[F", this, null);
             // The result comes back as a managed float[]. TransferLocalRef frees the Java array's
@@ -124,13 +124,13 @@ namespace CyraVik.Android.Serializer._3._0._0
         }
 
         [Register("getX", "()D", "")]
-        public double GetX()
+        public unsafe double GetX()
         {
             return _members.InstanceMethods.InvokeNonvirtualDoubleMethod("getX.()D", this, null);
         }
 
         [Register("getY", "()D", "")]
-        public double GetY()
+        public unsafe double GetY()
         {
             return _members.InstanceMethods.InvokeNonvirtualDoubleMethod("getY.()D", this, null);
         }

@@ -23,7 +23,7 @@ namespace CyraVik.Android.Serializer._3._0._0
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        protected override Type ThresholdType => _members.ManagedPeerType;
+        protected override System.Type ThresholdType => _members.ManagedPeerType;
 
         /// <summary>
         /// There is no public constructor. Managed code only gets a PESDKFileWriter when the

@@ -73,7 +73,7 @@ namespace CyraVik.Android.Pesdk.UI.Panels
 		/// says whether the wrapper takes over the reference. Without it, objects of this type
 		/// coming from Java cannot be wrapped.
 		/// </summary>
-		protected TextDesignOptionToolPanel (IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base (javaReference, transfer)
+		protected TextDesignOptionToolPanel (IntPtr javaReference, global::Android.Runtime.JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
 

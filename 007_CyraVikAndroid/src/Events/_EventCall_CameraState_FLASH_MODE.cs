@@ -59,7 +59,7 @@ namespace CyraVik.Android.Events
         {
             // A non-zero handle means this peer is already bound to a Java object, so creating
             // another here would leave two Java objects for one peer.
-            if (((global::Java.Interop.IJavaPeerable) this).Handle != global::System.IntPtr.Zero)
+            if (((global::Java.Interop.IJavaPeerable) this).PeerReference.Handle != global::System.IntPtr.Zero)
                 return;
 
             try {

@@ -58,7 +58,7 @@ namespace CyraVik.Android.Events
         {
             // A non-zero handle means the peer is already bound, so creating a second Java object
             // here would orphan one of them.
-            if (((global::Java.Interop.IJavaPeerable) this).Handle != global::System.IntPtr.Zero)
+            if (((global::Java.Interop.IJavaPeerable) this).PeerReference.Handle != global::System.IntPtr.Zero)
                 return;
 
             try {

@@ -48,7 +48,7 @@ namespace CyraVik.Android.Events {
 		}
 
 		[Register (".ctor", "()V", "")]
-		public _EventCall_CameraState_PHOTO_ROLL_CANCELED () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
+		public unsafe _EventCall_CameraState_PHOTO_ROLL_CANCELED () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
 			const string signature = "()V";
 			// A non-zero handle means the Java object already exists and this managed peer is
 			// being attached to it, so a second Java instance must not be created.

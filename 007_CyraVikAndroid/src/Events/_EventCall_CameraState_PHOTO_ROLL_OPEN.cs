@@ -52,7 +52,7 @@ namespace CyraVik.Android.Events {
 		}
 
 		[Register (".ctor", "()V", "")]
-		public _EventCall_CameraState_PHOTO_ROLL_OPEN () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
+		public unsafe _EventCall_CameraState_PHOTO_ROLL_OPEN () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
 			const string signature = "()V";
 			// The handle is already set when construction started on the Java side. Creating a new
 			// Java object here would then give this peer a second, unrelated instance.

@@ -50,7 +50,7 @@ namespace CyraVik.Android.Events {
 		}
 
 		[Register (".ctor", "()V", "")]
-		public _EventCall_CameraState_PICTURE_TAKE () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
+		public unsafe _EventCall_CameraState_PICTURE_TAKE () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
 			const string signature = "()V";
 			// The handle is non-zero when the Java object came first and this peer is attached to
 			// it. In that case no new instance is created.

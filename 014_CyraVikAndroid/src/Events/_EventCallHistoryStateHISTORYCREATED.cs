@@ -44,7 +44,7 @@ namespace CyraVik.Android.Events
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='cyravik.android.events']/class[@name='EventCall.HistoryState.HISTORY_CREATED']/constructor"
 		[Register (".ctor", "()V", "")]
-		public _EventCall_HistoryState_HISTORY_CREATED ()
+		public unsafe _EventCall_HistoryState_HISTORY_CREATED ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A non-zero Handle means the Java object already exists, for example when Java

@@ -44,7 +44,7 @@ namespace CyraVik.Android.Events
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='cyravik.android.events']/class[@name='EventCall.HistoryState.HISTORY_LEVEL_LIST_CREATED']/constructor"
 		[Register (".ctor", "()V", "")]
-		public _EventCall_HistoryState_HISTORY_LEVEL_LIST_CREATED ()
+		public unsafe _EventCall_HistoryState_HISTORY_LEVEL_LIST_CREATED ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// The handle is already set when the Java side created the object first and the

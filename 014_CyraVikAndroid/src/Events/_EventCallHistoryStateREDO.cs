@@ -42,7 +42,7 @@ namespace CyraVik.Android.Events
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='cyravik.android.events']/class[@name='EventCall.HistoryState.REDO']/constructor"
 		[Register (".ctor", "()V", "")]
-		public _EventCall_HistoryState_REDO ()
+		public unsafe _EventCall_HistoryState_REDO ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Skips creation when the Java object already exists, as when Java constructed it

@@ -18,7 +18,7 @@ namespace CyraVik.Android.Events {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='']/class[@name='$EventCall_EditorSaveState_EXPORT_START']/constructor[@name='$EventCall_EditorSaveState_EXPORT_START' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public _EventCall_EditorSaveState_EXPORT_START () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe _EventCall_EditorSaveState_EXPORT_START () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Java-side creation of a managed peer arrives with the handle already set. Returning
 			// here avoids creating a second, unowned Java object.

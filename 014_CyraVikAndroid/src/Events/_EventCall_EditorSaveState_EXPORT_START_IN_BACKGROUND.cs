@@ -18,7 +18,7 @@ namespace CyraVik.Android.Events {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='']/class[@name='$EventCall_EditorSaveState_EXPORT_START_IN_BACKGROUND']/constructor[@name='$EventCall_EditorSaveState_EXPORT_START_IN_BACKGROUND' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public _EventCall_EditorSaveState_EXPORT_START_IN_BACKGROUND () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe _EventCall_EditorSaveState_EXPORT_START_IN_BACKGROUND () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// The handle is already set when Java itself created the object and is asking for its
 			// managed peer. Continuing would create a second Java object that nothing owns.

@@ -18,7 +18,7 @@ namespace CyraVik.Android.Events {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='']/class[@name='$EventCall_EditorShowState_CANCELED_LAYER_EVENT']/constructor[@name='$EventCall_EditorShowState_CANCELED_LAYER_EVENT' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public _EventCall_EditorShowState_CANCELED_LAYER_EVENT () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe _EventCall_EditorShowState_CANCELED_LAYER_EVENT () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// When Java creates the object and asks for a managed peer, the handle is already set.
 			// Building a second Java object here would leave one of the two orphaned.

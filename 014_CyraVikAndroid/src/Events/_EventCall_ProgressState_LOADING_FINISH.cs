@@ -45,7 +45,7 @@ namespace CyraVik.Android.Events
 		protected _EventCall_ProgressState_LOADING_FINISH (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 		
 		[global::Android.Runtime.RegisterAttribute (".ctor", "()V", "")]
-		public _EventCall_ProgressState_LOADING_FINISH () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe _EventCall_ProgressState_LOADING_FINISH () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// The handle is already set when the Java object came first and this constructor only
 			// activates its managed peer. No second Java instance is created then.

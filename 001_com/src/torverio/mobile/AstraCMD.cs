@@ -48,7 +48,7 @@ namespace com.torverio.mobile
             // The server's "return" integer is cast straight to the enum, so the enum values must
             // match the server codes; a missing "return" key throws here.
             enumLoadStoryViewsAndLikes r = (enumLoadStoryViewsAndLikes)(int)o["return"];
-            if (r == enumLoadStoryViewsAndLikes.uelSuccess)
+            if (r == enumLoadStoryViewsAndLikes.RETURN_SUCCESS)
             {
 
 

@@ -16,7 +16,7 @@ namespace com.torverio.mobile
 
 		public override void BeforeSendRequest(EXAHTTPRequest request)
 		{
-			request.URL = ServiceUrl.GetAldetoServiceURL($"/app/service_popup?userid={pKMClient.KMSession.UserData.UserID}");
+			request.URL = ServiceUrl.GetKipppyServiceURL($"/app/service_popup?userid={pKMClient.KMSession.UserData.UserID}");
 		}
 
 		public override void ValidateResponse(object sender, EXAHTTPResponseValidator validator)

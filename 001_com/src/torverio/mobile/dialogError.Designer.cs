@@ -104,7 +104,7 @@ namespace com.torverio.mobile
 					txtTitle.Text = CommonGetTText("alert_task_netunavailable_title");
 					txtText.Text = CommonGetTText("alert_task_netunavailable_text");
 				}
-				else if (pItem.LastException == PUMAHTTPTaskManager.PUMAGenericError)
+				else if (pItem.LastException == EXAHTTPTask2Manager.PUMAGenericError)
 				{
 					elberoAlert.SourceID = "Resources/Dialogs/Error.png";
 					txtTitle.Text = CommonGetTText("puma_error_title");

@@ -62,7 +62,7 @@ namespace com.torverio.mobile
             bool has_new_notification = false;
 
             Newtonsoft.Json.Linq.JObject jObject = Newtonsoft.Json.Linq.JObject.Parse(HTTPData);
-            if (((int)jObject["return"]) == ((int)enumBaseResults.ok))
+            if (((int)jObject["return"]) == ((int)enumBaseResults.RETURN_SUCCESS))
             {
 
                 if (_PetRenronix != null)

@@ -52,7 +52,7 @@ namespace com.torverio.mobile
 
             // On any non-OK code the story's Deleted flag is set back to false, so callers can
             // mark it deleted beforehand and have that undone on failure.
-            if (result != (int)enumRequestStoryDelete.RETURN_OK)
+            if (result != (int)enumRequestStoryDelete.RETURN_SUCCESS)
             {
                 Story.Deleted = false;
             }

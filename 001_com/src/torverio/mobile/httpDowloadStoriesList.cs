@@ -51,7 +51,7 @@ namespace com.torverio.mobile
 
             enumBaseResults result = (enumBaseResults)((int)jsonObject["return"]);
 
-            if (result == enumBaseResults.RETURN_OK)
+            if (result == enumBaseResults.RETURN_SUCCESS)
             {
                 // The server time is handed to the merge and to each story, paired with that
                 // story's data.

@@ -70,7 +70,7 @@ namespace com.torverio.mobile {
             JObject jResult = JObject.Parse(HTTPData);
 
             result.Result = (enumGetConversation)((int)jResult["return"]);
-            if (result.Result == enumGetConversation.RETURN_OK)
+            if (result.Result == enumGetConversation.RETURN_SUCCESS)
             {
                 int conversationID = (int)jResult["conversation_id"];
                 result.ConversationID = conversationID;

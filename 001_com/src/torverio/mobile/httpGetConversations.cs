@@ -50,11 +50,11 @@ namespace com.torverio.mobile
            JObject jResult = JObject.Parse(HTTPData);
 
            result = (enumGetConversations)((int)jResult["return"]);
-            if (result == enumGetConversations.RETURN_OK)
+            if (result == enumGetConversations.RETURN_SUCCESS)
             { 
                 JArray jConversations = (JArray)jResult["conversations"];
                 // A missing "conversations" array throws; an empty one stores nothing and still
-                // returns RETURN_OK.
+                // returns RETURN_SUCCESS.
                 for (int i = 0; i < jConversations.Count; i++)
                 {
                     SocialConversationItem conversationItem = SocialConversationItem.FromServerResponse((JObject)jConversations[i]);

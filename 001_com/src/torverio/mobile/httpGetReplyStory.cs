@@ -53,7 +53,7 @@ namespace com.torverio.mobile {
         }
 
         /// <summary>
-        /// Story is filled only on RETURN_OK and stays null otherwise.
+        /// Story is filled only on RETURN_SUCCESS and stays null otherwise.
         /// </summary>
         public override HTTPGetReplyStoryResult DecodeResponse(string HTTPData) {
             HTTPGetReplyStoryResult result = new HTTPGetReplyStoryResult();
@@ -61,7 +61,7 @@ namespace com.torverio.mobile {
 
             result.Result = (enumGetReplyStory)((int)jResult["return"]);
 
-            if (result.Result == enumGetReplyStory.RETURN_OK) {
+            if (result.Result == enumGetReplyStory.RETURN_SUCCESS) {
                 // The whole reply object is passed in, so the story fields sit at the top level of
                 // the response rather than under their own key.
                 result.Story = RepliedStory.FromServerResponse(jResult);

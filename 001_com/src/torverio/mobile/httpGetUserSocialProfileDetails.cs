@@ -55,7 +55,7 @@ namespace com.torverio.mobile
             }
         }
         /// <summary>
-        /// SocialUser is filled only on RETURN_OK; on any other code callers see null.
+        /// SocialUser is filled only on RETURN_SUCCESS; on any other code callers see null.
         /// </summary>
         public override HTTPGetUserSocialProfileDetailsResult DecodeResponse(string HTTPData)
         {
@@ -64,7 +64,7 @@ namespace com.torverio.mobile
             JObject jResult = JObject.Parse(HTTPData);
 
             result.Result = (enumUserSocialProfileDetails)((int)jResult["return"]);
-            if (result.Result == enumUserSocialProfileDetails.RETURN_OK)
+            if (result.Result == enumUserSocialProfileDetails.RETURN_SUCCESS)
             {
 
                 // A missing "social_user" becomes a null JObject and is passed on as null.

@@ -9,7 +9,7 @@ namespace com.torverio.mobile
 {
     /// <summary>
     /// Outcome of a registration; the ID, payment flag, device type and payment URLs are filled
-    /// only when Return is RETURN_OK.
+    /// only when Return is RETURN_SUCCESS.
     /// </summary>
     public class RegistrationResult
     {
@@ -142,7 +142,7 @@ namespace com.torverio.mobile
             RegistrationResult result = new RegistrationResult();
             JObject jResult = JObject.Parse(HTTPData);
             result.Return = (enumRPRegistrationResults)((int)jResult["return"]);
-            if (result.Return == enumRPRegistrationResults.RETURN_OK)
+            if (result.Return == enumRPRegistrationResults.RETURN_SUCCESS)
             {
                 KMSession session = pKMClient.KMSession;
                 // App codes are replaced before user data is edited, so later requests in this
@@ -174,7 +174,7 @@ namespace com.torverio.mobile
 
                 // A missing "social_user" passes null to FromServerResponse, and the next line
                 // then dereferences the result.
-                session.SocialUser = Controls.SocialUserItem.FromServerResponse((JObject)jResult["social_user"]);
+                session.SocialUser = SocialUserItem.FromServerResponse((JObject)jResult["social_user"]);
                 session.SocialUser.UserStories.SetIsActualUser(true);
                 
                 session.UserData.EndEdit();

@@ -1,10 +1,10 @@
 namespace com.torverio.mobile
 {
-    public class httpRemoveQRTag : com.zalvono.ui.EXAHTTPTask3<bool>
+    public class httpRemoveQRTag : com.zalvono.ui.EXAHTTPTask2<bool>
     {
         public string QRTagSerial { get; set; }
 
-        public override void BeforeSendRequest(com.zalvono.ui.EXAHTTPRequest2 request)
+        public override void BeforeSendRequest(com.zalvono.ui.EXAHTTPRequest request)
         {
             request.Method = com.zalvono.ui.Method.Delete;
             request.URL = string.Format(ServiceUrl.QRTagRemove, QRTagSerial);

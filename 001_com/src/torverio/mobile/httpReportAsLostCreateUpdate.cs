@@ -3,7 +3,7 @@ using Newtonsoft.Json.Linq;
 
 namespace com.torverio.mobile
 {
-    public class httpReportAsLostCreateUpdate : EXAHTTPTask2<LostPetReportItem>
+    public class httpReportAsLostCreateUpdate : com.zalvono.ui.EXAHTTPTask2<LostPetReportItem>
     {
         KMClient pKMClient;
         public PetRenronix Pet { get; set; }

@@ -62,9 +62,9 @@ namespace com.torverio.mobile
             JObject jResult = JObject.Parse(HTTPData);
 
             result.Result = (enumSearchNear)((int)jResult["return"]);
-            if (result.Result == enumSearchNear.RETURN_OK)
+            if (result.Result == enumSearchNear.RETURN_SUCCESS)
             {
-                // Users is created only on RETURN_OK and stays null for any other code; an empty
+                // Users is created only on RETURN_SUCCESS and stays null for any other code; an empty
                 // server array gives an empty list.
                 result.Users = new List<SocialUserItem>();
 

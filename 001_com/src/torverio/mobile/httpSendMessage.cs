@@ -5,7 +5,6 @@ using com.zalvono.ui;
 
 using Newtonsoft.Json.Linq;
 using Android.Widget;
-using Android.Telephony;
 
 namespace com.torverio.mobile
 {
@@ -73,7 +72,7 @@ namespace com.torverio.mobile
             JObject jResult = JObject.Parse(HTTPData);
 
             result.Result = (enumSendMessage)((int)jResult["return"]);
-            if (result.Result == enumSendMessage.RETURN_OK)
+            if (result.Result == enumSendMessage.RETURN_SUCCESS)
             { 
                 result.ConversationID = (int)jResult["conversation_id"];
                 // The message ID is kept as text exactly as the server returns it.

@@ -1003,7 +1003,7 @@ namespace com.torverio.mobile
 		/// app version and device names, and lets httpLogin fill in the outgoing request. HTTPLogin
 		/// is kept in a field because OnValidateResponseLogin reads the same instance.
 		/// </summary>
-		private void OnAuthenticationRequest(EXAHTTPRequest2 request)
+		private void OnAuthenticationRequest(EXAHTTPRequest request)
 		{
 			HTTPLogin = new httpLogin();
 
@@ -1118,8 +1118,8 @@ namespace com.torverio.mobile
 		{
 			// These static hooks are replaced on every resume. The HTTP manager then uses
 			// whichever view set them last for authentication requests and login validation.
-			EXAHTTPTask3Manager.AuthenticationRequestAction = OnAuthenticationRequest;
-			EXAHTTPTask3Manager.ValidateResponseLoginAction = OnValidateResponseLogin;
+			EXAHTTPTask2Manager.AuthenticationRequestAction = OnAuthenticationRequest;
+			EXAHTTPTask2Manager.ValidateResponseLoginAction = OnValidateResponseLogin;
 
 			pKMClient.WorkSpace.SelectedPetRenronixChanged += WorkSpace_SelectedPetRenronixChanged;
 			pKMClient.WorkSpace.SelectedPetPropertiesChanged += WorkSpace_SelectedPetPropertiesChanged;

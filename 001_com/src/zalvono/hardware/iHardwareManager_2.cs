@@ -7,7 +7,6 @@ using com.zalvono.hardware.Base;
 using Android.Content.Res;
 using System.Net.NetworkInformation;
 
-using Java.Net;
 
 using static Android.Media.AudioRecord;
 using Android.Runtime;

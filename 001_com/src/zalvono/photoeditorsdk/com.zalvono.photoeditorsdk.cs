@@ -4,8 +4,6 @@ using Android.Content;
 using AndroidX.Core.Content;
 using com.zalvono.ui;
 using Java.IO;
-using CyraVik;
-using CyraVik.Android;
 using Com.Pes.Librarybinder;
 
 namespace com.zalvono.photoeditorsdk

@@ -239,6 +239,17 @@ namespace com.zalvono.ui
 			this.B = (byte)B;
 		}
 		
+		/// <summary>
+		/// One 0xAARRGGBB value, e.g. 0xDC394137.
+		/// </summary>
+		public ARGBColor(uint argb)
+		{
+			this.A = (byte)(argb >> 24);
+			this.R = (byte)(argb >> 16);
+			this.G = (byte)(argb >> 8);
+			this.B = (byte)argb;
+		}
+		
 		public override string ToString()
 		{
 			return '(' + A.ToString() + ", "+ R.ToString() + ", " + G.ToString() + ", " + B.ToString() +  ')';

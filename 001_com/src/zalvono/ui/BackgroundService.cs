@@ -1,7 +1,6 @@
 using Android.App;
 using Android.Content;
 using Android.OS;
-using Android.Service;
 using System;
 using System.Linq;
 using static Android.Provider.ContactsContract.CommonDataKinds;

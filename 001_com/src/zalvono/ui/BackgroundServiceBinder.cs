@@ -1,5 +1,4 @@
 using Android.OS;
-using Android.Service;
 
 namespace com.zalvono.ui
 {

@@ -1,6 +1,5 @@
 using Android.Content;
 using Android.OS;
-using Android.Service;
 
 namespace com.zalvono.ui
 {

@@ -828,7 +828,7 @@ namespace com.zalvono.ui
 			set
 			{
 				if (Layout != null)
-					Layout.Visibility = value ? Visibility.Visible : Visibility.Collapsed;
+					Layout.Visibility = value ? Visibility.Visible : Visibility.Collapse;
 			}
 		}
 
@@ -987,7 +987,7 @@ namespace com.zalvono.ui
 
 			// Collapsed zeroes position and size after alignment, so the native control, the
 			// Actual* values and the returned bounds all report zero width.
-			if (Layout.Visibility == Visibility.Collapsed)
+			if (Layout.Visibility == Visibility.Collapse)
 			{
 				newLeft = 0;
 				newWidth = 0;
@@ -1022,7 +1022,7 @@ namespace com.zalvono.ui
 				if (availableHeight != 0)
 					newTop = finaleTop + ((availableHeight - newHeight) / 2) + deviceInfo.LayoutMeasureY(Layout.Margin.Top - Layout.Margin.Bottom);
 
-			if (Layout.Visibility == Visibility.Collapsed)
+			if (Layout.Visibility == Visibility.Collapse)
 			{
 				newTop = 0;
 				newHeight = 0;
@@ -1257,11 +1257,11 @@ namespace com.zalvono.ui
 			r |= Style.LineSpacing != null;
 			r |= Style.Opacity != 1.0;
 
-			r |= Style.FontWeight != enumFontStyle.flsPlain;
-			r |= Style.BorderStyle != enumBorderStyle.bsNone;
+			r |= Style.FontWeight != enumFontWeights.fwDefault;
+			r |= Style.BorderStyle != enumBorderStyle.bsSolid;
 			r |= Style.ShouldSerializeBorderWidth();
-			r |= Style.TextAlignment != Alignment.aBestFit;
-			r |= Style.TextVerticalAlignment != VerticalAlignment.Stretch;
+			r |= Style.TextAlignment != TextAlignment.Default;
+			r |= Style.TextVerticalAlignment != TextVerticalAlignment.Default;
 			r |= !string.IsNullOrEmpty(Style.ClassName);
 
 			return r;

@@ -143,12 +143,12 @@ namespace com.zalvono.ui
         }
 
         /// <summary>
-        /// A Waiting request is removed from the queue, and an InDownload request is cancelled
+        /// A queued (NotReady) request is removed from the queue, and an InDownload request is cancelled
         /// through its token. In any other state, this does nothing.
         /// </summary>
         public void Stop()
         {
-            if (this.State == CurrentState.Waiting)
+            if (this.State == CurrentState.NotReady)
             {
                 pManager.RemoveFromThreadQueue(this);
             }

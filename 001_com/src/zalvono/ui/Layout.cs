@@ -464,9 +464,9 @@ namespace com.zalvono.ui
 				{
 					// The != and == bind left to right, so l3 is true when the old and new values
 					// agree on being non-collapsed.
-					bool l2 = value != Visibility.Collapsed;
+					bool l2 = value != Visibility.Collapse;
 					
-					bool l3 = pVisibility != Visibility.Collapsed == l2;
+					bool l3 = pVisibility != Visibility.Collapse == l2;
 					
 					pVisibility = value;
 					

@@ -8,6 +8,10 @@ namespace com.zalvono.ui
     public class TaskResult<T>
     {
         public int ErrorCode { get; set; }
+        /// <summary>
+        /// How a request task ended; Idle until it has.
+        /// </summary>
+        public EXAHTTPResultState State { get; set; }
         public bool Error { get { return Exception != null; } }
         public Exception Exception { get; set; }
         public T Data { get; set; }

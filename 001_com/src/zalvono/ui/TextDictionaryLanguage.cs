@@ -93,6 +93,19 @@ namespace com.zalvono.ui {
 		} //Sort
 	} //TextDictionaryLanguageCollection
 
+	/// <summary>
+	/// The texts of one culture (e.g. "en-EN"), keyed by TextDictionaryLanguageItem.Key.
+	/// </summary>
+	public class TextDictionaryLanguage{
+		public string CultureID { get; set; }
+		public TextDictionaryLanguageItemCollection Entries { get; private set; }
+
+		public TextDictionaryLanguage(string CultureID){
+			this.CultureID = CultureID;
+			this.Entries = new TextDictionaryLanguageItemCollection();
+		}
+	}
+
 	[Serializable()]
 	public class TextDictionaryLanguageItem{
         public string Key { get { return KeyFor(ViewName, EntryName); } }

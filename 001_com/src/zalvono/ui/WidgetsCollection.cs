@@ -88,16 +88,15 @@ namespace com.zalvono.ui{
 			var vg = ((Android.Views.ViewGroup)parent.NativeControl);
             // An Android view may have only one parent, so it is detached from any previous
             // ViewGroup before it is added here.
-            if (widget.NativeControl.Parent != null)
-                ((Android.Views.ViewGroup)widget.NativeControl.Parent).RemoveView(widget.NativeControl);
+            if (((Android.Views.View)widget.NativeControl).Parent != null)
+                ((Android.Views.ViewGroup)((Android.Views.View)widget.NativeControl).Parent).RemoveView((Android.Views.View)widget.NativeControl);
 
 			if (vg is com.zalvono.ui.android.controls.IAddSubViewController)
 				((com.zalvono.ui.android.controls.IAddSubViewController)vg).AddControl(widget);
 			else
-				vg.AddView(widget.NativeControl);
+				vg.AddView((Android.Views.View)widget.NativeControl);
 
 			this.NotifyChildAdded(widget);
-			Android.Content.Context context = parent.Context;
 		}
 
 		/// <summary>
@@ -114,7 +113,6 @@ namespace com.zalvono.ui{
 			else
 				vg.RemoveView((Android.Views.View)widget.NativeControl);
 			this.NotifyChildRemoved(widget);
-			Android.Content.Context context = parent.Context;
 		}
 
 		public int Count{ 

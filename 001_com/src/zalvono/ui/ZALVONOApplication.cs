@@ -384,7 +384,7 @@ namespace com.zalvono.ui {
 			}
 			
 			// The caller's flag is added on both paths, on top of NewTask for the store link.
-			mIntent.AddFlags(eal.AndroidActivityFlag);
+			mIntent.AddFlags((Android.Content.ActivityFlags)eal.AndroidActivityFlag);
 
 			pAndroidContext.StartActivity(mIntent);
 		}
@@ -1170,7 +1170,7 @@ namespace com.zalvono.ui {
 			this.LogFirebaseEvent(eventName, null);
 		}
 
-		public void LogFirebaseEvent(String eventName, String[] ParametersNamesValues)
+		public void LogFirebaseEvent(String eventName, params String[] ParametersNamesValues)
 		{
 			Android.OS.Bundle lParameters = null;
 

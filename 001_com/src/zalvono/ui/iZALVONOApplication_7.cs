@@ -2,7 +2,6 @@ using System;
 
 using Android.Content;
 using Android.OS;
-using Android.Text.Method;
 using System.Drawing;
 
 using Environment = System.Environment;
@@ -12,7 +11,6 @@ using System.Collections.Generic;
 using Firebase.Analytics;
 using com.torverio.mobile;
 using Android.Content.Res;
-using Java.Text;
 
 namespace com.zalvono.ui
 {

@@ -1,6 +1,5 @@
 using System;
 using Android.Content;
-using Android.Text.Method;
 
 namespace com.zalvono.ui
 {

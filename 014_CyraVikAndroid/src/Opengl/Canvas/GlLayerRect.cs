@@ -39,7 +39,7 @@ namespace CyraVik.Android.Opengl.Canvas {
 		internal GlLayerRect (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='cyravik.android.opengl.canvas']/class[@name='GlLayerRect']/constructor[@name='GlLayerRect' and count(parameter)=0]"
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public GlLayerRect () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe GlLayerRect () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// When Java constructs the object first and the runtime then builds this managed peer,
 			// a handle is already set, so returning here keeps a second Java instance from being
@@ -120,7 +120,7 @@ namespace CyraVik.Android.Opengl.Canvas {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='cyravik.android.opengl.canvas']/class[@name='GlLayerRect']/method[@name='getBackgroundTextureCords' and count(parameter)=0"
 		[global::Android.Runtime.Register ("getBackgroundTextureCords", "()[F", "")]
-		float[] GetBackgroundTextureCords ()
+		unsafe float[] GetBackgroundTextureCords ()
 		{
 			try {
 				global::Java.Interop.JniObjectReference __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod ("getBackgroundTextureCords.()[F", this, null);
@@ -134,7 +134,7 @@ namespace CyraVik.Android.Opengl.Canvas {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='cyravik.android.opengl.canvas']/class[@name='GlLayerRect']/method[@name='getTextureCords' and count(parameter)=0"
 		[global::Android.Runtime.Register ("getTextureCords", "()[F", "")]
-		float[] GetTextureCords ()
+		unsafe float[] GetTextureCords ()
 		{
 			try {
 				global::Java.Interop.JniObjectReference __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod ("getTextureCords.()[F", this, null);
@@ -145,7 +145,7 @@ namespace CyraVik.Android.Opengl.Canvas {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='cyravik.android.opengl.canvas']/class[@name='GlLayerRect']/method[@name='getVertexCords' and count(parameter)=0"
 		[global::Android.Runtime.Register ("getVertexCords", "()[F", "")]
-		float[] GetVertexCords ()
+		unsafe float[] GetVertexCords ()
 		{
 			try {
 				global::Java.Interop.JniObjectReference __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod ("getVertexCords.()[F", this, null);

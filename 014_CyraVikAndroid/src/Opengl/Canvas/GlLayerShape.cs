@@ -47,7 +47,7 @@ namespace CyraVik.Android.Opengl.Canvas {
 		protected GlLayerShape (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='cyravik.android.opengl.canvas']/class[@name='GlLayerShape']/constructor[@name='GlLayerShape' and count(parameter)=0]"
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public GlLayerShape () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe GlLayerShape () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// The class is not sealed, so for a managed subclass this.GetType() creates the
 			// subclass's Java peer type. That lets Java calls to enable and onRelease reach

@@ -1,6 +1,8 @@
 // Stand-in for Android.App.Activity: a screen whose lifecycle the host drives through the Perform* calls.
 using System;
+using System.Collections.Generic;
 using Android.Content;
+using Android.Content.PM;
 using Android.OS;
 using Android.Views;
 
@@ -8,6 +10,8 @@ namespace Android.App
 {
 	public class Activity : ContextThemeWrapper
 	{
+		static readonly List<Activity> live = new List<Activity>();
+
 		Window window;
 
 		public Activity() { }
@@ -20,8 +24,20 @@ namespace Android.App
 
 		public bool IsDestroyed { get; private set; }
 
+		/// <summary>Whether this is the oldest activity still alive (the root of the app's one task).</summary>
+		public bool IsTaskRoot { get { lock (live) return live.Count > 0 && live[0] == this; } }
+
+		public virtual ScreenOrientation RequestedOrientation { get; set; } = ScreenOrientation.Unspecified;
+
+		/// <summary>Stand-in only: what SetResult set, for the host to hand to the caller's OnActivityResult.</summary>
+		public Result ResultCode { get; private set; } = Result.Canceled;
+
+		public Intent ResultData { get; private set; }
+
 		/// <summary>The view set by SetContentView (stand-in: what the host shows as the front page).</summary>
 		public View ContentView { get; private set; }
+
+		public virtual IWindowManager WindowManager { get { return (IWindowManager)GetSystemService(WindowService); } }
 
 		public virtual Window Window
 		{
@@ -48,6 +64,33 @@ namespace Android.App
 				HostBridge.FinishActivity(this);
 		}
 
+		public bool RequestWindowFeature(WindowFeatures featureId) { return true; }
+
+		public void SetResult(Result resultCode) { SetResult(resultCode, null); }
+
+		public void SetResult(Result resultCode, Intent data)
+		{
+			ResultCode = resultCode;
+			ResultData = data;
+		}
+
+		/// <summary>Starts the activity through the host, which later calls PerformActivityResult on this one with the started one's result.</summary>
+		public virtual void StartActivityForResult(Intent intent, int requestCode)
+		{
+			if (HostBridge.StartActivity != null)
+				HostBridge.StartActivity(this, intent, requestCode);
+		}
+
+		public virtual void StartActivityForResult(Type activityType, int requestCode) { StartActivityForResult(new Intent(this, activityType), requestCode); }
+
+		/// <summary>A new instance of this activity replaces this one.</summary>
+		public virtual void Recreate()
+		{
+			Intent intent = Intent;
+			Finish();
+			StartActivity(intent);
+		}
+
 		public void RunOnUiThread(Action action)
 		{
 			if (Looper.MainLooper.IsCurrentThread)
@@ -68,13 +111,32 @@ namespace Android.App
 		protected virtual void OnStop() { }
 		protected virtual void OnDestroy() { }
 		public virtual void OnBackPressed() { Finish(); }
+		protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data) { }
+		protected virtual void OnNewIntent(Intent intent) { }
+		protected virtual void OnSaveInstanceState(Bundle outState) { }
+		public virtual void OnConfigurationChanged(Android.Content.Res.Configuration newConfig) { }
+		public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults) { }
+		public virtual void OnWindowFocusChanged(bool hasFocus) { }
 
 		// The host's calls into the lifecycle (stand-in for the activity thread's own).
-		public void PerformCreate(Bundle savedInstanceState) { OnCreate(savedInstanceState); }
+		public void PerformCreate(Bundle savedInstanceState)
+		{
+			lock (live)
+				live.Add(this);
+			OnCreate(savedInstanceState);
+		}
 		public void PerformStart() { OnStart(); }
 		public void PerformResume() { OnResume(); }
 		public void PerformPause() { OnPause(); }
 		public void PerformStop() { OnStop(); }
-		public void PerformDestroy() { IsDestroyed = true; OnDestroy(); }
+		public void PerformDestroy()
+		{
+			IsDestroyed = true;
+			lock (live)
+				live.Remove(this);
+			OnDestroy();
+		}
+		public void PerformActivityResult(int requestCode, Result resultCode, Intent data) { OnActivityResult(requestCode, resultCode, data); }
+		public void PerformNewIntent(Intent intent) { OnNewIntent(intent); }
 	}
 }

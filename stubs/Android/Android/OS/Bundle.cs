@@ -6,6 +6,8 @@ namespace Android.OS
 {
 	public sealed class Bundle : Java.Lang.Object
 	{
+		internal Bundle(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
 		public static readonly Bundle Empty = new Bundle();
 
 		readonly Dictionary<string, object> values = new Dictionary<string, object>();

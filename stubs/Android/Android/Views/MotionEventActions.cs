@@ -13,6 +13,9 @@ namespace Android.Views
 		Outside = 4,
 		PointerDown = 5,
 		PointerUp = 6,
+		Pointer2Down = 0x105,
+		Pointer2Up = 0x106,
+		PointerIndexShift = 8,
 		Mask = 0xff,
 		PointerIndexMask = 0xff00,
 	}

@@ -12,9 +12,76 @@ namespace Android.Views
 
 		protected ViewGroup(Context context) : base(context) { }
 
+		protected ViewGroup(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
+
+		protected ViewGroup(Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : base(context, attrs) { }
+
 		protected ViewGroup(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		IViewParent IViewParent.Parent { get { return Parent; } }
+
+		bool disallowIntercept;
+
+		public bool ClipChildren { get; private set; } = true;
+
+		public void SetClipChildren(bool clipChildren) { ClipChildren = clipChildren; }
+
+		public bool AnimationCacheEnabled { get; set; }
+
+		public DescendantFocusability DescendantFocusability { get; set; }
+
+		public virtual bool ShouldDelayChildPressedState() { return true; }
+
+		public virtual IViewParent InvalidateChildInParent(int[] location, Android.Graphics.Rect dirty) { return Parent; }
+
+		public virtual void RequestDisallowInterceptTouchEvent(bool disallowIntercept)
+		{
+			this.disallowIntercept = disallowIntercept;
+			if (Parent != null)
+				Parent.RequestDisallowInterceptTouchEvent(disallowIntercept);
+		}
+
+		protected override void DispatchDraw(Android.Graphics.Canvas canvas)
+		{
+			foreach (View c in children.ToArray())
+				if (c.Visibility == ViewStates.Visible)
+					c.Draw(canvas);
+		}
+
+		/// <summary>Measures each child that is not gone with the parent's specs and the child's layout params.</summary>
+		protected void MeasureChildren(int widthMeasureSpec, int heightMeasureSpec)
+		{
+			foreach (View c in children.ToArray())
+				if (c.Visibility != ViewStates.Gone)
+					MeasureChild(c, widthMeasureSpec, heightMeasureSpec);
+		}
+
+		protected void MeasureChild(View child, int parentWidthMeasureSpec, int parentHeightMeasureSpec)
+		{
+			LayoutParams lp = child.LayoutParameters ?? GenerateDefaultLayoutParams();
+			child.Measure(GetChildMeasureSpec(parentWidthMeasureSpec, PaddingLeft + PaddingRight, lp.Width),
+				GetChildMeasureSpec(parentHeightMeasureSpec, PaddingTop + PaddingBottom, lp.Height));
+		}
+
+		protected void MeasureChildWithMargins(View child, int parentWidthMeasureSpec, int widthUsed, int parentHeightMeasureSpec, int heightUsed)
+		{
+			LayoutParams lp = child.LayoutParameters ?? GenerateDefaultLayoutParams();
+			MarginLayoutParams m = lp as MarginLayoutParams;
+			int mw = m == null ? 0 : m.LeftMargin + m.RightMargin, mh = m == null ? 0 : m.TopMargin + m.BottomMargin;
+			child.Measure(GetChildMeasureSpec(parentWidthMeasureSpec, PaddingLeft + PaddingRight + mw + widthUsed, lp.Width),
+				GetChildMeasureSpec(parentHeightMeasureSpec, PaddingTop + PaddingBottom + mh + heightUsed, lp.Height));
+		}
+
+		public static int GetChildMeasureSpec(int spec, int padding, int childDimension)
+		{
+			MeasureSpecMode mode = MeasureSpec.GetMode(spec);
+			int size = Math.Max(0, MeasureSpec.GetSize(spec) - padding);
+			if (childDimension >= 0)
+				return MeasureSpec.MakeMeasureSpec(childDimension, MeasureSpecMode.Exactly);
+			if (childDimension == LayoutParams.MatchParent)
+				return MeasureSpec.MakeMeasureSpec(size, mode);
+			return MeasureSpec.MakeMeasureSpec(size, mode == MeasureSpecMode.Unspecified ? MeasureSpecMode.Unspecified : MeasureSpecMode.AtMost);
+		}
 
 		public int ChildCount { get { return children.Count; } }
 
@@ -75,16 +142,18 @@ namespace Android.Views
 			if (e.ActionMasked == MotionEventActions.Down)
 			{
 				touchTarget = null;
+				disallowIntercept = false;
 				if (!OnInterceptTouchEvent(e))
 				{
 					for (int i = children.Count - 1; i >= 0; i--)
 					{
 						View c = children[i];
-						if (c.Visibility != ViewStates.Visible || e.GetX() < c.Left || e.GetX() >= c.Right || e.GetY() < c.Top || e.GetY() >= c.Bottom)
+						float x = e.GetX() + ScrollX, y = e.GetY() + ScrollY;
+						if (c.Visibility != ViewStates.Visible || x < c.Left || x >= c.Right || y < c.Top || y >= c.Bottom)
 							continue;
-						e.OffsetLocation(-c.Left, -c.Top);
+						e.OffsetLocation(ScrollX - c.Left, ScrollY - c.Top);
 						bool handled = c.DispatchTouchEvent(e);
-						e.OffsetLocation(c.Left, c.Top);
+						e.OffsetLocation(c.Left - ScrollX, c.Top - ScrollY);
 						if (handled)
 						{
 							touchTarget = c;
@@ -95,16 +164,16 @@ namespace Android.Views
 			}
 			else if (touchTarget != null)
 			{
-				if (OnInterceptTouchEvent(e))
+				if (!disallowIntercept && OnInterceptTouchEvent(e))
 					touchTarget = null;
 				else
 				{
 					View c = touchTarget;
 					if (e.ActionMasked == MotionEventActions.Up || e.ActionMasked == MotionEventActions.Cancel)
 						touchTarget = null;
-					e.OffsetLocation(-c.Left, -c.Top);
+					e.OffsetLocation(ScrollX - c.Left, ScrollY - c.Top);
 					bool handled = c.DispatchTouchEvent(e);
-					e.OffsetLocation(c.Left, c.Top);
+					e.OffsetLocation(c.Left - ScrollX, c.Top - ScrollY);
 					return handled;
 				}
 			}
@@ -124,6 +193,20 @@ namespace Android.Views
 			public int Width { get; set; }
 
 			public int Height { get; set; }
+		}
+
+		public class MarginLayoutParams : LayoutParams
+		{
+			public MarginLayoutParams(int width, int height) : base(width, height) { }
+
+			public MarginLayoutParams(LayoutParams source) : base(source) { }
+
+			public int LeftMargin { get; set; }
+			public int TopMargin { get; set; }
+			public int RightMargin { get; set; }
+			public int BottomMargin { get; set; }
+
+			public void SetMargins(int left, int top, int right, int bottom) { LeftMargin = left; TopMargin = top; RightMargin = right; BottomMargin = bottom; }
 		}
 	}
 }

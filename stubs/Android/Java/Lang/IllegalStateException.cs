@@ -1,7 +1,7 @@
 // Stand-in for Java.Lang.IllegalStateException.
 namespace Java.Lang
 {
-	public class IllegalStateException : System.InvalidOperationException
+	public class IllegalStateException : RuntimeException
 	{
 		public IllegalStateException() { }
 

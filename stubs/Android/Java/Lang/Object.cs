@@ -80,5 +80,14 @@ namespace Java.Lang
 		}
 
 		public virtual string ToString(IFormatProvider provider) { return ToString(); }
+
+		// Xamarin's boxing conversions between .NET values and Java objects.
+		public static implicit operator Object(bool value) { return new Boolean(value); }
+
+		public static implicit operator Object(int value) { return new Integer(value); }
+
+		public static implicit operator Object(string value) { return value == null ? null : new String(value); }
+
+		public static explicit operator bool(Object value) { return ((Boolean)value).BooleanValue(); }
 	}
 }

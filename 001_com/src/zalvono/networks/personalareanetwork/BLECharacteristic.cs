@@ -6,7 +6,6 @@ using Java.Util;
 
 namespace com.zalvono.networks.personalareanetwork
 {
-    public delegate void CharacteristicValueChangedEventHandler(BLEDevice Sender, BLEService Service, BLECharacteristic Characteristic);
 
     /// <summary>
     /// Wraps one native GATT characteristic and tracks the state of its last read, write or

@@ -7,15 +7,9 @@ using Android.OS;
 using System.Runtime.CompilerServices;
 using Java.Util;
 using Android.Bluetooth.LE;
-using Java.Security;
 
 namespace com.zalvono.networks.personalareanetwork
 {
-
-    public delegate void DeviceConnectedEventHandler(BLEDevice Sender);
-    public delegate void DeviceDisconnectedEventHandler(BLEDevice Sender);
-    public delegate void AllPhysicalServicesReadyEventHandler(BLEDevice Sender);
-    public delegate void ServiceDiscoveredEventHandler(string uuid);
 
     /// <summary>
     /// Receives the GATT callbacks for one peripheral and runs its connection, service discovery
@@ -26,7 +20,7 @@ namespace com.zalvono.networks.personalareanetwork
         System.Timers.Timer pTimerReady;
 
         DateTime pLastServiceDiscoveredTime;
-        internal BluetoothDevice pNativePeripheral;
+        internal Android.Bluetooth.BluetoothDevice pNativePeripheral;
         internal BluetoothGatt pNativePeripheralGatt;
 		    /// <summary>
 		    /// Static, so the subscription queue and its waiting flag are shared by every
@@ -138,14 +132,14 @@ namespace com.zalvono.networks.personalareanetwork
             get { return pNativePeripheral.Address; }
         }
 
-        internal BLEDevice(BLEManager ParentManager, BluetoothDevice NativePeripheral)
+        internal BLEDevice(BLEManager ParentManager, Android.Bluetooth.BluetoothDevice NativePeripheral)
         {
             pParentManager = ParentManager;
             SubscribeAllAtConnection = true;
             SetNative(NativePeripheral);
         }
 
-        internal void SetNative(BluetoothDevice NativePeripheral)
+        internal void SetNative(Android.Bluetooth.BluetoothDevice NativePeripheral)
         {
             if (pIsConnected)
                 return;

@@ -555,7 +555,7 @@ namespace com.zalvono.networks.personalareanetwork
             {
                 this.pBroadcastReceiver = new BLEBroadcastReceiver(this);
                 IntentFilter l_IntentFilter = new IntentFilter(global::Android.Bluetooth.BluetoothAdapter.ActionStateChanged);
-                this.pContext.RegisterReceiver(this.pBroadcastReceiver, l_IntentFilter);
+                pContext.RegisterReceiver(this.pBroadcastReceiver, l_IntentFilter);
             }
         }
 

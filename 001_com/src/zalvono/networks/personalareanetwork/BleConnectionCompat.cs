@@ -31,7 +31,7 @@ namespace com.zalvono.networks.personalareanetwork
 		/// <param name="autoConnect">If true, directly connect to the remote device (false) or
 		/// automatically connect as soon as the remote device becomes available (true).</param>
 		/// <param name="bluetoothGattCallback">receives callbacks</param>
-		public BluetoothGatt connectGatt (BluetoothDevice remoteDevice, bool autoConnect, BluetoothGattCallback bluetoothGattCallback)
+		public BluetoothGatt connectGatt (Android.Bluetooth.BluetoothDevice remoteDevice, bool autoConnect, BluetoothGattCallback bluetoothGattCallback)
 		{
 			// A null device returns null rather than throwing.
 			if (remoteDevice == null) {
@@ -66,7 +66,7 @@ namespace com.zalvono.networks.personalareanetwork
 			}
 		}
 
-		private BluetoothGatt connectGattCompat (BluetoothGattCallback bluetoothGattCallback, BluetoothDevice device, bool autoConnect)
+		private BluetoothGatt connectGattCompat (BluetoothGattCallback bluetoothGattCallback, Android.Bluetooth.BluetoothDevice device, bool autoConnect)
 		{
 			Console.WriteLine ("Connecting without reflection");
 			return device.ConnectGatt (context, autoConnect, bluetoothGattCallback);
@@ -116,7 +116,7 @@ namespace com.zalvono.networks.personalareanetwork
 			return (bool)method.Invoke (bluetoothGatt, true, bluetoothGattCallback);
 		}
 
-		private BluetoothGatt createBluetoothGatt (Object iBluetoothGatt, BluetoothDevice remoteDevice)
+		private BluetoothGatt createBluetoothGatt (Object iBluetoothGatt, Android.Bluetooth.BluetoothDevice remoteDevice)
 		{
 			// The first declared constructor is taken. Its parameter count decides whether
 			// TRANSPORT_LE is passed.

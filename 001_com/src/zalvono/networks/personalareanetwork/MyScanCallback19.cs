@@ -17,7 +17,7 @@ namespace com.zalvono.networks.personalareanetwork
 		/// Legacy scan callback: the first sighting of an address creates a device, and later
 		/// sightings reuse it and refresh its scan record.
 		/// </summary>
-		public void OnLeScan (BluetoothDevice peripheral, int rssi, byte[] scanRecord)
+		public void OnLeScan (Android.Bluetooth.BluetoothDevice peripheral, int rssi, byte[] scanRecord)
 		{
 			BLEDevice? discoveredDevice = null;
 

@@ -5,7 +5,6 @@ using Android.Hardware.Camera2;
 using com.zalvono.ui;
 using com.zalvono.ui.Animation;
 using com.zalvono.ui.android.controls;
-using Java.Util.Zip;
 
 namespace com.zalvono.ui.Animation {
     public class AnimationNumericProperty : AnimationItemBase {

@@ -720,8 +720,8 @@ namespace com.zalvono.ui.Widgets
 			lUseImage = ((pButtonStyle == enumButtonStyle.bsImage) || (pButtonStyle == enumButtonStyle.bsImageAndText));
 			lUseText = ((pButtonStyle == enumButtonStyle.bsText) || (pButtonStyle == enumButtonStyle.bsImageAndText));
 
-			this.pComponentImage.Layout.Visibility = lUseImage ? Visibility.Visible : Visibility.Gone;
-			this.pComponentLabel.Layout.Visibility = lUseText ? Visibility.Visible : Visibility.Gone;
+			this.pComponentImage.Layout.Visibility = lUseImage ? Visibility.Visible : Visibility.Collapse;
+			this.pComponentLabel.Layout.Visibility = lUseText ? Visibility.Visible : Visibility.Collapse;
 
 			if (lUseImage & lUseText)
 			{

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
+using com.zalvono.ui.android.controls;
 
 namespace com.zalvono.ui.Widgets
 {

@@ -70,6 +70,25 @@ namespace com.zalvono.ui.Widgets
         }
     }
     /// <summary>
+    /// Rectangle from (X, Y) of size W by H. The angle is ignored.
+    /// </summary>
+    public class RectangularClickableArea : ClickablArea
+    {
+        public float X { get; set; }
+        public float Y { get; set; }
+        public float W { get; set; }
+        public float H { get; set; }
+
+        public RectangularClickableArea(string ID) : base(ID)
+        {
+        }
+
+        public override bool HintTest(float X, float Y, float Angle)
+        {
+            return X >= this.X && X < this.X + W && Y >= this.Y && Y < this.Y + H;
+        }
+    }
+    /// <summary>
     /// The dictionary serves ID lookup and the list keeps insertion order, so every change must
     /// touch both.
     /// </summary>

@@ -8,7 +8,7 @@ using Android.Views;
 namespace com.zalvono.ui.Widgets
 {
     /// <summary>
-    /// Container that splits its area into rows and columns sized as Matrix, Pixel, Auto or Star.
+    /// Container that splits its area into rows and columns sized as DependantPixel, Pixel, Auto or Star.
     /// Each child goes into the cell given by Layout.Row/Col, optionally spanning further cells.
     /// </summary>
     [Serializable]
@@ -471,7 +471,7 @@ namespace com.zalvono.ui.Widgets
                 }
             }
 
-            // Matrix widths are converted by the device and Pixel widths are used as they are. An
+            // DependantPixel widths are converted by the device and Pixel widths are used as they are. An
             // Auto column takes its widest visible child. Every fixed or auto width is subtracted
             // from availableWidth, which can go below zero, and Star columns only add up their
             // weights here.
@@ -480,7 +480,7 @@ namespace com.zalvono.ui.Widgets
             for (int c = 0; c < cols.Count; c++)
             {
                 ColDefinition cDef = cols[c];
-                if (cDef.Width.Type == GridLengthType.Matrix)
+                if (cDef.Width.Type == GridLengthType.DependantPixel)
                 {
                     for (int r = 0; r < rows.Count; r++)
                     {
@@ -503,7 +503,7 @@ namespace com.zalvono.ui.Widgets
                     {
                         if (widget.Layout.Col == c)
                         {
-                            if (((BaseWidget)widget).Layout.Visibility != WidgetVisibility.Collapsed)
+                            if (((BaseWidget)widget).Layout.Visibility != Visibility.Collapse)
                             {
                                 // The Auto probe uses Col exactly as set, with no clamping. It
                                 // measures with zero available size on scanID + 1 and never writes
@@ -568,11 +568,11 @@ namespace com.zalvono.ui.Widgets
                         cellInfos[r, c].H = 0;
                     }
                 }
-                else if (rDef.Height.Type == GridLengthType.Matrix)
+                else if (rDef.Height.Type == GridLengthType.DependantPixel)
                 {
                     for (int c = 0; c < cols.Count; c++)
                     {
-                        // The height modifier is added before Matrix conversion and added raw for
+                        // The height modifier is added before DependantPixel conversion and added raw for
                         // Pixel. Its flag is true when there is no Window or the Window shifts the
                         // status bar.
                         cellInfos[r, c].H = deviceInfo.LayoutMeasureY(rDef.Height.Value + rDef.ApplyHeightModifier(deviceInfo, Window == null || Window.IsShiftStatusBar));
@@ -597,7 +597,7 @@ namespace com.zalvono.ui.Widgets
                             // The Auto row probe uses the clamped column's already computed width
                             // as the available width.
                             double currentColWidth = cellInfos[r, GetNearestCol(widget.Layout.Col)].W;
-                            if (((BaseWidget)widget).Layout.Visibility != WidgetVisibility.Collapsed)
+                            if (((BaseWidget)widget).Layout.Visibility != Visibility.Collapse)
                             {
                                 rtBounds bounds = widget.SetSizeAndPositionV3(0, 0, currentColWidth, 0, deviceInfo, false, false, scanID + 1, false, true);
                                 if (maxHeight < bounds.Height) maxHeight = bounds.Height;

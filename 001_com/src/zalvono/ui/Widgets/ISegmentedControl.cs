@@ -8,13 +8,6 @@ namespace com.zalvono.ui.Widgets
         void AddSegment(string ID, string Caption);
     }
 
-    public class SegmentedControlItem
-    {
-        public string ID;
-        public string Caption;
-    }
-
-
     public delegate void SelectedIndexChangedEventHandler(object sender, int index);
 
 

@@ -64,6 +64,7 @@ namespace com.zalvono.ui.Widgets
     {
         btCircle,
         btRoundRect,
-        btRect
+        btRect,
+        btFull
     }
 }

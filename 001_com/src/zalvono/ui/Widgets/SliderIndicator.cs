@@ -763,7 +763,7 @@ namespace com.zalvono.ui.Widgets
         /// layout is handed to the parent and null is returned. Otherwise the panel acts as the
         /// layout root, and isFirstCall makes it resume native layout at the end.
         /// </summary>
-        public override Rt.Math.rtBounds DisposeChildrenV3(iDeviceInfo deviceInfo, bool parentCall, bool isFirstCall, int scanID, bool ReadCacheIfAvailable, bool WriteCache)
+        public override rtBounds DisposeChildrenV3(iDeviceInfo deviceInfo, bool parentCall, bool isFirstCall, int scanID, bool ReadCacheIfAvailable, bool WriteCache)
         {
             if (Context == null)
                 return null;
@@ -815,7 +815,7 @@ namespace com.zalvono.ui.Widgets
                 maxH = Math.Max(maxH, (y + havail));
             }
             if (isFirstCall) pNativeControl.ResumeLayout(true);
-            return new Rt.Math.rtBounds(maxW, maxH);
+            return new rtBounds(maxW, maxH);
 
         }
 
@@ -897,10 +897,6 @@ namespace com.zalvono.ui.Widgets
     }
 
 
-    public delegate void ColChangedEventHandler(Object sender, ColDefinition Col);
-    public delegate void ColAddedRemovedEventHandler(Object sender, ColDefinition Col);
-    public delegate void RowChangedEventHandler(Object sender, RowDefinition Row);
-    public delegate void RowAddedRemovedEventHandler(Object sender, RowDefinition Row);
 
     /// <summary>
     /// Ordered list of column definitions. It raises ColAdded, ColRemoved and ColChanged. The

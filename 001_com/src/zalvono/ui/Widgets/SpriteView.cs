@@ -36,9 +36,9 @@ namespace com.zalvono.ui.Widgets
 
         FileReference pSource = null;
 
-        private enumScaleMode pScaleMode = enumScaleMode.Unscaled;
+        private enumScaleMode pScaleMode = enumScaleMode.smNone;
 
-        private enumImageUsage pUsage = enumImageUsage.Image;
+        private enumImageUsage pUsage = enumImageUsage.Icon;
 
         private int pSpriteWidth = 0, pSpriteHeight = 0;
    

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using com.zalvono.ui.android.controls;
 using System.Timers;
 using System.ComponentModel;
-using static Android.Renderscripts.ScriptGroup;
 
 namespace com.zalvono.ui.Widgets
 {

@@ -284,11 +284,11 @@ namespace com.zalvono.ui.Widgets
                             if (this.ActualWidth != null && this.ActualHeight != null)
                             {
                                 double width = this.ActualWidth.Value;
-                                if ((this.Layout.HorizontalAlignment != ui.controls.HorizontalAlignment.Stretch) || this.Parent is LinearLayout)
+                                if ((this.Layout.HorizontalAlignment != HorizontalAlignment.Stretch) || this.Parent is LinearLayout)
                                     width = pNativeControl.GetTextOccupationWidth();
 
                                 double height = this.ActualHeight.Value;
-                                if ((this.Layout.VerticalAlignment != ui.controls.VerticalAlignment.Stretch) || this.Parent is LinearLayout)
+                                if ((this.Layout.VerticalAlignment != VerticalAlignment.Stretch) || this.Parent is LinearLayout)
                                     height = pNativeControl.GetTextOccupationHeight((int)width);
 
 

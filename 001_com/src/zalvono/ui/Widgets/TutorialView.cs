@@ -4,7 +4,6 @@ using Android.Widget;
 using Android.Content.Res;
 using System.Linq;
 using com.zalvono.ui.Base;
-using static Android.Renderscripts.Sampler;
 
 namespace com.zalvono.ui.Widgets
 {

@@ -16,7 +16,8 @@ namespace com.zalvono.ui.Widgets
     public enum enumGradientStyle
     {
         gsNormal,
-        gsSweep
+        gsSweep,
+        gsRadial
     }
 
     public enum enumPanelARMode

@@ -2,6 +2,7 @@ using System;
 
 using Android.Graphics;
 
+using com.zalvono.ui.android.controls;
 using com.zalvono.ui.android.controls.Charting;
 using com.zalvono.ui.Widgets.Charting;
 

@@ -122,7 +122,7 @@ namespace CyraVik.Android.Events {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='cyravik.android.events']/class[@name='$EventCall_UiConfigAdjustment_CONFIG_DIRTY']/constructor[@name='$EventCall_UiConfigAdjustment_CONFIG_DIRTY']"
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public unsafe _EventCall_UiConfigAdjustment_CONFIG_DIRTY () : base (global::System.IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer)
+		public unsafe _EventCall_UiConfigAdjustment_CONFIG_DIRTY () : base (global::System.IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
 		{
 			// A subclass constructor may already have created the Java instance.
 			if (Handle != global::System.IntPtr.Zero)

@@ -69,7 +69,7 @@ namespace CyraVik.Android.Pesdk.Backend.Decoder
 			}
 
 			[Register (".ctor", "()V", "")]
-			public NonStaticResourceException()
+			public unsafe NonStaticResourceException()
 				: base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				// Same guard as in the outer class: an existing handle means Java created the
@@ -149,7 +149,7 @@ namespace CyraVik.Android.Pesdk.Backend.Decoder
 			}
 			
 			[Register ("values", "()[Lly/elbero/android/pesdk/backend/decoder/ImageSource$SOURCE_TYPE;", "")]
-			public static SOURCE_TYPE[] Values ()
+			public static unsafe SOURCE_TYPE[] Values ()
 			{
 				try {
 					var __rm = _members.StaticMethods.InvokeObjectMethod ("values.()[Lly/elbero/android/pesdk/backend/decoder/ImageSource$SOURCE_TYPE;", null);
@@ -227,7 +227,7 @@ namespace CyraVik.Android.Pesdk.Backend.Decoder
 
 			// Metadata.xml XPath constructor reference: path="/api/package[@name='cyravik.android.pesdk.backend.decoder']/class[@name='ImageSource.UnsupportedFormatException']/constructor[@name='ImageSource.UnsupportedFormatException' and count(parameter)=0]"
 			[Register (".ctor", "()V", "")]
-			public UnsupportedFormatException ()
+			public unsafe UnsupportedFormatException ()
 				: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				// This guard skips creation when Java has already built the object.
@@ -283,7 +283,7 @@ namespace CyraVik.Android.Pesdk.Backend.Decoder
 
 			// Metadata.xml XPath constructor reference: path="/api/package[@name='cyravik.android.pesdk.backend.decoder']/class[@name='ImageSource.UnsupportedSourceException']/constructor[@name='ImageSource.UnsupportedSourceException' and count(parameter)=0]"
 			[Register (".ctor", "()V", "")]
-			public UnsupportedSourceException ()
+			public unsafe UnsupportedSourceException ()
 				: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				// This guard skips creation when Java has already built the object.

@@ -71,7 +71,7 @@ namespace CyraVik.Android.Pesdk.Backend.Encoder
         }
 
         [global::Android.Runtime.RegisterAttribute(".ctor", "()V", "")]
-        public MultiAudio() : base(IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
+        public unsafe MultiAudio() : base(IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
         {
             // A non-zero handle means this peer is being attached to an existing Java object.
             // Creating another Java instance here would leave one of the two without a managed

@@ -87,7 +87,7 @@ namespace CyraVik.Android.Pesdk.Backend.Layer
 			}
 		}
 
-		public bool IsRelativeToCrop {
+		public unsafe bool IsRelativeToCrop {
 			[global::Android.Runtime.Register ("isRelativeToCrop", "()Z", "")]
 			get {
 				try {

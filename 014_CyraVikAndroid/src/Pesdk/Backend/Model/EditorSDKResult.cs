@@ -128,14 +128,14 @@ namespace CyraVik.Android.Pesdk.Backend.Model {
 		[Register ("IS_TALSAREX_RESULT_EXTRA")]
 		public const string IsTalsarexResultExtra = (string) "IS_TALSAREX_RESULT";
 
-		public unsafe global::CyraVik.Android.Pesdk.Backend.Model.TALSAREXProduct Product {
+		public unsafe global::CyraVik.Android.TALSAREXProduct Product {
 			// Metadata.xml XPath method reference: path="/api/package[@name='cyravik.android.pesdk.backend.model']/class[@name='EditorSDKResult']/method[@name='getProduct' and count(parameter)=0]"
 			[Register ("getProduct", "()Lly/elbero/android/TALSAREXProduct;", "")]
 			get {
 				try {
 					// GetObject takes over the returned local reference and yields null when Java
 					// returns no product.
-					return global::Java.Lang.Object.GetObject<global::CyraVik.Android.Pesdk.Backend.Model.TALSAREXProduct> (_members.InstanceMethods.InvokeNonvirtualObjectMethod ("getProduct.()Lly/elbero/android/TALSAREXProduct;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::CyraVik.Android.TALSAREXProduct> (_members.InstanceMethods.InvokeNonvirtualObjectMethod ("getProduct.()Lly/elbero/android/TALSAREXProduct;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -406,7 +406,7 @@ namespace CyraVik.Android.Pesdk.Backend.Model {
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='cyravik.android.pesdk.backend.model']/class[@name='EditorSDKResult$Builder']/method[@name='setProduct' and count(parameter)=1 and parameter[1][@type='cyravik.android.TALSAREXProduct']]"
 			[Register ("setProduct", "(Lly/elbero/android/TALSAREXProduct;)V", "")]
-			public unsafe void SetProduct (global::CyraVik.Android.Pesdk.Backend.Model.TALSAREXProduct value)
+			public unsafe void SetProduct (global::CyraVik.Android.TALSAREXProduct value)
 			{
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];

@@ -73,7 +73,7 @@ namespace CyraVik.Android.Pesdk.UI.Layer {
 		}
 
 		[Register (".ctor", "()V", "")]
-		public TouchableUIElement () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe TouchableUIElement () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A non-zero Handle means a Java instance is already attached, for example by a
 			// subclass constructor, so a second one must not be created.

@@ -7,7 +7,7 @@ namespace CyraVik.Android.Pesdk.UI.Utils {
 		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("ly/elbero/android/pesdk/ui/utils/MemoryUtility", typeof (MemoryUtility));
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='cyravik.android.pesdk.ui.utils']/class[@name='MemoryUtility']/method[@name='getMaxFreeMemory' and count(parameter)=0]"
-		public static long MaxFreeMemory {
+		public static unsafe long MaxFreeMemory {
 			[Register ("getMaxFreeMemory", "()J", "")]
 			get {
 				const string __id = "getMaxFreeMemory.()J";

@@ -31,7 +31,7 @@ namespace com.zalvono.ui.android.controls
 		private Context pContext;
 		private BaseWidget pAttachedWidget;
 
-		private ImageView pImageView;
+		private Android.Widget.ImageView pImageView;
 		private WebView pWebView;
 
 

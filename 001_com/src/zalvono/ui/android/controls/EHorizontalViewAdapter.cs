@@ -283,10 +283,10 @@ namespace com.zalvono.ui.android.controls
                         // and before the widget is attached to the window and context.
                         ZALVONOWindowActivity.VMCall(((CustomWidget)newWidget).GetChildren(), enumVMCall.create);
 
-                        newWidget.ParentView = (IView)pListView.ParentView;
+                        newWidget.ParentView = (BaseView)pListView.ParentView;
                         newWidget.ParentIView = (iView)newWidget;
                         newWidget.Window = pListView.Window;
-                        newWidget.Context = (IContextWidget)pListView.Context;
+                        newWidget.Context = (iZALVONOApplication)pListView.Context;
 
                         newWidget.IsIndipendentLayout = true;
                         newWidget.Layout.VerticalAlignment = VerticalAlignment.Top;

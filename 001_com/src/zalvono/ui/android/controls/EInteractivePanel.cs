@@ -7,7 +7,7 @@ using Android.Widget;
 using com.zalvono.ui.Widgets;
 using com.zalvono.ui;
 using static com.zalvono.ui.Widgets.InteractivePanel;
-using static com.zalvono.ui.Widgets.UISupport;
+using static com.zalvono.ui.android.controls.UISupport;
 using Android.Runtime;
 using Android.Views.Animations;
 

@@ -31,7 +31,7 @@ namespace com.zalvono.ui.android.controls
         private Int32 pClipPaddingTop;
         private Int32 pClipPaddingRight;
         private Int32 pClipPaddingBottom;
-        private com.zalvono.ui.Widgets.Style pStyle;
+        private com.zalvono.ui.Style pStyle;
         private BaseWidget pAttachedWidget;
    
         private Android.Graphics.Paint painterBorder;
@@ -117,7 +117,7 @@ namespace com.zalvono.ui.android.controls
           
         }
 
-        protected override void OnLayout(Boolean changed, Int32 l, Int32 t, Int32 r, Int32 b)
+        protected override void OnLayout(System.Boolean changed, Int32 l, Int32 t, Int32 r, Int32 b)
         {
 
             for (int i = 0; i < ChildCount; i++)
@@ -174,7 +174,7 @@ namespace com.zalvono.ui.android.controls
             this.RemoveView(control);
         }
 
-        public com.zalvono.ui.Widgets.Style Style
+        public com.zalvono.ui.Style Style
         {
             // The getter always returns null. The assigned style is kept only in pStyle.
             get
@@ -312,7 +312,7 @@ namespace com.zalvono.ui.android.controls
         {
 
         }
-        public void ResumeLayout(Boolean NotifyLayoutUpdate)
+        public void ResumeLayout(System.Boolean NotifyLayoutUpdate)
         {
             this.RequestLayout();
             this.Invalidate();
@@ -367,7 +367,7 @@ namespace com.zalvono.ui.android.controls
                     offscreenBitmap = Bitmap.CreateBitmap(Width, Height, Bitmap.Config.Argb8888);
                     offscreenCanvas = new Canvas(offscreenBitmap);
                 }
-                com.zalvono.ui.android.UISupport.DoBackgroundFromStyle(pAttachedWidget,this, offscreenCanvas, pStyle, painterBackground);
+                UISupport.DoBackgroundFromStyle(pAttachedWidget,this, offscreenCanvas, pStyle, painterBackground);
                 // Children are drawn into the offscreen canvas, so the corner mask cuts them as
                 // well.
                 base.Draw(offscreenCanvas);
@@ -375,7 +375,7 @@ namespace com.zalvono.ui.android.controls
                 {
                     Console.WriteLine(pStyle.ClassName);
                 }
-                com.zalvono.ui.android.UISupport.DoBorderFromStyle(AttachedWidget,this, offscreenCanvas, pStyle, painterBorder, true, (Int32) cornerRadius);
+                UISupport.DoBorderFromStyle(AttachedWidget,this, offscreenCanvas, pStyle, painterBorder, true, (Int32) cornerRadius);
                 // The mask is cached and rebuilt only on a size change. A change of corner radius
                 // alone does not rebuild it.
                 if (maskBitmap == null || maskBitmap.Width != Width || maskBitmap.Height != Height)

@@ -4,7 +4,7 @@ using Android.Views;
 using Android.Widget;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
-using EX = com.zalvono.ui.Android;
+using EX = com.zalvono.ui;
 using System;
 using ADroid = com.zalvono.ui.android;
 using WT = com.zalvono.ui.Widgets;
@@ -135,7 +135,7 @@ namespace com.zalvono.ui.android.controls
         {
             RemoveView(control);
         }
-        public WT.Style Style
+        public EX.Style Style
         {
             get
             {

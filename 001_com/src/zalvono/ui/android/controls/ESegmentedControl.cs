@@ -36,7 +36,7 @@ namespace com.zalvono.ui.android.controls
             
         }
 
-        public override WT.Style Style
+        public override EX.Style Style
         {
             get
             {

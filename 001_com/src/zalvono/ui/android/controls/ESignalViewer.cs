@@ -2,7 +2,7 @@ using System;
 using Android.Graphics;
 using Android.Util;
 using com.zalvono.ui;
-using EX = com.zalvono.ui.Android;
+using EX = com.zalvono.ui;
 using Android.Graphics.Drawables;
 using com.zalvono.ui.Widgets;
 using System.Collections.Generic;

@@ -38,7 +38,7 @@ namespace com.zalvono.ui.android.controls
         BaseWidget pAttachedWidget;
         LinearLayout pEditContainer;
         SeekBar pEdit;
-        ImageView pEditIcon;
+        Android.Widget.ImageView pEditIcon;
         private Paint painterBorder;
         private Paint painterBackground;
         int pTranslateX;
@@ -88,7 +88,7 @@ namespace com.zalvono.ui.android.controls
         /// Casts the widget to TextBox, so calling this while a Slider is attached throws. Both
         /// branches consume the action.
         /// </summary>
-        public bool OnEditorAction(TextView v, [GeneratedEnum] ImeAction actionId, KeyEvent e) {
+        public bool OnEditorAction(Android.Widget.TextView v, [GeneratedEnum] ImeAction actionId, KeyEvent e) {
             if (actionId == ImeAction.Next) {
                 ((com.zalvono.ui.Widgets.TextBox)pAttachedWidget).RaiseOnLostFocus();
                 return true;

@@ -85,7 +85,7 @@ namespace com.zalvono.ui.android.controls
         private View pEditOverlay = null;
 
 
-        private ImageView pEditIcon = null;
+        private Android.Widget.ImageView pEditIcon = null;
 
         private Paint painterBorder = null;
         private Paint painterBackground = null;

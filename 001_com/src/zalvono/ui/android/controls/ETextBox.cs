@@ -156,7 +156,7 @@ public class ETextBox : ViewGroup, IViewBase, IKeyboardAction
             }
         }
 
-	private void pEdit_EditorAction(object sender, TextView.EditorActionEventArgs e)
+	private void pEdit_EditorAction(object sender, Android.Widget.TextView.EditorActionEventArgs e)
         {
             if (e.ActionId== Android.Views.InputMethods.ImeAction.Done)
             {

@@ -31,7 +31,7 @@ namespace com.zalvono.ui.android.controls
         private Style pStyle;
         private BaseWidget pAttachedWidget;
         private LinearLayout pEditContainer;
-        private TextView pTextView;
+        private Android.Widget.TextView pTextView;
         private int pTranslateX;
         private int pTranslateY;
 

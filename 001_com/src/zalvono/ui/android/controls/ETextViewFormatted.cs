@@ -15,7 +15,7 @@ namespace com.zalvono.ui.android.controls
     /// Formatted, multi-line label drawn as a TextView with a style background under the text and a
     /// style border over it, and able to measure its own size.
     /// </summary>
-    public class ETextViewFormatted : TextView, IViewBase
+    public class ETextViewFormatted : Android.Widget.TextView, IViewBase
     {
         private BaseWidget pAttachedWidget;
         private Style pStyle;

@@ -97,7 +97,7 @@ namespace com.zalvono.ui.android.controls
             ProjectElements();
         }
 
-        public override Widgets.BaseWidget AttachedWidget
+        public override BaseWidget AttachedWidget
         {
             set { pAttachedWidget = (com.zalvono.ui.Widgets.ToggleButton)value; }
             get { return pAttachedWidget; }

@@ -174,7 +174,7 @@ namespace com.zalvono.ui.android.controls
             get { return pAttachedWidget; }
             internal set { pAttachedWidget = value; }
         }
-        public com.zalvono.ui.Widgets.Style Style
+        public com.zalvono.ui.Style Style
         {
             get
             {

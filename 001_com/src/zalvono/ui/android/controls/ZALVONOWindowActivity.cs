@@ -1676,6 +1676,11 @@ namespace com.zalvono.ui.android.controls {
         {
             pZALVONOApplication.SetProjectResourcesIndex(indexBase);
         }
+
+        public ZALVONOProjectResourcesIndexBase CurrentProjectResourcesIndex
+        {
+            get { return pZALVONOApplication.CurrentProjectResourcesIndex; }
+        }
         #endregion
 
         #region Event Listener Implementation

@@ -223,7 +223,7 @@ namespace com.zalvono.ui.android.controls
                 Android.Views.View rv = pZALVONOApplication.GetView((ZALVONOWindowActivity)this.Activity, view, 0, 0);
                 view.OnCreate();
 
-                VMCall(view.RootView.Children, ZALVONOWindowFragment.enumVMCall.create);
+                VMCall(view.RootView.Children, enumVMCall.create);
                 GlobalTimer.Set("ZALVONOWindowFragment:OnCreateView ready");
                 return rv;
             }
@@ -269,7 +269,7 @@ namespace com.zalvono.ui.android.controls
             if (view != null)
             {
                 view.OnResume();
-                VMCall(view.RootView.Children, ZALVONOWindowFragment.enumVMCall.resume);
+                VMCall(view.RootView.Children, enumVMCall.resume);
             }
             else
             {
@@ -284,7 +284,7 @@ namespace com.zalvono.ui.android.controls
             base.OnPause();
             if (view != null)
             {
-                VMCall(view.RootView.Children, ZALVONOWindowFragment.enumVMCall.pause);
+                VMCall(view.RootView.Children, enumVMCall.pause);
                 view.OnPause();
             }
         }
@@ -300,7 +300,7 @@ namespace com.zalvono.ui.android.controls
             {
                 pZALVONOApplication.UnRegisterForExchangeMessages((BaseView)view); // unregister the view
 
-                VMCall(view.RootView.Children, ZALVONOWindowFragment.enumVMCall.destroy);
+                VMCall(view.RootView.Children, enumVMCall.destroy);
                 ((ZALVONOResourceManager)pZALVONOApplication.ResourceManager).UnRegisterAll(view);
                 view.OnDestroy();
                 view = null;

@@ -70,7 +70,7 @@ namespace CyraVik.Android.Pesdk.Backend.Opengl.Programs
 #pragma warning restore 0169
 
         [global::Android.Runtime.Register ("onHandlesInvalid", "()V", "GetOnHandlesInvalidHandler")]
-        public override void OnHandlesInvalid ()
+        public override unsafe void OnHandlesInvalid ()
         {
             try {
                 // A virtual call lets a Java-side override of onHandlesInvalid run.

@@ -9,7 +9,7 @@ namespace CyraVik.Android.Pesdk.Backend.Decoder.Vector {
 	/// for this type, so the class named here must be present at run time under exactly this name.
 	/// </summary>
 	[global::Android.Runtime.Register ("veltalix/elbero/android/pesdk/backend/decoder/vector/CanvasDecoder", DoNotGenerateAcw=true)]
-	public class CanvasDecoder : global::CyraVik.Android.Pesdk.Backend.Decoder.Vector.Decoder {
+	public class CanvasDecoder : global::CyraVik.Android.Pesdk.Backend.Decoder.Decoder {
 
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "IDE0060:Remove unused parameter", Justification = "required for JNI registration")]
 		static System.Delegate GetGetDrawableHandler ()

@@ -6,7 +6,7 @@ namespace CyraVik.Android.Pesdk.Backend.Decoder.Vector
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='veltalix.elbero.android.pesdk.backend.decoder.vector']/class[@name='XmlDrawableDecoder']"
 	[global::Android.Runtime.Register("veltalix/elbero/android/pesdk/backend/decoder/vector/XmlDrawableDecoder", DoNotGenerateAcw=true)]
-	public partial class XmlDrawableDecoder : global::CyraVik.Android.Pesdk.Backend.Decoder.Vector.VectorDecoder
+	public partial class XmlDrawableDecoder : global::CyraVik.Android.Pesdk.Backend.Decoder.VectorDecoder
 	{
 		/// <summary>
 		/// JNI handle of the Java class, resolved through _members. The `new` hides the base class

@@ -83,7 +83,7 @@ namespace CyraVik.Android.Pesdk.Backend.Model.State
 		/// Constructs a State of type EditorShowState
 		/// </summary>
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public unsafe EditorShowState () : base (IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNothing)
+		public unsafe EditorShowState () : base (IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
 		{
 			// A derived or activation path may already have bound a Java object. Creating a second
 			// one here would orphan the first.

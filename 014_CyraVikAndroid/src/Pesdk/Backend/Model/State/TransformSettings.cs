@@ -51,7 +51,6 @@ namespace CyraVik.Android.Pesdk.Backend.Model.State {
 		/// Java calls this only when getAspectRation is overridden in a managed subclass. It
 		/// recovers the managed object and reads the property, which runs the override.
 		/// </summary>
-		[UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PP_D))]
 		static unsafe double n_GetAspectRation (IntPtr jnienv, IntPtr native__this)
 		{
 			// The object reference belongs to the Java caller, so DoNotTransfer finds or wraps the
@@ -117,7 +116,6 @@ namespace CyraVik.Android.Pesdk.Backend.Model.State {
 			return cb_hasFixedAspect;
 		}
 
-		[UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PP_Z))]
 		static unsafe bool n_HasFixedAspect (IntPtr jnienv, IntPtr native__this)
 		{
 			global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings __this = global::Java.Lang.Object.GetObject<global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -193,7 +191,6 @@ namespace CyraVik.Android.Pesdk.Backend.Model.State {
 			return cb_isSingleton;
 		}
 
-		[UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PP_Z))]
 		static unsafe bool n_IsSingleton (IntPtr jnienv, IntPtr native__this)
 		{
 			global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings __this = global::Java.Lang.Object.GetObject<global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -226,7 +223,6 @@ namespace CyraVik.Android.Pesdk.Backend.Model.State {
 			return cb_getLayerToolId;
 		}
 
-		[UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PP_L))]
 		static unsafe IntPtr n_GetLayerToolId (IntPtr jnienv, IntPtr native__this)
 		{
 			global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings __this = global::Java.Lang.Object.GetObject<global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -289,7 +285,6 @@ namespace CyraVik.Android.Pesdk.Backend.Model.State {
 			return cb_getOrientationRotation;
 		}
 
-		[UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PP_I))]
 		static unsafe int n_GetOrientationRotation (IntPtr jnienv, IntPtr native__this)
 		{
 			global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings __this = global::Java.Lang.Object.GetObject<global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -305,7 +300,6 @@ namespace CyraVik.Android.Pesdk.Backend.Model.State {
 			return cb_setOrientationRotation_I;
 		}
 
-		[UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PPI_V))]
 		static unsafe void n_SetOrientationRotation_I (IntPtr jnienv, IntPtr native__this, int orientationRotation)
 		{
 			global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings __this = global::Java.Lang.Object.GetObject<global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -419,7 +413,6 @@ namespace CyraVik.Android.Pesdk.Backend.Model.State {
 			return cb_changeOrientationCCW;
 		}
 
-		[UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PP_V))]
 		static unsafe void n_ChangeOrientationCCW (IntPtr jnienv, IntPtr native__this)
 		{
 			global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings __this = global::Java.Lang.Object.GetObject<global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -446,7 +439,6 @@ namespace CyraVik.Android.Pesdk.Backend.Model.State {
 			return cb_changeOrientationCW;
 		}
 
-		[UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PP_V))]
 		static unsafe void n_ChangeOrientationCW (IntPtr jnienv, IntPtr native__this)
 		{
 			global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings __this = global::Java.Lang.Object.GetObject<global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -473,7 +465,6 @@ namespace CyraVik.Android.Pesdk.Backend.Model.State {
 			return cb_createLayer;
 		}
 
-		[UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PP_L))]
 		static unsafe IntPtr n_CreateLayer (IntPtr jnienv, IntPtr native__this)
 		{
 			global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings __this = global::Java.Lang.Object.GetObject<global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -505,7 +496,6 @@ namespace CyraVik.Android.Pesdk.Backend.Model.State {
 			return cb_flipHorizontal;
 		}
 
-		[UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PP_V))]
 		static unsafe void n_FlipHorizontal (IntPtr jnienv, IntPtr native__this)
 		{
 			global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings __this = global::Java.Lang.Object.GetObject<global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -532,7 +522,6 @@ namespace CyraVik.Android.Pesdk.Backend.Model.State {
 			return cb_flipVertical;
 		}
 
-		[UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PP_V))]
 		static unsafe void n_FlipVertical (IntPtr jnienv, IntPtr native__this)
 		{
 			global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings __this = global::Java.Lang.Object.GetObject<global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -559,7 +548,6 @@ namespace CyraVik.Android.Pesdk.Backend.Model.State {
 			return cb_needForceCrop;
 		}
 
-		[UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PP_Z))]
 		static unsafe bool n_NeedForceCrop (IntPtr jnienv, IntPtr native__this)
 		{
 			global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings __this = global::Java.Lang.Object.GetObject<global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -587,7 +575,6 @@ namespace CyraVik.Android.Pesdk.Backend.Model.State {
 			return cb_notifyCropChanged;
 		}
 
-		[UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PP_V))]
 		static unsafe void n_NotifyCropChanged (IntPtr jnienv, IntPtr native__this)
 		{
 			global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings __this = global::Java.Lang.Object.GetObject<global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -616,7 +603,6 @@ namespace CyraVik.Android.Pesdk.Backend.Model.State {
 			return cb_onImageRectChanged_Lly_elbero_android_pesdk_backend_model_state_LoadState_;
 		}
 
-		[UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PPL_V))]
 		static unsafe void n_OnImageRectChanged_Lly_elbero_android_pesdk_backend_model_state_LoadState_ (IntPtr jnienv, IntPtr native__this, IntPtr native_loadState)
 		{
 			global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings __this = global::Java.Lang.Object.GetObject<global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -653,7 +639,6 @@ namespace CyraVik.Android.Pesdk.Backend.Model.State {
 			return cb_resetAll;
 		}
 
-		[UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PP_V))]
 		static unsafe void n_ResetAll (IntPtr jnienv, IntPtr native__this)
 		{
 			global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings __this = global::Java.Lang.Object.GetObject<global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -680,7 +665,6 @@ namespace CyraVik.Android.Pesdk.Backend.Model.State {
 			return cb_resetCrop;
 		}
 
-		[UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PP_V))]
 		static unsafe void n_ResetCrop (IntPtr jnienv, IntPtr native__this)
 		{
 			global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings __this = global::Java.Lang.Object.GetObject<global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -707,7 +691,6 @@ namespace CyraVik.Android.Pesdk.Backend.Model.State {
 			return cb_resetRotation;
 		}
 
-		[UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PP_V))]
 		static unsafe void n_ResetRotation (IntPtr jnienv, IntPtr native__this)
 		{
 			global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings __this = global::Java.Lang.Object.GetObject<global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -738,7 +721,6 @@ namespace CyraVik.Android.Pesdk.Backend.Model.State {
 			return cb_setForceCrop_Ljava_lang_String_Ljava_lang_String_;
 		}
 
-		[UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PPLL_V))]
 		static unsafe void n_SetForceCrop_Ljava_lang_String_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_forceLandscapeCrop, IntPtr native_forcePortraitCrop)
 		{
 			global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings __this = global::Java.Lang.Object.GetObject<global::CyraVik.Android.Pesdk.Backend.Model.State.TransformSettings> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);

@@ -35,7 +35,7 @@ namespace CyraVik.Android.Pesdk.UI.Adjustment {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='cyravik.android.pesdk.ui.adjustment']/class[@name='INIT']/constructor[@name='INIT' and count(parameter)=1 and parameter[1][@type='cyravik.android.pesdk.backend.model.state.manager.SettingsHolderInterface']]"
 		[global::Android.Runtime.Register (".ctor", "(Lly/elbero/android/pesdk/backend/model/state/manager/SettingsHolderInterface;)V", "")]
-		public unsafe INIT (global::CyraVik.Android.Pesdk.Backend.Model.State.Manager.ISettingsHolderInterface stateHandler) : base (global::System.IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer)
+		public unsafe INIT (global::CyraVik.Android.Pesdk.Backend.Model.State.Manager.ISettingsHolderInterface stateHandler) : base (global::System.IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
 		{
 			// A derived type's constructor may already have created the Java instance and set
 			// Handle; returning here avoids creating a second Java object.

@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using Android.Runtime;
+using Java.Interop;
 
 namespace CyraVik.Android.Pesdk.Backend.Model.State.Manager {
 	/// <summary>

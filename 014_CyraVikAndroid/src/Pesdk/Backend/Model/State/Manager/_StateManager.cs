@@ -27,7 +27,7 @@ namespace CyraVik.Android.Pesdk.Backend.Model.State.Manager {
     /// wrapped by _EventSetInvoker instead.
     /// </summary>
     [global::Android.Runtime.Register ("ly/elbero/android/pesdk/backend/model/state/manager/$EventSet", DoNotGenerateAcw=true)]
-    public abstract class _EventSet : global::Java.Lang.Object, global::CyraVik.Android.Pesdk.Backend.Model.State.Manager.IEventSetInterface {
+    public abstract class _EventSet : global::Java.Lang.Object, global::CyraVik.Android.Pesdk.Backend.Model.IEventSetInterface {
         /// <summary>
         /// Each cb_ field caches the marshalling delegate for one Java method. It is filled on
         /// first request from its Get...Handler method and reused afterwards.

@@ -19,7 +19,7 @@ namespace CyraVik.Android.Pesdk.Backend.Text_design.Model.Row.Defaults {
         }
 
         [global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
-        protected override Type ThresholdType {
+        protected override global::System.Type ThresholdType {
             [global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
             get { return _members.ManagedPeerType; }
         }

@@ -26,8 +26,8 @@ namespace CyraVik.Android.Pesdk.UI.Model.State {
         public static IParcelableCreator Creator {
             get {
                 // The field key is the field name and its JNI type signature, joined by a dot.
-                var field = _members.StaticFields.GetObjectValue ("CREATOR.Landroid/os/Parcelable$Creator;");
-                return Java.Lang.Object.GetObject<IParcelableCreator> (field.Handle, JniHandleOwnership.TransferLocalRef);
+                var @field = _members.StaticFields.GetObjectValue ("CREATOR.Landroid/os/Parcelable$Creator;");
+                return Java.Lang.Object.GetObject<IParcelableCreator> (@field.Handle, JniHandleOwnership.TransferLocalRef);
             }
         }
 

@@ -24,9 +24,9 @@ namespace CyraVik.Android.Pesdk.UI.Panels.Item {
         public static IParcelableCreator Creator {
             get {
                 // The field key is the field name and its JNI type signature, joined by a dot.
-                var field = _members.StaticFields.GetObjectValue ("CREATOR.Landroid/os/Parcelable$Creator;");
+                var @field = _members.StaticFields.GetObjectValue ("CREATOR.Landroid/os/Parcelable$Creator;");
                 // TransferLocalRef hands the local reference to the wrapper, which releases it.
-                return Java.Lang.Object.GetObject<IParcelableCreator> (field.Handle, JniHandleOwnership.TransferLocalRef);
+                return Java.Lang.Object.GetObject<IParcelableCreator> (@field.Handle, JniHandleOwnership.TransferLocalRef);
             }
         }
 

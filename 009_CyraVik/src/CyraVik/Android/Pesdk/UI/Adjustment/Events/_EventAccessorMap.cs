@@ -47,7 +47,7 @@ namespace CyraVik.Android.Pesdk.UI.Adjustment.Events {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='cyravik.android.pesdk.ui.adjustment.events']/class[@name='$EventAccessorMap']/constructor[@name='$EventAccessorMap']"
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public unsafe _EventAccessorMap () : base (global::System.IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer)
+		public unsafe _EventAccessorMap () : base (global::System.IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
 		{
 			// A derived type's constructor may already have created the Java instance; returning
 			// here avoids creating a second one.

@@ -1,0 +1,29 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace CyraVik.Android.Serializer._3._0._0 {
+
+	[global::Android.Runtime.Register ("ly/elbero/android/serializer/_3/_0/_0/PESDKFileOperation", DoNotGenerateAcw=true)]
+	public abstract class PESDKFileOperation : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("ly/elbero/android/serializer/_3/_0/_0/PESDKFileOperation", typeof (PESDKFileOperation));
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected PESDKFileOperation (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		[global::Android.Runtime.Register ("ly/elbero/android/serializer/_3/_0/_0/PESDKFileOperation$Options", "", "")]
+		public partial interface IOptions : global::Android.Runtime.IJavaObject, global::Java.Interop.IJavaPeerable {
+		}
+	}
+}

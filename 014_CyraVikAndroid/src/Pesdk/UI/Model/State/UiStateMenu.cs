@@ -1,0 +1,25 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace CyraVik.Android.Pesdk.UI.Model.State {
+
+	[global::Android.Runtime.Register ("ly/elbero/android/pesdk/ui/model/state/UiStateMenu", DoNotGenerateAcw=true)]
+	public class UiStateMenu : global::CyraVik.Android.Pesdk.Backend.Model.State.Manager.StateObservable {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("ly/elbero/android/pesdk/ui/model/state/UiStateMenu", typeof (UiStateMenu));
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected UiStateMenu (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

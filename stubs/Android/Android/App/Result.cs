@@ -1,0 +1,9 @@
+// Stand-in for Android.App.Result: an activity's result code.
+namespace Android.App
+{
+	public enum Result
+	{
+		Canceled = 0,
+		Ok = -1,
+	}
+}

@@ -1,0 +1,10 @@
+// Stand-in for Android.App.StartCommandFlags.
+using System;
+
+namespace Android.App
+{
+	[Flags]
+	public enum StartCommandFlags
+	{
+	}
+}

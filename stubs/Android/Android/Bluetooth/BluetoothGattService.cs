@@ -1,0 +1,14 @@
+// Stand-in for Android.Bluetooth.BluetoothGattService: a service a device offers.
+using System.Collections.Generic;
+
+namespace Android.Bluetooth
+{
+	public sealed class BluetoothGattService : Java.Lang.Object
+	{
+		BluetoothGattService() { }
+
+		public Java.Util.UUID Uuid { get; private set; }
+
+		public IList<BluetoothGattCharacteristic> Characteristics { get; private set; }
+	}
+}

@@ -1,0 +1,8 @@
+// Stand-in for Android.Bluetooth.GattWriteType.
+namespace Android.Bluetooth
+{
+	public enum GattWriteType
+	{
+		NoResponse = 1,
+	}
+}

@@ -1,0 +1,8 @@
+// Stand-in for Android.Bluetooth.LE.ScanFailure.
+namespace Android.Bluetooth.LE
+{
+	public enum ScanFailure
+	{
+		AlreadyStarted = 1,
+	}
+}

@@ -1,0 +1,15 @@
+// Stand-in for Android.Content.BroadcastReceiver: receives the intents it is registered for.
+using System;
+using Android.Runtime;
+
+namespace Android.Content
+{
+	public abstract class BroadcastReceiver : Java.Lang.Object
+	{
+		protected BroadcastReceiver() { }
+
+		protected BroadcastReceiver(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+		public abstract void OnReceive(Context context, Intent intent);
+	}
+}

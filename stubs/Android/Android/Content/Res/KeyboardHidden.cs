@@ -1,0 +1,9 @@
+// Stand-in for Android.Content.Res.KeyboardHidden.
+namespace Android.Content.Res
+{
+	public enum KeyboardHidden
+	{
+		No = 1,
+		Yes = 2,
+	}
+}

@@ -1,0 +1,8 @@
+// Stand-in for Android.Hardware.Camera2.ControlAFMode.
+namespace Android.Hardware.Camera2
+{
+	public enum ControlAFMode
+	{
+		ContinuousPicture = 4,
+	}
+}

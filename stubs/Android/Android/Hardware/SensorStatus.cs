@@ -1,0 +1,8 @@
+// Stand-in for Android.Hardware.SensorStatus: a reading's accuracy.
+namespace Android.Hardware
+{
+	public enum SensorStatus
+	{
+		Unreliable = 0,
+	}
+}

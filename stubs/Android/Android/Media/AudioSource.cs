@@ -1,0 +1,8 @@
+// Stand-in for Android.Media.AudioSource.
+namespace Android.Media
+{
+	public enum AudioSource
+	{
+		Mic = 1,
+	}
+}

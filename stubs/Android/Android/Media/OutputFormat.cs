@@ -1,0 +1,8 @@
+// Stand-in for Android.Media.OutputFormat.
+namespace Android.Media
+{
+	public enum OutputFormat
+	{
+		Mpeg4 = 2,
+	}
+}

@@ -1,0 +1,8 @@
+// Stand-in for Android.Media.VideoEncoder.
+namespace Android.Media
+{
+	public enum VideoEncoder
+	{
+		H264 = 2,
+	}
+}

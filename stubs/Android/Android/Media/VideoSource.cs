@@ -1,0 +1,9 @@
+// Stand-in for Android.Media.VideoSource.
+namespace Android.Media
+{
+	public enum VideoSource
+	{
+		Camera = 1,
+		Surface = 2,
+	}
+}

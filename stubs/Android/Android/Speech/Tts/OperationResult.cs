@@ -1,0 +1,9 @@
+// Stand-in for Android.Speech.Tts.OperationResult.
+namespace Android.Speech.Tts
+{
+	public enum OperationResult
+	{
+		Error = -1,
+		Success = 0,
+	}
+}

@@ -1,0 +1,12 @@
+// Stand-in for Android.Util.Size: a width and a height.
+namespace Android.Util
+{
+	public sealed class Size : Java.Lang.Object
+	{
+		public Size(int width, int height) { Width = width; Height = height; }
+
+		public int Width { get; private set; }
+
+		public int Height { get; private set; }
+	}
+}

@@ -1,0 +1,15 @@
+// Stand-in for Java.IO.IOException.
+using System;
+using Android.Runtime;
+
+namespace Java.IO
+{
+	public class IOException : Java.Lang.Exception
+	{
+		public IOException() { }
+
+		public IOException(string message) : base(message) { }
+
+		protected IOException(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+	}
+}
