@@ -3,8 +3,6 @@ using com.zalvono;
 using com.zalvono.ui;
 using System.ComponentModel;
 using Newtonsoft.Json.Linq;
-using Android.Text.Format;
-using Android.Icu.Text;
 
 
 

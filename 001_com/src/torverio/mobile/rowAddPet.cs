@@ -13,7 +13,6 @@ using System.IO;
 using Newtonsoft.Json;
 using static com.zalvono.ui.EXAResources;
 using static com.zalvono.ui.Json.EXALanguages;
-using Android.Nfc;
 using Android.Runtime;
 
 namespace com.torverio.mobile

@@ -11,7 +11,6 @@ using Android.Graphics;
 using Newtonsoft.Json;
 using static com.zalvono.ui.EXAResources;
 using static com.zalvono.ui.Json.EXALanguages;
-using Android.Nfc;
 using Android.Runtime;
 
 namespace com.torverio.mobile

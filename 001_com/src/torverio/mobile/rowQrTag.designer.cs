@@ -10,11 +10,6 @@ using Android.Content;
 using Android.Gms.Tasks;
 using Task = System.Threading.Tasks.Task;
 using System.Linq.Expressions;
-using AT = Android.Gms.Auth.Api.SignIn.GoogleSignInAccount;
-using SQLite;
-using Android.Gms.Common.Apis;
-using Android.Gms.Common;
-using Google.Android.Material.Expandable;
 using Android.OS;
 
 

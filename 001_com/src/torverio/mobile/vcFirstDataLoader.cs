@@ -1,6 +1,5 @@
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
-using Android.InputMethodServices;
 using System.Runtime.CompilerServices;
 using Java.Lang;
 

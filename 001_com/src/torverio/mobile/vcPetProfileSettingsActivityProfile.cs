@@ -2,7 +2,6 @@ using System.IO;
 using com.zalvono.ui.Widgets;
 using com.zalvono.ui;
 using System;
-using Android.Telephony;
 
 namespace com.torverio.mobile
 {

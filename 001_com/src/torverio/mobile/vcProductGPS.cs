@@ -1,9 +1,7 @@
 using com.zalvono.ui.Widgets;
 using com.zalvono.ui;
-using Android.Gms.Common.Util;
 using AndroidX.Core.App;
 using System;
-using Android.Telephony;
 
 namespace com.torverio.mobile
 {

@@ -200,9 +200,17 @@ namespace com.zalvono.ui.Widgets
             pNativeControl.LongClick += pNativeControl_LongClick;
         }
 
+        /// <summary>
+        /// The native view of the panel; a subclass may give a more specific EPanel.
+        /// </summary>
+        protected virtual EPanel CreateNativeControl(Context context)
+        {
+            return new EPanel(context);
+        }
+
         private void InitAndroid()
         {
-            pNativeControl = new EPanel(Android.App.Application.Context);
+            pNativeControl = CreateNativeControl(Android.App.Application.Context);
             pNativeControl.AttachedWidget = this;
             pNativeControl.Click += pNativeControl_Click;
             pNativeControl.SizeChanged += pNativeControl_SizeChanged;
