@@ -146,7 +146,7 @@ namespace com.torverio.mobile{
                         {
                               // Expected to return the formatted value at index 0 and the unit at
                               // index 1, which map onto the two parts added in OnCreate.
-                              string[] vu = Activity.StandardValueAndUnit(AssignedActivityId, (float)(Value.Value));
+                              string[] vu = Activity.StandardValueAndUnit(AssignedActivityId, Value.Value);
                               measureText.Parts[0].Text = vu[0];
                               measureText.Parts[1].Text = vu[1];
                               if (target == null)
@@ -276,10 +276,10 @@ tmpPar_8.Layout.Margin.Top = (double)(4);
 tmpPar_8.Layout.Margin.Bottom = (double)(4);
 tmpPar_8.ResumeLayout(true);
 tmpPar_1.Children.Add(tmpPar_8);
-    tmpPar_1.Layout.Margin.Top = (double?)(15);
-    tmpPar_1.Layout.Margin.Right = (double?)(15);
-    tmpPar_1.Layout.Margin.Bottom = (double?)(15);
-    tmpPar_1.Layout.Margin.Left = (double?)(15);
+    tmpPar_1.Layout.Margin.Top = (double)(15);
+    tmpPar_1.Layout.Margin.Right = (double)(15);
+    tmpPar_1.Layout.Margin.Bottom = (double)(15);
+    tmpPar_1.Layout.Margin.Left = (double)(15);
 
 tmpPar_1.ResumeLayout(true);
 RootView.Children.Add(tmpPar_1);
@@ -307,8 +307,8 @@ tmpPar_10.CloseKeyboardOnTap = (bool)(true);
 tmpPar_10.LoadingPerc = (double)(0.00);
 global::com.zalvono.ui.Widgets.Arc tmpPar_11 = new global::com.zalvono.ui.Widgets.Arc();
 tmpPar_11.SuspendLayout();
-tmpPar_11.CaptionAngle = (int?)((int)(0));
-tmpPar_11.CaptionWidth = (int?)((int)(0));
+tmpPar_11.CaptionAngle = (int)(0);
+tmpPar_11.CaptionWidth = (int)(0);
 tmpPar_11.LabelStyle = new global::com.zalvono.ui.Style();
 tmpPar_11.LabelStyle.ForeColor2 = null;
 tmpPar_11.LabelStyle.HintColor = null;
@@ -334,8 +334,8 @@ tmpPar_11.ResumeLayout(true);
 tmpPar_10.Children.Add(tmpPar_11);
 global::com.zalvono.ui.Widgets.Arc tmpPar_12 = new global::com.zalvono.ui.Widgets.Arc();
 tmpPar_12.SuspendLayout();
-tmpPar_12.CaptionAngle = (int?)((int)(0));
-tmpPar_12.CaptionWidth = (int?)((int)(0));
+tmpPar_12.CaptionAngle = (int)(0);
+tmpPar_12.CaptionWidth = (int)(0);
 tmpPar_12.LabelStyle = new global::com.zalvono.ui.Style();
 tmpPar_12.LabelStyle.ForeColor2 = null;
 tmpPar_12.LabelStyle.HintColor = null;
@@ -373,8 +373,8 @@ tmpPar_13.ResumeLayout(true);
 tmpPar_10.Children.Add(tmpPar_13);
 tmpPar_10.Layout.Width = (double)(60);
 tmpPar_10.Layout.Height = (double)(60);
-    tmpPar_10.Layout.Margin.Right = (double?)(20);
-    tmpPar_10.Layout.Margin.Left = (double?)(20);
+    tmpPar_10.Layout.Margin.Right = (double)(20);
+    tmpPar_10.Layout.Margin.Left = (double)(20);
 
 tmpPar_10.Layout.HorizontalAlignment = global::com.zalvono.ui.HorizontalAlignment.Right;
 tmpPar_10.ResumeLayout(true);

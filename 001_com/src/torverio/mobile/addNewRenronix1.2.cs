@@ -760,9 +760,9 @@ namespace com.torverio.mobile
 				{
 					case enumProductTypes.Microchip:
 						{
-							// While the refreshed state is Payment the button stays visible and
+							// While the refreshed state is Unpaid the button stays visible and
 							// opens the latest URL from the pet. Any other state hides it.
-							if (igpPet.MicrochipPaymentState == Enum_PaymentState.Payment)
+							if (igpPet.MicrochipPaymentState == enumMicrochipPaymentState.Unpaid)
 							{
 								pShowCheckStatus = true;
 
@@ -779,7 +779,7 @@ namespace com.torverio.mobile
 					case enumProductTypes.QRTag:
 						{
 
-							if (igpPet.QRTagPaymentState == Enum_PaymentState.Payment)
+							if (igpPet.QRTagPaymentState == enumQRTagPaymentState.Unpaid)
 							{
 								pShowCheckStatus = true;
 

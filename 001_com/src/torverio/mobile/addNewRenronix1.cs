@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using com.zalvono.ui;
-using static com.zalvono.ui.ViewFactory;
 
 namespace com.torverio.mobile
 {

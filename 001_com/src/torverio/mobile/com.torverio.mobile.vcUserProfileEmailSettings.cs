@@ -3,7 +3,6 @@ namespace com.torverio.mobile
     using System;
     using com.zalvono.ui;
     using com.zalvono.ui.Widgets;
-    using static com.zalvono.ui.Controller.PushManager;
 
     //--------------------------------------------------------------------------
 	/// <summary>
@@ -155,11 +154,11 @@ namespace com.torverio.mobile
         /// </summary>
         private void HTTPRequestResendConfirmMail_OnComplete(object sender)
         {
-            // Only two outcomes are handled: a transport success with RETURN_OK or with
+            // Only two outcomes are handled: a transport success with RETURN_SUCCESS or with
             // RETURN_ALREADY_CONFIRMED. Any other state or return code falls through silently,
             // with no dialog and no UI change, so the user sees nothing beyond the loader closing.
             if ((HTTPRequestResendConfirmMail.Result.State == EXAHTTPResultState.Success) &&
-                (HTTPRequestResendConfirmMail.Result.Data == enumRequestResendConfirmMail.RETURN_OK))
+                (HTTPRequestResendConfirmMail.Result.Data == enumRequestResendConfirmMail.RETURN_SUCCESS))
             {
                 // The completion event is not assumed to arrive on the UI thread, so the dialog is
                 // marshalled through RunOnUIThread. The dialog's single button calls CloseWindow,
@@ -211,10 +210,10 @@ namespace com.torverio.mobile
         /// </summary>
         private void HTTPLoadUserData_OnComplete(object sender)
         {
-            // UpdateUI runs only when the reload both reached the server and returned RETURN_OK.
+            // UpdateUI runs only when the reload both reached the server and returned RETURN_SUCCESS.
             // On any failure the screen keeps what was already drawn from the cached session data
             // in OnStart.
-            if ((HTTPLoadUserData.Result.State == EXAHTTPResultState.Success) && (HTTPLoadUserData.Result.Data == enumHttpRequestLoadUserData.RETURN_OK))
+            if ((HTTPLoadUserData.Result.State == EXAHTTPResultState.Success) && (HTTPLoadUserData.Result.Data == enumGetUserResults.RETURN_SUCCESS))
             {
                 RunOnUIThread(() =>
                 {

@@ -86,7 +86,7 @@ namespace com.torverio.mobile
             if (this.lvMerge.SelectedItem is rowMergePetProfileUnify_Context)
             {
                 rowMergePetProfileUnify_Context item = (rowMergePetProfileUnify_Context)this.lvMerge.SelectedItem;
-                item.BeginEdit();
+                item.BeginEdit("LvMainMenu_SelectedItemChanged");
                 // Tapping the selected row again deselects it, so each tap toggles the selection.
                 if(pSelectedMicrochip==item)
                 {
@@ -100,7 +100,7 @@ namespace com.torverio.mobile
                     // unselected.
                     if(this.pSelectedMicrochip!=null)
                     {
-                       this.pSelectedMicrochip.BeginEdit();
+                       this.pSelectedMicrochip.BeginEdit("LvMainMenu_SelectedItemChanged");
                        this.pSelectedMicrochip.Selected = false;
                        this.pSelectedMicrochip.EndEdit();
                     }
@@ -115,7 +115,7 @@ namespace com.torverio.mobile
             if (this.lvMerge.SelectedItem is rowMergePetProfile_Context)
             {
                 rowMergePetProfile_Context item = (rowMergePetProfile_Context)this.lvMerge.SelectedItem;
-                item.BeginEdit();
+                item.BeginEdit("LvMainMenu_SelectedItemChanged");
                 if(pSelectedGPS==item)
                 {
                     this.pSelectedGPS.Selected = false;
@@ -127,7 +127,7 @@ namespace com.torverio.mobile
                     // Same single-selection toggle as for microchip rows, but for GPS profiles.
                     if(this.pSelectedGPS!=null)
                     {
-                       this.pSelectedGPS.BeginEdit();
+                       this.pSelectedGPS.BeginEdit("LvMainMenu_SelectedItemChanged");
                        this.pSelectedGPS.Selected = false;
                        this.pSelectedGPS.EndEdit();
                     }

@@ -3,11 +3,8 @@ using System.Drawing;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
 
-using View = com.zalvono.ui.Widgets.View;
-using File = com.zalvono.ui.File;
 using Panel = com.zalvono.ui.Widgets.Panel;
 using SColor = System.Drawing.Color;
-using Font = com.zalvono.ui.Font;
 using System.IO;
 using Microsoft.AppCenter.Crashes;
 

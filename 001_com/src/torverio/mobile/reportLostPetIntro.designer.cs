@@ -3,11 +3,8 @@ using System.Drawing;
 using com.zalvono.ui.Widgets;
 using com.zalvono.ui;
 
-using Font = com.zalvono.ui.Font;
 using Panel = com.zalvono.ui.Widgets.Panel;
 using TextBox = com.zalvono.ui.Widgets.TextBox;
-using FontWeight = com.zalvono.ui.FontWeight;
-using File = com.zalvono.ui.File;
 using Microsoft.AppCenter.Crashes;
 
 namespace com.torverio.mobile

@@ -121,7 +121,7 @@ namespace com.torverio.mobile
       RunOnUIThread(
         () =>
         {
-          this.ivIndicator.Rotate(lStartRotationDeg, true, animDuration: 1000);
+          this.ivIndicator.Rotate(lStartRotationDeg, true, animDurationMilliseconds: 1000);
         }
       );
     }

@@ -104,7 +104,7 @@ namespace com.torverio.mobile
       textView.Style.ForeColor2 = null;
       textView.Style.HintColor = null;
       textView.Style.Opacity = 1D;
-      textView.Style.TextAlignment = TextAlignment.Center;
+      textView.Style.TextAlignment = com.zalvono.ui.TextAlignment.Center;
       textView.Style.FontSize = 12;
       textView.Style.FontWeight = enumFontWeights.fwBold;
       textView.ResumeLayout(true);

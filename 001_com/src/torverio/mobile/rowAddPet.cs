@@ -11,8 +11,6 @@ using Android.Graphics.Drawables;
 using Android.Graphics;
 using System.IO;
 using Newtonsoft.Json;
-using static com.zalvono.ui.EXAResources;
-using static com.zalvono.ui.Json.EXALanguages;
 using Android.Runtime;
 
 namespace com.torverio.mobile

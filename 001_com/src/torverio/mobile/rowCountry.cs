@@ -159,7 +159,7 @@ namespace com.torverio.mobile
 			__c2.Layout.Width = 26.0;
 			__c2.Layout.Height = 26.0;
 			__c2.Layout.Visibility = com.zalvono.ui.Visibility.Invisible;
-			__c2.Style.ForeColor = new com.zalvono.ui.ARGBColor(a: 255, r: 64, g: 64, b: 64);			
+			__c2.Style.ForeColor = new com.zalvono.ui.ARGBColor(A: 255, R: 64, G: 64, B: 64);			
 			__c2.Style.ForeColor2 = null;			
 			__c2.Style.HintColor = null;			
 			__c2.Style.Opacity = 1.0;
@@ -167,10 +167,10 @@ namespace com.torverio.mobile
 			__c0.Children.Add(__c2);
 
 }
-			__c0.Style.BorderColor = new com.zalvono.ui.ARGBColor(a: 255, r: 227, g: 227, b: 227);			
+			__c0.Style.BorderColor = new com.zalvono.ui.ARGBColor(A: 255, R: 227, G: 227, B: 227);			
 			__c0.Style.ForeColor2 = null;			
 			__c0.Style.HintColor = null;			
-			__c0.Style.BackColor = new com.zalvono.ui.ARGBColor(a: 0, r: 255, g: 255, b: 255);			
+			__c0.Style.BackColor = new com.zalvono.ui.ARGBColor(A: 0, R: 255, G: 255, B: 255);			
 			__c0.Style.Opacity = 1.0;
 			// Bottom-only border of 1 draws a divider line between consecutive rows.
 			__c0.Style.BorderWidth = new com.zalvono.ui.Thickness();

@@ -1,6 +1,5 @@
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
-using static com.zalvono.ui.ViewFactory;
 
 namespace com.torverio.mobile
 {

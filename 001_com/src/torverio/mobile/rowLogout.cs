@@ -9,8 +9,6 @@ using com.zalvono.ui.Widgets;
 using Android.Graphics.Drawables;
 using Android.Graphics;
 using Newtonsoft.Json;
-using static com.zalvono.ui.EXAResources;
-using static com.zalvono.ui.Json.EXALanguages;
 using Android.Runtime;
 
 namespace com.torverio.mobile

@@ -6,9 +6,6 @@ using System.Linq;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
 
-using Font = com.zalvono.ui.Font;
-using View = com.zalvono.ui.Widgets.View;
-using File = com.zalvono.ui.File;
 using Panel = com.zalvono.ui.Widgets.Panel;
 
 namespace com.torverio.mobile
@@ -103,7 +100,7 @@ namespace com.torverio.mobile
 
                 // Hidden rather than collapsed, so the arrow column keeps its width and rows stay
                 // aligned.
-                ivEdit.Layout.Visibility = (pItem.IsEditable) ? Visibility.Visible : Visibility.Hidden;
+                ivEdit.Layout.Visibility = (pItem.IsEditable) ? Visibility.Visible : Visibility.Invisible;
             });
 
             // Runs outside the UI-thread block, so the image request starts even before the text

@@ -228,7 +228,7 @@ namespace com.torverio.mobile
             if (http.Result.State == EXAHTTPResultState.Success)
             {
                 var jWsResponse = http.Result.Data;
-                if ((enumRepliedStoryResult) jWsResponse.Result == enumRepliedStoryResult.Ok)
+                if (jWsResponse.Result == enumGetReplyStory.RETURN_SUCCESS)
                 {
                     var story = jWsResponse.Story;
                     // pStory is set off the UI thread before the UI update is queued.

@@ -96,8 +96,8 @@ namespace com.torverio.mobile
 							// CreateViewComponents, so Source must not be null.
 							ivNotification.Source.Path = "Resources\\Buttons\\geofence_icon.png";
 							break;
-						case NotificationCodes.NOTIFICATION_SAFEPLACE_OFF:
-						case NotificationCodes.NOTIFICATION_SAFEPLACE_ON:
+						case NotificationCodes.NOTIFICATION_HOMEWIFI_OUT:
+						case NotificationCodes.NOTIFICATION_HOMEWIFI_IN:
 							ivNotification.Source.Path = "Resources\\Buttons\\safe_icon.png";
 							break;
 						default:

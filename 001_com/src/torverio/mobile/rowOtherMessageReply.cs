@@ -192,7 +192,7 @@ namespace com.torverio.mobile
             // are ignored.
             if (pCancellationToken != null) return;
 
-            if(!DiskCache.CheckKey(pStory.URL))
+            if(!DiskCache.CheckKey(pStory.URL, false))
             {
                 pCancellationToken = new CancellationTokenSource();
                 if(await DownloadStoryMedia(pStory.URL, pCancellationToken.Token))
@@ -355,7 +355,7 @@ namespace com.torverio.mobile
             httpGetReplyStory res = (httpGetReplyStory)sender;
             if(res.Result.State == EXAHTTPResultState.Success)
             {
-                if(res.Result.Data.Result == enumGetReplyStoryResult.Succeeded)
+                if(res.Result.Data.Result == enumGetReplyStory.RETURN_SUCCESS)
                 {
                     RepliedStory story = res.Result.Data.Story;
                     // pStory is assigned before the UI update is queued, so UpdateUI sees the
@@ -393,7 +393,7 @@ namespace com.torverio.mobile
 
                     // The key is checked again because another row may have cached the same URL
                     // while this download ran.
-                    if(!DiskCache.CheckKey(downloadURL))
+                    if(!DiskCache.CheckKey(downloadURL, false))
                         DiskCache.Put(downloadURL, bytes);
 
                     bytes = null;

@@ -372,7 +372,7 @@ namespace com.torverio.mobile
 									child1_1_child2_1_child2_child2.AutoSize = false;
 									child1_1_child2_1_child2_child2.MultiLanguage = true;
 									child1_1_child2_1_child2_child2.InstanceName = "";
-									child1_1_child2_1_child2_child2.Layout.Col = (int?)(int)1;
+									child1_1_child2_1_child2_child2.Layout.Col = (int)1;
 									child1_1_child2_1_child2_child2.Style.ForeColor = new ARGBColor(255, 221, 100, 85);
 									child1_1_child2_1_child2_child2.Style.ForeColor2 = null;
 									child1_1_child2_1_child2_child2.Style.HintColor = null;
@@ -429,7 +429,7 @@ namespace com.torverio.mobile
 									child1_1_child2_1_child3_child2.SourceID = "product_qrtag_off";
 									child1_1_child2_1_child3_child2.ScaleMode = enumScaleMode.smScale;
 									child1_1_child2_1_child3_child2.InstanceName = "ivQRTag";
-									child1_1_child2_1_child3_child2.Layout.Col = (int?)(int)2;
+									child1_1_child2_1_child3_child2.Layout.Col = (int)2;
 									child1_1_child2_1_child3_child2.Layout.Width = (double?)(double)20;
 									child1_1_child2_1_child3_child2.Layout.Height = (double?)(double)20;
 									child1_1_child2_1_child3_child2.Layout.Visibility = Visibility.Invisible;
@@ -443,7 +443,7 @@ namespace com.torverio.mobile
 									child1_1_child2_1_child3_child3.SourceID = "product_microchip_off";
 									child1_1_child2_1_child3_child3.ScaleMode = enumScaleMode.smScale;
 									child1_1_child2_1_child3_child3.InstanceName = "ivMicrochip";
-									child1_1_child2_1_child3_child3.Layout.Col = (int?)(int)1;
+									child1_1_child2_1_child3_child3.Layout.Col = (int)1;
 									child1_1_child2_1_child3_child3.Layout.Width = (double?)(double)20;
 									child1_1_child2_1_child3_child3.Layout.Height = (double?)(double)20;
 									child1_1_child2_1_child3_child3.ResumeLayout(true);
@@ -454,7 +454,7 @@ namespace com.torverio.mobile
 							child1_1_child2_1.Children.Add(child1_1_child2_1_child3);
 					child1_1_child2_1.ResumeLayout(true);
 					child1_1_child2.Children.Add(child1_1_child2_1);
-					child1_1_child2.Layout.Col = (int?)(int)1;
+					child1_1_child2.Layout.Col = (int)1;
 					child1_1_child2.Layout.Margin.Right = (double)5;
 					child1_1_child2.Layout.Margin.Left = (double)5;
 					child1_1_child2.Layout.VerticalAlignment = VerticalAlignment.Center;
@@ -470,7 +470,7 @@ namespace com.torverio.mobile
 					child1_1_child3.NoWrap = false;
 					child1_1_child3.MultiLanguage = true;
 					child1_1_child3.InstanceName = "tvLost";
-					child1_1_child3.Layout.Col = (int?)(int)1;
+					child1_1_child3.Layout.Col = (int)1;
 					child1_1_child3.Layout.MinWidth = (double?)(double)60;
 					child1_1_child3.Layout.Height = (double?)(double)28;
 					child1_1_child3.Layout.Padding.Top = (double)3;
@@ -497,7 +497,7 @@ namespace com.torverio.mobile
 					child1_1_child4.Source.Path = "Resources\\Icons\\arrow_right.png";
 					child1_1_child4.RenderBackColor = null;
 					child1_1_child4.ScaleMode = enumScaleMode.smScale;
-					child1_1_child4.Layout.Col = (int?)(int)2;
+					child1_1_child4.Layout.Col = (int)2;
 					child1_1_child4.Layout.Width = (double?)(double)18;
 					child1_1_child4.Layout.Height = (double?)(double)18;
 					child1_1_child4.ResumeLayout(true);

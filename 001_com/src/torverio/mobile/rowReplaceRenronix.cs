@@ -96,7 +96,7 @@ namespace com.torverio.mobile
 						child1_1_child2.Text = "replace_renronix";
 						child1_1_child2.MultiLanguage = true;
 						child1_1_child2.InstanceName = "";
-						child1_1_child2.Layout.Col = (int?)(int)1;
+						child1_1_child2.Layout.Col = (int)1;
 						child1_1_child2.Layout.Margin.Right = (double)5;
 						child1_1_child2.Layout.Margin.Left = (double)5;
 						child1_1_child2.Style.ForeColor = new ARGBColor(255, 57, 65, 55);
@@ -113,7 +113,7 @@ namespace com.torverio.mobile
 						child1_1_child3.Source.Path = "Resources\\Icons\\arrow_right.png";
 						child1_1_child3.RenderBackColor = null;
 						child1_1_child3.ScaleMode = enumScaleMode.smScale;
-						child1_1_child3.Layout.Col = (int?)(int)2;
+						child1_1_child3.Layout.Col = (int)2;
 						child1_1_child3.Layout.Width = (double?)(double)18;
 						child1_1_child3.Layout.Height = (double?)(double)18;
 						child1_1_child3.ResumeLayout(true);

@@ -175,7 +175,7 @@ namespace com.torverio.mobile
         {
             if (HTTPSafePlaceWiFiEdit.Result.State == EXAHTTPResultState.Success)
             {
-                string rValue = HTTPSafePlaceWiFiEdit.Result.Data;
+                enumSafePlaceWiFiEdit rValue = HTTPSafePlaceWiFiEdit.Result.Data;
             }
         }
     }

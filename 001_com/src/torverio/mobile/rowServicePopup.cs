@@ -146,7 +146,7 @@ namespace com.torverio.mobile
 			Style.ForeColor2 = null;			
 			Style.HintColor = null;			
 			// Alpha 0 leaves the row itself transparent; only the inner coloured layout shows.
-			Style.BackColor = new com.zalvono.ui.ARGBColor(a: 0, r: 255, g: 255, b: 255);			
+			Style.BackColor = new com.zalvono.ui.ARGBColor(A: 0, R: 255, G: 255, B: 255);			
 			Style.Opacity = 1.0;			
 			__rw.ClipChildren = true;
 			__rw.IsLoading = false;
@@ -180,7 +180,7 @@ namespace com.torverio.mobile
 			__c2.Layout.Margin.Right = 15.0;
 			__c2.Layout.Margin.Bottom = 10.0;
 			__c2.Layout.Margin.Left = 15.0;
-			__c2.Style.ForeColor = new com.zalvono.ui.ARGBColor(a: 255, r: 255, g: 255, b: 255);			
+			__c2.Style.ForeColor = new com.zalvono.ui.ARGBColor(A: 255, R: 255, G: 255, B: 255);			
 			__c2.Style.ForeColor2 = null;			
 			__c2.Style.HintColor = null;			
 			__c2.Style.Opacity = 1.0;			
@@ -207,10 +207,10 @@ namespace com.torverio.mobile
 			__iw0.Title = "yes_uppercase";
 			__iw0.MultiLanguage = true;
 			__iw0.Icon = null;
-			__iw0.Style.ForeColor = new com.zalvono.ui.ARGBColor(a: 255, r: 255, g: 255, b: 255);			
+			__iw0.Style.ForeColor = new com.zalvono.ui.ARGBColor(A: 255, R: 255, G: 255, B: 255);			
 			__iw0.Style.ForeColor2 = null;			
 			__iw0.Style.HintColor = null;			
-			__iw0.Style.BackColor = new com.zalvono.ui.ARGBColor(a: 255, r: 221, g: 100, b: 85);			
+			__iw0.Style.BackColor = new com.zalvono.ui.ARGBColor(A: 255, R: 221, G: 100, B: 85);			
 			__iw0.Style.Opacity = 1.0;			
 			__iw0.Style.TextAlignment = com.zalvono.ui.TextAlignment.Center;			
 			__iw0.Style.CornerRadius = 18;
@@ -261,7 +261,7 @@ namespace com.torverio.mobile
 			__c1.Style.HintColor = null;			
 			// Design-time background at alpha 120 of 255, about 47% opaque; UpdateUI overwrites it
 			// with the item's BackgroundColor.
-			__c1.Style.BackColor = new com.zalvono.ui.ARGBColor(a: 120, r: 221, g: 100, b: 85);			
+			__c1.Style.BackColor = new com.zalvono.ui.ARGBColor(A: 120, R: 221, G: 100, B: 85);			
 			__c1.Style.Opacity = 1.0;			
 			__c1.Style.CornerRadius = 8;
 			__c1.ResumeLayout(true);
@@ -339,7 +339,7 @@ namespace com.torverio.mobile
 }
 			__rw.Style.ForeColor2 = null;			
 			__rw.Style.HintColor = null;			
-			__rw.Style.BackColor = new com.zalvono.ui.ARGBColor(a: 0, r: 255, g: 255, b: 255);			
+			__rw.Style.BackColor = new com.zalvono.ui.ARGBColor(A: 0, R: 255, G: 255, B: 255);			
 			__rw.Style.Opacity = 1.0;			
 			__rw.RowInteraction = true;			
 			__rw.RowDynamicHeight = true;			

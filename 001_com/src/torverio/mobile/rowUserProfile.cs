@@ -213,7 +213,7 @@ namespace com.torverio.mobile
 			LastMeasuredHeight = 0;
 			Style.ForeColor2 = null;			
 			Style.HintColor = null;			
-			Style.BackColor = new com.zalvono.ui.ARGBColor(a: 255, r: 255, g: 255, b: 255);			
+			Style.BackColor = new com.zalvono.ui.ARGBColor(A: 255, R: 255, G: 255, B: 255);			
 			Style.Opacity = 1.0;			
 			__rw.ClipChildren = true;
 			__rw.IsLoading = false;
@@ -267,7 +267,7 @@ namespace com.torverio.mobile
 			__c3.SuspendLayout();
 			__c3.Text = "Nome Cognome";			
 			__c3.InstanceName = "tvFullname";
-			__c3.Style.ForeColor = new com.zalvono.ui.ARGBColor(a: 255, r: 57, g: 65, b: 55);			
+			__c3.Style.ForeColor = new com.zalvono.ui.ARGBColor(A: 255, R: 57, G: 65, B: 55);			
 			__c3.Style.ForeColor2 = null;			
 			__c3.Style.HintColor = null;			
 			__c3.Style.Opacity = 1.0;			
@@ -286,7 +286,7 @@ namespace com.torverio.mobile
 			__c4.AutoSize = false;			
 			__c4.MultiLanguage = true;			
 			__c4.InstanceName = "tvSocialUsername";
-			__c4.Style.ForeColor = new com.zalvono.ui.ARGBColor(a: 160, r: 57, g: 65, b: 55);			
+			__c4.Style.ForeColor = new com.zalvono.ui.ARGBColor(A: 160, R: 57, G: 65, B: 55);			
 			__c4.Style.ForeColor2 = null;			
 			__c4.Style.HintColor = null;			
 			__c4.Style.Opacity = 1.0;			
@@ -304,7 +304,7 @@ namespace com.torverio.mobile
 			__c5.AutoSize = false;			
 			__c5.MultiLanguage = true;			
 			__c5.InstanceName = "tvDescription";
-			__c5.Style.ForeColor = new com.zalvono.ui.ARGBColor(a: 160, r: 57, g: 65, b: 55);			
+			__c5.Style.ForeColor = new com.zalvono.ui.ARGBColor(A: 160, R: 57, G: 65, B: 55);			
 			__c5.Style.ForeColor2 = null;			
 			__c5.Style.HintColor = null;			
 			__c5.Style.Opacity = 1.0;			
@@ -331,7 +331,7 @@ namespace com.torverio.mobile
 }
 			__rw.Style.ForeColor2 = null;			
 			__rw.Style.HintColor = null;			
-			__rw.Style.BackColor = new com.zalvono.ui.ARGBColor(a: 255, r: 255, g: 255, b: 255);			
+			__rw.Style.BackColor = new com.zalvono.ui.ARGBColor(A: 255, R: 255, G: 255, B: 255);			
 			__rw.Style.Opacity = 1.0;			
 			CloseKeyboardOnTap = true;			
 			IsLoading = false;			

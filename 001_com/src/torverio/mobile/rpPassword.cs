@@ -81,7 +81,7 @@ namespace com.torverio.mobile
                 {
                     var inputMethodManager = ((Android.Views.InputMethods.InputMethodManager)
                     ZALVONOApplication.GetInstance().pAndroidContext.GetSystemService(Android.Content.Context.InputMethodService));
-                    inputMethodManager.HideSoftInputFromWindow(tbPassword.NativeControl.WindowToken, Android.Views.InputMethods.HideSoftInputFlags.None);
+                    inputMethodManager.HideSoftInputFromWindow(((Android.Views.View)tbPassword.NativeControl).WindowToken, Android.Views.InputMethods.HideSoftInputFlags.None);
                 }
                 catch { }
             });

@@ -98,7 +98,7 @@ namespace com.torverio.mobile {
                     string _base64psw = Convert.ToBase64String(_psw);
                     // The serial is trimmed and upper-cased, so " ab12 " is sent as "AB12".
                     string _page = $"/site/login?a={_base64Email}&b=&c={pToken}&d={_base64psw}&kippyserial={RenronixSerial.Trim().ToUpper()}&style=app_registration";
-                    wbWebBuyNewPackage.Url = ServiceUrl.GetAldetoServiceURL(_page);
+                    wbWebBuyNewPackage.Url = ServiceUrl.GetKipppyServiceURL(_page);
                 }
             }));
         }

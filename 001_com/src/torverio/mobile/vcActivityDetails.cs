@@ -11,10 +11,9 @@ using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
 using com.zalvono.ui.Widgets.Charting;
 using Microsoft.AppCenter.Crashes;
-using static com.zalvono.ui.UI;
 using Orientation = com.zalvono.ui.Orientation;
+using TextAlignment = com.zalvono.ui.TextAlignment;
 using Math = System.Math;
-using Application = com.zalvono.ui.Widgets.Application;
 
 namespace com.torverio.mobile
 {
@@ -201,11 +200,11 @@ namespace com.torverio.mobile
             // Three rows: a 45 dp header, a 100 dp block for the tabs and period bar, and the
             // chart area, which takes the rest of the height.
             GridView g1 = new GridView
-            {
+            { RowDefinitions = {
                 new RowDefinition { Height = new GridLength(45, GridLengthType.DependantPixel) },
                 new RowDefinition { Height = new GridLength(100, GridLengthType.DependantPixel) },
                 new RowDefinition { Height = new GridLength(1, GridLengthType.Star) }
-    };
+    } };
             g1.SuspendLayout();
             g1.ShowCellGrid = false;
             g1.ClipChildren = true;
@@ -315,11 +314,11 @@ namespace com.torverio.mobile
             // Three equal star columns give each tab a third of the width. The tabs use columns 0,
             // 1 and 2.
             GridView GridView1 = new GridView
-            {
+            { ColDefinitions = {
                 new ColDefinition { Width = new GridLength(1, GridLengthType.Star) },
                 new ColDefinition { Width = new GridLength(1, GridLengthType.Star) },
                 new ColDefinition { Width = new GridLength(1, GridLengthType.Star) }
-    };
+    } };
             GridView1.SuspendLayout();
             GridView1.ShowCellGrid = false;
             GridView1.ClipChildren = true;

@@ -761,7 +761,7 @@ namespace com.torverio.mobile
             HTTPLoadActivities.FromDateUTC = fromDate.ToUniversalTime();
             HTTPLoadActivities.ToDateUTC = toDate.ToUniversalTime();
             if (ShowLoader)
-                StartTask(HTTPLoadActivities, DialogManager.Instance.UIOption_Fullpage_Loader(executeAbortDialog: false));
+                StartTask(HTTPLoadActivities, DialogManager.Instance.UIOption_Fullpage_Loader(false));
             else
                 StartTask(HTTPLoadActivities, null);
         }

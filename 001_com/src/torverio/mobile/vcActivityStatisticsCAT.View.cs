@@ -490,7 +490,7 @@ namespace com.torverio.mobile
                     Value = 0;
                     // In weekly mode the total sums every entry in the list rather than looking up
                     // keys.
-                    foreach (var Item in ActivityWeek)
+                    foreach (AnalyticsActivityWeek Item in ActivityWeek)
                     {
                         Value += Item.GetValue(enumActivityID.Calorie);
                     }

@@ -439,7 +439,7 @@ namespace com.torverio.mobile
 			{
 				var lResponse = HTTPGetConversation.Result.Data;
 
-				if (lResponse.Result == HTTPGetConversationResultType.OK && lResponse.Messages != null && lResponse.Messages.Count > 0)
+				if (lResponse.Result == enumGetConversation.RETURN_SUCCESS && lResponse.Messages != null && lResponse.Messages.Count > 0)
 				{
 					if (pConversation != null)
 					{
@@ -556,7 +556,7 @@ namespace com.torverio.mobile
 
 			if (HTTPSendMessage.Result.State == com.zalvono.ui.EXAHTTPResultState.Success)
 			{
-				if (HTTPSendMessage.Result.Data.Result == HTTPSendMessageResultType.OK)
+				if (HTTPSendMessage.Result.Data.Result == enumSendMessage.RETURN_SUCCESS)
 				{
 					// Update ui messages list
 					messages[HTTPSendMessage.MessageLocalID].SendError = false;

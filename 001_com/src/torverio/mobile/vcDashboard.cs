@@ -310,7 +310,7 @@ namespace com.torverio.mobile
 				}
 				else
 				{
-					DialogManager.Instance.ShowDialogSingleButton(this, "", CommonGetTText("stories_uploading_title"), CommonGetTText("stories_uploading_text"), CommonGetTText("publish"));
+					DialogManager.Instance.ShowDialogSingleButton(this, "", CommonGetTText("stories_uploading_title"), CommonGetTText("stories_uploading_text"), CommonGetTText("publish"), null);
 				}
 			}
 			else
@@ -413,9 +413,9 @@ namespace com.torverio.mobile
 			}
 			
 			// Device view-state alerts are not shown on the VITA or MENU layers. On other layers,
-			// any state other than kvsOk closes the panel with animation before an alert is
+			// any state other than kvsNormal closes the panel with animation before an alert is
 			// chosen.
-			if(SelectedPetRenronix.ViewState != enumPetRenronixViewState.kvsOk && pLastShowedLayer != DashboardLayers.DLVita && pLastShowedLayer != DashboardLayers.DLMenu)
+			if(SelectedPetRenronix.ViewState != enumPetRenronixViewState.kvsNormal && pLastShowedLayer != DashboardLayers.DLVita && pLastShowedLayer != DashboardLayers.DLMenu)
 			{
 				interactivePanel.ClosePanel(true);
 				panelViewStateAlert.Layout.Visibility = Visibility.Visible;
@@ -812,7 +812,7 @@ namespace com.torverio.mobile
 												odvBLEActivation.Dismissed += odvBLEActivation_Dismissed;
 											}
 											
-											if(ZALVONOApplication.GetInstance().DeviceInfo.OperatingSystemBase == enumOperatingSystemBase.osiPhone)
+											if(ZALVONOApplication.GetInstance().DeviceInfo.OperatingSystemBase == enumOperatingSystemBase.osIOS)
 											{
 												odvBLEActivation = DialogManager.Instance.ShowDialogSingleButton(this, null, CommonGetTText("evo_ble_radio_off_title"), CommonGetTText("evo_ble_radio_off_text_ios"), "OK", null);
 												odvBLEActivation.Dismissed += odvBLEActivation_Dismissed;
@@ -1247,7 +1247,7 @@ namespace com.torverio.mobile
 			{
 				ILResult result = ImageLoaderManager.GetInstance(this).GetILResultAsFileStream(BaseAppData.DictionaryURL);
 				
-				if(result.State == CurrentState.Created)
+				if(result.State == CurrentState.NotReady)
 				{
 					result.OnCompletationEvent += ilResult_OnCompletationEvent;
 					result.OnDownloadError += ilResult_OnDownloadError;

@@ -31,16 +31,16 @@ namespace com.torverio.mobile
       /// Only changes to these pet properties cause a redraw. Other property changes on the
       /// selected pet are ignored.
       /// </summary>
-      static readonly List<string> validPropertiesForUpdateUI = new List<string>() {   nameof(PetRenronix.OperatingStatus), 
+      static readonly List<string> validPropertiesForUpdateUI = new List<string>() {   nameof(PetRenronixState.OperatingStatus), 
                                                                                        nameof(PetRenronix.PetKind),                                                                                      
                                                                                        nameof(PetRenronix.PetBreedID),
                                                                                        nameof(PetRenronix.Details),
                                                                                        nameof(PetRenronix.TimeZoneID),
                                                                                        nameof(PetRenronix.RenronixSerial),
                                                                                        nameof(PetRenronix.Name),
-                                                                                       nameof(PetRenronix.LocalizationTecnology),
-                                                                                       nameof(PetRenronix.PredictedState),
-                                                                                       nameof(PetRenronix.BLE_Timestamp)};
+                                                                                       nameof(PetRenronixState.LocalizationTecnology),
+                                                                                       nameof(PetRenronixState.PredictedState),
+                                                                                       nameof(PetRenronixState.BLE_Timestamp)};
 
 
       #region "VISUAL CONTROLS DECLARATION"
@@ -318,8 +318,8 @@ namespace com.torverio.mobile
 
 
                      var NewActivityHour = new ActivityHour(TimeSpan.FromHours(nHour));
-                        NewActivityHour.Activities.BeginEdit();
-                        NewActivityHour.Activities.AddOrMergeRange(new List<Activity>{Run,Play,Walk,Relax,Grooming,Eat, Sleep,  Jumps,Calorie, Steps});
+                        NewActivityHour.Activities.BeginEdit(false);
+                        NewActivityHour.Activities.AddOrMergeRange(new List<Activity>{Run,Play,Walk,Relax,Grooming,Eat, Sleep,  Jumps,Calorie, Steps}, false);
                         NewActivityHour.Activities.EndEdit();
 
                      newActivityHours.Add(NewActivityHour);
@@ -331,10 +331,10 @@ namespace com.torverio.mobile
                   newActivityDay.TotalSteps = 1210;
                   newActivityDay.TotalCalories = 980;
 
-                  newActivityDay.Activities.BeginEdit();
+                  newActivityDay.Activities.BeginEdit(false);
                   // Hours are attached in one edit batch, so listeners are notified once per day
                   // rather than once per hour.
-                  newActivityDay.Activities.AddOrMergeRange(newActivityHours);
+                  newActivityDay.Activities.AddOrMergeRange(newActivityHours, false);
                   newActivityDay.Activities.EndEdit();
 
                   newActivityDay.SetFakeAVGs();
@@ -343,10 +343,10 @@ namespace com.torverio.mobile
                }
 
                // ADD DAYS
-               selectedModel.ActivityInfo.ActivitiesDays.BeginEdit();
+               selectedModel.ActivityInfo.ActivitiesDays.BeginEdit(false);
                // All fourteen days are merged in one batch. Days that already exist are merged by
                // key instead of being added twice.
-               selectedModel.ActivityInfo.ActivitiesDays.AddOrMergeRange(newActivityDays);
+               selectedModel.ActivityInfo.ActivitiesDays.AddOrMergeRange(newActivityDays, false);
                selectedModel.ActivityInfo.ActivitiesDays.EndEdit();
 
 
@@ -721,9 +721,9 @@ namespace com.torverio.mobile
          // The full-page loader is used only when the selected day has no data yet. Background
          // refreshes run without it.
          if (ShowLoader)         
-            StartTask(HTTPLoadActivities, DialogManager.Instance.UIOption_Fullpage_Loader());
+            StartTask(HTTPLoadActivities, DialogManager.Instance.UIOption_Fullpage_Loader(false));
          else
-            StartTask(HTTPLoadActivities);
+            StartTask(HTTPLoadActivities, null);
       }
 
       /// <summary>

@@ -225,7 +225,7 @@ namespace com.torverio.mobile
                     case MenuRowHelper.RalvenorOfferts:
                         // GetURL takes no argument and uses SelectedAppContent, so this must be
                         // set first; Shop below works the same way.
-                        pKMClient.WorkSpace.SelectedAppContent = AppContent.RALVENOR_TEST_LINK;
+                        pKMClient.WorkSpace.SelectedAppContent = AppContent.TELEFONICA_TEST_LINK;
                         OpenUrl(AppContentManager.GetURL());
                         break;
 
@@ -260,7 +260,7 @@ namespace com.torverio.mobile
                     case MenuRowHelper.Logout:
                         // Only the confirm button logs out; cancel has no callback and just closes
                         // the dialog.
-                        DialogManager.Instance.ShowDialogDoubleButton(this, "", CommonGetTText("evo_logout"), CommonGetTText("logout_text_confirm"), CommonGetTText("yes_uppercase"), () => pKMClient.NotifyForceLogout(), CommonGetTText("evo_cancel"));
+                        DialogManager.Instance.ShowDialogDoubleButton(this, "", CommonGetTText("evo_logout"), CommonGetTText("logout_text_confirm"), CommonGetTText("yes_uppercase"), () => pKMClient.NotifyForceLogout(), CommonGetTText("evo_cancel"), null);
                         break;
 
                     case MenuRowHelper.AppVersion:
@@ -563,7 +563,7 @@ namespace com.torverio.mobile
                             "",
                             "",
                             TaskCheckServicePopupDestination.ResultItem.DialogText,
-                            TaskCheckServicePopupDestination.ResultItem.DialogBtnText
+                            TaskCheckServicePopupDestination.ResultItem.DialogBtnText, null
                             ));
                         break;
                 }

@@ -130,7 +130,7 @@ public class vcDeleteAccount : BaseView
 		// warning and returns without sending anything.
 		if (string.IsNullOrEmpty(tbUsername.Text) || string.IsNullOrEmpty(tbPassword.Text))
 		{
-			DialogManager.Instance.ShowDialogSingleButton(this, "Resources/Dialogs/Alert.png", CommonGetTText("warning"), CommonGetTText("mail_psw_not_valid"), "OK");
+			DialogManager.Instance.ShowDialogSingleButton(this, "Resources/Dialogs/Alert.png", CommonGetTText("warning"), CommonGetTText("mail_psw_not_valid"), "OK", null);
 			return;
 		}
 		// The request object is created and subscribed once, then reused on later taps, so
@@ -181,7 +181,7 @@ public class vcDeleteAccount : BaseView
 			{
 				RunOnUIThread(delegate
 				{
-					DialogManager.Instance.ShowDialogSingleButton(this, "Resources/Dialogs/Alert.png", CommonGetTText("error"), CommonGetTText("RETURN_INVALID_LOGIN"), "OK");
+					DialogManager.Instance.ShowDialogSingleButton(this, "Resources/Dialogs/Alert.png", CommonGetTText("error"), CommonGetTText("RETURN_INVALID_LOGIN"), "OK", null);
 				});
 			}
 		}
@@ -306,7 +306,7 @@ public class vcDeleteAccount : BaseView
 		textView.Style.Opacity = 1.0;
 		textView.Style.TextAlignment = TextAlignment.Center;
 		textView.Style.ClassName = "page_title_text";
-		textView.ResumeLayout(doLayout: true);
+		textView.ResumeLayout(true);
 		gridView.Children.Add(textView);
 		Button button = new Button();
 		button.SuspendLayout();
@@ -347,7 +347,7 @@ public class vcDeleteAccount : BaseView
 		button.LoadingPerc = 0.0;
 		button.InstanceName = "btnBack";
 		button.Layout.HorizontalAlignment = HorizontalAlignment.Left;
-		button.ResumeLayout(doLayout: true);
+		button.ResumeLayout(true);
 		gridView.Children.Add(button);
 		LinearLayout linearLayout = new LinearLayout();
 		linearLayout.SuspendLayout();
@@ -366,7 +366,7 @@ public class vcDeleteAccount : BaseView
 		textView2.Style.ForeColor2 = null;
 		textView2.Style.HintColor = null;
 		textView2.Style.Opacity = 1.0;
-		textView2.ResumeLayout(doLayout: true);
+		textView2.ResumeLayout(true);
 		linearLayout.Children.Add(textView2);
 		TextView textView3 = new TextView();
 		textView3.SuspendLayout();
@@ -379,7 +379,7 @@ public class vcDeleteAccount : BaseView
 		textView3.Style.HintColor = null;
 		textView3.Style.Opacity = 1.0;
 		textView3.Style.ClassName = "tv_standard_1";
-		textView3.ResumeLayout(doLayout: true);
+		textView3.ResumeLayout(true);
 		linearLayout.Children.Add(textView3);
 		GridView gridView2 = new GridView();
 		gridView2.SuspendLayout();
@@ -407,8 +407,8 @@ public class vcDeleteAccount : BaseView
 		textView4.Layout.Margin.Right = 2.0;
 		// Invisible is the state that TbUsername_PropertyChanged switches from and back to.
 		textView4.Layout.Visibility = Visibility.Invisible;
-		textView4.Style.BorderColor = new ARGBColor(byte.MaxValue, 227, 227, 227);
-		textView4.Style.ForeColor = new ARGBColor(byte.MaxValue, 57, 65, 55);
+		textView4.Style.BorderColor = new ARGBColor(255, 227, 227, 227);
+		textView4.Style.ForeColor = new ARGBColor(255, 57, 65, 55);
 		textView4.Style.ForeColor2 = null;
 		textView4.Style.HintColor = null;
 		textView4.Style.Opacity = 1.0;
@@ -416,7 +416,7 @@ public class vcDeleteAccount : BaseView
 		textView4.Style.BorderWidth.Bottom = 1.0;
 		textView4.Style.TextAlignment = TextAlignment.Center;
 		textView4.Style.FontSize = 9;
-		textView4.ResumeLayout(doLayout: true);
+		textView4.ResumeLayout(true);
 		gridView2.Children.Add(textView4);
 		TextBox textBox = new TextBox();
 		textBox.SuspendLayout();
@@ -433,18 +433,18 @@ public class vcDeleteAccount : BaseView
 		textBox.InputType = enumInputType.itEmail;
 		textBox.InstanceName = "tbUsername";
 		textBox.Layout.Col = 1;
-		textBox.Style.BorderColor = new ARGBColor(byte.MaxValue, 227, 227, 227);
-		textBox.Style.ForeColor = new ARGBColor(byte.MaxValue, 57, 65, 55);
+		textBox.Style.BorderColor = new ARGBColor(255, 227, 227, 227);
+		textBox.Style.ForeColor = new ARGBColor(255, 57, 65, 55);
 		textBox.Style.ForeColor2 = null;
-		textBox.Style.HintColor = new ARGBColor(byte.MaxValue, 229, 225, 220);
+		textBox.Style.HintColor = new ARGBColor(255, 229, 225, 220);
 		textBox.Style.Opacity = 1.0;
 		textBox.Style.BorderWidth = new Thickness();
 		textBox.Style.BorderWidth.Bottom = 1.0;
 		textBox.Style.FontSize = 9;
-		textBox.ResumeLayout(doLayout: true);
+		textBox.ResumeLayout(true);
 		gridView2.Children.Add(textBox);
 		gridView2.InstanceName = "gvUsername";
-		gridView2.ResumeLayout(doLayout: true);
+		gridView2.ResumeLayout(true);
 		linearLayout.Children.Add(gridView2);
 		TextView textView5 = new TextView();
 		textView5.SuspendLayout();
@@ -456,7 +456,7 @@ public class vcDeleteAccount : BaseView
 		textView5.Style.HintColor = null;
 		textView5.Style.Opacity = 1.0;
 		textView5.Style.ClassName = "tv_standard_1";
-		textView5.ResumeLayout(doLayout: true);
+		textView5.ResumeLayout(true);
 		linearLayout.Children.Add(textView5);
 		Panel panel = new Panel();
 		panel.SuspendLayout();
@@ -477,14 +477,14 @@ public class vcDeleteAccount : BaseView
 		textBox2.HintMultilanguage = false;
 		textBox2.InputType = enumInputType.itText;
 		textBox2.InstanceName = "tbPassword";
-		textBox2.Style.BorderColor = new ARGBColor(byte.MaxValue, 227, 227, 227);
-		textBox2.Style.ForeColor = new ARGBColor(byte.MaxValue, 57, 65, 55);
+		textBox2.Style.BorderColor = new ARGBColor(255, 227, 227, 227);
+		textBox2.Style.ForeColor = new ARGBColor(255, 57, 65, 55);
 		textBox2.Style.ForeColor2 = null;
-		textBox2.Style.HintColor = new ARGBColor(byte.MaxValue, 229, 225, 220);
+		textBox2.Style.HintColor = new ARGBColor(255, 229, 225, 220);
 		textBox2.Style.Opacity = 1.0;
 		textBox2.Style.BorderWidth = new Thickness();
 		textBox2.Style.BorderWidth.Bottom = 1.0;
-		textBox2.ResumeLayout(doLayout: true);
+		textBox2.ResumeLayout(true);
 		panel.Children.Add(textBox2);
 		Button button2 = new Button();
 		button2.SuspendLayout();
@@ -530,9 +530,9 @@ public class vcDeleteAccount : BaseView
 		button2.Layout.Width = 26.0;
 		button2.Layout.Height = 26.0;
 		button2.Layout.HorizontalAlignment = HorizontalAlignment.Right;
-		button2.ResumeLayout(doLayout: true);
+		button2.ResumeLayout(true);
 		panel.Children.Add(button2);
-		panel.ResumeLayout(doLayout: true);
+		panel.ResumeLayout(true);
 		linearLayout.Children.Add(panel);
 		Button button3 = new Button();
 		button3.SuspendLayout();
@@ -576,7 +576,7 @@ public class vcDeleteAccount : BaseView
 		button3.InstanceName = "btnConfirm";
 		button3.Layout.Margin.Top = 40.0;
 		button3.Layout.Margin.Bottom = 10.0;
-		button3.ResumeLayout(doLayout: true);
+		button3.ResumeLayout(true);
 		linearLayout.Children.Add(button3);
 		linearLayout.Layout.Row = 1;
 		linearLayout.Layout.Margin.Top = 20.0;
@@ -584,13 +584,13 @@ public class vcDeleteAccount : BaseView
 		linearLayout.Layout.Margin.Bottom = 20.0;
 		linearLayout.Layout.Margin.Left = 20.0;
 		linearLayout.Layout.VerticalAlignment = VerticalAlignment.Top;
-		linearLayout.ResumeLayout(doLayout: true);
+		linearLayout.ResumeLayout(true);
 		gridView.Children.Add(linearLayout);
-		gridView.ResumeLayout(doLayout: true);
+		gridView.ResumeLayout(true);
 		RootView.Children.Add(gridView);
 		LoadingEffectDurationMilliseconds = 2000;
 		IsLoading = false;
 		IsStarted = false;
-		RootView.ResumeLayout(doLayout: true);
+		RootView.ResumeLayout(true);
 	}
 }

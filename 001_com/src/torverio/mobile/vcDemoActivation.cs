@@ -86,7 +86,7 @@ namespace com.torverio.mobile
 			// pass CheckEmail, otherwise the error dialog is shown and nothing else happens. The
 			// permission request and the server call both come after this check, so a bad address
 			// never reaches either.
-			if (!string.IsNullOrEmpty(pEmail) && FieldsChecker.CheckEmail(pEmail, tbEmail) != enumFieldErrorCode.NoError)
+			if (!string.IsNullOrEmpty(pEmail) && FieldsChecker.CheckEmail(pEmail, tbEmail) != (int)enumFieldErrorCode.NoError)
 			{
 				DialogManager.Instance.ShowDialogSingleButton(this, "Resources\\Dialogs\\Error.png", CommonGetTText("warning"), CommonGetTText("reg_field_error"), "OK", null);
 				return;

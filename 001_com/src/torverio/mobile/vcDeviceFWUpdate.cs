@@ -270,7 +270,7 @@ namespace com.torverio.mobile
 		/// </summary>
 		void PermissionsManager_OnPermissionsResult(object sender, enumZALVONOPermissions permission, bool granted)
 		{
-			if (permission == enumZALVONOPermissions.Storage)
+			if (permission == enumZALVONOPermissions.ReadWriteStorage)
 			{
 				return;
 			}

@@ -557,7 +557,7 @@ namespace com.torverio.mobile
                                                     CommonGetTText("renronix_remote_log_back"),
                                                     CommonGetTText("yes_uppercase"),
                                                     () => GoBack(),
-                                                    CommonGetTText("no_uppercase"));
+                                                    CommonGetTText("no_uppercase"), null);
         }
 
         #region View Components

@@ -205,10 +205,10 @@ namespace com.torverio.mobile {
 					fvMain.Indicator = new com.zalvono.ui.Widgets.FlipViewPageIndicator();
 					fvMain.Indicator.Active = false;
 					fvMain.Indicator.InvertPosition = false;
-					fvMain.Indicator.MarginBottom = 0f;
-					fvMain.Indicator.CircleSize = 0f;
-					fvMain.Indicator.ActiveCircleSize = 0f;
-					fvMain.Indicator.DistanceBetweenCircles = 0f;
+					fvMain.Indicator.MarginBottom = 0;
+					fvMain.Indicator.CircleSize = 0;
+					fvMain.Indicator.ActiveCircleSize = 0;
+					fvMain.Indicator.DistanceBetweenCircles = 0;
 					fvMain.Indicator.NormalColor = null;
 					fvMain.Indicator.SelectedColor = null;
 					fvMain.ClipChildren = true;

@@ -161,7 +161,7 @@ namespace com.torverio.mobile
 				// page advances only on its reply.
 				httpUserHasReadCatSafety http = new httpUserHasReadCatSafety();
 				http.OnComplete += HTTPUserHasReadCatSafety_OnComplete;
-				StartTask(http, DialogManager.Instance.UIOption_Fullpage_Loader());
+				StartTask(http, DialogManager.Instance.UIOption_Fullpage_Loader(false));
 			}
 			else
 			{
@@ -325,14 +325,14 @@ namespace com.torverio.mobile
 				fvCatSafety.Layout.Visibility = Visibility.Visible;
 				fvMain.Layout.Visibility = Visibility.Invisible;
 				gvCatSafety.Layout.Visibility = Visibility.Visible;
-				fvCatSafety.SelectPage((int) pOnBoardingSection);
+				fvCatSafety.SelectPage((int) pOnBoardingSection, true);
 			}
 			else
 			{
 				fvCatSafety.Layout.Visibility = Visibility.Invisible;
 				fvMain.Layout.Visibility = Visibility.Visible;
 				gvCatSafety.Layout.Visibility = Visibility.Invisible;
-				fvMain.SelectPage((int)pOnBoardingSection-4);
+				fvMain.SelectPage((int)pOnBoardingSection-4, true);
 				SelectCircle(circles[(int)pOnBoardingSection-4]);
 			}
 			switch(pOnBoardingSection)
@@ -556,9 +556,9 @@ namespace com.torverio.mobile
 			{
 				ILResult ilResult = ImageLoaderManager.GetInstance(this).GetILResultAsFileStream(BaseAppData.DictionaryURL);
 
-				// Waiting means no cached copy: listen and download. Ready means it was already
+				// NotReady means no cached copy: listen and download. Ready means it was already
 				// available, so its stream is just released.
-				if (ilResult.State == CurrentState.Waiting)
+				if (ilResult.State == CurrentState.NotReady)
 				{
 					ilResult.OnCompletationEvent += ilResult_OnCompletationEvent;
 					ilResult.OnDownloadError += ilResult_OnDownloadError;

@@ -296,11 +296,11 @@ namespace com.torverio.mobile {
             // layout placeholder.
             if ((this.selectedPetRenronix.Details != null)) {
                 string ris = "";
-                ris = (ris + this.ViewHelper.GetAgeValue(this, this.selectedPetRenronix.Details.BirthDate));
+                ris = (ris + ViewHelper.GetAgeValue(this, this.selectedPetRenronix.Details.BirthDate));
                 if (this.selectedPetRenronix.Details.Weight.HasValue) {
                     // Example of the resulting text: the age, then ", " and the weight, converted
                     // to the unit in the app settings. Weight is left out when it has no value.
-                    ris = (ris + (", " + this.ViewHelper.GetWeight((float)this.selectedPetRenronix.Details.Weight.Value, this.pKMClient.KMSession.AppSettings.WeightUnit, true)));
+                    ris = (ris + (", " + ViewHelper.GetWeight((float)this.selectedPetRenronix.Details.Weight.Value, this.pKMClient.KMSession.AppSettings.WeightUnit, true)));
                 }
                 this.tvInfo.Text = ris;
             }
@@ -336,8 +336,8 @@ namespace com.torverio.mobile {
                 // All QR tag serials are joined into one line separated by commas. For example,
                 // two tags give "A1, B2".
                 this.tvQrTagSerial.Text = string.Join(", ", System.Linq.Enumerable.Select(this.selectedPetRenronix.QRTags, x => x.SerialNumber));
-                // Only ppsNotActive shows red. Every other payment state counts as active.
-                if ((this.selectedPetRenronix.QRTagPaymentState == com.torverio.mobile.enumProductPaymentState.ppsNotActive)) {
+                // Only Unpaid shows red. Every other payment state counts as active.
+                if ((this.selectedPetRenronix.QRTagPaymentState == com.torverio.mobile.enumQRTagPaymentState.Unpaid)) {
                     this.tvQrTagService.Text = this.CommonGetTText("service_not_active");
                     this.circleQrTagService.Style.ForeColor = com.torverio.mobile.ColorsUtils.Red;
                 }
@@ -352,7 +352,7 @@ namespace com.torverio.mobile {
             }
             if (this.selectedPetRenronix.HasMicrochip) {
                 this.tvMicroSerial.Text = this.selectedPetRenronix.Microchip;
-                if ((this.selectedPetRenronix.MicrochipPaymentState == com.torverio.mobile.enumProductPaymentState.ppsNotActive)) {
+                if ((this.selectedPetRenronix.MicrochipPaymentState == com.torverio.mobile.enumMicrochipPaymentState.Unpaid)) {
                     this.tvMicroService.Text = this.CommonGetTText("service_not_active");
                     this.circleMicroService.Style.ForeColor = com.torverio.mobile.ColorsUtils.Red;
                 }
@@ -386,7 +386,7 @@ namespace com.torverio.mobile {
             }
             else {
                 // The "small" variant of the pet image URL is requested from the shared loader.
-                this.pILResult = com.zalvono.ui.ImageLoaderManager.GetInstance(this).GetILResult(this.ViewHelper.PetImageUrl2(this.selectedPetRenronix, "small"));
+                this.pILResult = com.zalvono.ui.ImageLoaderManager.GetInstance(this).GetILResult(ViewHelper.PetImageUrl2(this.selectedPetRenronix, "small"));
                 // When the image is already loaded, it is set right away and no events are hooked.
                 if ((this.pILResult.State == com.zalvono.ui.CurrentState.Ready)) {
                     this.RunOnUIThread(() => {

@@ -234,7 +234,7 @@ namespace com.torverio.mobile
             {
                 // Length is stored in centimetres. For imperial display it is divided by 2.54 to
                 // get inches, so a stored 50.8 becomes 20.0.
-                float l_double = pKMClient.KMSession.AppSettings.LengthUnit == MeasurementUnitLength.Metric ? pLength.Value : pLength.Value / 2.54f;
+                float l_double = pKMClient.KMSession.AppSettings.LengthUnit == MeasurementUnitLength.SI ? pLength.Value : pLength.Value / 2.54f;
                 // The value is rounded to one decimal so the selector gets a whole part and at
                 // most one decimal digit. For example, 12.34 becomes 12.3, which gives l_int 12
                 // and l_dec 3.
@@ -280,7 +280,7 @@ namespace com.torverio.mobile
                 // Weight is stored in grams. Metric shows kilograms (grams / 1000), and the other
                 // unit shows pounds (grams / 453.59238). For example, 4500 g shows as 4.5, and
                 // 4535.9238 g shows as 10.0.
-                float l_double = pKMClient.KMSession.AppSettings.WeightUnit == MeasurementUnitWeight.Metric ? pWeight.Value / 1000f : pWeight.Value / 453.59238f;
+                float l_double = pKMClient.KMSession.AppSettings.WeightUnit == MeasurementUnitWeight.Kilograms ? pWeight.Value / 1000f : pWeight.Value / 453.59238f;
                 // Rounding to one decimal matches the one-digit decimal part of the selector. For
                 // example, 4.56 kg is offered as 4 and 6.
                 l_double = (float)Math.Round(l_double, 1);

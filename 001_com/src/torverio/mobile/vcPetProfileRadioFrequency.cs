@@ -144,7 +144,7 @@ namespace com.torverio.mobile
         /// </summary>
         private void PermissionsManager_OnPermissionsResult(object? sender, enumZALVONOPermissions permission, bool granted)
         {
-            if (permission != enumZALVONOPermissions.SAF_Camera)
+            if (permission != enumZALVONOPermissions.Camera)
             {
                 if (granted)
                 {
@@ -176,7 +176,7 @@ namespace com.torverio.mobile
             else
             {
                 // While an attempt is running, a dialog explains that going back is disabled.
-                DialogManager.Instance.ShowDialogSingleButton(this, "", "", CommonGetTText("radio_frequenxy_disable_back"), "OK");
+                DialogManager.Instance.ShowDialogSingleButton(this, "", "", CommonGetTText("radio_frequenxy_disable_back"), "OK", null);
             }
         }
 
@@ -216,7 +216,7 @@ namespace com.torverio.mobile
                 {
                     RunOnUIThread(() =>
                     {
-                        DialogManager.Instance.ShowDialogSingleButton(this, "", "", CommonGetTText("renronix_remote_log_not_found"), "OK");
+                        DialogManager.Instance.ShowDialogSingleButton(this, "", "", CommonGetTText("renronix_remote_log_not_found"), "OK", null);
                     });
                     return;
                 }
@@ -415,7 +415,7 @@ namespace com.torverio.mobile
             {
                 RunOnUIThread(() =>
                 {
-                    DialogManager.Instance.ShowDialogSingleButton(this, "", "", CommonGetTText("renronix_remote_log_not_found"), "OK");
+                    DialogManager.Instance.ShowDialogSingleButton(this, "", "", CommonGetTText("renronix_remote_log_not_found"), "OK", null);
                 });
             }
         }

@@ -107,7 +107,7 @@ namespace com.torverio.mobile
                                                               CommonGetTText("energy_saving_area_deactivation_text"),
                                                               CommonGetTText("Done"),
                                                               ChangeStatus,
-                                                              CommonGetTText("not_now"));
+                                                              CommonGetTText("not_now"), null);
             }
             else
             {

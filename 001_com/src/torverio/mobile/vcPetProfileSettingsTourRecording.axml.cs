@@ -212,8 +212,8 @@ namespace com.torverio.mobile
             // The design values describe a 320 by 568 portrait reference layout that
             // dependent-pixel sizes refer to.
             this.DesignOptions.LayoutName = "iPhone5S";
-            this.DesignOptions.DesignWidth = 320D;
-            this.DesignOptions.DesignHeight = 568D;
+            this.DesignOptions.DesignWidth = 320;
+            this.DesignOptions.DesignHeight = 568;
             this.DesignOptions.DesignOrientation = "Portrait";
             this.LastMeasuredWidth = 0;
             this.LastMeasuredHeight = 0;
@@ -368,8 +368,8 @@ namespace com.torverio.mobile
             op.LiveState = enumLiveState.lsOff;
             op.DesignOptions = new com.zalvono.ui.iViewDesignOptions();
             op.DesignOptions.LayoutName = "<Auto>";
-            op.DesignOptions.DesignWidth = 0D;
-            op.DesignOptions.DesignHeight = 0D;
+            op.DesignOptions.DesignWidth = 0;
+            op.DesignOptions.DesignHeight = 0;
             op.DesignOptions.DesignOrientation = "Portrait";
             op.IsOnMeasureRunning = false;
             op.LastMeasuredWidth = 0;

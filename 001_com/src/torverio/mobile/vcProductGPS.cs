@@ -110,7 +110,7 @@ namespace com.torverio.mobile
                 ShowDialog(typeof(dialogShutdown), selectedPetRenronix, dOptions);
             } else
             {
-                DialogManager.Instance.ShowDialogSingleButton(this, "", "", CommonGetTText("renronix_fw_update_not_found"), "OK");
+                DialogManager.Instance.ShowDialogSingleButton(this, "", "", CommonGetTText("renronix_fw_update_not_found"), "OK", null);
             }
         }
 
@@ -118,7 +118,7 @@ namespace com.torverio.mobile
         {
             if (selectedPetRenronix.RenronixIsInVirtualLeash != VirtualLeashState.Strong)
             {
-                DialogManager.Instance.ShowDialogSingleButton(this, "", "", CommonGetTText("renronix_fw_update_not_found"), "OK");
+                DialogManager.Instance.ShowDialogSingleButton(this, "", "", CommonGetTText("renronix_fw_update_not_found"), "OK", null);
             }
         }
 
@@ -172,7 +172,7 @@ namespace com.torverio.mobile
                 return;
             }
 
-            string subscriptionServiceProvider = selectedPetRenronix.ServiceProvider;
+            enumServiceProvider subscriptionServiceProvider = selectedPetRenronix.ServiceProvider;
 
             pKMClient.KMSession.OpenRenronixServicePage(Window, selectedPetRenronix.RenronixSerial, selectedPetRenronix.ServiceProvider);
         }

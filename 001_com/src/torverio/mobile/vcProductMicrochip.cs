@@ -89,9 +89,9 @@ namespace com.torverio.mobile
             {
                 tvTitle.Text = CommonGetTText("microchip_of", selectedPetRenronix.Name).ToUpperInvariant();
 
-                // Only the Unfilled state counts as unpaid; every other state hides the banner and
+                // Only the Unpaid state counts as unpaid; every other state hides the banner and
                 // shows the service as active.
-                if (selectedPetRenronix.MicrochipPaymentState == enumMicrochipPaymentState.Unfilled)
+                if (selectedPetRenronix.MicrochipPaymentState == enumMicrochipPaymentState.Unpaid)
                 {
                     // This reads the pet name from SelectedPetRenronix, while the title and the
                     // rest of the screen use the pet stored for the profile; the two can name

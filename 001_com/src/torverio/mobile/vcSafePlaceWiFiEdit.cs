@@ -108,13 +108,13 @@ namespace com.torverio.mobile
             }
             else
             {
-                DialogManager.Instance.ShowDialogSingleButton(this, "Resources\\Dialogs\\Error.png", this.CommonGetTText("error"), this.CommonGetTText("safe_place_wifi_error_location"), "OK");
+                DialogManager.Instance.ShowDialogSingleButton(this, "Resources\\Dialogs\\Error.png", this.CommonGetTText("error"), this.CommonGetTText("safe_place_wifi_error_location"), "OK", null);
                 return;
             }
 
             if(string.IsNullOrEmpty(this.tbSafePlaceName.Text))
             {
-                DialogManager.Instance.ShowDialogSingleButton(this, "Resources\\Dialogs\\Error.png", this.CommonGetTText("error"), this.CommonGetTText("safe_place_wifi_error_name"), "OK");
+                DialogManager.Instance.ShowDialogSingleButton(this, "Resources\\Dialogs\\Error.png", this.CommonGetTText("error"), this.CommonGetTText("safe_place_wifi_error_name"), "OK", null);
                 return;
             }
 
@@ -191,7 +191,7 @@ namespace com.torverio.mobile
 
         private void BtnBack_Click(object sender, EventArgs e)
         {
-            DialogManager.Instance.ShowDialogDoubleButton(this, "", this.CommonGetTText("warning"), this.CommonGetTText("exit"), this.CommonGetTText("yes_uppercase"), this.GoBack, this.CommonGetTText("no_uppercase"));
+            DialogManager.Instance.ShowDialogDoubleButton(this, "", this.CommonGetTText("warning"), this.CommonGetTText("exit"), this.CommonGetTText("yes_uppercase"), this.GoBack, this.CommonGetTText("no_uppercase"), null);
         }
 
         private void BtnCreate_Click(object sender, EventArgs e)
@@ -382,7 +382,7 @@ namespace com.torverio.mobile
             // result closes the loader without a message.
             if(this.HTTPSafePlaceWiFiEdit.Result.State == EXAHTTPResultState.Success)
             {
-                if((enumSafePlaceWiFiEdit)this.HTTPSafePlaceWiFiEdit.Result.Data == enumSafePlaceWiFiEdit.RETURN_OK)
+                if((enumSafePlaceWiFiEdit)this.HTTPSafePlaceWiFiEdit.Result.Data == enumSafePlaceWiFiEdit.RETURN_SUCCESS)
                 {
                     this.RunOnUIThread(() =>
                     {
@@ -394,7 +394,7 @@ namespace com.torverio.mobile
                 {
                     this.RunOnUIThread(() =>
                     {
-                        DialogManager.Instance.ShowDialogSingleButton(this, "", this.CommonGetTText("safe_place_wifi_add"), this.CommonGetTText("safe_place_wifi_limit"), "OK");
+                        DialogManager.Instance.ShowDialogSingleButton(this, "", this.CommonGetTText("safe_place_wifi_add"), this.CommonGetTText("safe_place_wifi_limit"), "OK", null);
                     });
                 }
             }

@@ -7,6 +7,7 @@ using Android.Views;
 using com.zalvono.ui.Widgets;
 using com.zalvono.ui.Services;
 using Widgets = com.zalvono.ui.Widgets;
+using TextAlignment = com.zalvono.ui.TextAlignment;
 
 namespace com.torverio.mobile
 {

@@ -223,13 +223,13 @@ namespace com.torverio.mobile
             }
             else
             {
-                DialogManager.Instance.ShowDialogSingleButton(this, "Resources\\Dialogs\\Error.png", CommonGetTText("error"), CommonGetTText("safe_place_wifi_error_location"), "OK");
+                DialogManager.Instance.ShowDialogSingleButton(this, "Resources\\Dialogs\\Error.png", CommonGetTText("error"), CommonGetTText("safe_place_wifi_error_location"), "OK", null);
                 return;
             }
             //csNome
             if (string.IsNullOrEmpty(tbSafePlaceName.Text))
             {
-                DialogManager.Instance.ShowDialogSingleButton(this, "Resources\\Dialogs\\Error.png", CommonGetTText("error"), CommonGetTText("safe_place_wifi_error_name"), "OK");
+                DialogManager.Instance.ShowDialogSingleButton(this, "Resources\\Dialogs\\Error.png", CommonGetTText("error"), CommonGetTText("safe_place_wifi_error_name"), "OK", null);
                 return;
             }
             SafePlaceSelected.Name = tbSafePlaceName.Text;
@@ -451,7 +451,7 @@ namespace com.torverio.mobile
             // previous screen, and the limit dialog keeps the user here.
             if (HTTPSafePlaceWiFiEdit.Result.State == EXAHTTPResultState.Success)
             {
-                if ((enumSafePlaceWiFiEdit)HTTPSafePlaceWiFiEdit.Result.Data == enumSafePlaceWiFiEdit.RETURN_SAFEPLACEWIFI_ADD_SUCCESS)
+                if ((enumSafePlaceWiFiEdit)HTTPSafePlaceWiFiEdit.Result.Data == enumSafePlaceWiFiEdit.RETURN_SUCCESS)
                 {
                     RunOnUIThread(() =>
                     {
@@ -462,7 +462,7 @@ namespace com.torverio.mobile
                 {
                     RunOnUIThread(() =>
                     {
-                        DialogManager.Instance.ShowDialogSingleButton(this, "", CommonGetTText("safe_place_wifi_add"), CommonGetTText("safe_place_wifi_limit"), "OK");
+                        DialogManager.Instance.ShowDialogSingleButton(this, "", CommonGetTText("safe_place_wifi_add"), CommonGetTText("safe_place_wifi_limit"), "OK", null);
                     });
                 }
             }

@@ -383,9 +383,9 @@ namespace com.torverio.mobile
             {
                 ILResult ilResult = pILManager.GetILResultAsFileStream(BaseAppData.DictionaryURL);
 
-                // Empty means not yet fetched, so a download starts. A download error still moves
+                // NotReady means not yet fetched, so a download starts. A download error still moves
                 // on to the version check, so startup is never blocked by the dictionary.
-                if (ilResult.State == CurrentState.Empty)
+                if (ilResult.State == CurrentState.NotReady)
                 {
                     ilResult.OnCompletationEvent += ilResult_OnCompletationEvent;
                     ilResult.OnDownloadError += ilResult_OnDownloadError;

@@ -293,7 +293,7 @@ namespace com.torverio.mobile
 
                     // Items in any other state are skipped. A download already running is not
                     // waited for here.
-                    if (ilResultContent.State == CurrentState.NotStarted)
+                    if (ilResultContent.State == CurrentState.NotReady)
                     {
                         ilResultContent.OnCompletationEvent += this.ilContent_OnCompletationEvent;
                         ilResultContent.OnDownloadError += this.ilContent_OnDownloadError;

@@ -48,7 +48,6 @@ using System.Text.Json;
 using assembly=com.torverio.mobile;
 using exaui = com.zalvono.ui;
 using exaui_android = com.zalvono.ui.android;
-using ui = com.zalvono.ui.widgets;
 
 namespace com.torverio.mobile
 {

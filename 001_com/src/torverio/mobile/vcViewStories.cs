@@ -1024,7 +1024,7 @@ namespace com.torverio.mobile {
 				// The disk cache is keyed by the URL itself, so a cached image skips the network.
 				// DownloadStoryMedia must store under this same key for GetFileStream below to
 				// find it.
-				if (Story.MediaType == enumStoryMediaType.Image && !DiskCache.CheckKey(downloadURL)) {
+				if (Story.MediaType == enumStoryMediaType.Image && !DiskCache.CheckKey(downloadURL, false)) {
 					isURLDownloaded = this.DownloadStoryMedia(downloadURL, destinationPath, CToken);
 				}
 			}
@@ -1137,7 +1137,7 @@ namespace com.torverio.mobile {
 					string diskcacheKey = downloadURL;
 					// The key is checked again because another load of the same URL may have
 					// filled the cache meanwhile.
-					if (!DiskCache.CheckKey(diskcacheKey)) {
+					if (!DiskCache.CheckKey(diskcacheKey, false)) {
 						DiskCache.Put(downloadURL, httpResponse); //! ATTENZIONE IL KEY E' QUELLO UTILIZZATO SOPRA PER OPENRE IN CHE ABBIA QUELLO STESSO
 					}
 

@@ -48,7 +48,7 @@ namespace com.torverio.mobile
         public override void OnStart()
         {
             // force input resize
-            var v = (Activity)Window;
+            var v = (Android.App.Activity)Window;
             v.Window.SetSoftInputMode(SoftInput.AdjustResize);
 
             string qp = "";

@@ -202,8 +202,8 @@ namespace Android.Views
 
 		public virtual ViewGroup.LayoutParams LayoutParameters { get; set; }
 
-		public int Left { get; private set; }
-		public int Top { get; private set; }
+		public int Left { get; set; }
+		public int Top { get; set; }
 		public int Right { get; private set; }
 		public int Bottom { get; private set; }
 		public int Width { get { return Right - Left; } }

@@ -16,6 +16,8 @@ namespace AndroidX.Fragment.App
 
 		public int BackStackEntryCount { get { return backStack.Count; } }
 
+		public IList<Fragment> Fragments { get { return added.AsReadOnly(); } }
+
 		public FragmentTransaction BeginTransaction() { return new FragmentTransaction(this); }
 
 		/// <summary>The fragment last added to that container (or with that id).</summary>

@@ -50,11 +50,11 @@ namespace com.zalvono.ui.android.controls
 
                 switch (mEXAApp.CurrentApplicationState)
                 {
-                    case ZALVONOApplication.enumApplicationState.esActivated:
+                    case enumApplicationState.asForeground:
                        
                         break;
 
-                    case ZALVONOApplication.enumApplicationState.esClosed:
+                    case enumApplicationState.asBackground:
                         mStartNewApplicationInstance = true;
                         break;
                 }

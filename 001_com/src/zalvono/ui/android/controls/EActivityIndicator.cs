@@ -34,7 +34,7 @@ namespace com.zalvono.ui.android.controls
         private Style pStyle;
         private BaseWidget pAttachedWidget;
 		private RelativeLayout pContainer;
-        private ProgressBar pProgressBar;
+        private Android.Widget.ProgressBar pProgressBar;
         private string pUrl;
         private string pHtml;
         private Paint painterBorder;
@@ -71,7 +71,7 @@ namespace com.zalvono.ui.android.controls
 
             RelativeLayout.LayoutParams eParam = new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
             eParam.SetMargins(0, 0, 0, 0);
-			pProgressBar = new ProgressBar(context);
+			pProgressBar = new Android.Widget.ProgressBar(context);
             pProgressBar.Indeterminate = true;
             pProgressBar.LayoutParameters = eParam;
 			pProgressBar.SetPadding(0, 0, 0, 0);

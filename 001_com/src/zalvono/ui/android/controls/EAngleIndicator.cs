@@ -250,14 +250,14 @@ namespace com.zalvono.ui.android.controls
                                 UpdateStartAngle(selector);
                                 // A single selector keeps both angles equal, whichever handle
                                 // moved.
-                                if (selector.SelectorType == enumSelectorType.Single)
+                                if (selector.SelectorType == enumSelectorType.SingleValue)
                                 {
                                     selector.EndAngle = selector.StartAngle;
                                 }
                                 break;
                             case "PALLINO_END":
                                 UpdateEndAngle(selector);
-                                if (selector.SelectorType == enumSelectorType.Single)
+                                if (selector.SelectorType == enumSelectorType.SingleValue)
                                 {
                                     selector.StartAngle = selector.EndAngle;
                                 }

@@ -12,7 +12,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Android.Opengl;
 using Java.Nio;
 
 namespace com.zalvono.ui.android.controls

@@ -190,7 +190,7 @@ namespace com.zalvono.ui.android.controls
                 textYPos -= textLayout.Height / 2;
 
                 float paintW = distanceWidth;
-                float dWidth = this.AttachedWidget.Context.DeviceInfo.LayoutMeasureX(4) + paintW / 2;
+                float dWidth = (float)this.AttachedWidget.Context.DeviceInfo.LayoutMeasureX(4) + paintW / 2;
                 float cx = x + dx + dWidth;
                 float radBig = paintW / 3;
 
@@ -265,7 +265,7 @@ namespace com.zalvono.ui.android.controls
                 float textYPos = yc - textLayout.Height / 2;
 
                 float paintW = distanceWidth;
-                float dWidth = this.AttachedWidget.Context.DeviceInfo.LayoutMeasureX(4) + paintW / 2;
+                float dWidth = (float)this.AttachedWidget.Context.DeviceInfo.LayoutMeasureX(4) + paintW / 2;
                 canvas.Save();
                 canvas.Translate(textXPos, textYPos);
                 textLayout.Draw(canvas);

@@ -102,7 +102,8 @@ namespace com.zalvono.ui.android.controls
                 pImageReader.SetOnImageAvailableListener(new ImageAvailableListener() { Owner = this }, mBackgroundHandler);
 
                 ConfigureTransform(width, height);
-                mCameraOpenCloseLock.Wait();
+                if (!mCameraOpenCloseLock.Wait(2500))
+                    throw new TimeoutException("Time out waiting to lock camera opening.");
                 CameraIsClosed = false;
                 manager.OpenCamera(cameraId, new CameraStateListener() { owner = this }, mBackgroundHandler);
                 return;

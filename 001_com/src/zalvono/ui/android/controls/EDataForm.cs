@@ -19,7 +19,7 @@ namespace com.zalvono.ui.android.controls
         Style pStyle;
         BaseWidget pAttachedWidget;
         enumChartType pChartType;
-        LinearLayout pChartContainer;
+        Android.Widget.LinearLayout pChartContainer;
 
         List<object> lstSeries = new List<object>();
 
@@ -52,7 +52,7 @@ namespace com.zalvono.ui.android.controls
             
             ViewGroup.LayoutParams layoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.FillParent, ViewGroup.LayoutParams.FillParent);
 
-            pChartContainer = new LinearLayout(context);
+            pChartContainer = new Android.Widget.LinearLayout(context);
             pChartContainer.Orientation = Android.Widget.Orientation.Horizontal;
             pChartContainer.LayoutParameters = layoutParameters;
             pChartContainer.SetBackgroundColor(Color.Transparent);
@@ -62,7 +62,7 @@ namespace com.zalvono.ui.android.controls
             // every non-gone child over the whole measured area.
             base.AddView(pChartContainer);
 
-            LinearLayout.LayoutParams viewParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.FillParent, ViewGroup.LayoutParams.FillParent);            
+            Android.Widget.LinearLayout.LayoutParams viewParameters = new Android.Widget.LinearLayout.LayoutParams(ViewGroup.LayoutParams.FillParent, ViewGroup.LayoutParams.FillParent);            
             viewParameters.SetMargins(0, 0, 0, 0);
             View BaseView = createForm(context);
             // The form view is optional; when none is built the container stays empty but is still

@@ -2,7 +2,6 @@ using Android.Views;
 using Android.Content;
 using Android.Graphics;
 using Android.Graphics.Drawables;
-using Android.Graphics.Drawables.Shapes;
 using Android.Util;
 using com.zalvono.ui.Widgets;
 using Android.OS;

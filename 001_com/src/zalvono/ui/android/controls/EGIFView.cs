@@ -11,7 +11,6 @@ using Android.Graphics;
 using Android.OS;
 using Android.Content.PM;
 using System.Threading.Tasks.Sources;
-using static Android.Print.PrintAttributes;
 using System.Timers;
 
 
@@ -118,7 +117,7 @@ namespace com.zalvono.ui.android.controls
 
 			if (Build.VERSION.SdkInt >= BuildVersionCodes.P)
 			{
-				this.pImageView = new ImageView(context);
+				this.pImageView = new Android.Widget.ImageView(context);
 				pImageView.Id = 446558;
 				pImageView.LayoutParameters = layoutParams;
 				pImageView.SetBackgroundColor(Color.Transparent);

@@ -170,7 +170,7 @@ namespace com.zalvono.ui.android.controls
                 return;
             }
 
-            Animation anim = new RotateAnimation((float)pCurrentDegree, (float)angle, Dimension.RelativeToSelf, 0.5f, Dimension.RelativeToSelf, 0.5f);
+            Android.Views.Animations.Animation anim = new RotateAnimation((float)pCurrentDegree, (float)angle, Dimension.RelativeToSelf, 0.5f, Dimension.RelativeToSelf, 0.5f);
             anim.RepeatCount = 0;
             anim.Duration = animated ? (long)animDurationMilliseconds : 0;
             // FillAfter keeps the final angle after the animation ends, and pCurrentDegree is
@@ -183,7 +183,7 @@ namespace com.zalvono.ui.android.controls
 
         public void StartInfiniteRotate(long animDurationMilliseconds)
         {
-            Animation anim = new RotateAnimation(0.0f, 360.0f, Dimension.RelativeToSelf, 0.5f, Dimension.RelativeToSelf, 0.5f);
+            Android.Views.Animations.Animation anim = new RotateAnimation(0.0f, 360.0f, Dimension.RelativeToSelf, 0.5f, Dimension.RelativeToSelf, 0.5f);
             // int.MaxValue repeats act as endless spinning. StopInfiniteRotate clears it through
             // ClearAnimation.
             anim.RepeatCount = int.MaxValue;

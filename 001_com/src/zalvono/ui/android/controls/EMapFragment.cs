@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Android.OS;
 using Java.Interop;
 using AndroidX.Fragment.App;
-using Xamarin.Android.Net;
 using Android.Gms.Maps;
 using Android.Gms.Maps.Model;
 using Bitmap = Android.Graphics.Bitmap;
@@ -160,7 +159,7 @@ namespace com.zalvono.ui.android.controls
         }
         public void SetCameraBearing(float bearing)
         {
-            pMap.CameraPosition.Bearing = bearing;
+            pMap.MoveCamera(CameraUpdateFactory.NewCameraPosition(new CameraPosition(pMap.CameraPosition.Target, pMap.CameraPosition.Zoom, pMap.CameraPosition.Tilt, bearing)));
         }
 
         public void SetCameraOn(bool animate, params com.zalvono.ui.Widgets.MapViewerAnnotation[] annotations)

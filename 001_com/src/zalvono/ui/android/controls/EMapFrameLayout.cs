@@ -57,21 +57,21 @@ namespace com.zalvono.ui.android.controls
                         else
                             ctx = pParentMapFragment.Context;
 
-                        LinearLayout pLayout = new LinearLayout(ctx);
-                        pLayout.Orientation = Orientation.Vertical;
+                        Android.Widget.LinearLayout pLayout = new Android.Widget.LinearLayout(ctx);
+                        pLayout.Orientation = Android.Widget.Orientation.Vertical;
 
                         if (!string.IsNullOrEmpty(title))
                         {
-                            TextView pText = new TextView(ctx);
-                            pText.TextAlignment = TextAlignment.Center;
+                            Android.Widget.TextView pText = new Android.Widget.TextView(ctx);
+                            pText.TextAlignment = Android.Views.TextAlignment.Center;
                             pText.Text = title;
                             pLayout.AddView(pText);
                         }
 
                         if (!string.IsNullOrEmpty(text))
                         {                            
-                            TextView pText = new TextView(ctx);
-                            pText.TextAlignment = TextAlignment.Center;
+                            Android.Widget.TextView pText = new Android.Widget.TextView(ctx);
+                            pText.TextAlignment = Android.Views.TextAlignment.Center;
                             pText.Text = text;
                             pLayout.AddView(pText);
                         }

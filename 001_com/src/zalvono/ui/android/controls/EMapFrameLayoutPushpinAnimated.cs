@@ -468,7 +468,7 @@ namespace com.zalvono.ui.android.controls
                 // with multiplier 1: text 350 px wide gives 200, wrapped onto several lines; 60 px
                 // gives 100.
                 float CommentMaxTextWidth = Math.Max(Math.Min(pInfoWindowMaxWidth, pInfoWindowCommentPainter.MeasureText(CommentText)), pInfoWindowMinWidth);
-                StaticLayout CommentLayout = new StaticLayout(CommentText, pInfoWindowCommentPainter, (int)CommentMaxTextWidth, Ann.InfoWindowComment.TextCenterAlignament ? Android.Text.Layout.Alignment.AlignCenter : Layout.Alignment.AlignNormal, 1, 0, false);
+                StaticLayout CommentLayout = new StaticLayout(CommentText, pInfoWindowCommentPainter, (int)CommentMaxTextWidth, Ann.InfoWindowComment.TextCenterAlignament ? Android.Text.Layout.Alignment.AlignCenter : Android.Text.Layout.Alignment.AlignNormal, 1, 0, false);
                 float CommentHeight = CommentLayout.Height;
 
                 // Total width is icon + icon-text gap + text + 40. Example: 40 px icon and 150 px

@@ -8,7 +8,6 @@ using Android.Graphics;
 using Style = com.zalvono.ui.Style;
 using static Android.Views.ViewTreeObserver;
 using Android.Renderscripts;
-using Android.Systems;
 using com.zalvono.ui;
 
 namespace com.zalvono.ui.android.controls
@@ -32,6 +31,8 @@ namespace com.zalvono.ui.android.controls
         int pClipPaddingTop;
         int pClipPaddingRight;
         int pClipPaddingBottom;
+        int pTranslateX;
+        int pTranslateY;
         Style pStyle;
         BaseWidget pAttachedWidget;
         Paint painterBorder;

@@ -36,7 +36,7 @@ namespace com.zalvono.ui.android.controls
         object pIconSource;
         Style pStyle;
         BaseWidget pAttachedWidget;
-        LinearLayout pEditContainer;
+        Android.Widget.LinearLayout pEditContainer;
         SeekBar pEdit;
         Android.Widget.ImageView pEditIcon;
         private Paint painterBorder;
@@ -58,7 +58,7 @@ namespace com.zalvono.ui.android.controls
             painterBackground = new Paint();
             painterBorder = new Paint();
             ViewGroup.LayoutParams LayoutParamsEditContainer = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
-            pEditContainer = new LinearLayout(context);
+            pEditContainer = new Android.Widget.LinearLayout(context);
             pEditContainer.Orientation = Android.Widget.Orientation.Horizontal;
             pEditContainer.LayoutParameters = LayoutParamsEditContainer;
             pEditContainer.SetBackgroundColor(Android.Graphics.Color.Transparent);
@@ -66,7 +66,7 @@ namespace com.zalvono.ui.android.controls
             pEditContainer.SetGravity(GravityFlags.CenterVertical);
             AddView(pEditContainer);
 
-            pEditIcon = new ImageView(context);
+            pEditIcon = new Android.Widget.ImageView(context);
             // Runs before any size is set, so the icon starts as wrap-content wide and as tall as
             // the control.
             DoIconLayout();
@@ -74,7 +74,7 @@ namespace com.zalvono.ui.android.controls
             pEditIcon.SetBackgroundColor(Android.Graphics.Color.Transparent);
             pEditContainer.AddView(pEditIcon);
 
-            LinearLayout.LayoutParams LayoutParamsEdit = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
+            Android.Widget.LinearLayout.LayoutParams LayoutParamsEdit = new Android.Widget.LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
             pEdit = new Android.Widget.SeekBar(context);
             pEdit.LayoutParameters = LayoutParamsEdit;
             pEdit.SetBackgroundColor(Android.Graphics.Color.Transparent);
@@ -99,7 +99,7 @@ namespace com.zalvono.ui.android.controls
         void DoIconLayout() {
             // A null size falls back to wrap-content width and full height. The layout params are
             // rebuilt whenever either size changes.
-            LinearLayout.LayoutParams LayoutParamsEditIcon = new LinearLayout.LayoutParams(pIconWidth ?? ViewGroup.LayoutParams.WrapContent, pIconHeight ?? ViewGroup.LayoutParams.MatchParent);
+            Android.Widget.LinearLayout.LayoutParams LayoutParamsEditIcon = new Android.Widget.LinearLayout.LayoutParams(pIconWidth ?? ViewGroup.LayoutParams.WrapContent, pIconHeight ?? ViewGroup.LayoutParams.MatchParent);
             LayoutParamsEditIcon.SetMargins(2, 0, 0, 0);
             pEditIcon.LayoutParameters = LayoutParamsEditIcon;
         }

@@ -132,7 +132,7 @@ namespace com.zalvono.ui.android.controls
             this.AddView(this.pEditContainer);
 
             // create the icon box and put it on layout
-            this.pEditIcon = new ImageView(context);
+            this.pEditIcon = new Android.Widget.ImageView(context);
             this.DoIconLayout();
             this.pEditIcon.SetPadding(0, 0, 0, 0);
             this.pEditIcon.SetBackgroundColor(Android.Graphics.Color.Transparent);

@@ -13,14 +13,10 @@ using com.zalvono.ui.Widgets;
 using Android.Text;
 using Android.Content.PM;
 using Exception = System.Exception;
-using Java.Security;
 using Android.Views.InputMethods;
 using Android.Preferences;
-using Android.Text.Util;
 using Newtonsoft.Json;
 using Android.Renderscripts;
-using Android.Graphics.Pdf;
-using static Android.Database.Sqlite.SQLiteDatabase;
 using System.Text.RegularExpressions;
 
 namespace com.zalvono.ui.android.controls
@@ -104,7 +100,7 @@ public class ETextBox : ViewGroup, IViewBase, IKeyboardAction
             this.AddView(this.pEditContainer);
 
             // pEditIcon //
-            this.pEditIcon = new ImageView(context);
+            this.pEditIcon = new Android.Widget.ImageView(context);
             DoIconLayout();
             this.pEditIcon.SetPadding(0, 0, 0, 0);
             this.pEditIcon.SetBackgroundColor(Android.Graphics.Color.Transparent);

@@ -30,7 +30,7 @@ namespace com.zalvono.ui.android.controls
 
         private Style pStyle;
         private BaseWidget pAttachedWidget;
-        private LinearLayout pEditContainer;
+        private Android.Widget.LinearLayout pEditContainer;
         private Android.Widget.TextView pTextView;
         private int pTranslateX;
         private int pTranslateY;
@@ -59,19 +59,19 @@ namespace com.zalvono.ui.android.controls
 
             // Container in which it's hosted the TextView
             // is necessary for correct editing control responsive mode
-            pEditContainer = new LinearLayout(context);
+            pEditContainer = new Android.Widget.LinearLayout(context);
             pEditContainer.Orientation = Android.Widget.Orientation.Horizontal;
             pEditContainer.LayoutParameters = lp;
             pEditContainer.SetBackgroundColor(Color.Transparent);
             pEditContainer.SetPadding(0, 0, 0, 0);
             this.AddView(pEditContainer);
 
-            LinearLayout.LayoutParams lp2;
-            lp2 = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, 
-                                                LinearLayout.LayoutParams.MatchParent);
+            Android.Widget.LinearLayout.LayoutParams lp2;
+            lp2 = new Android.Widget.LinearLayout.LayoutParams(Android.Widget.LinearLayout.LayoutParams.MatchParent, 
+                                                Android.Widget.LinearLayout.LayoutParams.MatchParent);
             lp2.SetMargins(0, 0, 0, 0);
 
-            pTextView = new TextView(context);
+            pTextView = new Android.Widget.TextView(context);
             pTextView.LayoutParameters = lp2;
             pTextView.SetPadding(0, 0, 0, 0);
             pTextView.SetTextColor(Color.Black);

@@ -145,7 +145,7 @@ namespace com.zalvono.ui.android.controls
                     pPressedY = mEvent.GetY();
 
                     // The knob is only dragged when the press lands inside its circle.
-                    if (pCircularArea.HintTest(pPressedX, pPressedY))
+                    if (pCircularArea.HintTest(pPressedX, pPressedY, 0))
                         pSelectedItem = this.pCircularArea;
 
                     break;

@@ -8,6 +8,7 @@ using com.zalvono.ui.Base;
 using com.zalvono.ui.Widgets;
 using System.Collections.Generic;
 using System.Runtime.Versioning;
+using Color = Android.Graphics.Color;
 
 namespace com.zalvono.ui.android.controls
 {
@@ -133,7 +134,7 @@ namespace com.zalvono.ui.android.controls
 		/// </summary>
 		private void AdjustConstants()
 		{
-			screenDensitiFactor = AttachedWidget.Context.DeviceInfo.DPI / 160f;
+			screenDensitiFactor = (float)(AttachedWidget.Context.DeviceInfo.DPI / 160f);
 
 			SIZE_TO_ADD_FOR_TOUCH_SENSIBLE_AREA_WIDTH = (int)(SIZE_TO_ADD_FOR_TOUCH_SENSIBLE_AREA_WIDTH * screenDensitiFactor);
 			SIZE_TO_ADD_FOR_TOUCH_SENSIBLE_AREA_HEIGHT = (int)(SIZE_TO_ADD_FOR_TOUCH_SENSIBLE_AREA_HEIGHT * screenDensitiFactor);
@@ -240,8 +241,8 @@ namespace com.zalvono.ui.android.controls
 
 			var actMaskShape = ((TutorialView)AttachedWidget).MaskShape;
 
-			// A per-element shape overrides the view-wide shape unless the element says Auto.
-			if (currentElem.TutorialMaskActualShape != TutorialMaskShapeEnum.Auto)
+			// A per-element shape overrides the view-wide shape unless the element keeps InvariantShape.
+			if (currentElem.TutorialMaskActualShape != TutorialMaskShapeEnum.InvariantShape)
 			{
 				actMaskShape = currentElem.TutorialMaskActualShape;
 			}

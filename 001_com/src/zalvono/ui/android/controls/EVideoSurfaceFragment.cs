@@ -68,7 +68,8 @@ namespace com.zalvono.ui.android.controls
                 if (facing == null || facing.IntValue() != (int)LensFacing.Back)
                     continue;
                 ConfigureTransform(width, height);
-                mCameraOpenCloseLock.Wait();
+                if (!mCameraOpenCloseLock.Wait(2500))
+                    throw new System.TimeoutException("Time out waiting to lock camera opening.");
                 manager.OpenCamera(cameraId, new VideoStateListener() { owner = this }, null);
                 return;
             }

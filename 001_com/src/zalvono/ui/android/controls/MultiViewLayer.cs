@@ -179,7 +179,7 @@ namespace com.zalvono.ui.android.controls
             string InnerParams = "";
             if (Params != null)
             {
-                foreach (var p in Params)
+                foreach (KeyValuePair<string, object> p in Params)
                 {
                     // Parameter names are joined with "|"; keys a, b and c become "a|b|c" in
                     // ___viewParams.

@@ -1,7 +1,5 @@
 using Android.App;
-using Android.App.Job;
 using Android.Content;
-using Android.Hardware.Display;
 using Android.Net;
 using Android.OS;
 using Android.Runtime;

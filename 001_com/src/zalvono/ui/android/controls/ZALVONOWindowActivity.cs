@@ -734,7 +734,7 @@ namespace com.zalvono.ui.android.controls {
                 
                 View view = (View)dialogWidget.NativeControl;
                 RelativeLayout.LayoutParams viewLayoutParams = new RelativeLayout.LayoutParams(-1, (int)wb.Height);
-                Animation swapAnim = null;
+                Android.Views.Animations.Animation swapAnim = null;
                 if (options.VerticalAlignment == VerticalAlignment.Bottom)
                 {
                     viewLayoutParams.AddRule(LayoutRules.AlignParentBottom);
@@ -769,7 +769,7 @@ namespace com.zalvono.ui.android.controls {
         /// </summary>
         private void customDialog_Dismissed(object sender, System.EventArgs e) {
             if (customDialog != null) {
-                VMCall(customDialog.AttachedWidget.GetChildren(), enumVMCall.destroy);
+                VMCall(((CustomWidget)customDialog.AttachedWidget).GetChildren(), enumVMCall.destroy);
             }
             pCustomDialogView.RemoveAllViews();
             customDialog = null;
@@ -823,9 +823,9 @@ namespace com.zalvono.ui.android.controls {
             if (instance is BaseWidget) {
                 wgt = (BaseWidget)instance;
                 wgt.OnCreate();
-                VMCall(wgt.GetChildren(), enumVMCall.create);
+                VMCall(((CustomWidget)wgt).GetChildren(), enumVMCall.create);
                 wgt.ParentView = view;
-                wgt.ParentIView = wgt;
+                wgt.ParentIView = (iView)wgt;
                 wgt.Window = this;
                 wgt.Context = this;
                 wgt.DataContext = DataContext;
@@ -835,7 +835,7 @@ namespace com.zalvono.ui.android.controls {
         }
 
         public iZALVONOWindowDialog ShowDialog(string title, string message, enumDialogType dialogType) {
-            return ShowDialog(title, message, dialogType, null, null);
+            return ShowDialog(title, message, dialogType, (System.Action)null, null);
         }
 
         public iZALVONOWindowDialog ShowDialog(string title, string message, enumDialogType dialogType, System.Action confirmAction) {
@@ -1010,7 +1010,7 @@ namespace com.zalvono.ui.android.controls {
                     else {
                         // This assumes a page fragment is loaded in the main frame. If it is not,
                         // currentFragment is null and this call throws.
-                        currentFragment.BaseView.OnPictureTaken(stream);
+                        ((BaseView)currentFragment.BaseView).OnPictureTaken(stream);
                     }
 
                 }
@@ -1044,16 +1044,16 @@ namespace com.zalvono.ui.android.controls {
                         mediaType = "???";
                     }
 
-                    currentFragment.BaseView.OnMediaPicked(stream, mediaType);
+                    ((BaseView)currentFragment.BaseView).OnMediaPicked(stream, mediaType);
 
                 }
 
                 if (requestCode == 954 && resultCode == Result.Ok) {
-                    currentFragment.BaseView.OnFileSelected(data.Data.ToString());
+                    ((BaseView)currentFragment.BaseView).OnFileSelected(data.Data.ToString());
                 }
 
                 if (requestCode == 342 && resultCode == Result.Ok) {
-                    ((ZALVONOWindowDialogPickers)currentFragment.BaseView.Pickers).AndroidVideoRecordCompleted();
+                    ((ZALVONOWindowDialogPickers)((BaseView)currentFragment.BaseView).Pickers).AndroidVideoRecordCompleted();
                 }
 
                 if (requestCode == 291 && resultCode == Result.Ok)
@@ -1093,7 +1093,7 @@ namespace com.zalvono.ui.android.controls {
                         ZALVONOWindowDialogPickers.outputFilename = null;
                     }
 
-                    ((ZALVONOWindowDialogPickers)currentFragment.BaseView.Pickers).AndroidImageFromCameraCallBackCompleted();
+                    ((ZALVONOWindowDialogPickers)((BaseView)currentFragment.BaseView).Pickers).AndroidImageFromCameraCallBackCompleted();
                 }
 
                 if (requestCode == 100 && resultCode == Result.Ok) {
@@ -1492,7 +1492,7 @@ namespace com.zalvono.ui.android.controls {
                 if (fragmentManager != null) {
                     ZALVONOWindowFragment currentFragment = (ZALVONOWindowFragment)fragmentManager.FindFragmentById(pFrameContent.Id);
                     if (currentFragment != null)
-                        currentFragment.BaseView.OnBackHardwarePressed(args);
+                        ((BaseView)currentFragment.BaseView).OnBackHardwarePressed(args);
                 }
 
                 if (!args.Handled) {

@@ -65,7 +65,7 @@ namespace com.zalvono.ui.android.controls
 
             switch (dialogType)
             {
-                case enumDialogType.dtInformation:
+                case enumDialogType.dtMessage:
                     dialogBuilder = new AlertDialog.Builder(this.pContext);
                     dialogBuilder.SetTitle(title);
                     dialogBuilder.SetMessage(message);
@@ -85,7 +85,7 @@ namespace com.zalvono.ui.android.controls
 
                     pDialog = dialogBuilder.Create();
                     break;
-                case enumDialogType.dtErrorMessage:
+                case enumDialogType.dtAlert:
                     dialogBuilder = new AlertDialog.Builder(this.pContext);
                     dialogBuilder.SetTitle(title);
                     dialogBuilder.SetMessage(message);
@@ -102,7 +102,7 @@ namespace com.zalvono.ui.android.controls
 
                     pDialog = dialogBuilder.Create();
                     break;
-                case enumDialogType.dtWarningMessage:
+                case enumDialogType.dtWarning:
                     dialogBuilder = new AlertDialog.Builder(this.pContext);
                     dialogBuilder.SetTitle(title);
                     dialogBuilder.SetMessage(message);
@@ -118,11 +118,10 @@ namespace com.zalvono.ui.android.controls
                     });
                     pDialog = dialogBuilder.Create();
                     break;
-                // All three Yes/No types share two buttons; no cancel button is added for the
-                // Cancel variants.
-                case enumDialogType.dtYesNo:
-                case enumDialogType.dtYesNoCancel:
-                case enumDialogType.dtYesNoCancelResponse:
+                // All three confirm types share the same two buttons.
+                case enumDialogType.dtConfirm:
+                case enumDialogType.dtConfirmAlert:
+                case enumDialogType.dtConfirmWarning:
                     dialogBuilder = new AlertDialog.Builder(this.pContext);
                     dialogBuilder.SetTitle(title);
                     dialogBuilder.SetMessage(message);

@@ -28,7 +28,7 @@ namespace com.zalvono.ui.android.controls
             LinearLayout wndMain = new LinearLayout(this);
 
             wndMain.LayoutParameters = linearLayoutParams;
-            wndMain.Orientation = Orientation.Vertical;
+            wndMain.Orientation = Android.Widget.Orientation.Vertical;
 
             // Header height is 50 raw pixels, not dp.
             LinearLayout.LayoutParams linearLayoutHeaderParams = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, 50);
@@ -38,7 +38,7 @@ namespace com.zalvono.ui.android.controls
             wndHeader.LayoutParameters = linearLayoutHeaderParams;
             wndHeader.SetBackgroundColor(global::Android.Graphics.Color.DarkGray);
 
-            wndHeader.Orientation = Orientation.Horizontal;
+            wndHeader.Orientation = Android.Widget.Orientation.Horizontal;
             wndMain.AddView(wndHeader);
 
             LinearLayout.LayoutParams linearLayoutContentParams = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, 100);

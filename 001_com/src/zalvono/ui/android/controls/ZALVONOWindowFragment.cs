@@ -369,7 +369,7 @@ namespace com.zalvono.ui.android.controls
     /// Root layout for a screen. It sizes the view's widget tree to the measured space and records
     /// whether the keyboard appears to be shown.
     /// </summary>
-    public class ZALVONOWindowFragmentView : LinearLayout, IKeyboardDetectorLayout
+    public class ZALVONOWindowFragmentView : Android.Widget.LinearLayout, IKeyboardDetectorLayout
     {
 
         private enum enumKBCall
@@ -493,7 +493,7 @@ namespace com.zalvono.ui.android.controls
                     pBaseView.LastMeasuredWidth = width;
                     pBaseView.LastMeasuredHeight = height;
                     pBaseView.RootView.ResetLayout();
-                    pBaseView.RootView.SetSizeAndPositionV3(0, 0, width, height, pBaseView.Context.DeviceInfo, true, true, scanID, true);
+                    pBaseView.RootView.SetSizeAndPositionV3(0, 0, width, height, pBaseView.Context.DeviceInfo, true, true, scanID, true, true);
                 }
                 // SetMeasuredDimension is called directly only on a size change. Otherwise the
                 // dimension set by base.OnMeasure inside the keyboard check stands.

@@ -49,7 +49,7 @@ namespace com.zalvono.ui.android.controls.Charting
                 this.fH = frame.Height - oppositeNearSize - oppositeFarSize;
                 this.fY1 = 0 + deltaY + oppositeFarSize;
                 this.fY2 = this.fY1 + this.fH;
-                if (this.AxesDefinition.Alignment == AxesAlignment.LeftTop)
+                if (this.AxesDefinition.Alignment == AxesAlignment.Near)
                 {
                     this.fX1 = 0 + deltaX;
                 }
@@ -71,9 +71,9 @@ namespace com.zalvono.ui.android.controls.Charting
                 this.fW = frame.Width - oppositeNearSize - oppositeFarSize;
                 this.fX1 = 0 + deltaX + oppositeNearSize;
                 this.fX2 = this.fX1 + this.fW;
-                if (this.AxesDefinition.Alignment == AxesAlignment.LeftTop)
+                if (this.AxesDefinition.Alignment == AxesAlignment.Near)
                 {
-                    // LeftTop alignment on a horizontal axis puts it at the bottom of the frame,
+                    // Near alignment on a horizontal axis puts it at the bottom of the frame,
                     // not at the top.
                     this.fY1 = frame.Height - this.fH + deltaY;
                 }

@@ -44,7 +44,7 @@ namespace com.zalvono.ui.android.controls.Charting
             this.XAxes = XAxes;
             this.app = ZALVONOApplication.GetInstance();
             this.deviceInfo = app.DeviceInfo;
-            this.screenDensitiFactor = deviceInfo.DPI / 160f;
+            this.screenDensitiFactor = (float)(deviceInfo.DPI / 160f);
 
             RECT_VERTICAL_PADDING *= screenDensitiFactor;
             RECT_HORIZONTAL_PADDING *= screenDensitiFactor;

@@ -75,8 +75,8 @@ namespace com.zalvono.ui.android.controls.Charting
                     List<PointF> pointList  = new List<PointF>();
                     for (int n = 0; n < serie.ValuesCount; n++)
                     {
-                        float iXCoordinateAsValue = AxesX.GetCoordinateXByValue(this, serie, n);
-                        float iYCoordinateAsValue = AxesY.GetCoordinateYByValue(this, serie, n);
+                        float iXCoordinateAsValue = AxesX.GetCoordinateXByValue(this, serie, n, 0);
+                        float iYCoordinateAsValue = AxesY.GetCoordinateYByValue(this, serie, n, 0);
 
                         float x1 = fX1 + iXCoordinateAsValue - relativeX + prevX;
                         float y1 = fY2 - iYCoordinateAsValue;

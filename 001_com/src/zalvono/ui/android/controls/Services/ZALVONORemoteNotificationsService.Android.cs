@@ -1,5 +1,4 @@
 using Android.Content;
-using Android.Gms.Common;
 using com.zalvono.ui.Services;
 
 namespace com.zalvono.ui.android.controls.Services

@@ -7,7 +7,6 @@ using Java.IO;
 using System.Net.Http;
 using System.IO;
 using AndroidX.Core.Content;
-using Android.Telephony;
 using Android.Text;
 using System.Globalization;
 
