@@ -177,7 +177,7 @@ namespace com.torverio.mobile
                     bool actTypeFound = false;
                     // ALL sums time-based activities only and leaves out calories, jumps, steps
                     // and rest.
-                    if (actID == enumActivityID.ALL && act.ID != enumActivityID.Calorie && act.ID != enumActivityID.Jumps && act.ID != enumActivityID.Steps && act.ID != enumActivityID.Rest)
+                    if (actID == enumActivityID.All && act.ID != enumActivityID.Calorie && act.ID != enumActivityID.Jumps && act.ID != enumActivityID.Steps && act.ID != enumActivityID.Rest)
                         actTypeFound = true;
 
                     if (act.ID == actID)
@@ -197,16 +197,14 @@ namespace com.torverio.mobile
         {
             int actTotal = 0;
             ActivityHour ActHour = null;
-            // The key uses format "0" (e.g. "7"), while ActivityHour.MergeableKey uses "00" (e.g.
-            // "07").
-            if (this.Activities.ContainsKey(hour.ToString("0"))) ActHour = this.Activities[hour.ToString("0")];
+            if (this.Activities.ContainsKey(ActivityHour.MergeableKeyFromHour(hour))) ActHour = this.Activities[ActivityHour.MergeableKeyFromHour(hour)];
 
             if (ActHour != null)
             {
                 foreach (Activity act in ActHour.Activities)
                 {
                     bool actTypeFound = false;
-                    if (actID == enumActivityID.ALL && act.ID != enumActivityID.Calorie && act.ID != enumActivityID.Jumps && act.ID != enumActivityID.Steps && act.ID != enumActivityID.Rest)
+                    if (actID == enumActivityID.All && act.ID != enumActivityID.Calorie && act.ID != enumActivityID.Jumps && act.ID != enumActivityID.Steps && act.ID != enumActivityID.Rest)
                         actTypeFound = true;
 
                     if (act.ID == actID)

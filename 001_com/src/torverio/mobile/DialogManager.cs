@@ -2,7 +2,6 @@ using System;
 
 using com.torverio.mobile;
 using com.zalvono.ui;
-using static com.zalvono.ui.dialog.DialogEventArgs;
 
 namespace com.torverio.mobile
 {

@@ -104,7 +104,7 @@ public class KCDActivityLevel : RenronixChartData {
     public void FillDataForWeek(DateTime FromDate, MergeableList<AnalyticsActivityWeek> Activities) {
         dataSerie.YValues.Clear();
         dataSerie.YValues.Add(0);
-        foreach (var activity in Activities) {
+        foreach (AnalyticsActivityWeek activity in Activities) {
             // Same mapping as the daily chart: 80% of the weekly target gives 2.4.
             float level = Math.Min(activity.WeekTargetPercentageAVG, 125) / 100 * 3;
                 dataSerie.YValues.Add(level);

@@ -171,7 +171,7 @@ public class KCDDeviceUsage : RenronixChartData {
     dataSerie.YValues.Clear();
     dataSerie.YValues.Add(0);
     dataSerieDeviceOff.YValues.Add(0);
-    foreach(var activity in Activities) {
+    foreach(AnalyticsActivityWeek activity in Activities) {
       // Percentage of the 10080 minutes in a week: 5040 minutes gives 50.
       float minutes = activity.GetValue(pActivityID) * 100f / 10080;
       dataSerie.YValues.Add(minutes);

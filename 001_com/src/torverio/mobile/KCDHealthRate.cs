@@ -85,7 +85,7 @@ public class KCDHealthRate : RenronixChartData {
     public void FillDataForWeek(DateTime FromDate, MergeableList<CatActivityHealthWeek> healtWeeks) {
         dataSerie.YValues.Clear();
         dataSerie.YValues.Add(0);
-        foreach(var healtWeek in healtWeeks) {
+        foreach(CatActivityHealthWeek healtWeek in healtWeeks) {
             dataSerie.YValues.Add(healtWeek.HealthLevel);
         }
         RefreshChartViewer();
@@ -100,7 +100,7 @@ public class KCDHealthRate : RenronixChartData {
         dataSerie.YValues.Add(0);
         for (int i = 1; i < 13; i++) {
             int max = -1;
-            foreach(var healtWeek in healtWeeks) {
+            foreach(CatActivityHealthWeek healtWeek in healtWeeks) {
                 if (ViewHelper.ToDateTime(healtWeek.Year, healtWeek.Week, DayOfWeek.Monday).Month == i) {
                     if (max == -1) {
                         max = healtWeek.HealthLevel;

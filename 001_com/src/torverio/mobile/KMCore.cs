@@ -481,7 +481,7 @@ namespace com.torverio.mobile
 			// logged out starts a new authentication request.
 			if (ex.Message.Equals(EXAHTTPTask2Manager.NetworkUnavailable.Message))
 			{
-				PetRenronixNotification notif = new PetRenronixNotification(this.WorkSpace.SelectedPetRenronix);
+				NotificationMessage notif = new NotificationMessage(this.WorkSpace.SelectedPetRenronix);
 				notif.DateUtc = DateTime.UtcNow.ToString("yyyy-MM-dd");
 				notif.TimeUtc = DateTime.UtcNow.ToString("HH:mm:ss");
 				notif.Text = ZALVONOApplication.GetInstance().GetTText(null, "alert_task_netunavailable_title");

@@ -266,6 +266,14 @@ namespace com.torverio.mobile
         }
 
         /// <summary>
+        /// Stores a walk point received from the tracker; a point already stored is kept.
+        /// </summary>
+        public void InsertTourPoint(int PetID, uint UnixTimeStamp, double Lat, double Lng)
+        {
+            Execute("INSERT OR IGNORE INTO TourPoints (petID, timestamp, lat, lng) VALUES ($p0, $p1, $p2, $p3)", PetID, (long)UnixTimeStamp, Lat, Lng);
+        }
+
+        /// <summary>
         /// Walk points of the pet newer than the server's last one, oldest first.
         /// </summary>
         public List<TourPoint> GetTourPointsForServer(int PetID, uint LastServerUnixTimeStamp)

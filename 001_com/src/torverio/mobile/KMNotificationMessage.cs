@@ -50,7 +50,7 @@ namespace com.torverio.mobile
             get { return pNotificationsMList; }
         }
 
-        public void RaiseNewNotification(PetRenronixNotification Notification)
+        public void RaiseNewNotification(NotificationMessage Notification)
         {
             if (NewNotification != null)
                 NewNotification(Notification);

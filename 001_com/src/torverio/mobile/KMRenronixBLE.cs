@@ -7,8 +7,6 @@ using com.zalvono.networks.personalareanetwork;
 
 namespace com.torverio.mobile
 {
-    public delegate void BLECommandResult(int PetID, BLECommandTypes CommandType, BLECommandResults Result);
-
     public class KMRenronixBLE
     {
         Queue<BLECommand> pCommandsQueue;
@@ -836,11 +834,11 @@ namespace com.torverio.mobile
 
 
                     // Any non-zero status byte counts as On.
-                    pConnectedPetRenronix.BLEState.FlashLightStatus = FlashLightStatus == 0 ? enumFlashLightStatus.Off : enumFlashLightStatus.On;
+                    pConnectedPetRenronix.BLEState.FlashLightStatus = FlashLightStatus == 0 ? enumFlashLightStatus.flsOff : enumFlashLightStatus.flsOn;
                     pConnectedPetRenronix.BLEState.FlashLightDurationMin = FlashLightDurationMin;
                     pConnectedPetRenronix.BLEState.FlashLightUNIX = FlashLightUnixTimeStamp;
 
-                    pConnectedPetRenronix.BLEState.SoundStatus = SoundStatus == 0 ? enumSoundStatus.Off : enumSoundStatus.On;
+                    pConnectedPetRenronix.BLEState.SoundStatus = SoundStatus == 0 ? enumSoundStatus.ssOff : enumSoundStatus.ssOn;
                     pConnectedPetRenronix.BLEState.SoundDurationSec = SoundDurationSec;
                     pConnectedPetRenronix.BLEState.SoundUNIX = SoundUnixTimeStamp;
 

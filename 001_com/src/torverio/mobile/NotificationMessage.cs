@@ -26,6 +26,15 @@ namespace com.torverio.mobile
         }
 
         /// <summary>
+        /// A notification about the given pet (none for a notice of the app itself).
+        /// </summary>
+        public NotificationMessage(PetRenronix PetRenronix) : this()
+        {
+            if (PetRenronix != null)
+                PetName = PetRenronix.Name;
+        }
+
+        /// <summary>
         /// Expects DateUtc as "yyyy-MM-dd" and TimeUtc as "HH:mm:ss". It throws when either is null
         /// or badly formed. The value is built with an Unspecified kind, which ToLocalTime treats
         /// as UTC.

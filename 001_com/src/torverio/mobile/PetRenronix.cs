@@ -100,7 +100,7 @@ namespace com.torverio.mobile
         }
         public int LastRenronixRequestStateCounter { get; set; }
 
-        public PetRenronixNotification LastNotification;
+        public NotificationMessage LastNotification;
 
         private DLPetRenronix pDataLoader;
         public DLPetRenronix DataLoader
@@ -153,7 +153,7 @@ namespace com.torverio.mobile
         {
             get
             {
-                return (State != null && State.PredictedState != enumPetRenronixState.kpsUnknown);
+                return (State != null && State.PredictedState != enumPredictedState.pdOk);
             }
         }
       
@@ -625,7 +625,7 @@ namespace com.torverio.mobile
         /// </summary>
         public bool CanReportAsLost
         {
-            get { return ((HasMicrochip && (pMicrochipPaymentState != enumMicrochipPaymentState.kmcsSubscriptionExpired)) || (HasQRTag && (pQRTagPaymentState != enumQRTagPaymentState.kqrcsSubscriptionExpired))); }
+            get { return ((HasMicrochip && (pMicrochipPaymentState != enumMicrochipPaymentState.Unpaid)) || (HasQRTag && (pQRTagPaymentState != enumQRTagPaymentState.Unpaid))); }
         }
 
         public int? RenronixID

@@ -1578,7 +1578,7 @@ namespace com.torverio.mobile
             // less than 30 minutes old. With no radio position the elapsed value is null and only
             // the fix time is checked.
             enumPredictedState vTmpPredictedState = (enumPredictedState)(int)JPetRenronixState["predicted_state"];
-            if (vTmpPredictedState != enumPredictedState.pdNone)
+            if (vTmpPredictedState != enumPredictedState.pdOk)
             {
                 // Subtracting from a null radio date yields a null TimeSpan, and the comparison
                 // below is then false.
@@ -1616,7 +1616,7 @@ namespace com.torverio.mobile
             {
                 this.OperatingStatus = enumOperatingStatus.osFastTrackingON;
             }
-            else if (this.PredictedState != enumPredictedState.pdNone && vTmpPowerSavingStatus == enumOperatingStatus.osPowerSavingMode)
+            else if (this.PredictedState != enumPredictedState.pdOk && vTmpPowerSavingStatus == enumOperatingStatus.osPowerSavingMode)
             {
                 this.OperatingStatus = enumOperatingStatus.osNormal;
             }

@@ -32,12 +32,12 @@ public static void Initialize(iZALVONOApplication exaApp)
 {
     // The theme is set first, then colours and icons are switched to the same "Vita" name; keep
     // the three in step.
-    exaApp.SetThema(new com.torverio.mobile.thema.Vita());
+    exaApp.SetThema(new Vita());
     ColorsUtils.ChangeColorForThema("Vita");
     IconsHelper.ChangeIconsForThema("Vita");
 
-    exaApp.SetDictionary(new com.torverio.commons.dictionary.Dictionary());
-    exaApp.SetProjectResourcesIndex(new com.torverio.commons.EXAProjectResourcesIndex());
+    exaApp.SetDictionary(new TextDictionary());
+    exaApp.SetProjectResourcesIndex(new EXAProjectResourcesIndex());
     // Applies after the dictionary is set above, so keep this call after SetDictionary.
     exaApp.SetDictionaryToDeviceCultureID("en-EN");
 }

@@ -4,7 +4,6 @@ using System.Linq;
 
 namespace com.torverio.mobile
 {
-    public delegate void PropertiesChangedEventHandler(IPropertiesChangeItem sender, List<String> PropertiesChangedNames);
     /// <summary>
     /// Collects the names of changed properties between BeginEdit and EndEdit and raises one
     /// PropertiesChanged event for them. Nested BeginEdit calls are not supported.

@@ -139,7 +139,7 @@ namespace com.torverio.mobile
                 return;
             }
 
-            if (_PetRenronix.State.PredictedState != RenronixPredictedState.Online)
+            if (_PetRenronix.State.PredictedState != enumPredictedState.pdOk)
             {
                 tvBattery.Style.ForeColor = ColorsUtils.Platinum;
                 if (_PetRenronix.State.Battery < 5)
@@ -922,7 +922,7 @@ namespace com.torverio.mobile
             {
                 // Any state other than OUT shows only the bound "< radius". OUT computes the real
                 // distance, rounded to 2 decimals, with the position radius as its error.
-                if (selectedPetRenronix.RenronixIsInVirtualLeash != RenronixPosition.OUT)
+                if (selectedPetRenronix.RenronixIsInVirtualLeash != VirtualLeashState.NotIn)
                 {
                     if (unit == MeasurementUnitLength.SI)
                         distanceText = "< " + selectedPetRenronix.State.BLE_AdditionalRadius.ToString() + "m";
@@ -980,7 +980,7 @@ namespace com.torverio.mobile
         {
             switch (unit)
             {
-                case MeasurementUnitWeight.Kg:
+                case MeasurementUnitWeight.Kilograms:
                     return value + " kg";
                 case MeasurementUnitWeight.Pound:
                     return value + " lb";
@@ -993,7 +993,7 @@ namespace com.torverio.mobile
             float returnValue = 0;
             switch (unit)
             {
-                case MeasurementUnitWeight.Kg:
+                case MeasurementUnitWeight.Kilograms:
                     // Rounded to one decimal. E.g. 5000 g gives 5 kg, or 11 lb at 453.59237 g per
                     // pound (11.02 rounds to 11). Another unit yields 0.
                     returnValue = (float)(Math.Round(weightGrams / 1000f, 1));

@@ -100,6 +100,10 @@ namespace com.torverio.mobile
         }
 
         public AppContent SelectedAppContent { get; set; }
+        /// <summary>
+        /// Result of the last tracker registration, for the activation page that follows it.
+        /// </summary>
+        public RegisterPetRenronixResult LastRenronixRegisterResult { get; set; }
 
         private MergeableList<SafePlaceWiFi> pSafePlacesWiFi;
         public MergeableList<SafePlaceWiFi> SafePlacesWiFi

@@ -270,7 +270,7 @@ namespace com.torverio.mobile {
 						o11_0_2_n.Width = new  com.zalvono.ui.GridLength(80, com.zalvono.ui.GridLengthType.DependantPixel);
 						o11_0_2 = o11_0_2_n;
 						o9_0_1 = o9_0_1_n;
-						(o9_0_1.ColDefinitions as System.Collections.IList).Add(o11_0_2);
+						o9_0_1.ColDefinitions.Add(o11_0_2);
 					}
 					{
 						com.zalvono.ui.ColDefinition o11_0_2;
@@ -278,7 +278,7 @@ namespace com.torverio.mobile {
 						o11_0_2_n.Width = new  com.zalvono.ui.GridLength(10, com.zalvono.ui.GridLengthType.DependantPixel);
 						o11_0_2 = o11_0_2_n;
 						o9_0_1 = o9_0_1_n;
-						(o9_0_1.ColDefinitions as System.Collections.IList).Add(o11_0_2);
+						o9_0_1.ColDefinitions.Add(o11_0_2);
 					}
 					{
 						com.zalvono.ui.ColDefinition o11_0_2;
@@ -286,7 +286,7 @@ namespace com.torverio.mobile {
 						o11_0_2_n.Width = new  com.zalvono.ui.GridLength(1.0, com.zalvono.ui.GridLengthType.Star);
 						o11_0_2 = o11_0_2_n;
 						o9_0_1 = o9_0_1_n;
-						(o9_0_1.ColDefinitions as System.Collections.IList).Add(o11_0_2);
+						o9_0_1.ColDefinitions.Add(o11_0_2);
 					}
 					o9_0_1.ClipChildren = true;
 					o9_0_1.IsLoading = false;
@@ -309,7 +309,7 @@ namespace com.torverio.mobile {
 						o10_0_1_n.Style.ClassName = "secondary_255_fore";
 						o10_0_1_n.ResumeLayout(true);
 						o10_0_1 = o10_0_1_n;
-						(o9_0_1.Children as System.Collections.IList).Add(o10_0_1);
+						o9_0_1.Children.Add(o10_0_1);
 					}
 					{
 						// Each picture is a pair: a default view and a loaded view in the same
@@ -328,7 +328,7 @@ namespace com.torverio.mobile {
 						o10_0_1_n.Layout.Height = 50;
 						o10_0_1_n.ResumeLayout(true);
 						o10_0_1 = o10_0_1_n;
-						(o9_0_1.Children as System.Collections.IList).Add(o10_0_1);
+						o9_0_1.Children.Add(o10_0_1);
 					}
 					{
 						global::com.zalvono.ui.Widgets.ImageView o10_0_1;
@@ -344,7 +344,7 @@ namespace com.torverio.mobile {
 						o10_0_1_n.Layout.Height = 50;
 						o10_0_1_n.ResumeLayout(true);
 						o10_0_1 = o10_0_1_n;
-						(o9_0_1.Children as System.Collections.IList).Add(o10_0_1);
+						o9_0_1.Children.Add(o10_0_1);
 					}
 					{
 						global::com.zalvono.ui.Widgets.ImageView o10_0_1;
@@ -364,7 +364,7 @@ namespace com.torverio.mobile {
 						o10_0_1_n.Layout.Margin.Left = 20;
 						o10_0_1_n.ResumeLayout(true);
 						o10_0_1 = o10_0_1_n;
-						(o9_0_1.Children as System.Collections.IList).Add(o10_0_1);
+						o9_0_1.Children.Add(o10_0_1);
 					}
 					{
 						global::com.zalvono.ui.Widgets.ImageView o10_0_1;
@@ -382,7 +382,7 @@ namespace com.torverio.mobile {
 						o10_0_1_n.Layout.Margin.Left = 20;
 						o10_0_1_n.ResumeLayout(true);
 						o10_0_1 = o10_0_1_n;
-						(o9_0_1.Children as System.Collections.IList).Add(o10_0_1);
+						o9_0_1.Children.Add(o10_0_1);
 					}
 					{
 						global::com.zalvono.ui.Widgets.FormattedTextView o10_0_1;
@@ -398,7 +398,7 @@ namespace com.torverio.mobile {
 						o10_0_1_n.Style.FontSize = 10;
 						o10_0_1_n.ResumeLayout(true);
 						o10_0_1 = o10_0_1_n;
-						(o9_0_1.Children as System.Collections.IList).Add(o10_0_1);
+						o9_0_1.Children.Add(o10_0_1);
 					}
 					{
 						global::com.zalvono.ui.Widgets.TextView o10_0_1;
@@ -421,7 +421,7 @@ namespace com.torverio.mobile {
 						o10_0_1_n.Style.FontSize = 7;
 						o10_0_1_n.ResumeLayout(true);
 						o10_0_1 = o10_0_1_n;
-						(o9_0_1.Children as System.Collections.IList).Add(o10_0_1);
+						o9_0_1.Children.Add(o10_0_1);
 					}
 					{
 						global::com.zalvono.ui.Widgets.Button o10_0_1;
@@ -473,7 +473,7 @@ namespace com.torverio.mobile {
 						o10_0_1_n.Layout.VerticalAlignment =  com.zalvono.ui.VerticalAlignment.Center;
 						o10_0_1_n.ResumeLayout(true);
 						o10_0_1 = o10_0_1_n;
-						(o9_0_1.Children as System.Collections.IList).Add(o10_0_1);
+						o9_0_1.Children.Add(o10_0_1);
 					}
 					// MinHeight 80 keeps the row at least as tall as the picture stack even when
 					// the text is short.
@@ -484,9 +484,8 @@ namespace com.torverio.mobile {
 					o9_0_1.Layout.Margin.Left = 10;
 					o9_0_1.RowInteraction = true;
 					o9_0_1.ResumeLayout(true);
-					o9_0_1.FinishInitialization();
 					o9_0_1 = null;
-					(RootView.Children as System.Collections.IList).Add(o9_0_1_n);
+					RootView.Children.Add(o9_0_1_n);
 				}
 				RootView.RowInteraction = true;
 				RootView.RowDynamicHeight = true;
@@ -553,7 +552,7 @@ namespace com.torverio.mobile {
 				o5_0_1_n.Layout.VerticalAlignment =  com.zalvono.ui.VerticalAlignment.Top;
 				o5_0_1_n.ResumeLayout(true);
 				o5_0_1 = o5_0_1_n;
-				(RootView.Children as System.Collections.IList).Add(o5_0_1);
+				RootView.Children.Add(o5_0_1);
 			}
 			{
 				global::com.zalvono.ui.Widgets.TextView o5_0_1;
@@ -576,7 +575,7 @@ namespace com.torverio.mobile {
 				o5_0_1_n.Style.FontSize = 9;
 				o5_0_1_n.ResumeLayout(true);
 				o5_0_1 = o5_0_1_n;
-				(RootView.Children as System.Collections.IList).Add(o5_0_1);
+				RootView.Children.Add(o5_0_1);
 			}
 			RootView.RowInteraction = true;
 			RootView.ResumeLayout(true);

@@ -10,6 +10,7 @@ namespace com.torverio.mobile
         kspGalrotroItalia,
         kspGalrotroGlobal,
         kspRenronixObvaZa,
-        kspRenronixEldarix
+        kspRenronixEldarix,
+        kspRenronix2
     }
 }

@@ -68,7 +68,7 @@ namespace com.torverio.mobile
                 if (_PetRenronix != null)
                 {
 
-                    PetRenronixNotification notification = new PetRenronixNotification(_PetRenronix);
+                    NotificationMessage notification = new NotificationMessage(_PetRenronix);
 
                     // Throws if notificationID is missing or is not an integer.
                     notification.Id = Int32.Parse(jObject["notificationID"].ToString());

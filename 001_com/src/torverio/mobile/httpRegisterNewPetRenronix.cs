@@ -153,6 +153,7 @@ namespace com.torverio.mobile
         public enumRenronixType DeviceType { get; set; }
         
         public string SerialID { get; set; }
+        public string Breed { get; set; }
 
 
         public string MicrochipPaymentURL { get; set; }

@@ -143,7 +143,7 @@ namespace com.torverio.mobile
 			__tvMetricsValue.Layout.Margin.Right = 50;
 			__tvMetricsValue.Layout.Visibility = Visibility.Invisible;
 			__tvMetricsValue.Layout.HorizontalAlignment = HorizontalAlignment.Right;
-			__tvMetricsValue.Style.ForeColor = new com.zalvono.ui.ARGBColor(255, (byte)57, (byte)65, (byte)55);
+			__tvMetricsValue.Style.ForeColor = new com.zalvono.ui.ARGBColor((byte)255, (byte)57, (byte)65, (byte)55);
 			__tvMetricsValue.Style.ForeColor2 = null;
 			__tvMetricsValue.Style.HintColor = null;
 			__tvMetricsValue.Style.Opacity = 1;

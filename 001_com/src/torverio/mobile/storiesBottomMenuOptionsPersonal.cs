@@ -132,8 +132,8 @@ namespace com.torverio.mobile
             // margins on both sides has 320 - 40 = 280 of width at design size.
             DesignOptions = new iViewDesignOptions();
             DesignOptions.LayoutName = "iPhone5S";
-            DesignOptions.DesignWidth = (Single)320;
-            DesignOptions.DesignHeight = (Single)568;
+            DesignOptions.DesignWidth = (Int32)320;
+            DesignOptions.DesignHeight = (Int32)568;
             DesignOptions.DesignOrientation = "Portrait";
             // The measure flags and cached sizes start cleared, so the first measure pass is not
             // skipped as a repeat of a 0 x 0 result.
@@ -185,10 +185,10 @@ namespace com.torverio.mobile
             // Title and NormalState.Title carry the same text. Both must be changed together, or
             // the caption may differ by button state.
             record_8.Title = "WhatsApp";
-            record_8.IconMargin.Top = (Nullable<Double>)(Nullable<Double>)(Double)(4);
-            record_8.IconMargin.Right = (Nullable<Double>)(Nullable<Double>)(Double)(4);
-            record_8.IconMargin.Bottom = (Nullable<Double>)(Nullable<Double>)(Double)(4);
-            record_8.IconMargin.Left = (Nullable<Double>)(Nullable<Double>)(Double)(4);
+            record_8.IconMargin.Top = (Double)(4);
+            record_8.IconMargin.Right = (Double)(4);
+            record_8.IconMargin.Bottom = (Double)(4);
+            record_8.IconMargin.Left = (Double)(4);
             record_8.ContentHorizontalAlignment = com.zalvono.ui.HorizontalAlignment.Center;
             record_8.ContentVerticalAlignment = com.zalvono.ui.VerticalAlignment.Center;
             record_8.State = com.zalvono.ui.Widgets.enumCurrentState.csNormal;
@@ -231,10 +231,10 @@ namespace com.torverio.mobile
             Button record_9 = new Button();
             record_9.SuspendLayout();
             record_9.Title = "Instagram";
-            record_9.IconMargin.Top = (Nullable<Double>)(Nullable<Double>)(Double)(4);
-            record_9.IconMargin.Right = (Nullable<Double>)(Nullable<Double>)(Double)(4);
-            record_9.IconMargin.Bottom = (Nullable<Double>)(Nullable<Double>)(Double)(4);
-            record_9.IconMargin.Left = (Nullable<Double>)(Nullable<Double>)(Double)(4);
+            record_9.IconMargin.Top = (Double)(4);
+            record_9.IconMargin.Right = (Double)(4);
+            record_9.IconMargin.Bottom = (Double)(4);
+            record_9.IconMargin.Left = (Double)(4);
             record_9.ContentHorizontalAlignment = com.zalvono.ui.HorizontalAlignment.Center;
             record_9.ContentVerticalAlignment = com.zalvono.ui.VerticalAlignment.Center;
             record_9.State = com.zalvono.ui.Widgets.enumCurrentState.csNormal;
@@ -267,17 +267,17 @@ namespace com.torverio.mobile
             record_9.InstanceName = "btnInstagram";
             // The column index is zero-based within the three ColDefinitions added above, so 1 is
             // the middle cell.
-            record_9.Layout.Col = (Nullable<UInt32>)(Nullable<UInt32>)(UInt32)(1);
+            record_9.Layout.Col = (Int32)(1);
             record_9.Layout.VerticalAlignment = com.zalvono.ui.VerticalAlignment.Center;
             record_9.ResumeLayout(true);
             record_4.Children.Add((iWidget)record_9);
             Button record_10 = new Button();
             record_10.SuspendLayout();
             record_10.Title = "Facebook";
-            record_10.IconMargin.Top = (Nullable<Double>)(Nullable<Double>)(Double)(4);
-            record_10.IconMargin.Right = (Nullable<Double>)(Nullable<Double>)(Double)(4);
-            record_10.IconMargin.Bottom = (Nullable<Double>)(Nullable<Double>)(Double)(4);
-            record_10.IconMargin.Left = (Nullable<Double>)(Nullable<Double>)(Double)(4);
+            record_10.IconMargin.Top = (Double)(4);
+            record_10.IconMargin.Right = (Double)(4);
+            record_10.IconMargin.Bottom = (Double)(4);
+            record_10.IconMargin.Left = (Double)(4);
             record_10.ContentHorizontalAlignment = com.zalvono.ui.HorizontalAlignment.Center;
             record_10.ContentVerticalAlignment = com.zalvono.ui.VerticalAlignment.Center;
             record_10.State = com.zalvono.ui.Widgets.enumCurrentState.csNormal;
@@ -308,14 +308,14 @@ namespace com.torverio.mobile
             record_10.ImageSize = (Int32?)(Int32)(36);
             record_10.ButtonStyle = com.zalvono.ui.Widgets.enumButtonStyle.bsImageAndText;
             record_10.InstanceName = "btnFacebook";
-            record_10.Layout.Col = (Nullable<UInt32>)(Nullable<UInt32>)(UInt32)(2);
+            record_10.Layout.Col = (Int32)(2);
             record_10.ResumeLayout(true);
             record_4.Children.Add((iWidget)record_10);
             // The row is 80 high, which leaves room for a 36 icon, its 4 margins on each side and
             // a two-line caption at size 7, since NoWrap is false.
             record_4.Layout.Height = (Double?)(Double)(80);
-            record_4.Layout.Margin.Right = (Nullable<Double>)(Nullable<Double>)(Double)(20);
-            record_4.Layout.Margin.Left = (Nullable<Double>)(Nullable<Double>)(Double)(20);
+            record_4.Layout.Margin.Right = (Double)(20);
+            record_4.Layout.Margin.Left = (Double)(20);
             record_4.Style.BorderColor = new ARGBColor((int)(Int32)(255), (int)(Int32)(243), (int)(Int32)(243), (int)(Int32)(243));
             record_4.Style.ForeColor2 = null;
             record_4.Style.HintColor = null;
@@ -328,8 +328,8 @@ namespace com.torverio.mobile
             Panel record_11 = new Panel();
             record_11.SuspendLayout();
             record_11.Layout.Height = (Double?)(Double)(1);
-            record_11.Layout.Margin.Right = (Nullable<Double>)(Nullable<Double>)(Double)(20);
-            record_11.Layout.Margin.Left = (Nullable<Double>)(Nullable<Double>)(Double)(20);
+            record_11.Layout.Margin.Right = (Double)(20);
+            record_11.Layout.Margin.Left = (Double)(20);
             record_11.Style.ForeColor2 = null;
             record_11.Style.HintColor = null;
             record_11.Style.BackColor = new ARGBColor((int)(Int32)(255), (int)(Int32)(229), (int)(Int32)(225), (int)(Int32)(220));
@@ -352,10 +352,10 @@ namespace com.torverio.mobile
             // "save" and "delete_story" are translation keys, because MultiLanguage is set on
             // their normal state.
             record_15.Title = "save";
-            record_15.IconMargin.Top = (Nullable<Double>)(Nullable<Double>)(Double)(4);
-            record_15.IconMargin.Right = (Nullable<Double>)(Nullable<Double>)(Double)(4);
-            record_15.IconMargin.Bottom = (Nullable<Double>)(Nullable<Double>)(Double)(4);
-            record_15.IconMargin.Left = (Nullable<Double>)(Nullable<Double>)(Double)(4);
+            record_15.IconMargin.Top = (Double)(4);
+            record_15.IconMargin.Right = (Double)(4);
+            record_15.IconMargin.Bottom = (Double)(4);
+            record_15.IconMargin.Left = (Double)(4);
             record_15.ContentHorizontalAlignment = com.zalvono.ui.HorizontalAlignment.Center;
             record_15.ContentVerticalAlignment = com.zalvono.ui.VerticalAlignment.Center;
             record_15.State = com.zalvono.ui.Widgets.enumCurrentState.csNormal;
@@ -395,10 +395,10 @@ namespace com.torverio.mobile
             Button record_16 = new Button();
             record_16.SuspendLayout();
             record_16.Title = "delete_story";
-            record_16.IconMargin.Top = (Nullable<Double>)(Nullable<Double>)(Double)(4);
-            record_16.IconMargin.Right = (Nullable<Double>)(Nullable<Double>)(Double)(4);
-            record_16.IconMargin.Bottom = (Nullable<Double>)(Nullable<Double>)(Double)(4);
-            record_16.IconMargin.Left = (Nullable<Double>)(Nullable<Double>)(Double)(4);
+            record_16.IconMargin.Top = (Double)(4);
+            record_16.IconMargin.Right = (Double)(4);
+            record_16.IconMargin.Bottom = (Double)(4);
+            record_16.IconMargin.Left = (Double)(4);
             record_16.ContentHorizontalAlignment = com.zalvono.ui.HorizontalAlignment.Center;
             record_16.ContentVerticalAlignment = com.zalvono.ui.VerticalAlignment.Center;
             record_16.State = com.zalvono.ui.Widgets.enumCurrentState.csNormal;
@@ -432,13 +432,13 @@ namespace com.torverio.mobile
             // The Delete handler is found through this name. Delete goes to OnDeleteStoryClicked
             // and not to the share event.
             record_16.InstanceName = "btnDelete";
-            record_16.Layout.Col = (Nullable<UInt32>)(Nullable<UInt32>)(UInt32)(1);
+            record_16.Layout.Col = (Int32)(1);
             record_16.Layout.VerticalAlignment = com.zalvono.ui.VerticalAlignment.Center;
             record_16.ResumeLayout(true);
             record_12.Children.Add((iWidget)record_16);
             record_12.Layout.Height = (Double?)(Double)(80);
-            record_12.Layout.Margin.Right = (Nullable<Double>)(Nullable<Double>)(Double)(20);
-            record_12.Layout.Margin.Left = (Nullable<Double>)(Nullable<Double>)(Double)(20);
+            record_12.Layout.Margin.Right = (Double)(20);
+            record_12.Layout.Margin.Left = (Double)(20);
             record_12.Style.BorderColor = new ARGBColor((int)(Int32)(255), (int)(Int32)(243), (int)(Int32)(243), (int)(Int32)(243));
             record_12.Style.ForeColor2 = null;
             record_12.Style.HintColor = null;
@@ -449,8 +449,8 @@ namespace com.torverio.mobile
             Panel record_17 = new Panel();
             record_17.SuspendLayout();
             record_17.Layout.Height = (Double?)(Double)(1);
-            record_17.Layout.Margin.Right = (Nullable<Double>)(Nullable<Double>)(Double)(20);
-            record_17.Layout.Margin.Left = (Nullable<Double>)(Nullable<Double>)(Double)(20);
+            record_17.Layout.Margin.Right = (Double)(20);
+            record_17.Layout.Margin.Left = (Double)(20);
             record_17.Style.ForeColor2 = null;
             record_17.Style.HintColor = null;
             record_17.Style.BackColor = new ARGBColor((int)(Int32)(255), (int)(Int32)(229), (int)(Int32)(225), (int)(Int32)(220));
@@ -467,8 +467,8 @@ namespace com.torverio.mobile
             // TvClose_Click reaches this label only through this InstanceName, by way of the
             // tvClose field.
             record_18.InstanceName = "tvClose";
-            record_18.Layout.Margin.Top = (Nullable<Double>)(Nullable<Double>)(Double)(10);
-            record_18.Layout.Margin.Bottom = (Nullable<Double>)(Nullable<Double>)(Double)(20);
+            record_18.Layout.Margin.Top = (Double)(10);
+            record_18.Layout.Margin.Bottom = (Double)(20);
             record_18.Style.ForeColor = new ARGBColor((int)(Int32)(255), (int)(Int32)(57), (int)(Int32)(65), (int)(Int32)(55));
             record_18.Style.ForeColor2 = null;
             record_18.Style.HintColor = null;

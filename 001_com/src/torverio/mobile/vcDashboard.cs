@@ -12,7 +12,7 @@ namespace com.torverio.mobile
 	{
 		public static DashboardStartupAction StartupAction;
 		private KMClient pKMClient;
-		private PetRenronixNotification LastNotification;
+		private NotificationMessage LastNotification;
 		private double pLastAngle = 0;
 		private DashboardLayers pLastShowedLayer;
 		private List<CustomWidget> pAlertPanels;
@@ -601,7 +601,7 @@ namespace com.torverio.mobile
 		/// Notifications whose local date is more than 30 minutes in the past are ignored. For
 		/// example, one dated 31 minutes ago never opens the panel.
 		/// </summary>
-		private void KMNotificationMessage_NewNotification(PetRenronixNotification notification)
+		private void KMNotificationMessage_NewNotification(NotificationMessage notification)
 		{
 			if(DateTime.Now - notification.LocalDate > TimeSpan.FromMinutes(30))
 				return;

@@ -353,7 +353,7 @@ namespace com.torverio.mobile
                // HEALTH WEEK
                if (selectedModel.RenronixType == enumRenronixType.ktCAT)
                {
-                  foreach (var item in selectedModel.ActivityInfo.CatHealthWeeks)
+                  foreach (CatActivityHealthWeek item in selectedModel.ActivityInfo.CatHealthWeeks)
                   {
                      
                      // Hiding the default-algorithm banner and marking the level reliable makes
@@ -452,7 +452,7 @@ namespace com.torverio.mobile
                         // Each of the eight targets is keyed by week, day and activity. Running
                         // this again merges into the existing entries instead of adding
                         // duplicates.
-                        item.ActivitiesTargets.BeginEdit();
+                        item.ActivitiesTargets.BeginEdit(false);
                            item.ActivitiesTargets.AddOrMerge(actItem);
                            item.ActivitiesTargets.AddOrMerge(actItem2);
                            item.ActivitiesTargets.AddOrMerge(actItem3);

@@ -1,0 +1,171 @@
+// The start: does the Android host's part for the app: the application, the activity stack and its lifecycle, the main queue and the touch screen.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Activity = Android.App.Activity;
+using com.torverio.mobile;
+using com.zalvono.ui;
+using com.zalvono.ui.Widgets;
+using com.zalvono.ui.android.controls;
+
+namespace Example
+{
+	public class Host
+	{
+		readonly List<Activity> stack = new List<Activity>();
+		readonly Dictionary<Activity, KeyValuePair<Activity, int>> results = new Dictionary<Activity, KeyValuePair<Activity, int>>();
+
+		public Application Application { get; private set; }
+
+		public Activity Front { get { return stack.Count > 0 ? stack[stack.Count - 1] : null; } }
+
+		/// <summary>Creates the application, points the app at the backend and starts the launcher activity.</summary>
+		public void Start(string apiUrl)
+		{
+			Looper.PrepareMainLooper();
+			HostBridge.StartActivity = (from, intent, requestCode) => new Handler(Looper.MainLooper).Post(() => Launch(from as Activity, intent, requestCode));
+			HostBridge.FinishActivity = activity => new Handler(Looper.MainLooper).Post(() => Close(activity));
+
+			Assembly app = typeof(MainActivity).Assembly;
+			Type appType = app.GetTypes().First(t => t.GetCustomAttribute<ApplicationAttribute>() != null);
+			Application = (Application)Activator.CreateInstance(appType, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { IntPtr.Zero, JniHandleOwnership.DoNotTransfer }, null);
+			Application.OnCreate();
+
+			ServiceUrl.RenronixServiceUrl = apiUrl;
+			ServiceUrl.ApiUrlCommon = apiUrl + "/v2";
+
+			Type launcher = app.GetTypes().First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
+			Intent main = new Intent(Application, launcher).SetAction(Intent.ActionMain);
+			Launch(null, main, -1);
+		}
+
+		void Launch(Activity from, Intent intent, int requestCode)
+		{
+			Type type = intent.ComponentType;
+			if (type == null)
+				return;
+			Activity previous = Front;
+			if (previous != null)
+				previous.PerformPause();
+			Activity activity = (Activity)Activator.CreateInstance(type);
+			activity.Intent = intent;
+			stack.Add(activity);
+			if (from != null && requestCode >= 0)
+				results[activity] = new KeyValuePair<Activity, int>(from, requestCode);
+			activity.PerformCreate(null);
+			if (activity.IsFinishing)
+				return;
+			activity.PerformStart();
+			activity.PerformResume();
+			if (previous != null && !previous.IsFinishing)
+			{
+				previous.PerformStop();
+				if (previous.GetType().GetCustomAttribute<ActivityAttribute>()?.NoHistory == true)
+					previous.Finish();
+			}
+		}
+
+		void Close(Activity activity)
+		{
+			int index = stack.IndexOf(activity);
+			if (index < 0)
+				return;
+			bool wasFront = index == stack.Count - 1;
+			stack.RemoveAt(index);
+			if (wasFront)
+				activity.PerformPause();
+			activity.PerformStop();
+			activity.PerformDestroy();
+			KeyValuePair<Activity, int> caller;
+			if (results.TryGetValue(activity, out caller))
+			{
+				results.Remove(activity);
+				caller.Key.PerformActivityResult(caller.Value, activity.ResultCode, activity.ResultData);
+			}
+			if (wasFront && Front != null)
+			{
+				Front.PerformStart();
+				Front.PerformResume();
+			}
+		}
+
+		/// <summary>Runs the main thread's queue for the given time.</summary>
+		public void Run(double seconds) { Looper.MainLooper.RunFor(TimeSpan.FromSeconds(seconds)); }
+
+		/// <summary>The page the front activity shows (the last page in its main frame).</summary>
+		public BaseView Page
+		{
+			get
+			{
+				var window = Front as ZALVONOWindowActivity;
+				if (window == null)
+					return null;
+				return window.SupportFragmentManager.Fragments.OfType<ZALVONOWindowFragment>().Select(f => f.BaseView as BaseView).LastOrDefault(v => v != null);
+			}
+		}
+
+		public iWidget Find(string name) { return Page == null ? null : Page.FindViewByInstanceName<iWidget>(name); }
+
+		/// <summary>A touch down and up in the middle of the widget's native view.</summary>
+		public bool Tap(string name)
+		{
+			View view = Find(name)?.NativeControl as View;
+			if (view == null)
+				return false;
+			float x = view.Width / 2f, y = view.Height / 2f;
+			long now = SystemClock.UptimeMillis();
+			view.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, x, y, MetaKeyStates.None));
+			view.DispatchTouchEvent(MotionEvent.Obtain(now, now + 50, MotionEventActions.Up, x, y, MetaKeyStates.None));
+			return true;
+		}
+
+		/// <summary>Types into the widget's native text field.</summary>
+		public bool Type(string name, string text)
+		{
+			var field = Find(name)?.NativeControl as Android.Widget.TextView;
+			if (field == null)
+				return false;
+			field.Text = text;
+			return true;
+		}
+
+		public void Back()
+		{
+			if (Front != null)
+				Front.OnBackPressed();
+		}
+
+		/// <summary>The front page's class and its visible widgets with their names and texts.</summary>
+		public string Show()
+		{
+			var sb = new StringBuilder();
+			BaseView page = Page;
+			sb.AppendLine((Front == null ? "(no activity)" : Front.GetType().Name) + " / " + (page == null ? "(no page)" : page.GetType().Name));
+			if (page != null)
+				List(page.RootView, sb, "  ");
+			return sb.ToString();
+		}
+
+		static void List(iWidget widget, StringBuilder sb, string indent)
+		{
+			if (widget.Layout != null && widget.Layout.Visibility != Visibility.Visible)
+				return;
+			if (!string.IsNullOrEmpty(widget.InstanceName))
+			{
+				PropertyInfo text = widget.GetType().GetProperty("Text", typeof(string));
+				sb.AppendLine(indent + widget.InstanceName + " (" + widget.GetType().Name + ")" + (text == null ? "" : ": " + text.GetValue(widget)));
+			}
+			var container = widget as iWidgetsContainer;
+			if (container != null)
+				for (int i = 0; i < container.Children.Count; i++)
+					List(container.Children[i], sb, indent);
+		}
+	}
+}
