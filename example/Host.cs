@@ -30,6 +30,10 @@ namespace Example
 		public void Start(string apiUrl)
 		{
 			Looper.PrepareMainLooper();
+			// As on the device, the app's home and its documents, data and settings folders are in its data folder.
+			System.Environment.SetEnvironmentVariable("HOME", HostBridge.DataDirectory);
+			foreach (string folder in new[] { "Documents", ".local/share", ".config" })
+				System.IO.Directory.CreateDirectory(System.IO.Path.Combine(HostBridge.DataDirectory, folder));
 			HostBridge.StartActivity = (from, intent, requestCode) => new Handler(Looper.MainLooper).Post(() => Launch(from as Activity, intent, requestCode));
 			HostBridge.FinishActivity = activity => new Handler(Looper.MainLooper).Post(() => Close(activity));
 
@@ -99,19 +103,45 @@ namespace Example
 		/// <summary>Runs the main thread's queue for the given time.</summary>
 		public void Run(double seconds) { Looper.MainLooper.RunFor(TimeSpan.FromSeconds(seconds)); }
 
-		/// <summary>The page the front activity shows (the last page in its main frame).</summary>
-		public BaseView Page
+		/// <summary>The pages the front activity shows: its main page first, then the pages inside it (layers).</summary>
+		public List<BaseView> Pages
 		{
 			get
 			{
 				var window = Front as ZALVONOWindowActivity;
 				if (window == null)
-					return null;
-				return window.SupportFragmentManager.Fragments.OfType<ZALVONOWindowFragment>().Select(f => f.BaseView as BaseView).LastOrDefault(v => v != null);
+					return new List<BaseView>();
+				return window.SupportFragmentManager.Fragments.OfType<ZALVONOWindowFragment>().Select(f => f.BaseView as BaseView).Where(v => v != null).ToList();
 			}
 		}
 
-		public iWidget Find(string name) { return Page == null ? null : Page.FindViewByInstanceName<iWidget>(name); }
+		public BaseView Page { get { return Pages.FirstOrDefault(); } }
+
+		/// <summary>The named widgets the front activity shows, in drawing order (innermost last).</summary>
+		public List<iWidget> Widgets()
+		{
+			var found = new List<iWidget>();
+			if (Front != null)
+				Walk(Front.ContentView, found);
+			return found;
+		}
+
+		static void Walk(View view, List<iWidget> found)
+		{
+			if (view == null || view.Visibility != ViewStates.Visible)
+				return;
+			BaseWidget widget = (view as IViewBase)?.AttachedWidget;
+			if (widget != null && widget.Layout != null && widget.Layout.Visibility != Visibility.Visible)
+				return;
+			if (widget != null && !string.IsNullOrEmpty(widget.InstanceName) && !found.Contains(widget))
+				found.Add(widget);
+			var group = view as ViewGroup;
+			for (int i = 0; group != null && i < group.ChildCount; i++)
+				Walk(group.GetChildAt(i), found);
+		}
+
+		/// <summary>The shown widget with that name (the innermost one where names repeat).</summary>
+		public iWidget Find(string name) { return Widgets().LastOrDefault(w => w.InstanceName == name); }
 
 		/// <summary>A touch down and up in the middle of the widget's native view.</summary>
 		public bool Tap(string name)
@@ -129,11 +159,20 @@ namespace Example
 		/// <summary>Types into the widget's native text field.</summary>
 		public bool Type(string name, string text)
 		{
-			var field = Find(name)?.NativeControl as Android.Widget.TextView;
+			var field = TextField(Find(name)?.NativeControl as View);
 			if (field == null)
 				return false;
 			field.Text = text;
 			return true;
+		}
+
+		static Android.Widget.TextView TextField(View view)
+		{
+			var field = view as Android.Widget.TextView;
+			var group = view as ViewGroup;
+			for (int i = 0; field == null && group != null && i < group.ChildCount; i++)
+				field = TextField(group.GetChildAt(i));
+			return field;
 		}
 
 		public void Back()
@@ -146,26 +185,14 @@ namespace Example
 		public string Show()
 		{
 			var sb = new StringBuilder();
-			BaseView page = Page;
-			sb.AppendLine((Front == null ? "(no activity)" : Front.GetType().Name) + " / " + (page == null ? "(no page)" : page.GetType().Name));
-			if (page != null)
-				List(page.RootView, sb, "  ");
-			return sb.ToString();
-		}
-
-		static void List(iWidget widget, StringBuilder sb, string indent)
-		{
-			if (widget.Layout != null && widget.Layout.Visibility != Visibility.Visible)
-				return;
-			if (!string.IsNullOrEmpty(widget.InstanceName))
+			List<BaseView> pages = Pages;
+			sb.AppendLine((Front == null ? "(no activity)" : Front.GetType().Name) + " / " + string.Join(" + ", pages.Select(p => p.GetType().Name)));
+			foreach (iWidget widget in Widgets())
 			{
 				PropertyInfo text = widget.GetType().GetProperty("Text", typeof(string));
-				sb.AppendLine(indent + widget.InstanceName + " (" + widget.GetType().Name + ")" + (text == null ? "" : ": " + text.GetValue(widget)));
+				sb.AppendLine("  " + widget.InstanceName + " (" + widget.GetType().Name + ")" + (text == null ? "" : ": " + text.GetValue(widget)));
 			}
-			var container = widget as iWidgetsContainer;
-			if (container != null)
-				for (int i = 0; i < container.Children.Count; i++)
-					List(container.Children[i], sb, indent);
+			return sb.ToString();
 		}
 	}
 }

@@ -36,7 +36,7 @@ public static void Initialize(iZALVONOApplication exaApp)
     ColorsUtils.ChangeColorForThema("Vita");
     IconsHelper.ChangeIconsForThema("Vita");
 
-    exaApp.SetDictionary(new TextDictionary());
+    exaApp.SetDictionary(new com.torverio.commons.dictionary.Dictionary());
     exaApp.SetProjectResourcesIndex(new EXAProjectResourcesIndex());
     // Applies after the dictionary is set above, so keep this call after SetDictionary.
     exaApp.SetDictionaryToDeviceCultureID("en-EN");

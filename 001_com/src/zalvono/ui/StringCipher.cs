@@ -14,8 +14,13 @@ namespace com.zalvono.ui
         private const int KeySize = 32;
         private const int Iterations = 10000;
 
+        /// <summary>
+        /// A null text stays null, so saving it removes the setting.
+        /// </summary>
         public static String Encrypt(String plainText, String passPhrase)
         {
+            if (plainText == null)
+                return null;
             byte[] salt = RandomNumberGenerator.GetBytes(SaltSize);
             using (Aes aes = Aes.Create())
             {
