@@ -101,7 +101,24 @@ namespace Example
 		}
 
 		/// <summary>Runs the main thread's queue for the given time.</summary>
-		public void Run(double seconds) { Looper.MainLooper.RunFor(TimeSpan.FromSeconds(seconds)); }
+		public void Run(double seconds)
+		{
+			Looper.PrepareMainLooper();
+			Looper.MainLooper.RunFor(TimeSpan.FromSeconds(seconds));
+		}
+
+		/// <summary>Runs the main queue until the condition holds or the time is up.</summary>
+		public bool RunUntil(Func<bool> condition, double seconds)
+		{
+			DateTime end = DateTime.UtcNow.AddSeconds(seconds);
+			while (!condition())
+			{
+				if (DateTime.UtcNow > end)
+					return false;
+				Run(0.1);
+			}
+			return true;
+		}
 
 		/// <summary>The pages the front activity shows: its main page first, then the pages inside it (layers).</summary>
 		public List<BaseView> Pages
@@ -115,7 +132,16 @@ namespace Example
 			}
 		}
 
-		public BaseView Page { get { return Pages.FirstOrDefault(); } }
+		/// <summary>The page on top of the activity's main frame (where its first page was loaded).</summary>
+		public BaseView Page
+		{
+			get
+			{
+				var window = Front as ZALVONOWindowActivity;
+				var pages = window == null ? new List<ZALVONOWindowFragment>() : window.SupportFragmentManager.Fragments.OfType<ZALVONOWindowFragment>().Where(f => f.BaseView != null).ToList();
+				return pages.Count == 0 ? null : pages.Last(f => f.Id == pages[0].Id).BaseView as BaseView;
+			}
+		}
 
 		/// <summary>The named widgets the front activity shows, in drawing order (innermost last).</summary>
 		public List<iWidget> Widgets()
@@ -186,7 +212,7 @@ namespace Example
 		{
 			var sb = new StringBuilder();
 			List<BaseView> pages = Pages;
-			sb.AppendLine((Front == null ? "(no activity)" : Front.GetType().Name) + " / " + string.Join(" + ", pages.Select(p => p.GetType().Name)));
+			sb.AppendLine((Front == null ? "(no activity)" : Front.GetType().Name) + " / " + (Page == null ? "(no page)" : Page.GetType().Name) + string.Concat(pages.Skip(1).Where(p => p != Page).Select(p => " + " + p.GetType().Name)));
 			foreach (iWidget widget in Widgets())
 			{
 				PropertyInfo text = widget.GetType().GetProperty("Text", typeof(string));
