@@ -45,9 +45,16 @@ namespace Example
 			ServiceUrl.RenronixServiceUrl = apiUrl;
 			ServiceUrl.ApiUrlCommon = apiUrl + "/v2";
 
-			Type launcher = app.GetTypes().First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
-			Intent main = new Intent(Application, launcher).SetAction(Intent.ActionMain);
-			Launch(null, main, -1);
+			Relaunch();
+		}
+
+		/// <summary>Closes every activity and starts the launcher again, as when the user reopens the app.</summary>
+		public void Relaunch()
+		{
+			while (Front != null)
+				Close(Front);
+			Type launcher = typeof(MainActivity).Assembly.GetTypes().First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
+			Launch(null, new Intent(Application, launcher).SetAction(Intent.ActionMain), -1);
 		}
 
 		void Launch(Activity from, Intent intent, int requestCode)

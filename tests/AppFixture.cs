@@ -42,6 +42,28 @@ public sealed class AppFixture : IDisposable
 		return Host.RunUntil(() => Host.Page != null && Host.Page.GetType().Name == pageName, seconds);
 	}
 
+	/// <summary>Reopens the app logged in, on the dashboard (logging in with the seed account if needed).</summary>
+	public void StartLoggedIn()
+	{
+		Host.Relaunch();
+		Assert.True(Host.RunUntil(() => Host.Page != null && (Host.Page.GetType().Name == "vcDashboard" || Host.Page.GetType().Name == "vcLogin"), 20), Host.Show());
+		if (Host.Page.GetType().Name == "vcLogin")
+		{
+			Host.Type("tbUsername", "test@example.com");
+			Host.Type("tbPassword", "test1234");
+			Host.Tap("btnLogin");
+			Assert.True(Host.RunUntil(() => { Host.Tap("btnNext"); return Host.Page?.GetType().Name == "vcDashboard"; }, 30), Host.Show());
+		}
+	}
+
+	/// <summary>Logs out and reopens the app on the login page.</summary>
+	public void StartLoggedOut()
+	{
+		com.torverio.mobile.KMCore.GetClient().KMSession.LogoutProc();
+		Host.Relaunch();
+		Assert.True(WaitForPage("vcLogin", 20), Host.Show());
+	}
+
 	public void Dispose()
 	{
 		Server.Stop();

@@ -8,9 +8,9 @@ public class StartTests
 	public StartTests(AppFixture app) { this.app = app; }
 
 	[Fact]
-	public void FreshStartShowsLoginAndTheSeedAccountReachesTheDashboard()
+	public void LoginWithTheSeedAccountReachesTheDashboard()
 	{
-		Assert.True(app.WaitForPage("vcLogin"), app.Host.Show());
+		app.StartLoggedOut();
 		Assert.True(app.Host.Type("tbUsername", "test@example.com"));
 		Assert.True(app.Host.Type("tbPassword", "test1234"));
 		Assert.True(app.Host.Tap("btnLogin"));
