@@ -176,9 +176,24 @@ namespace Example
 		/// <summary>The shown widget with that name (the innermost one where names repeat).</summary>
 		public iWidget Find(string name) { return Widgets().LastOrDefault(w => w.InstanceName == name); }
 
-		/// <summary>A touch down and up in the middle of the widget's native view.</summary>
+		/// <summary>The alert dialog on top, if one is showing.</summary>
+		public AlertDialog Dialog { get { lock (Android.App.Dialog.Showing) return Android.App.Dialog.Showing.OfType<AlertDialog>().LastOrDefault(); } }
+
+		/// <summary>A touch down and up in the middle of the widget's native view; on a showing alert dialog, "positive", "negative" or "itemN" press its buttons or list items.</summary>
 		public bool Tap(string name)
 		{
+			AlertDialog dialog = Dialog;
+			if (dialog != null)
+			{
+				int item;
+				if (name == "positive" || name == "negative")
+					dialog.Click(name == "positive" ? AlertDialog.ButtonPositive : AlertDialog.ButtonNegative);
+				else if (name.StartsWith("item") && int.TryParse(name.Substring(4), out item))
+					dialog.Click(item);
+				else
+					return false;
+				return true;
+			}
 			View view = Find(name)?.NativeControl as View;
 			if (view == null)
 				return false;
@@ -220,6 +235,9 @@ namespace Example
 			var sb = new StringBuilder();
 			List<BaseView> pages = Pages;
 			sb.AppendLine((Front == null ? "(no activity)" : Front.GetType().Name) + " / " + (Page == null ? "(no page)" : Page.GetType().Name) + string.Concat(pages.Skip(1).Where(p => p != Page).Select(p => " + " + p.GetType().Name)));
+			AlertDialog dialog = Dialog;
+			if (dialog != null)
+				sb.AppendLine("  dialog: " + dialog.Title + ": " + dialog.Message + (dialog.PositiveText == null ? "" : " [positive: " + dialog.PositiveText + "]") + (dialog.NegativeText == null ? "" : " [negative: " + dialog.NegativeText + "]") + (dialog.Adapter == null ? "" : " [item0-item" + (dialog.Adapter.Count - 1) + "]"));
 			foreach (iWidget widget in Widgets())
 			{
 				PropertyInfo text = widget.GetType().GetProperty("Text", typeof(string));

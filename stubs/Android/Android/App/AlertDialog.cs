@@ -20,6 +20,11 @@ namespace Android.App
 
 		public string Message { get; private set; }
 
+		/// <summary>Stand-in only: the labels of the positive and negative buttons (null when absent).</summary>
+		public string PositiveText { get; private set; }
+
+		public string NegativeText { get; private set; }
+
 		public IListAdapter Adapter { get; private set; }
 
 		public override void SetTitle(string title) { Title = title; }
@@ -53,9 +58,9 @@ namespace Android.App
 
 			public Builder SetCancelable(bool cancelable) { dialog.SetCancelable(cancelable); return this; }
 
-			public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.positive = handler; return this; }
+			public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.positive = handler; dialog.PositiveText = text; return this; }
 
-			public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.negative = handler; return this; }
+			public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.negative = handler; dialog.NegativeText = text; return this; }
 
 			public Builder SetAdapter(IListAdapter adapter, IDialogInterfaceOnClickListener listener)
 			{

@@ -7,6 +7,9 @@ namespace Android.App
 {
 	public class Dialog : Java.Lang.Object, IDialogInterface
 	{
+		/// <summary>Stand-in only: the dialogs showing now, oldest first (the host shows and answers them).</summary>
+		public static readonly System.Collections.Generic.List<Dialog> Showing = new System.Collections.Generic.List<Dialog>();
+
 		public Dialog(Context context) { Context = context; }
 
 		public Context Context { get; private set; }
@@ -22,7 +25,12 @@ namespace Android.App
 
 		public void SetCancelable(bool flag) { Cancelable = flag; }
 
-		public virtual void Show() { IsShowing = true; }
+		public virtual void Show()
+		{
+			IsShowing = true;
+			lock (Showing)
+				Showing.Add(this);
+		}
 
 		/// <summary>Hides the dialog; the DismissEvent handlers then run on the main queue.</summary>
 		public virtual void Dismiss()
@@ -30,6 +38,8 @@ namespace Android.App
 			if (!IsShowing)
 				return;
 			IsShowing = false;
+			lock (Showing)
+				Showing.Remove(this);
 			new Handler(Looper.MainLooper).Post(() => { if (DismissEvent != null) DismissEvent(this, EventArgs.Empty); });
 		}
 	}
