@@ -20,6 +20,7 @@ namespace Example
 	public class Host
 	{
 		readonly List<Activity> stack = new List<Activity>();
+		int task;
 		readonly Dictionary<Activity, KeyValuePair<Activity, int>> results = new Dictionary<Activity, KeyValuePair<Activity, int>>();
 
 		public Application Application { get; private set; }
@@ -34,7 +35,11 @@ namespace Example
 			System.Environment.SetEnvironmentVariable("HOME", HostBridge.DataDirectory);
 			foreach (string folder in new[] { "Documents", ".local/share", ".config" })
 				System.IO.Directory.CreateDirectory(System.IO.Path.Combine(HostBridge.DataDirectory, folder));
-			HostBridge.StartActivity = (from, intent, requestCode) => new Handler(Looper.MainLooper).Post(() => Launch(from as Activity, intent, requestCode));
+			HostBridge.StartActivity = (from, intent, requestCode) =>
+			{
+				int task = this.task;
+				new Handler(Looper.MainLooper).Post(() => { if (task == this.task) Launch(from as Activity, intent, requestCode); });
+			};
 			HostBridge.FinishActivity = activity => new Handler(Looper.MainLooper).Post(() => Close(activity));
 
 			Assembly app = typeof(MainActivity).Assembly;
@@ -48,11 +53,18 @@ namespace Example
 			Relaunch();
 		}
 
+		/// <summary>Closes every activity, as when the user removes the app's task; starts asked for before it are dropped.</summary>
+		public void CloseAll()
+		{
+			task++;
+			while (Front != null)
+				Close(Front, false);
+		}
+
 		/// <summary>Closes every activity and starts the launcher again, as when the user reopens the app.</summary>
 		public void Relaunch()
 		{
-			while (Front != null)
-				Close(Front);
+			CloseAll();
 			Type launcher = typeof(MainActivity).Assembly.GetTypes().First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
 			Launch(null, new Intent(Application, launcher).SetAction(Intent.ActionMain), -1);
 		}
@@ -83,7 +95,7 @@ namespace Example
 			}
 		}
 
-		void Close(Activity activity)
+		void Close(Activity activity, bool resumeNext = true)
 		{
 			int index = stack.IndexOf(activity);
 			if (index < 0)
@@ -91,8 +103,10 @@ namespace Example
 			bool wasFront = index == stack.Count - 1;
 			stack.RemoveAt(index);
 			if (wasFront)
+			{
 				activity.PerformPause();
-			activity.PerformStop();
+				activity.PerformStop();
+			}
 			activity.PerformDestroy();
 			KeyValuePair<Activity, int> caller;
 			if (results.TryGetValue(activity, out caller))
@@ -100,7 +114,7 @@ namespace Example
 				results.Remove(activity);
 				caller.Key.PerformActivityResult(caller.Value, activity.ResultCode, activity.ResultData);
 			}
-			if (wasFront && Front != null)
+			if (wasFront && resumeNext && Front != null)
 			{
 				Front.PerformStart();
 				Front.PerformResume();
@@ -111,7 +125,28 @@ namespace Example
 		public void Run(double seconds)
 		{
 			Looper.PrepareMainLooper();
-			Looper.MainLooper.RunFor(TimeSpan.FromSeconds(seconds));
+			DateTime end = DateTime.UtcNow.AddSeconds(seconds);
+			do
+			{
+				Looper.MainLooper.RunFor(TimeSpan.FromMilliseconds(Math.Min(50, Math.Max(0, (end - DateTime.UtcNow).TotalMilliseconds))));
+				LayOut();
+			}
+			while (DateTime.UtcNow < end);
+		}
+
+		/// <summary>As the window does on the device: measures and lays out the front screen when it is new or asked for a layout.</summary>
+		void LayOut()
+		{
+			View root = Front?.ContentView;
+			int width = WindowManagerStandIn.WidthPixels, height = WindowManagerStandIn.HeightPixels;
+			if (root == null || (!root.IsLayoutRequested && root.Width == width))
+				return;
+			// Twice, as the device's next frames do: views sized by the first pass measure their children by that size.
+			for (int pass = 0; pass < 2; pass++)
+			{
+				root.Measure(View.MeasureSpec.MakeMeasureSpec(width, MeasureSpecMode.Exactly), View.MeasureSpec.MakeMeasureSpec(height, MeasureSpecMode.Exactly));
+				root.Layout(0, 0, width, height);
+			}
 		}
 
 		/// <summary>Runs the main queue until the condition holds or the time is up.</summary>

@@ -52,13 +52,20 @@ public sealed class AppFixture : IDisposable
 			Host.Type("tbUsername", "test@example.com");
 			Host.Type("tbPassword", "test1234");
 			Host.Tap("btnLogin");
-			Assert.True(Host.RunUntil(() => { Host.Tap("btnNext"); return Host.Page?.GetType().Name == "vcDashboard"; }, 30), Host.Show());
+			Assert.True(Host.RunUntil(() => Host.Page != null && (Host.Page.GetType().Name == "vcOnBoarding" || Host.Page.GetType().Name == "vcDashboard"), 20), Host.Show());
+			for (int i = 0; i < 30 && Host.Page?.GetType().Name == "vcOnBoarding"; i++)
+			{
+				Host.Tap("btnNext");
+				Host.Run(0.5);
+			}
+			Assert.True(WaitForPage("vcDashboard"), Host.Show());
 		}
 	}
 
 	/// <summary>Logs out and reopens the app on the login page.</summary>
 	public void StartLoggedOut()
 	{
+		Host.CloseAll();
 		com.torverio.mobile.KMCore.GetClient().KMSession.LogoutProc();
 		Host.Relaunch();
 		Assert.True(WaitForPage("vcLogin", 20), Host.Show());

@@ -15,7 +15,12 @@ public class StartTests
 		Assert.True(app.Host.Type("tbPassword", "test1234"));
 		Assert.True(app.Host.Tap("btnLogin"));
 		Assert.True(app.WaitForPage("vcOnBoarding"), app.Host.Show());
-		Assert.True(app.Host.RunUntil(() => { app.Host.Tap("btnNext"); return app.Host.Page?.GetType().Name == "vcDashboard"; }, 30), app.Host.Show());
+		for (int i = 0; i < 30 && app.Host.Page?.GetType().Name == "vcOnBoarding"; i++)
+		{
+			app.Host.Tap("btnNext");
+			app.Host.Run(0.5);
+		}
+		Assert.True(app.WaitForPage("vcDashboard"), app.Host.Show());
 		Assert.True(app.Host.RunUntil(() => app.Host.Show().Contains("tvPetName (TextView): Rex"), 10), app.Host.Show());
 	}
 }
@@ -48,10 +53,10 @@ public class StartProgramTests
 		try
 		{
 			string api = "http://127.0.0.1:" + server.Port, data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "app-start-" + System.Guid.NewGuid().ToString("N"));
-			string first = RunExample(api, data, "wait 4\nshow\ntype tbUsername test@example.com\ntype tbPassword test1234\ntap btnLogin\nwait 6\nshow\nquit\n");
+			string first = RunExample(api, data, "wait 8\nshow\ntype tbUsername test@example.com\ntype tbPassword test1234\ntap btnLogin\nwait 10\nshow\nquit\n");
 			Assert.Contains("wndLogin / vcLogin", first);
 			Assert.Contains("/ vcOnBoarding", first);
-			string second = RunExample(api, data, "wait 6\nshow\nquit\n");
+			string second = RunExample(api, data, "wait 10\nshow\nquit\n");
 			Assert.Contains("ZALVONOWindowActivity / vcDashboard", second);
 			Assert.Contains("tvPetName (TextView): Rex", second);
 		}

@@ -50,14 +50,14 @@ namespace Server
 
         /// <summary>
         /// [inferred] GetBaseAppDataV2 reply: the seed's BaseApp fields (versions, maintenance
-        /// flags, dictionary switch) at the top level, the lists under "data", "tutorials" [].
+        /// flags, dictionary switch) at the top level, the lists under "data", the store's "tutorials".
         /// </summary>
         private static JObject BaseAppData(Call c)
         {
             var r = Ret(0);
             r.Merge(c.Store.BaseApp);
             r["data"] = c.Store.BaseData;
-            r["tutorials"] = new JArray();
+            r["tutorials"] = new JArray(c.Store.Tutorials);
             return r;
         }
 
@@ -122,9 +122,9 @@ namespace Server
                 ["user_language"] = (string)language?["tag"],
                 ["force_change_pwd"] = u.ForceChangePwd,
                 ["registration_requirements"] = Requirements(c.Store, u),
-                ["user_to_review"] = null,
-                ["pets_to_review"] = new JArray(),
-                ["pets_to_unify"] = new JArray()
+                ["user_to_review"] = u.UserToReview?.DeepClone(),
+                ["pets_to_review"] = u.PetsToReview.DeepClone(),
+                ["pets_to_unify"] = u.PetsToUnify.DeepClone()
             };
         }
 
@@ -398,6 +398,7 @@ namespace Server
             if (c.Has("user_birth_date")) u.BirthDate = c.S("user_birth_date").Substring(0, 10);
             u.Contact1 = c.P["alternativeContact1"] as JObject ?? u.Contact1;
             u.Contact2 = c.P["alternativeContact2"] as JObject ?? u.Contact2;
+            u.UserToReview = null;
             return Ret(0);
         }
 

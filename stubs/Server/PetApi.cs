@@ -24,7 +24,7 @@ namespace Server
             s.Map(ServiceUrl.pm_ModifyRenronixDetails, ModifyRenronix);
             s.Map(ServiceUrl.UpdateSIMState, c => Ret(c.Store.TrackerBySerial(c.S("renronix_serial") ?? "") != null ? 0 : 4), 0);
             s.Map(ServiceUrl.ReconciliationVerify, Reconciliation);
-            s.Map(ServiceUrl.PetsUnify, c => Ret(false));
+            s.Map(ServiceUrl.PetsUnify, PetsUnify);
             s.Map(ServiceUrl.QRTagRemove, RemoveQRTag);
             s.Map(ServiceUrl.pm_RenronixState, State);
             s.Map(ServiceUrl.RenronixSendSMS, SendSMS);
@@ -92,6 +92,8 @@ namespace Server
                 ["serviceProvider"] = t.Provider, ["expired_days"] = t.ExpiredDays ?? 7300, ["iot_reconciliation"] = t.Iot, ["sim_is_active"] = t.SimActive,
                 ["in_mantainance"] = false, ["in_replacing"] = false, ["firmware_need_upgrade"] = false, ["lastPasseggiataTimestamp"] = t.LastWalk
             });
+            o["fw_update_available"] = t.FwUpdate != null;
+            o["fw_update_url"] = t.FwUpdate != null ? ServiceUrl.UDDownloadFile.Substring(ServiceUrl.ApiUrlCommon.Length) + "?file_id=" + t.FwUpdate : "";
             return o;
         }
 
@@ -219,7 +221,7 @@ namespace Server
                 ["Name"] = p.Name, ["ImageID"] = p.ImageId, ["ImageCloudURL"] = p.ImageId != null ? c.FileUrl(p.ImageId.Value) : null, ["BirthDate"] = p.BirthDate,
                 ["KindID"] = p.Kind, ["BreedtypeID"] = p.BreedType, ["BreedID"] = p.Breed, ["PreciseWeight"] = p.Weight, ["PreciseLength"] = p.Length,
                 ["Gender"] = p.Gender, ["Sterilized"] = p.Sterilized, ["ActivityProfile"] = p.Activity, ["ColourID"] = p.Colour,
-                ["LivingEnvironment"] = p.Living, ["RemoteLogEnabled"] = 0, ["RemoteLogCommands"] = ""
+                ["LivingEnvironment"] = p.Living, ["RemoteLogEnabled"] = TrackerOf(c, p)?.RemoteLog != null ? 1 : 0, ["RemoteLogCommands"] = TrackerOf(c, p)?.RemoteLog ?? ""
             };
             if (p.Tracker != null) d["RenronixID"] = p.Tracker;
             var r = Ret(0);
@@ -234,7 +236,16 @@ namespace Server
             if (p == null) return Ret(4);
             FillPet(c, p, "petKindID", "petBreedID");
             if (c.User.RegistrationRequirements == "EDITPET") c.User.RegistrationRequirements = "";
+            c.User.PetsToReview.Where(x => (int?)x["PetID"] == p.Id).ToList().ForEach(x => x.Remove());
             return Ret(0);
+        }
+
+        /// <summary>The merge is done: nothing is left to review or unify ("return": false is success).</summary>
+        private static JObject PetsUnify(Call c)
+        {
+            c.User.PetsToReview.Clear();
+            c.User.PetsToUnify.Clear();
+            return Ret(false);
         }
 
         private static JObject CreatePetProfile(Call c)
@@ -429,7 +440,8 @@ namespace Server
         /// <summary>
         /// [inferred] vita/get_activities.php. Request: auth + {pet_id, from_date, to_date}
         /// ("yyyy-MM-dd HH:mm:ss" UTC). Reply: "hours" [{datetime "yyyy-MM-dd HH:00:00", run …
-        /// drink}] and "averages" {avgRun … avgDrink a day, targetPercentage}. The target is
+        /// drink}], "averages" {avgRun … avgDrink a day, targetPercentage} and, for a CAT tracker,
+        /// "health_weeks" (HealthWeeks). The target is
         /// run+play+walk of 90/60/30 minutes a day for SPORTS/NORMAL/QUIET.
         /// </summary>
         private static JObject Activities(Call c)
@@ -444,7 +456,24 @@ namespace Server
             double active = recs.Sum(x => ((long?)x["run"] ?? 0) + ((long?)x["play"] ?? 0) + ((long?)x["walk"] ?? 0)) / days / 60000;
             avg["targetPercentage"] = (int)(100 * active / (p?.Activity == "SPORTS" ? 90 : p?.Activity == "QUIET" ? 30 : 60));
             r["averages"] = avg;
+            if (TrackerOf(c, p)?.Type == "4") r["health_weeks"] = HealthWeeks(from, to);
             return r;
+        }
+
+        /// <summary>
+        /// A cat's health week for every ISO week of the range ("weekKey" yyyyww). There is no
+        /// health model here: each week is on the default algorithm, not reliable, with no levels
+        /// ("null") and no targets.
+        /// </summary>
+        private static JArray HealthWeeks(DateTime from, DateTime to)
+        {
+            var keys = new SortedSet<int>();
+            for (DateTime d = from.Date; d < to; d = d.AddDays(1)) keys.Add(System.Globalization.ISOWeek.GetYear(d) * 100 + System.Globalization.ISOWeek.GetWeekOfYear(d));
+            return new JArray(keys.Select(k => new JObject
+            {
+                ["weekKey"] = k, ["useDefaultAlgorithm"] = true, ["healthLevel"] = 0, ["healthLevelIsReliable"] = false, ["isStressed"] = false,
+                ["levelHightmovement"] = "null", ["levelJump"] = "null", ["levelGrooming"] = "null", ["levelFeed"] = "null", ["targets"] = new JArray()
+            }));
         }
 
         /// <summary>

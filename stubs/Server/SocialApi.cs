@@ -100,6 +100,7 @@ namespace Server
 
         private static Store.Post PostOf(Call c, int id) { return c.Store.Posts.FirstOrDefault(p => p.Id == id && p.Owner == c.User.Id); }
 
+        /// <summary>Only its owner sees a post, so Agree/Desagree are the owner's vote and the votes of others ("agreeVotes") are none.</summary>
         private static JObject PostItem(Call c, Store.Post p, JObject o)
         {
             var pet = c.Store.Pets.FirstOrDefault(x => x.Id == p.Pet);
@@ -109,17 +110,20 @@ namespace Server
                 ["postRead"] = p.Read, ["id"] = p.Id, ["categoryid"] = 1, ["data"] = Iso(p.Time), ["title"] = p.Title, ["info"] = p.Info, ["comment"] = "",
                 ["imageID"] = image, ["imageCloudURL"] = image != 0 ? c.FileUrl(image) : "", ["petID"] = p.Pet, ["filePreview"] = "",
                 ["parentid"] = p.Id, ["priorityid"] = 1, ["viewLayout"] = p.Layout, ["postExtra"] = "",
-                ["agreeVotes"] = p.Agree, ["desagreeVotes"] = p.Desagree, ["agree"] = p.Agree, ["desagree"] = p.Desagree
+                ["agreeVotes"] = 0, ["desagreeVotes"] = 0, ["agree"] = p.Agree, ["desagree"] = p.Desagree
             });
             return o;
         }
 
-        /// <summary>[inferred] list key "posts_list": 20 posts a page, newest first, older than last_loaded_post_id.</summary>
+        /// <summary>
+        /// [inferred] list key "posts_list": the newest 20 posts, newest first, after last_loaded_post_id
+        /// (the last post the app holds; the app stores each reply as its feed).
+        /// </summary>
         private static JObject PostList(Call c)
         {
-            int last = c.I("last_loaded_post_id", int.MaxValue);
+            int last = c.I("last_loaded_post_id", 0);
             var r = Ret(0);
-            r["posts_list"] = new JArray(c.Store.Posts.Where(p => p.Owner == c.User.Id && p.Id < last).OrderByDescending(p => p.Id).Take(20).Select(p => PostItem(c, p, new JObject())));
+            r["posts_list"] = new JArray(c.Store.Posts.Where(p => p.Owner == c.User.Id && p.Id > last).OrderByDescending(p => p.Id).Take(20).Select(p => PostItem(c, p, new JObject())));
             return r;
         }
 
@@ -193,11 +197,12 @@ namespace Server
             return r;
         }
 
-        /// <summary>download_my: the user's own stories; otherwise everyone else's live stories.</summary>
+        /// <summary>download_my: the user's own stories; otherwise the user's own entry first (even with no stories), then everyone else's live stories.</summary>
         private static JObject StoryList(Call c)
         {
             var s = c.Store;
-            var users = c.B("download_my") ? new List<Store.User> { c.User } : s.Users.Where(u => u != c.User && LiveStories(s, u).Any()).ToList();
+            var users = new List<Store.User> { c.User };
+            if (!c.B("download_my")) users.AddRange(s.Users.Where(u => u != c.User && LiveStories(s, u).Any()));
             var r = Ret(0);
             r["server_time"] = Now();
             r["stories"] = new JArray(users.Select(u => SocialUser(c, u, c.User, false, true)));

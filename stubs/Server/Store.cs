@@ -23,6 +23,9 @@ namespace Server
             public DateTime NicknameChanged, ResetSent;
             public JObject Contact1, Contact2, Push;
             public double? Lat, Lng;
+            /// <summary>What an account merge left to confirm: the user's data and the pets to review or unify (keys as the app reads them).</summary>
+            public JObject UserToReview;
+            public JArray PetsToReview = new JArray(), PetsToUnify = new JArray();
         }
 
         public class Pet
@@ -53,6 +56,9 @@ namespace Server
             public string[] Markers = Enumerable.Repeat("0", 12).ToArray();
             public List<Position> Positions = new List<Position>();
             public List<JObject> Ble = new List<JObject>();
+            /// <summary>Remote-log commands (null: log off) and the stored file offered as a firmware update.</summary>
+            public string RemoteLog;
+            public int? FwUpdate;
         }
 
         public class Geofence { public int Id, Owner; public string Guid, Name; public DateTime Created; public string[] Points; }
@@ -67,6 +73,8 @@ namespace Server
         public class Validation { public string Country, Phone, Code; public bool Done; public DateTime Sent; }
 
         public JObject BaseApp = new JObject(), BaseData = new JObject(), Popup;
+        /// <summary>The tutorials of the base data (items "key", "view_type", "url", "content_url"); none unless a test adds some.</summary>
+        public JArray Tutorials = new JArray();
         public List<User> Users = new List<User>();
         public List<Pet> Pets = new List<Pet>();
         public List<Tracker> Trackers = new List<Tracker>();

@@ -109,13 +109,12 @@ namespace com.torverio.mobile
 
         /// <summary>
         /// Loads the pet list stored by the last pet list reply (Enc_PetRenronixData). With nothing
-        /// stored the collection is left as it is.
+        /// stored (first start, after logout) the collection is emptied, so it is loaded again.
         /// </summary>
         public void LoadLocal()
         {
             JObject stored = RenronixDataStoreManager.LoadPetRenronixList(ZALVONOApplication.GetInstance().SettingsManager);
-            if (stored != null)
-                MergeServerData(stored);
+            MergeServerData(stored ?? new JObject());
         }
 
         /// <summary>

@@ -243,6 +243,8 @@ namespace com.torverio.mobile
                 httpClient.PostAsync(ServiceUrl.LogoutUrL, new StringContent(jLogout.ToString(), Encoding.UTF8, "application/json")).ContinueWith(t => httpClient.Dispose());
             }
 
+            // Cleared while the user is still known: pages showing the popup rebuild their rows on the change.
+            ShowServicePopup = false;
             IsLogged = false;
             SetAppCodes(null, null);
             UserData = new User();
@@ -257,7 +259,6 @@ namespace com.torverio.mobile
             PetsToUnify.BeginEdit(false);
             PetsToUnify.Clear();
             PetsToUnify.EndEdit();
-            ShowServicePopup = false;
 
             AppSettings.AppCode = null;
             AppSettings.AppVerificationCode = null;

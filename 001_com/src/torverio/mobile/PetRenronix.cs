@@ -1115,6 +1115,7 @@ namespace com.torverio.mobile
 
                 pBLEState.LastServerUnixTimeStamp = (uint)JPetRenronix["lastPasseggiataTimestamp"];
             }
+            UpdateProductsFromResponse(JPetRenronix);
 
             this.EndEdit();
             return true;
@@ -1185,8 +1186,24 @@ namespace com.torverio.mobile
                     renronix.BLEState.LastServerUnixTimeStamp = (uint)JPetRenronix["lastPasseggiataTimestamp"];
                 }
             }
+            renronix.UpdateProductsFromResponse(JPetRenronix);
 
             return renronix;
+        }
+
+        /// <summary>
+        /// The microchip, the QR tags, their payment states and the open lost report; an absent
+        /// key means none.
+        /// </summary>
+        private void UpdateProductsFromResponse(JObject JPetRenronix)
+        {
+            this.Microchip = (string)JPetRenronix["microchip"];
+            this.MicrochipPaymentState = (enumMicrochipPaymentState)((int?)JPetRenronix["microchip_payment_state"] ?? 0);
+            this.MicrochipPaymentURL = (string)JPetRenronix["microchip_payment_url"];
+            UpdateQRTagsFromResponse(JPetRenronix["qrtags"] as JArray ?? new JArray());
+            this.QRTagPaymentState = (enumQRTagPaymentState)((int?)JPetRenronix["qrtag_payment_state"] ?? 0);
+            this.QRTagPaymentURL = (string)JPetRenronix["qrtag_payment_url"];
+            this.LostReportID = (int?)JPetRenronix["lost_report_id"];
         }
 
         private void UpdateQRTagsFromResponse(JArray JQRTags)

@@ -49,9 +49,9 @@ namespace com.torverio.mobile
 
             if (pKMClient.WorkSpace.HaveLogin == true)
             {
-                // If a login still exists after LogoutProc, the screen only steps back instead of
-                // opening the login page.
-                this.GoBack();
+                // If a login page is still open beneath, this window closes back to it instead of
+                // opening a new login page.
+                CloseWindow();
             }
             else
             {

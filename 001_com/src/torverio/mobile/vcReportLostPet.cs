@@ -20,7 +20,6 @@ namespace com.torverio.mobile
 		private PetRenronix pPet;
 		private ReportType pReportType;
 		private httpReportAsLostCreateUpdate HTTPReportAsLost;
-		private taskPetProfileImageSave TaskPetProfileImageSave;
 
 		protected Button btnClose;
 		protected FlipView fvSteps;
@@ -69,8 +68,6 @@ namespace com.torverio.mobile
 		{
 			if (HTTPReportAsLost != null)
 				HTTPReportAsLost.OnComplete -= HTTPReportAsLost_OnComplete;
-			if (TaskPetProfileImageSave != null)
-				TaskPetProfileImageSave.OnAfterAsync -= TaskPetProfileImageSave_OnAfterAsync;
 		}
 
 		private void BtnClose_Click(object sender, EventArgs e)
@@ -143,7 +140,7 @@ namespace com.torverio.mobile
 		}
 
 		/// <summary>
-		/// The photo picked on the details step is shown there and saved as the pet's photo.
+		/// The photo picked on the details step is shown there.
 		/// </summary>
 		public override void OnPictureTaken(Stream s)
 		{
@@ -151,26 +148,7 @@ namespace com.torverio.mobile
 			MemoryStream picked = new MemoryStream();
 			s.CopyTo(picked);
 			s.Close();
-			byte[] image = picked.ToArray();
-			cwDetails.SetImage(new MemoryStream(image));
-
-			if (TaskPetProfileImageSave == null)
-			{
-				TaskPetProfileImageSave = new taskPetProfileImageSave();
-				TaskPetProfileImageSave.OnAfterAsync += TaskPetProfileImageSave_OnAfterAsync;
-			}
-			TaskPetProfileImageSave.PetID = pPet.ID;
-			TaskPetProfileImageSave.BitmapStream = new MemoryStream(image);
-			StartTask(TaskPetProfileImageSave, DialogManager.Instance.UIOption_Internal_Operation_Progress(CommonGetTText("saving")));
-		}
-
-		private void TaskPetProfileImageSave_OnAfterAsync(object sender)
-		{
-			if (!TaskPetProfileImageSave.ResultOK) return;
-			pPet.BeginEdit("Image changed");
-			pPet.ImageID = TaskPetProfileImageSave.ImageResult.ID;
-			pPet.ImageCloudURL = TaskPetProfileImageSave.ImageResult.CloudURL;
-			pPet.EndEdit();
+			cwDetails.SetImage(picked);
 		}
 
 		private static T CreateStep<T>(string instanceName) where T : CustomWidget, new()

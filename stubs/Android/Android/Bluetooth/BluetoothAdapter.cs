@@ -1,4 +1,4 @@
-// Stand-in for Android.Bluetooth.BluetoothAdapter: the phone's Bluetooth radio, switched on, with nothing paired and nothing in range.
+// Stand-in for Android.Bluetooth.BluetoothAdapter: the phone's Bluetooth radio, switched on (the user may switch it off), with nothing paired and nothing in range.
 using System.Collections.Generic;
 using Android.Bluetooth.LE;
 using Android.Runtime;
@@ -19,7 +19,9 @@ namespace Android.Bluetooth
 
 		public static BluetoothAdapter DefaultAdapter { get { return instance; } }
 
-		public bool IsEnabled { get { return true; } }
+		bool enabled = true;
+
+		public bool IsEnabled { get { return enabled; } }
 
 		public string Name { get { return Android.OS.Build.Model; } }
 
@@ -29,8 +31,21 @@ namespace Android.Bluetooth
 
 		public BluetoothLeAdvertiser BluetoothLeAdvertiser { get { return advertiser; } }
 
-		/// <summary>The radio is already on.</summary>
-		public bool Enable() { return true; }
+		/// <summary>Switches the radio on; a change is broadcast (ActionStateChanged).</summary>
+		public bool Enable() { return Switch(true); }
+
+		/// <summary>Switches the radio off, as the user does in the phone's settings; a change is broadcast.</summary>
+		public bool Disable() { return Switch(false); }
+
+		bool Switch(bool on)
+		{
+			if (enabled != on)
+			{
+				enabled = on;
+				Android.App.Application.Context.SendBroadcast(new Android.Content.Intent(ActionStateChanged));
+			}
+			return true;
+		}
 
 		/// <summary>The scan runs; no device is in range, so the callback never runs.</summary>
 		public bool StartLeScan(ILeScanCallback callback) { return true; }

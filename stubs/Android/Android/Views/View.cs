@@ -351,7 +351,8 @@ namespace Android.Views
 		{
 			if (!Clickable)
 				return false;
-			if (e.ActionMasked == MotionEventActions.Up)
+			// A touch held for the long-press time (500 ms) is a long click, and a click only if no long-click handler took it.
+			if (e.ActionMasked == MotionEventActions.Up && !(LongClickable && e.EventTime - e.DownTime >= 500 && PerformLongClick()))
 				PerformClick();
 			return true;
 		}

@@ -1,4 +1,4 @@
-// Stand-in for Android.Webkit.WebView: keeps the pages it was given; each load gives a blank page at once (started, then finished) through its client, as nothing is fetched.
+// Stand-in for Android.Webkit.WebView: keeps the pages it was given; each load gives a blank page (started, then finished) through its client; a web page is fetched only to follow its server's redirect.
 using System.Collections.Generic;
 using Android.Content;
 using Android.OS;
@@ -46,12 +46,49 @@ namespace Android.Webkit
 		void Load(string url)
 		{
 			Progress = 0;
-			new Handler(Looper.MainLooper).Post(() =>
+			var handler = new Handler(Looper.MainLooper);
+			System.Threading.Tasks.Task.Run(() =>
 			{
-				client.OnPageStarted(this, url, null);
-				Progress = 100;
-				client.OnPageFinished(this, url);
+				string next = RedirectOf(url);
+				handler.Post(() =>
+				{
+					if (next != null)
+					{
+						// A server redirect is offered to the client first, as the device does.
+						if (!client.ShouldOverrideUrlLoading(this, new Request { Url = Android.Net.Uri.Parse(next) }))
+						{
+							history.Add(next);
+							Load(next);
+						}
+						return;
+					}
+					client.OnPageStarted(this, url, null);
+					Progress = 100;
+					client.OnPageFinished(this, url);
+				});
 			});
+		}
+
+		/// <summary>Where the server sends the page on (an HTTP redirect), or null.</summary>
+		static string RedirectOf(string url)
+		{
+			if (!url.StartsWith("http://") && !url.StartsWith("https://"))
+				return null;
+			try
+			{
+				using (var http = new System.Net.Http.HttpClient(new System.Net.Http.HttpClientHandler { AllowAutoRedirect = false }) { Timeout = System.TimeSpan.FromSeconds(10) })
+				using (var reply = http.GetAsync(url).Result)
+					return (int)reply.StatusCode / 100 == 3 && reply.Headers.Location != null ? new System.Uri(new System.Uri(url), reply.Headers.Location).ToString() : null;
+			}
+			catch (System.Exception)
+			{
+				return null;
+			}
+		}
+
+		class Request : Java.Lang.Object, IWebResourceRequest
+		{
+			public Android.Net.Uri Url { get; set; }
 		}
 
 		public bool CanGoBack() { return history.Count > 1; }

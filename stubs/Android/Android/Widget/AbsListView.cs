@@ -37,9 +37,11 @@ namespace Android.Widget
 
 		internal virtual int RowGap { get { return 0; } }
 
-		/// <summary>Selects a row and brings it to the top.</summary>
+		/// <summary>Selects a row and brings it to the top; like the layout it asks for, it first shows as many rows as the adapter now holds.</summary>
 		public virtual void SetSelection(int position)
 		{
+			if (Adapter != null && Adapter.Count != ChildCount)
+				Populate();
 			SmoothScrollToPositionFromTop(position, 0);
 			if (position >= 0 && position < ChildCount)
 				Select(position, Adapter.GetItemId(position));

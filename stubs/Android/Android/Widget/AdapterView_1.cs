@@ -25,12 +25,29 @@ namespace Android.Widget
 			}
 		}
 
-		void Populate()
+		/// <summary>A hidden (Gone) list builds no rows; it builds them when it is shown.</summary>
+		public override ViewStates Visibility
 		{
+			get { return base.Visibility; }
+			set
+			{
+				bool shown = base.Visibility == ViewStates.Gone && value != ViewStates.Gone;
+				base.Visibility = value;
+				if (shown)
+					Populate();
+			}
+		}
+
+		/// <summary>The rows shown before are handed back to the adapter to reuse (convertView), as a list recycles its rows.</summary>
+		internal void Populate()
+		{
+			View[] old = new View[ChildCount];
+			for (int i = 0; i < old.Length; i++)
+				old[i] = GetChildAt(i);
 			RemoveAllViews();
-			if (adapter != null)
+			if (adapter != null && Visibility != ViewStates.Gone)
 				for (int i = 0; i < adapter.Count; i++)
-					AddView(adapter.GetView(i, null, this));
+					AddView(adapter.GetView(i, i < old.Length ? old[i] : null, this));
 			if (SelectedItemPosition >= ChildCount)
 				Select(-1, 0);
 			OnDataChanged();

@@ -79,6 +79,9 @@ namespace Java.Lang
 			}
 		}
 
+		/// <summary>As Java's Object.toString: the class name and the object's own number in hex, so two objects never read alike.</summary>
+		public override string ToString() { return GetType().FullName + "@" + handle.ToString("x"); }
+
 		public virtual string ToString(IFormatProvider provider) { return ToString(); }
 
 		// Xamarin's boxing conversions between .NET values and Java objects.

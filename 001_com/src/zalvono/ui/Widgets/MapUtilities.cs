@@ -20,11 +20,13 @@ namespace com.zalvono.ui.Widgets
         }
 
         /// <summary>
-        /// The point at distanceMeters from origin along bearingRad (radians clockwise from north),
-        /// as a new unnamed pin.
+        /// The point at distanceMeters from origin in the direction angleRad (radians
+        /// counter-clockwise from east, so 0 is east: callers measure horizontal screen gaps at
+        /// angle 0), as a new unnamed pin.
         /// </summary>
-        public static MapViewerPushpinAnnotation translateCoordinates(double distanceMeters, MapViewerPushpinAnnotation origin, double bearingRad)
+        public static MapViewerPushpinAnnotation translateCoordinates(double distanceMeters, MapViewerPushpinAnnotation origin, double angleRad)
         {
+            double bearingRad = Math.PI / 2 - angleRad;
             double angular = distanceMeters / EarthRadiusMeters;
             double lat1 = deg2rad(origin.Latitude);
             double lon1 = deg2rad(origin.Longitude);

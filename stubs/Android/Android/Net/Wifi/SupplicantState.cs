@@ -4,6 +4,7 @@ namespace Android.Net.Wifi
 	public sealed class SupplicantState : Java.Lang.Object
 	{
 		public static readonly SupplicantState Completed = new SupplicantState("COMPLETED");
+		public static readonly SupplicantState Disconnected = new SupplicantState("DISCONNECTED");
 
 		readonly string name;
 

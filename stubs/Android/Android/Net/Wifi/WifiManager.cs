@@ -1,4 +1,4 @@
-// Stand-in for Android.Net.Wifi.WifiManager: Wi-Fi is on and connected; a scan finds nothing in range.
+// Stand-in for Android.Net.Wifi.WifiManager: Wi-Fi is on and connected (to a network the host or a test may hand over); a scan finds nothing in range.
 using System.Collections.Generic;
 
 namespace Android.Net.Wifi
@@ -7,8 +7,20 @@ namespace Android.Net.Wifi
 	{
 		public bool IsWifiEnabled { get { return true; } }
 
-		/// <summary>Without location access the platform hides the network's name and address.</summary>
-		public WifiInfo ConnectionInfo { get { return new WifiInfo("<unknown ssid>", "02:00:00:00:00:00", SupplicantState.Completed); } }
+		/// <summary>Until a network is handed over, the host's own, whose name and address the platform hides.</summary>
+		static readonly WifiInfo hostNetwork = new WifiInfo("<unknown ssid>", "02:00:00:00:00:00", SupplicantState.Completed);
+		static WifiInfo connection = hostNetwork;
+
+		public WifiInfo ConnectionInfo { get { return connection; } }
+
+		/// <summary>Stand-in only: the phone joins that network, its name reported in quotes as the platform does (null: the host's own again).</summary>
+		public static void Connect(string ssid, string bssid)
+		{
+			connection = ssid == null ? hostNetwork : new WifiInfo("\"" + ssid + "\"", bssid, SupplicantState.Completed);
+		}
+
+		/// <summary>Stand-in only: the phone leaves Wi-Fi.</summary>
+		public static void Disconnect() { connection = new WifiInfo("<unknown ssid>", "02:00:00:00:00:00", SupplicantState.Disconnected); }
 
 		public IList<ScanResult> ScanResults { get { return new List<ScanResult>(); } }
 

@@ -1,0 +1,193 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using com.torverio.mobile;
+using com.zalvono.ui;
+using com.zalvono.ui.Widgets;
+using Xunit;
+
+/// <summary>Rules of the HTTP layer, the framework, the managers and the request classes (issues 6–9).</summary>
+[Collection("app")]
+public class FrameworkRuleTests
+{
+	readonly AppFixture app;
+
+	public FrameworkRuleTests(AppFixture app) { this.app = app; }
+
+	static KMClient Client { get { return KMCore.GetClient(); } }
+
+	static httpLogin Login(string password)
+	{
+		var login = new httpLogin { Username = "test@example.com", PasswordHash = Server.Store.Sha256(password), PasswordHashMD5 = Server.Store.Md5(password) };
+		Assert.True(login.Start().Wait(20000));
+		return login;
+	}
+
+	/// <summary>Issues 6 and 8: httpLogin against the backend; 0 fills the session and keeps its cookie, 108 leaves it logged out.</summary>
+	[Fact]
+	public void LoginRequestFillsTheSessionOrAnswersInvalidLogin()
+	{
+		app.StartLoggedOut();
+		try
+		{
+			httpLogin failed = Login("wrong");
+			Assert.Equal(EXAHTTPResultState.Success, failed.Result.State);
+			Assert.Equal(enumLoginResults.RETURN_INVALID_LOGIN, failed.Result.Data);
+			Assert.False(Client.KMSession.IsLogged);
+
+			httpLogin ok = Login("test1234");
+			Assert.Equal(enumLoginResults.RETURN_SUCCESS, ok.Result.Data);
+			Assert.True(Client.KMSession.IsLogged);
+			Assert.Equal("Test", Client.KMSession.UserData.FirstName);
+			Assert.True(app.Server.Store.Sessions.ContainsKey(Client.KMSession.AppCode + "|" + Client.KMSession.AppVerificationCode));
+			Assert.NotNull(EXAHTTPTask2Manager.GetCookieContainer().GetCookies(new Uri(app.Api))["PHPSESSID"]);
+		}
+		finally
+		{
+			Client.KMSession.LogoutProc();
+		}
+	}
+
+	/// <summary>Issue 6: a reply asking for a login (main loop 301) logs in through the hooks and is sent again; with no hook it ends in an authentication error.</summary>
+	[Fact]
+	public void NotLoggedInReplyLogsInAgainThroughTheHookAndRetries()
+	{
+		app.StartLoggedOut();
+		Action<EXAHTTPRequest> request = EXAHTTPTask2Manager.AuthenticationRequestAction;
+		Action<EXAHTTPResponseValidator> validate = EXAHTTPTask2Manager.ValidateResponseLoginAction;
+		httpLogin relogin = null;
+		int logins = 0;
+		try
+		{
+			Login("test1234");
+			lock (app.Server.Store) app.Server.Store.ExpireSessions();
+			EXAHTTPTask2Manager.AuthenticationRequestAction = r =>
+			{
+				logins++;
+				relogin = new httpLogin { Username = "test@example.com", PasswordHash = Server.Store.Sha256("test1234") };
+				relogin.BeforeSendRequest(r);
+			};
+			EXAHTTPTask2Manager.ValidateResponseLoginAction = v =>
+			{
+				relogin.ValidateResponse(relogin, v);
+				relogin.DecodeResponse(v.HTTPData);
+			};
+			var loop = new httpMainLoop();
+			Assert.True(loop.Start().Wait(20000));
+			Assert.Equal(EXAHTTPResultState.Success, loop.Result.State);
+			Assert.True(loop.Result.Data);
+			Assert.Equal(1, logins);
+
+			lock (app.Server.Store) app.Server.Store.ExpireSessions();
+			EXAHTTPTask2Manager.AuthenticationRequestAction = null;
+			Assert.True(loop.Start().Wait(20000));
+			Assert.Equal(EXAHTTPResultState.AuthenticationError, loop.Result.State);
+			Assert.Same(EXAHTTPTask2Manager.PUMAGenericError, loop.LastException);
+		}
+		finally
+		{
+			EXAHTTPTask2Manager.AuthenticationRequestAction = request;
+			EXAHTTPTask2Manager.ValidateResponseLoginAction = validate;
+			Client.KMSession.LogoutProc();
+		}
+	}
+
+	/// <summary>Issue 8: fast launch needs the saved app codes, the stored pet list and no pending registration.</summary>
+	[Fact]
+	public void StoredPetListAndSavedCodesAllowAFastLaunch()
+	{
+		app.StartLoggedOut();
+		iZALVONOSettingsManager settingsManager = ZALVONOApplication.GetInstance().SettingsManager;
+		try
+		{
+			RenronixDataStoreManager.SetBlockFastLaunchForRegistration(settingsManager, false);
+			Assert.False(Client.CanMakeFastLaunch());
+			Login("test1234");
+			AppSettings settings = Client.KMSession.AppSettings;
+			settings.AppCode = Client.KMSession.AppCode;
+			settings.AppVerificationCode = Client.KMSession.AppVerificationCode;
+			settings.SaveChanges();
+			Assert.False(Client.CanMakeFastLaunch());
+
+			var loader = new httpFirstDataLoader();
+			Assert.True(loader.Start().Wait(20000));
+			Assert.True(loader.Result.Data);
+			RenronixDataStoreManager.StorePetRenronixData(settingsManager, loader.ServerResponse);
+			Assert.True(Client.CanMakeFastLaunch());
+			Assert.Equal("Rex", Client.KMPetRenronix.PetRenronixColl.Single().Name);
+			RenronixDataStoreManager.SetBlockFastLaunchForRegistration(settingsManager, true);
+			Assert.False(Client.CanMakeFastLaunch());
+		}
+		finally
+		{
+			RenronixDataStoreManager.SetBlockFastLaunchForRegistration(settingsManager, false);
+			Client.KMSession.LogoutProc();
+		}
+	}
+
+	/// <summary>Issue 9: the reply codes become the results and validator verdicts the screens and the task act on.</summary>
+	[Fact]
+	public void ReplyCodesBecomeTheResultsTheScreensCheck()
+	{
+		var login = new httpLogin();
+		Assert.Equal(enumLoginResults.RETURN_LOGIN_USER_NOT_CONFIRMED, login.DecodeResponse("{\"return\":109,\"user_id\":7}"));
+		Assert.Equal("7", login.ReturnedUserID);
+		Assert.Equal(enumLoginResults.RETURN_FORGOT_PASSWORD_NEEDED, login.DecodeResponse("{\"return\":1001}"));
+
+		var loop = new httpMainLoop();
+		var notLogged = new EXAHTTPResponseValidator { HTTPData = "{\"return\":301}" };
+		loop.ValidateResponse(loop, notLogged);
+		Assert.True(notLogged.DoLogin);
+		var noPets = new EXAHTTPResponseValidator { HTTPData = "{\"return\":302}" };
+		loop.ValidateResponse(loop, noPets);
+		Assert.True(noPets.IsValid);
+		var noReturn = new EXAHTTPResponseValidator { HTTPData = "{}" };
+		loop.ValidateResponse(loop, noReturn);
+		Assert.True(noReturn.RetryCall);
+	}
+
+	/// <summary>Issue 9: a tracker without a pet makes the first load false and is listed for the pet profile page.</summary>
+	[Fact]
+	public void PetListWithATrackerWithoutPetIsNotLoaded()
+	{
+		var loader = new httpFirstDataLoader();
+		loader.BeforeSendRequest(new EXAHTTPRequest());
+		Assert.False(loader.DecodeResponse("{\"return\":0,\"data\":[{\"petID\":\"\",\"renronixID\":21,\"renronixSerial\":\"EVO0000002\"}]}"));
+		Assert.Equal(21, loader.RenronixWithoutPetList.Single().RenronixID);
+	}
+
+	/// <summary>Issue 7: a view built by CreateViewComponents finds its nested widgets by instance name.</summary>
+	[Fact]
+	public void ViewFindsItsWidgetsByInstanceName()
+	{
+		var view = new vcLogin();
+		Button login = view.FindViewByInstanceName<Button>("btnLogin");
+		Assert.Equal("login", login.Title);
+		Assert.NotNull(view.FindViewByInstanceName<TextBox>("tbPassword"));
+		Assert.Null(view.FindViewByInstanceName<TextBox>("tbMissing"));
+	}
+
+	/// <summary>Issue 7: a text comes from the view's entry, else the shared entry, else the key (its part after the last '|').</summary>
+	[Fact]
+	public void TextComesFromTheViewEntryThenTheSharedEntryThenTheKey()
+	{
+		ZALVONOApplication application = ZALVONOApplication.GetInstance();
+		TextDictionary previous = application.CurrentDictionary;
+		string file = "{\"languages\":[{\"culture_id\":\"" + application.CurrentDictionaryCultureID + "\",\"entries\":["
+			+ "{\"view_name\":\"vcLogin\",\"entry_name\":\"login\",\"translated_text\":\"Sign in\"},"
+			+ "{\"entry_name\":\"login\",\"translated_text\":\"Log in\"}]}]}";
+		try
+		{
+			application.SetDictionary(TextDictionary.FromStream(new MemoryStream(Encoding.UTF8.GetBytes(file))));
+			Assert.Equal("Sign in", application.GetTText("vcLogin", "login"));
+			Assert.Equal("Log in", application.GetTText("vcSplash", "login"));
+			Assert.Equal("Log in", application.GetTText(null, "login"));
+			Assert.Equal("Title", application.GetTText("vcLogin", "Home|Title"));
+		}
+		finally
+		{
+			application.SetDictionary(previous);
+		}
+	}
+}

@@ -1,0 +1,445 @@
+using System.Collections.Generic;
+using System.Linq;
+using Android.App;
+using Android.Content;
+using com.torverio.mobile;
+using com.zalvono.ui;
+using Firebase.Messaging;
+using Xunit;
+
+/// <summary>Jobs 1–12: start, push, background loop, BLE upload, splash, update prompt, login, re-login, forced password change, first data load.</summary>
+[Collection("app")]
+public class Jobs01To12Tests
+{
+	readonly AppFixture app;
+
+	public Jobs01To12Tests(AppFixture app) { this.app = app; }
+
+	Server.Store Store { get { return app.Server.Store; } }
+
+	Server.Store.User User { get { return Store.Users.First(u => u.Email == "test@example.com"); } }
+
+	static KMClient Client { get { return KMCore.GetClient(); } }
+
+	static NotificationManager Notifications { get { return (NotificationManager)Application.Context.GetSystemService(Context.NotificationService); } }
+
+	bool Shows(string text, double seconds = 15) { return app.Host.RunUntil(() => app.Host.Show().Contains(text), seconds); }
+
+	void Login(string password)
+	{
+		app.Host.Type("tbUsername", "test@example.com");
+		app.Host.Type("tbPassword", password);
+		app.Host.Tap("btnLogin");
+	}
+
+	/// <summary>Opens the app logged in and hands it a push token (as the push service does), so the notification channels exist.</summary>
+	void StartWithPushToken(string token)
+	{
+		FirebaseMessaging.Instance.GiveToken(token);
+		app.StartLoggedIn();
+		new MyFirebaseMessagingService().OnNewToken(token);
+		Assert.True(app.Host.RunUntil(() => User.Token == token && Notifications.GetNotificationChannel(FBNotificationManager.VITA_CHANNEL_ID) != null, 10));
+	}
+
+	static void Push(string json)
+	{
+		new MyFirebaseMessagingService().OnMessageReceived(new RemoteMessage(new Dictionary<string, string> { ["default"] = json }, null));
+	}
+
+	[Fact]
+	public void Job01_LaunchThatBringsTheTaskToFrontKeepsTheRunningScreen()
+	{
+		app.StartLoggedIn();
+		app.Host.Run(1);
+		BaseView page = app.Host.Page;
+		app.Host.Application.StartActivity(new Intent(app.Host.Application, typeof(MainActivity)).AddFlags(ActivityFlags.BroughtToFront));
+		app.Host.Run(1);
+		Assert.Same(page, app.Host.Page);
+	}
+
+	[Fact]
+	public void Job02_PushIsShownOnTheChannelOfItsType()
+	{
+		StartWithPushToken("token-job2");
+		Push("{\"title\":\"Rex\",\"text\":\"Rex left home\",\"notification_type\":\"MAP_EXIT\"}");
+		Notification n = Notifications.Posted[0];
+		Assert.Equal(FBNotificationManager.VITA_CHANNEL_ID, n.ChannelId);
+		Assert.Equal("Rex left home", n.Extras.GetString(Notification.ExtraText));
+		Push("{\"text\":\"Rex barks\",\"notification_type\":\"DOG_SOUND\"}");
+		n = Notifications.Posted[0];
+		Assert.Equal(FBNotificationManager.ALERT_CHANNEL_ID, n.ChannelId);
+		Assert.NotNull(n.Sound);
+		Push("{\"text\":\"Hi\",\"notification_type\":\"SOCIAL_MESSAGE\",\"conversation_id\":1,\"message_id\":\"m1\",\"datetime_utc\":\"2024-03-02T10:00:00Z\"}");
+		Assert.Equal(FBNotificationManager.SOCIAL_CHANNEL_ID, Notifications.Posted[0].ChannelId);
+	}
+
+	[Fact]
+	public void Job03_TappedPostNotificationOpensThePostOnTheNextStart()
+	{
+		StartWithPushToken("token-job3");
+		int post = Store.Posts.First(p => p.Owner == User.Id).Id;
+		Push("{\"title\":\"Rex\",\"text\":\"New post\",\"notification_type\":\"POST_NEW\",\"post_id\":\"" + post + "\"}");
+		try
+		{
+			Notifications.Posted[0].ContentIntent.Send();
+			app.Host.Run(1);
+			Assert.Equal("vcDashboard", app.Host.Page.GetType().Name);
+			app.Host.Relaunch();
+			Assert.True(app.WaitForPage("vcVitaPostPopup"), app.Host.Show());
+		}
+		finally
+		{
+			ZALVONOApplication.GetInstance().SettingsManager.SaveParam("LastShowLayer", DashboardLayers.DLPosition.ToString());
+		}
+	}
+
+	[Fact]
+	public void Job03_NotificationDataInTheLaunchIntentChoosesTheDashboardLayer()
+	{
+		app.StartLoggedIn();
+		try
+		{
+			app.Host.Application.StartActivity(new Intent(app.Host.Application, typeof(MainActivity)).PutExtra("default", "{\"notification_type\":\"ACTIVITY_GOAL\"}"));
+			Assert.True(app.Host.RunUntil(() => app.Host.Show().Contains("vcDashboard + vcDashboardActivity"), 10), app.Host.Show());
+		}
+		finally
+		{
+			ZALVONOApplication.GetInstance().SettingsManager.SaveParam("LastShowLayer", DashboardLayers.DLPosition.ToString());
+		}
+	}
+
+	[Fact]
+	public void Job04_PushTokenIsRegisteredOnlyWhileLoggedIn()
+	{
+		StartWithPushToken("token-job4");
+		app.StartLoggedOut();
+		new MyFirebaseMessagingService().OnNewToken("token-job4b");
+		app.Host.Run(2);
+		Assert.Equal("token-job4", User.Token);
+	}
+
+	[Fact]
+	public void Job05_BackgroundLoopBringsServerChangesAndSendsTheUserPosition()
+	{
+		app.StartLoggedIn();
+		Assert.True(app.Host.Tap("btnPosition"));
+		// The position goes out at most every five minutes: the last one sent (by an earlier test) is that long ago.
+		Client.UserLocationSentDateTime = System.DateTime.Now.AddMinutes(-6);
+		var location = new Android.Locations.Location(Android.Locations.LocationManager.GpsProvider) { Latitude = 45.1, Longitude = 9.2, Accuracy = 5 };
+		((Android.Locations.LocationManager)Application.Context.GetSystemService(Context.LocationService)).PushLocation(location);
+		Server.Store.Pet rex = Store.Pets.First(p => p.Id == 10);
+		lock (Store) rex.Name = "Rexy";
+		try
+		{
+			Assert.True(Shows("tvPetName (TextView): Rexy", 25), app.Host.Show());
+			Assert.True(app.Host.RunUntil(() => User.Lat == 45.1, 25));
+		}
+		finally
+		{
+			lock (Store) rex.Name = "Rex";
+		}
+	}
+
+	[Fact]
+	public void Job05_UnreachableServerIsReportedOnTheDashboard()
+	{
+		app.StartLoggedIn();
+		app.Server.Stop();
+		try
+		{
+			Client.FastRefresh();
+			Assert.True(Shows("tvNotification (TextView): alert_task_netunavailable_title", 10), app.Host.Show());
+		}
+		finally
+		{
+			app.Server.Start();
+		}
+	}
+
+	[Fact]
+	public void Job06_WalkPointsFromTheTrackerAreUploaded()
+	{
+		app.StartLoggedIn();
+		uint now = (uint)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		Client.KMPetRenronix.PetRenronixColl.First().BLEState.AddPoint(now, 45.5f, 9.3f);
+		Server.Store.Tracker tracker = Store.Trackers.First(t => t.Serial == "EVO0000001");
+		Assert.True(app.Host.RunUntil(() => tracker.LastWalk == now, 15));
+		Assert.Contains(tracker.Positions, p => p.Time == now && System.Math.Abs(p.Lat - 45.5) < 0.001);
+	}
+
+	[Fact]
+	public void Job07_SplashLogsInWithTheSavedLoginWhenNothingIsCached()
+	{
+		app.StartLoggedIn();
+		RenronixDataStoreManager.DeleteAllData(ZALVONOApplication.GetInstance().SettingsManager);
+		app.Host.Relaunch();
+		Assert.True(app.WaitForPage("vcOnBoarding"), app.Host.Show());
+	}
+
+	[Fact]
+	public void Job07_SplashOpensTheLoginWindowWhenTheSavedLoginIsRefused()
+	{
+		app.StartLoggedIn();
+		RenronixDataStoreManager.DeleteAllData(ZALVONOApplication.GetInstance().SettingsManager);
+		lock (Store) Store.SetPassword(User, Server.Store.Sha256("changed"), Server.Store.Md5("changed"));
+		try
+		{
+			app.Host.Relaunch();
+			Assert.True(app.WaitForPage("vcLogin"), app.Host.Show());
+		}
+		finally
+		{
+			lock (Store) Store.SetPassword(User, Server.Store.Sha256("test1234"), Server.Store.Md5("test1234"));
+			Client.KMSession.LogoutProc();
+		}
+	}
+
+	[Fact]
+	public void Job07_SplashOffersARetryWhileTheServerIsUnreachable()
+	{
+		app.StartLoggedOut();
+		app.Server.Stop();
+		try
+		{
+			app.Host.Relaunch();
+			Assert.True(Shows("alert_task_error_text"), app.Host.Show());
+		}
+		finally
+		{
+			app.Server.Start();
+		}
+		app.Host.Tap("btnConfirm");
+		Assert.True(app.WaitForPage("vcLogin"), app.Host.Show());
+	}
+
+	[Fact]
+	public void Job07_SplashAppliesTheServerDictionary()
+	{
+		app.StartLoggedOut();
+		TextDictionary previous = ZALVONOApplication.GetInstance().CurrentDictionary;
+		lock (Store)
+		{
+			Store.Files[9007] = new Server.Store.FileItem { Type = "application/json", Data = System.Text.Encoding.UTF8.GetBytes("{\"languages\":[{\"culture_id\":\"en-EN\",\"entries\":[{\"view_name\":\"vcLogin\",\"entry_name\":\"forgot_psw\",\"translated_text\":\"Forgot your password?\"}]}]}") };
+			Store.BaseApp["dictionary_url_active"] = 1;
+			Store.BaseApp["dictionary_url"] = app.Api + "/v2/vita/UDDownloadFileV2.php?file_id=9007&file_format=small";
+		}
+		try
+		{
+			app.Host.Relaunch();
+			Assert.True(app.WaitForPage("vcLogin"), app.Host.Show());
+			Assert.True(app.Host.RunUntil(() => ((com.zalvono.ui.android.controls.ETextView)app.Host.Find("tvForgotPassword").NativeControl).Text == "Forgot your password?", 5));
+		}
+		finally
+		{
+			lock (Store)
+			{
+				Store.BaseApp["dictionary_url_active"] = 0;
+				Store.BaseApp["dictionary_url"] = "";
+			}
+			BaseAppData.DictionaryURLActive = 0;
+			BaseAppData.DictionaryURL = "";
+			ZALVONOApplication.GetInstance().SetDictionary(previous);
+		}
+	}
+
+	[Fact]
+	public void Job08_NewerStoreVersionOffersAnUpdateThatCanBeSkipped()
+	{
+		app.StartLoggedOut();
+		lock (Store) Store.BaseApp["app_store_version_android"] = 99999;
+		try
+		{
+			app.Host.Relaunch();
+			Assert.True(Shows("app_new_version_request"), app.Host.Show());
+			app.Host.Tap("btnCancel");
+			Assert.True(app.WaitForPage("vcLogin"), app.Host.Show());
+		}
+		finally
+		{
+			lock (Store) Store.BaseApp["app_store_version_android"] = 0;
+			BaseAppData.AppStoreVersionAndroid = 0;
+		}
+	}
+
+	[Fact]
+	public void Job08_VersionBelowTheMinimumOnlyLeadsToTheStore()
+	{
+		app.StartLoggedOut();
+		lock (Store)
+		{
+			Store.BaseApp["app_store_version_android"] = 99999;
+			Store.BaseApp["app_min_version_android"] = 99999;
+		}
+		try
+		{
+			app.Host.Relaunch();
+			Assert.True(Shows("app_new_version_mandatory"), app.Host.Show());
+			Assert.Null(app.Host.Find("btnCancel"));
+		}
+		finally
+		{
+			lock (Store)
+			{
+				Store.BaseApp["app_store_version_android"] = 0;
+				Store.BaseApp["app_min_version_android"] = 0;
+			}
+			BaseAppData.AppStoreVersionAndroid = BaseAppData.AppMinVersionAndroid = 0;
+		}
+	}
+
+	[Fact]
+	public void Job08_DashboardAsksToUpdateAfterLoadingTheBaseData()
+	{
+		app.StartLoggedIn();
+		lock (Store) Store.BaseApp["app_store_version_android"] = 99999;
+		try
+		{
+			app.Host.Relaunch();
+			Assert.True(Shows("vcDashboard") && Shows("app_new_version_request"), app.Host.Show());
+			app.Host.Tap("btnCancel");
+		}
+		finally
+		{
+			lock (Store) Store.BaseApp["app_store_version_android"] = 0;
+			BaseAppData.AppStoreVersionAndroid = 0;
+		}
+	}
+
+	[Fact]
+	public void Job09_LoginErrorsAreShownByCode()
+	{
+		app.StartLoggedOut();
+		Login("");
+		Assert.True(Shows("mail_psw_not_valid"), app.Host.Show());
+		app.Host.Tap("btnConfirm");
+		Login("wrong");
+		Assert.True(Shows("RETURN_INVALID_LOGIN"), app.Host.Show());
+		app.Host.Tap("btnConfirm");
+		User.ForcePasswordReset = true;
+		try
+		{
+			Login("test1234");
+			Assert.True(Shows("RETURN_FORGOT_PASSWORD_NEEDED"), app.Host.Show());
+			app.Host.Tap("btnConfirm");
+			Assert.True(app.WaitForPage("vcForgotPassword"), app.Host.Show());
+		}
+		finally
+		{
+			User.ForcePasswordReset = false;
+		}
+	}
+
+	[Fact]
+	public void Job10_ExpiredSessionLogsInAgainSilently()
+	{
+		app.StartLoggedIn();
+		string old = Client.KMSession.AppCode;
+		lock (Store) Store.ExpireSessions();
+		Client.FastRefresh();
+		Assert.True(app.Host.RunUntil(() => Client.KMSession.AppCode != old && Store.Sessions.Count > 0, 25), app.Host.Show());
+		Assert.Equal(Client.KMSession.AppCode, Client.KMSession.AppSettings.AppCode);
+		Assert.Equal("vcDashboard", app.Host.Page.GetType().Name);
+
+		// A fast launch with codes the server no longer knows logs in the same way.
+		old = Client.KMSession.AppCode;
+		lock (Store) Store.ExpireSessions();
+		app.Host.Relaunch();
+		Assert.True(app.Host.RunUntil(() => Client.KMSession.IsLogged && Client.KMSession.AppCode != old && app.Host.Page?.GetType().Name == "vcDashboard", 25), app.Host.Show());
+	}
+
+	[Fact]
+	public void Job11_ForcedPasswordChangeSavesTheNewPasswordAndLoadsThePets()
+	{
+		app.StartLoggedOut();
+		User.ForceChangePwd = true;
+		try
+		{
+			Login("test1234");
+			Assert.True(app.WaitForPage("vcForceChangePwd"), app.Host.Show());
+			app.Host.Type("txtOldPsw", "wrong");
+			app.Host.Type("txtNewPsw1", "Newpass123");
+			app.Host.Type("txtNewPsw2", "Newpass123");
+			app.Host.Tap("btnSave");
+			Assert.True(Shows("missing_field_desc"), app.Host.Show());
+			app.Host.Tap("btnConfirm");
+			app.Host.Type("txtOldPsw", "test1234");
+			app.Host.Tap("btnSave");
+			Assert.True(Shows("psw_change_ok"), app.Host.Show());
+			app.Host.Tap("btnConfirm");
+			Assert.True(app.WaitForPage("vcOnBoarding"), app.Host.Show());
+			Assert.Equal(Server.Store.Sha256("Newpass123"), User.Sha256);
+			Assert.Equal(User.Sha256, Client.KMSession.AppSettings.PasswordHash);
+			Assert.False(User.ForceChangePwd);
+		}
+		finally
+		{
+			User.ForceChangePwd = false;
+			lock (Store) Store.SetPassword(User, Server.Store.Sha256("test1234"), Server.Store.Md5("test1234"));
+			Client.KMSession.LogoutProc();
+		}
+	}
+
+	[Fact]
+	public void Job12_AccountWithoutPetsOpensTheNoPetHome()
+	{
+		app.StartLoggedOut();
+		Server.Store.Pet rex = Store.Pets.First(p => p.Id == 10);
+		Server.Store.Tracker tracker = Store.Trackers.First(t => t.Serial == "EVO0000001");
+		lock (Store)
+		{
+			rex.Owner = 0;
+			tracker.Owner = null;
+		}
+		try
+		{
+			Login("test1234");
+			Assert.True(app.WaitForPage("vcFirstWithoutPet"), app.Host.Show());
+		}
+		finally
+		{
+			lock (Store)
+			{
+				rex.Owner = 1;
+				tracker.Owner = 1;
+			}
+			Client.KMSession.LogoutProc();
+		}
+	}
+
+	[Fact]
+	public void Job12_PendingRegistrationStepOpensTheRegistrationWindow()
+	{
+		app.StartLoggedOut();
+		lock (Store) User.RegistrationRequirements = "EDITPET";
+		try
+		{
+			Login("test1234");
+			Assert.True(app.WaitForPage("vcRegistrationProcess"), app.Host.Show());
+		}
+		finally
+		{
+			lock (Store) User.RegistrationRequirements = "";
+			RenronixDataStoreManager.SetBlockFastLaunchForRegistration(ZALVONOApplication.GetInstance().SettingsManager, false);
+			Client.KMSession.LogoutProc();
+		}
+	}
+
+	[Fact]
+	public void Job12_TrackerWithoutPetOpensThePetProfileToCreate()
+	{
+		app.StartLoggedOut();
+		Server.Store.Tracker free = Store.Trackers.First(t => t.Serial == "EVO0000002");
+		lock (Store) free.Owner = 1;
+		try
+		{
+			Login("test1234");
+			Assert.True(app.WaitForPage("vcPetProfileEdit"), app.Host.Show());
+			Assert.Equal("EVO0000002", Client.WorkSpace.SelectedPetRenronixForProfile.RenronixSerial);
+		}
+		finally
+		{
+			lock (Store) free.Owner = null;
+			Client.KMSession.LogoutProc();
+		}
+	}
+}

@@ -1,0 +1,572 @@
+using System;
+using System.Linq;
+using Android.OS;
+using Android.Views;
+using com.torverio.mobile;
+using com.zalvono.ui.Widgets;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+/// <summary>Jobs 24-33: the dashboard map and pet switch, permissions and Bluetooth, the tracker's functions, activity, stories and community posts.</summary>
+public abstract class Jobs24To33Base
+{
+	protected readonly AppFixture app;
+
+	protected Jobs24To33Base(AppFixture app) { this.app = app; }
+
+	protected static KMClient Client { get { return KMCore.GetClient(); } }
+
+	protected Server.Store Store { get { return app.Server.Store; } }
+
+	protected Server.Store.Tracker RexTracker { get { return Store.Trackers.First(t => t.Serial == "EVO0000001"); } }
+
+	protected static PetRenronix Pet(string name) { return Client.KMPetRenronix.PetRenronixColl.FirstOrDefault(p => p.Name == name); }
+
+	protected bool Shows(string text) { return app.Host.Show().Contains(text); }
+
+	protected void WaitFor(Func<bool> condition, double seconds = 15) { Assert.True(app.Host.RunUntil(condition, seconds), app.Host.Show()); }
+
+	/// <summary>Opens the app logged in on the dashboard's map (it reopens on the last layer shown).</summary>
+	protected void StartOnTheMap()
+	{
+		app.StartLoggedIn();
+		Assert.True(app.Host.Tap("btnPosition"));
+	}
+
+	/// <summary>One hour of the tracker's activity (editBLEData records, minutes and counts), ten minutes ago.</summary>
+	protected static JObject Walk(int run, int walk, int steps)
+	{
+		return new JObject { ["timestamp"] = DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 600, ["play"] = 5, ["run"] = run, ["walk"] = walk, ["sleep"] = 15, ["rest"] = 10, ["jumps"] = 3, ["steps"] = steps, ["grooming"] = 4, ["climb"] = 2, ["eat"] = 1, ["drink"] = 1 };
+	}
+
+	/// <summary>
+	/// Gives the account a second pet, the cat Mia with a CAT tracker that has a position and an
+	/// hour of activity, and reopens the app on the dashboard with both pets (reading the cat
+	/// safety terms when the app asks for them).
+	/// </summary>
+	protected Server.Store.Tracker AddCat()
+	{
+		app.StartLoggedIn();
+		var cat = new Server.Store.Tracker { Id = 22, Owner = 1, Serial = "CAT0000003", Type = "4" };
+		cat.Positions.Add(new Server.Store.Position { Time = DateTimeOffset.UtcNow.ToUnixTimeSeconds(), Lat = 45.47, Lng = 9.2 });
+		cat.Ble.Add(Walk(10, 20, 900));
+		Store.Trackers.Add(cat);
+		Store.Pets.Add(new Server.Store.Pet { Id = 11, Owner = 1, Name = "Mia", Kind = 3, Breed = 2, Tracker = 22, RfCountry = 1 });
+		app.Host.Relaunch();
+		WaitFor(() => Pet("Mia") != null && (app.Host.Page is vcDashboard || app.Host.Page is vcOnBoarding), 30);
+		if (!Client.KMSession.UserData.HasReadCatSafetyTerms)
+		{
+			Assert.True(app.WaitForPage("vcOnBoarding", 30), app.Host.Show());
+			WaitFor(() =>
+			{
+				app.Host.Tap("tvCatSafetyLink");
+				app.Host.Tap("btnCatNext");
+				return app.Host.Page is vcDashboard;
+			}, 30);
+		}
+		Assert.True(app.Host.Tap("btnPosition"));
+		return cat;
+	}
+
+	/// <summary>Selects Rex again, takes the cat away and waits until the app, reopened, only has Rex.</summary>
+	protected void RemoveCat(Server.Store.Tracker cat)
+	{
+		if (Client.WorkSpace.SelectedPetRenronix?.Name == "Mia")
+		{
+			StartOnTheMap();
+			Swipe("fvPets", false);
+			WaitFor(() => Client.WorkSpace.SelectedPetRenronix.Name == "Rex");
+		}
+		Store.Pets.RemoveAll(p => p.Id == 11);
+		Store.Trackers.Remove(cat);
+		app.StartLoggedIn();
+		WaitFor(() => Pet("Mia") == null && Client.WorkSpace.SelectedPetRenronix?.Name == "Rex", 30);
+	}
+
+	/// <summary>Runs the queue so the host's layout pass gives widgets their size and place.</summary>
+	protected void LayOut()
+	{
+		app.Host.Run(0.3);
+	}
+
+	/// <summary>A finger dragged across the widget, right to left to go forward (after a layout pass).</summary>
+	protected void Swipe(string name, bool forward = true)
+	{
+		LayOut();
+		View view = (View)app.Host.Find(name).NativeControl;
+		long now = SystemClock.UptimeMillis();
+		float y = view.Height / 2f, from = view.Width * (forward ? 0.9f : 0.1f), to = view.Width * (forward ? 0.1f : 0.9f);
+		view.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, from, y, MetaKeyStates.None));
+		view.DispatchTouchEvent(MotionEvent.Obtain(now, now + 20, MotionEventActions.Move, (from + to) / 2, y, MetaKeyStates.None));
+		view.DispatchTouchEvent(MotionEvent.Obtain(now, now + 40, MotionEventActions.Up, to, y, MetaKeyStates.None));
+	}
+
+	/// <summary>A tap on the list row that holds the named widget (the list's item click).</summary>
+	protected bool TapRow(string name)
+	{
+		View row = app.Host.Find(name)?.NativeControl as View;
+		while (row != null && !(row.Parent is Android.Widget.AdapterView))
+			row = row.Parent as View;
+		var list = row?.Parent as Android.Widget.AdapterView;
+		return list != null && list.PerformItemClick(row, Enumerable.Range(0, list.ChildCount).First(i => list.GetChildAt(i) == row), 0);
+	}
+
+	protected static T FindView<T>(View view) where T : View
+	{
+		if (view is T found)
+			return found;
+		var group = view as ViewGroup;
+		for (int i = 0; group != null && i < group.ChildCount; i++)
+			if ((found = FindView<T>(group.GetChildAt(i))) != null)
+				return found;
+		return null;
+	}
+}
+
+[Collection("app")]
+public class Jobs24To33Dashboard : Jobs24To33Base
+{
+	public Jobs24To33Dashboard(AppFixture app) : base(app) { }
+
+	[Fact]
+	public void Job24_MyPetsAreOnTheMapAndASwipeOnTheCardSwitchesPet()
+	{
+		var cat = AddCat();
+		try
+		{
+			WaitFor(() => Pet("Rex").State.HaveValidPosition && Pet("Mia").State.HaveValidPosition && app.Host.Find("mapMain") != null, 30);
+			var map = (MapViewer)app.Host.Find("mapMain");
+			// The map service has the map ready.
+			FindView<Android.Gms.Maps.MapView>(app.Host.Front.ContentView).RaiseMapReady();
+			WaitFor(() => map.Annotations.Contains("pet_10") && map.Annotations.Contains("pet_11"));
+			Assert.Equal("Rex", Client.WorkSpace.SelectedPetRenronix.Name);
+			Swipe("fvPets");
+			WaitFor(() => Client.WorkSpace.SelectedPetRenronix.Name == "Mia");
+		}
+		finally
+		{
+			RemoveCat(cat);
+		}
+	}
+
+	[Fact]
+	public void Job24_TheNoSubscriptionAlertFollowsTheSelectedPet()
+	{
+		Store.SetSubscription("EVO0000001", -365);
+		Server.Store.Tracker cat = null;
+		try
+		{
+			cat = AddCat();
+			WaitFor(() => Pet("Rex").ViewState == enumPetRenronixViewState.kvsNormal && !Shows("evo_service_alert_no_subscription_title"), 30);
+			Swipe("fvPets");
+			WaitFor(() => Shows("evo_service_alert_no_subscription_title"));
+		}
+		finally
+		{
+			Store.SetSubscription("EVO0000001", null);
+			if (cat != null)
+				RemoveCat(cat);
+		}
+	}
+
+	[Fact]
+	public void Job25_SwitchingBluetoothOffMakesTheDashboardAskToSwitchItOn()
+	{
+		var adapter = Android.Bluetooth.BluetoothAdapter.DefaultAdapter;
+		var start = Android.App.HostBridge.StartActivity;
+		// The phone's own prompt for the app's request to switch Bluetooth on: the user allows it.
+		Android.App.HostBridge.StartActivity = (from, intent, code) =>
+		{
+			if (intent.Action == Android.Bluetooth.BluetoothAdapter.ActionRequestEnable)
+				adapter.Enable();
+			else
+				start(from, intent, code);
+		};
+		try
+		{
+			app.StartLoggedIn();
+			adapter.Disable();
+			WaitFor(() => Shows("tvTitle (TextView): evo_ble_radio_off_title"));
+			Assert.True(app.Host.Tap("btnConfirm"));
+			WaitFor(() => adapter.IsEnabled && Client.KMRenronixBLE.IsBLERadioON && !Shows("evo_ble_radio_off_title"));
+		}
+		finally
+		{
+			Android.App.HostBridge.StartActivity = start;
+			adapter.Enable();
+		}
+	}
+
+	[Fact]
+	public void Job25_AfterARefusalTheDashboardDoesNotAskAgainWhenItComesBack()
+	{
+		var adapter = Android.Bluetooth.BluetoothAdapter.DefaultAdapter;
+		app.StartLoggedIn();
+		try
+		{
+			adapter.Disable();
+			WaitFor(() => Shows("tvTitle (TextView): evo_ble_radio_off_title"));
+			Assert.True(app.Host.Tap("btnCancel"));
+			Assert.True(app.Host.Tap("ivPetStoryAdd"));
+			Assert.True(app.WaitForPage("vcMakeStory"), app.Host.Show());
+			app.Host.Back();
+			Assert.True(app.WaitForPage("vcDashboard"), app.Host.Show());
+			app.Host.Run(2);
+			Assert.False(Shows("evo_ble_radio_off_title"));
+			Assert.False(Client.KMRenronixBLE.IsBLERadioON);
+		}
+		finally
+		{
+			adapter.Enable();
+		}
+	}
+}
+
+[Collection("app")]
+public class Jobs24To33Tracker : Jobs24To33Base
+{
+	public Jobs24To33Tracker(AppFixture app) : base(app) { }
+
+	void StartWithRexReady()
+	{
+		StartOnTheMap();
+		WaitFor(() => Pet("Rex")?.State.OperatingStatus == enumOperatingStatus.osNormal, 30);
+	}
+
+	[Fact]
+	public void Job26_LiveTrackingStartsAndStopsOnAPaidTracker()
+	{
+		Store.SetSubscription("EVO0000001", -365);
+		try
+		{
+			StartOnTheMap();
+			WaitFor(() => !Pet("Rex").BlockNewActionForSubscription && Pet("Rex").State.OperatingStatus == enumOperatingStatus.osNormal, 30);
+			Assert.True(app.Host.Tap("tvFunction"));
+			WaitFor(() => Shows("tvTitle (TextView): live_consumption_alert_title"));
+			Assert.True(app.Host.Tap("btnConfirm"));
+			WaitFor(() => Pet("Rex").State.OperatingStatus == enumOperatingStatus.osFastTrackingON && RexTracker.Status == 2, 20);
+			WaitFor(() => app.Host.Find("aniState") != null && app.Host.Find("elberoStateDisable") == null, 5);
+			// The tracker takes a new command 3 s after the last one.
+			app.Host.Run(3);
+			Assert.True(app.Host.Tap("tvFunction"));
+			WaitFor(() => Pet("Rex").State.OperatingStatus == enumOperatingStatus.osNormal && RexTracker.Status == 1, 20);
+			WaitFor(() => app.Host.Find("aniState") == null && app.Host.Find("elberoStateDisable") != null, 5);
+		}
+		finally
+		{
+			Store.SetSubscription("EVO0000001", null);
+			RexTracker.Status = 1;
+		}
+	}
+
+	[Fact]
+	public void Job26_LiveTrackingOnAnUnpaidTrackerAsksToRenewTheSubscription()
+	{
+		StartOnTheMap();
+		WaitFor(() => Pet("Rex").BlockNewActionForSubscription && Pet("Rex").State.OperatingStatus == enumOperatingStatus.osNormal, 30);
+		Assert.True(Shows("evo_service_alert_no_subscription_title"));
+		Assert.True(app.Host.Tap("tvFunction"));
+		WaitFor(() => Shows("tvText (TextView): renew_subscription"));
+		Assert.True(app.Host.Tap("btnConfirm"));
+		app.Host.Run(2);
+		Assert.Equal(enumOperatingStatus.osNormal, Pet("Rex").State.OperatingStatus);
+		Assert.Equal(1, RexTracker.Status);
+	}
+
+	[Fact]
+	public void Job26_ATrackerThatIsOffOrHasItsSimSuspendedCannotStartLiveTracking()
+	{
+		// Last heard of 35 minutes ago, with a flat battery.
+		Store.SetSubscription("EVO0000001", -365);
+		var positions = RexTracker.Positions.ToList();
+		RexTracker.Positions.RemoveAll(x => x.Time > DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 31 * 60);
+		RexTracker.Battery = 0;
+		try
+		{
+			StartOnTheMap();
+			WaitFor(() => !Pet("Rex").BlockNewActionForSubscription && Pet("Rex").BlockNewActionForPredictedState && Pet("Rex").State.OperatingStatus == enumOperatingStatus.osNormal, 30);
+			Assert.True(app.Host.Tap("tvFunction"));
+			WaitFor(() => Shows("tvTitle (TextView): predicted_state_action_lock_title"));
+			Assert.True(app.Host.Tap("btnConfirm"));
+
+			RexTracker.Positions.Add(positions.Last());
+			RexTracker.Battery = 80;
+			RexTracker.SimActive = false;
+			StartOnTheMap();
+			WaitFor(() => !Pet("Rex").BlockNewActionForPredictedState && Pet("Rex").BlockNewActionForSimState && Pet("Rex").State.OperatingStatus == enumOperatingStatus.osNormal, 30);
+			Assert.True(app.Host.Tap("tvFunction"));
+			WaitFor(() => Shows("tvText (TextView): evo_new_action_failed_sim_inactive"));
+			Assert.True(app.Host.Tap("btnConfirm"));
+			Assert.Equal(1, RexTracker.Status);
+		}
+		finally
+		{
+			Store.SetSubscription("EVO0000001", null);
+			RexTracker.Positions.Clear();
+			RexTracker.Positions.AddRange(positions);
+			RexTracker.Battery = 80;
+			RexTracker.SimActive = true;
+		}
+	}
+
+	[Fact]
+	public void Job27_TheTrackerFlashesItsLightForTheChosenTime()
+	{
+		StartWithRexReady();
+		Assert.True(app.Host.Tap("btnLight"));
+		WaitFor(() => Shows("tvDuration (TextView): 0h 1m"));
+		Assert.True(app.Host.Tap("btnConfirm"));
+		WaitFor(() => RexTracker.LightDur == 1 && Pet("Rex").State.FlashLightStatus == enumFlashLightStatus.flsOn && app.Host.Find("ivFlashLight") != null, 40);
+	}
+
+	[Fact]
+	public void Job27_ACatTrackerPlaysASound()
+	{
+		var cat = AddCat();
+		try
+		{
+			Swipe("fvPets");
+			WaitFor(() => Client.WorkSpace.SelectedPetRenronix.Name == "Mia" && Pet("Mia").State.OperatingStatus == enumOperatingStatus.osNormal, 30);
+			Assert.True(app.Host.Tap("btnSound"));
+			WaitFor(() => Shows("tvDuration (TextView): 5s"));
+			Assert.True(app.Host.Tap("btnConfirm"));
+			WaitFor(() => cat.SoundDur == 5 && app.Host.Find("ivSound") != null);
+		}
+		finally
+		{
+			RemoveCat(cat);
+		}
+	}
+
+	[Fact]
+	public void Job28_AGeofenceIsSwitchedOnTheTracker()
+	{
+		string[] park = { "45.46", "9.18", "45.47", "9.18", "45.47", "9.19", "45.465", "9.195", "45.46", "9.19", "45.458", "9.185" };
+		Store.Geofences.Add(new Server.Store.Geofence { Id = 900, Owner = 1, Guid = "g-900", Name = "Park", Created = DateTime.UtcNow, Points = park });
+		try
+		{
+			StartWithRexReady();
+			// With no fence known yet, the chooser offers only its row that opens the fences page.
+			Assert.True(app.Host.Tap("btnGeofence"));
+			WaitFor(() => TapRow("tvName"));
+			Assert.True(app.WaitForPage("vcGeofences"), app.Host.Show());
+			WaitFor(() => Client.KMGeofence.Geofences.Count == 1);
+			app.Host.Back();
+			Assert.True(app.WaitForPage("vcDashboard"), app.Host.Show());
+			Assert.True(app.Host.Tap("btnGeofence"));
+			WaitFor(() => Shows("Park"));
+			Assert.True(app.Host.Tap("btnConfirm"));
+			WaitFor(() => RexTracker.Markers.SequenceEqual(park));
+		}
+		finally
+		{
+			Store.Geofences.RemoveAll(g => g.Id == 900);
+			RexTracker.Markers = Enumerable.Repeat("0", 12).ToArray();
+		}
+	}
+}
+
+[Collection("app")]
+public class Jobs24To33Activity : Jobs24To33Base
+{
+	public Jobs24To33Activity(AppFixture app) : base(app) { }
+
+	string Value(string activity)
+	{
+		var widgets = app.Host.Widgets();
+		int i = widgets.FindLastIndex(w => w.InstanceName == "tvActivityName" && ((TextView)w).Text == activity);
+		return i < 0 ? null : widgets.Skip(i).OfType<FormattedTextView>().First().FormattedText.ToString();
+	}
+
+	void OpenActivity()
+	{
+		app.StartLoggedIn();
+		Assert.True(app.Host.Tap("btnActivity"));
+		// Back to today if an earlier day is selected.
+		WaitFor(() =>
+		{
+			if (Shows("tvDay (TextView): today_upcase"))
+				return true;
+			app.Host.Tap("btnDayAfter");
+			return false;
+		});
+		WaitFor(() => Value("walk_activity") == "20 min");
+	}
+
+	[Fact]
+	public void Job30_TheActivityTabShowsTodaysActivityFromTheTracker()
+	{
+		RexTracker.Ble.Add(Walk(10, 20, 900));
+		try
+		{
+			OpenActivity();
+			Assert.Equal("10 min", Value("run_activity"));
+			Assert.True(Shows("today_upcase"));
+			Assert.Equal("900 STEPS", app.Host.Widgets().OfType<FormattedTextView>().Last(w => w.InstanceName == "ftvValue").FormattedText.ToString());
+		}
+		finally
+		{
+			RexTracker.Ble.Clear();
+		}
+	}
+
+	[Fact]
+	public void Job30_ACatsActivityIsShownByWeekWithItsHealthLevel()
+	{
+		var cat = AddCat();
+		try
+		{
+			Swipe("fvPets");
+			WaitFor(() => Client.WorkSpace.SelectedPetRenronix.Name == "Mia");
+			Assert.True(app.Host.Tap("btnActivity"));
+			WaitFor(() => Shows("tvInfo (TextView): what_is_health_rate") && Value("walk_activity") != null);
+			var monday = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
+			Assert.True(Shows("tvDay (TextView): " + monday.ToString("MMM d", System.Globalization.CultureInfo.InvariantCulture)));
+		}
+		finally
+		{
+			RemoveCat(cat);
+		}
+	}
+
+	[Fact]
+	public void Job31_TimeOfDayShowsTheWalkInItsHour()
+	{
+		RexTracker.Ble.Add(Walk(10, 20, 900));
+		try
+		{
+			OpenActivity();
+			Assert.True(app.Host.Tap("btnTimeFocus"));
+			Assert.True(app.WaitForPage("vcActivityTimeFocus"), app.Host.Show());
+			WaitFor(() => app.Host.Widgets().OfType<ProgressBar>().Any(p => p.InstanceName == "pbWalkValue" && p.BarCaption == " 20min"));
+		}
+		finally
+		{
+			RexTracker.Ble.Clear();
+		}
+	}
+
+	[Fact]
+	public void Job31_SimilarPetsSetsTheDayAgainstTheAverage()
+	{
+		RexTracker.Ble.Add(Walk(10, 20, 900));
+		try
+		{
+			OpenActivity();
+			Assert.True(app.Host.Tap("btnSimilarPets"));
+			Assert.True(app.WaitForPage("vcActivitySimilarPet"), app.Host.Show());
+			// Today's minutes against the week's daily average (20 min over 7 days: 2).
+			WaitFor(() => Shows("tvLegend0 (TextView): walk_activity: 20 / 2"));
+		}
+		finally
+		{
+			RexTracker.Ble.Clear();
+		}
+	}
+}
+
+[Collection("app")]
+public class Jobs24To33Social : Jobs24To33Base
+{
+	public Jobs24To33Social(AppFixture app) : base(app) { }
+
+	[Fact]
+	public void Job32_APhotoPickedFromTheGalleryIsPublishedAsRexsStory()
+	{
+		StartOnTheMap();
+		var before = Store.Stories.ToList();
+		try
+		{
+			Assert.True(app.Host.Tap("ivPetStoryAdd"));
+			Assert.True(app.WaitForPage("vcMakeStory"), app.Host.Show());
+			Assert.True(app.Host.Tap("btnGallery"));
+			// The gallery hands back the photo the user picked.
+			string file = System.IO.Path.Combine(Android.App.HostBridge.DataDirectory, "picked-image.jpg");
+			using (var fs = System.IO.File.Create(file))
+				Android.Graphics.Bitmap.CreateBitmap(64, 48, Android.Graphics.Bitmap.Config.Argb8888).Compress(Android.Graphics.Bitmap.CompressFormat.Jpeg, 90, fs);
+			app.Host.Front.PerformActivityResult(513, Android.App.Result.Ok, new Android.Content.Intent().SetData(Android.Net.Uri.FromFile(new Java.IO.File(file))));
+			Assert.True(app.WaitForPage("vcDashboard"), app.Host.Show());
+			WaitFor(() => Store.Stories.Count == before.Count + 1 && !Client.KMSession.SocialUser.UserStories.IsUploadingStory);
+			var story = Store.Stories.Except(before).Single();
+			Assert.Equal(1, story.Owner);
+			Assert.Equal(10, story.Pet);
+			Assert.Equal("image", story.Type);
+		}
+		finally
+		{
+			Store.Stories.RemoveAll(s => !before.Contains(s));
+		}
+	}
+
+	[Fact]
+	public void Job32_StoriesUnderMaintenanceCannotBeMade()
+	{
+		Store.BaseApp["stories_under_maintenance"] = true;
+		try
+		{
+			StartOnTheMap();
+			WaitFor(() => BaseAppData.StoriesUnderMaintenance, 30);
+			Assert.True(app.Host.Tap("ivPetStoryAdd"));
+			app.Host.Run(2);
+			Assert.IsType<vcDashboard>(app.Host.Page);
+			Assert.True(Shows("tvTitle (TextView): under_maintenance_title"), app.Host.Show());
+		}
+		finally
+		{
+			Store.BaseApp["stories_under_maintenance"] = false;
+			app.StartLoggedIn();
+			WaitFor(() => !BaseAppData.StoriesUnderMaintenance, 30);
+		}
+	}
+
+	/// <summary>The user taps a post notification (its intent opens the notification activity), then the app opens.</summary>
+	Server.Store.Post OpenPostFromNotification()
+	{
+		app.StartLoggedIn();
+		var post = Store.Posts.First(p => p.Owner == 1);
+		string data = new JObject { ["title"] = "Rex", ["text"] = post.Title, ["notification_type"] = "POST_NEW", ["post_id"] = post.Id.ToString() }.ToString();
+		var context = Android.App.Application.Context;
+		context.StartActivity(new Android.Content.Intent(context, typeof(com.zalvono.ui.android.controls.DummyActivity)).PutExtra("DataSTD", data));
+		app.Host.Run(1);
+		app.Host.Relaunch();
+		Assert.True(app.WaitForPage("vcVitaPostPopup"), app.Host.Show());
+		WaitFor(() => Shows("tvTitle (TextView): " + post.Title));
+		return post;
+	}
+
+	[Fact]
+	public void Job33_APostNotificationOpensThePostAndTheVoteIsSent()
+	{
+		var post = OpenPostFromNotification();
+		try
+		{
+			Assert.True(Shows("txtAgree (TextView): 0"));
+			Assert.True(app.Host.Tap("elberoAgreeOff"));
+			WaitFor(() => post.Agree == 1 && post.Desagree == 0 && Shows("txtAgree (TextView): 1"));
+			Assert.True(app.Host.Tap("btnClose"));
+			Assert.True(app.WaitForPage("vcDashboard"), app.Host.Show());
+		}
+		finally
+		{
+			post.Agree = post.Desagree = 0;
+		}
+	}
+
+	[Fact]
+	public void Job33_TheVoteIsKeptAndDisagreeingReplacesIt()
+	{
+		var post = Store.Posts.First(p => p.Owner == 1);
+		post.Agree = 1;
+		try
+		{
+			OpenPostFromNotification();
+			WaitFor(() => Shows("txtAgree (TextView): 1") && app.Host.Find("elberoAgreeOn") != null);
+			Assert.True(app.Host.Tap("elberoDesagreeOff"));
+			WaitFor(() => post.Agree == 0 && post.Desagree == 1 && Shows("txtAgree (TextView): 0") && Shows("txtDesagree (TextView): 1"));
+		}
+		finally
+		{
+			post.Agree = post.Desagree = 0;
+		}
+	}
+}

@@ -1,0 +1,714 @@
+using System;
+using System.IO;
+using System.Linq;
+using Android.App;
+using Android.Content;
+using Android.Views;
+using Android.Widget;
+using com.torverio.mobile;
+using Xunit;
+using Server;
+
+[Collection("app")]
+public class Jobs46To60Tests
+{
+	readonly AppFixture app;
+
+	public Jobs46To60Tests(AppFixture app) { this.app = app; }
+
+	/// <summary>A tap on the row of the named list that holds the named widget (rows take the list's item click).</summary>
+	bool TapRow(string list, string name)
+	{
+		var items = app.Host.Widgets();
+		View row = items.Skip(items.FindLastIndex(w => w.InstanceName == list)).FirstOrDefault(w => w.InstanceName == name)?.NativeControl as View;
+		while (row != null && !(row.Parent is AdapterView))
+			row = row.Parent as View;
+		return row != null && Click((AdapterView)row.Parent, row);
+	}
+
+	/// <summary>A tap on the row at that position of the named list.</summary>
+	bool TapRowAt(string list, int index)
+	{
+		var rows = Descendants((View)app.Host.Find(list).NativeControl).OfType<AdapterView>().First();
+		return Click(rows, rows.GetChildAt(index));
+	}
+
+	/// <summary>The view and the shown views inside it, in drawing order.</summary>
+	static System.Collections.Generic.IEnumerable<View> Descendants(View view)
+	{
+		if (view.Visibility != ViewStates.Visible)
+			yield break;
+		yield return view;
+		for (int i = 0; view is ViewGroup group && i < group.ChildCount; i++)
+			foreach (View v in Descendants(group.GetChildAt(i)))
+				yield return v;
+	}
+
+	/// <summary>The host lays nothing out, so the row's item click is raised as the list raises it on a tap.</summary>
+	static bool Click(AdapterView rows, View row)
+	{
+		int index = Enumerable.Range(0, rows.ChildCount).First(i => rows.GetChildAt(i) == row);
+		return rows.PerformItemClick(row, index, index);
+	}
+
+	/// <summary>
+	/// A tap on a text field. The host lays nothing out, so the touch goes to the view drawn on
+	/// top inside the field (its tap overlay where it has one), as the touch screen would.
+	/// </summary>
+	void TapField(string name)
+	{
+		View top = Descendants((View)app.Host.Find(name).NativeControl).Last();
+		long now = Android.OS.SystemClock.UptimeMillis();
+		top.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, 0, 0, MetaKeyStates.None));
+		top.DispatchTouchEvent(MotionEvent.Obtain(now, now + 50, MotionEventActions.Up, 0, 0, MetaKeyStates.None));
+	}
+
+	/// <summary>Reopens the app and goes through the onboarding pages, if they are shown, to the dashboard.</summary>
+	void BackToDashboard()
+	{
+		app.Host.Relaunch();
+		Assert.True(app.Host.RunUntil(() => { app.Host.Tap("btnNext"); return app.Host.Page?.GetType().Name == "vcDashboard"; }, 30), Shown);
+	}
+
+	void OpenPetProfile()
+	{
+		app.StartLoggedIn();
+		Assert.True(app.Host.Tap("btnMenu"));
+		Assert.True(app.Host.RunUntil(() => TapRow("lvMainMenu", "tvPetName"), 10), Shown);
+		Assert.True(app.WaitForPage("vcPetProfile"), Shown);
+		app.Host.Run(2);
+	}
+
+	Store.Pet Rex { get { return app.Server.Store.Pets.First(p => p.Id == 10); } }
+	Store.Tracker Tracker1 { get { return app.Server.Store.Trackers.First(t => t.Serial == "EVO0000001"); } }
+	PetRenronix AppRex { get { return KMCore.GetClient().KMPetRenronix.PetRenronixColl[10, true]; } }
+
+	/// <summary>Hands the picture the user picks in the gallery to the front window, as the picker's result.</summary>
+	void PickPicture()
+	{
+		string file = Path.Combine(Path.GetTempPath(), "pick-" + Guid.NewGuid().ToString("N") + ".png");
+		File.WriteAllBytes(file, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg=="));
+		app.Host.Front.PerformActivityResult(948, Result.Ok, new Intent().SetData(Android.Net.Uri.FromFile(new Java.IO.File(file))));
+	}
+
+	string Shown { get { return app.Host.Show(); } }
+
+	/// <summary>The step a flip view of steps shows.</summary>
+	int StepOf(string flipView) { return ((com.zalvono.ui.Widgets.FlipView)app.Host.Find(flipView)).Page; }
+
+	bool WaitFor(string text, double seconds = 10) { return app.Host.RunUntil(() => app.Host.Show().Contains(text), seconds); }
+
+	[Fact]
+	public void Job46_PetProfileShowsThePetAndAPickedPhotoBecomesItsPicture()
+	{
+		OpenPetProfile();
+		Assert.Contains("tvName (TextView): Rex", Shown);
+		Assert.Contains("tvGPSSerial (TextView): EVO0000001", Shown);
+		Assert.Contains("tvGPSService (TextView): service_not_active", Shown);
+		try
+		{
+			Assert.True(app.Host.Tap("ivChangeImage"));
+			PickPicture();
+			Assert.True(app.Host.RunUntil(() => Rex.ImageId != null && AppRex.ImageID == Rex.ImageId, 10), Shown);
+		}
+		finally
+		{
+			Rex.ImageId = null;
+		}
+	}
+
+	[Fact]
+	public void Job47_EditedPetProfileIsSaved()
+	{
+		OpenPetProfile();
+		try
+		{
+			Assert.True(app.Host.Tap("btnProfileClick"));
+			Assert.True(app.WaitForPage("vcPetProfileEdit"), Shown);
+			Assert.True(WaitFor("tbPetName (TextBox): Rex"), Shown);
+			app.Host.Type("tbPetName", "Rexy");
+			Assert.True(app.Host.Tap("btnSave"));
+			Assert.True(app.Host.RunUntil(() => Rex.Name == "Rexy", 10), Shown);
+		}
+		finally
+		{
+			Rex.Name = "Rex";
+			AppRex.Name = "Rex";
+		}
+	}
+
+	[Fact]
+	public void Job47_ProfileWithoutANameIsNotSaved()
+	{
+		OpenPetProfile();
+		Assert.True(app.Host.Tap("btnProfileClick"));
+		Assert.True(WaitFor("tbPetName (TextBox): Rex"), Shown);
+		app.Host.Type("tbPetName", "");
+		Assert.True(app.Host.Tap("btnSave"));
+		Assert.True(WaitFor("tvText (TextView): field_not_compiled"), Shown);
+		app.Host.Run(1);
+		Assert.Equal("Rex", Rex.Name);
+	}
+
+	[Fact]
+	public void Job47_ADeviceWithoutAPetGetsANewProfileAtLogin()
+	{
+		app.StartLoggedIn();
+		var tracker = new Store.Tracker { Id = app.Server.Store.NextId(), Owner = 1, Serial = "NEW0047", Imei = "356000000000047" };
+		app.Server.Store.Trackers.Add(tracker);
+		try
+		{
+			app.StartLoggedOut();
+			app.Host.Type("tbUsername", "test@example.com");
+			app.Host.Type("tbPassword", "test1234");
+			Assert.True(app.Host.Tap("btnLogin"));
+			Assert.True(app.WaitForPage("vcPetProfileEdit", 20), Shown);
+			Assert.Contains("tvInsertPetInformation (TextView): insert_pet_information", Shown);
+			FillPetForm("Nova", "tbBirthDate", "tbKind", "tbBreedtype", "tbBreed", "tbGender", "tbColour");
+			Assert.True(app.Host.Tap("btnSave"));
+			Assert.True(app.Host.RunUntil(() => app.Server.Store.Pets.Any(p => p.Tracker == tracker.Id), 10), Shown);
+			var nova = app.Server.Store.Pets.Single(p => p.Tracker == tracker.Id);
+			Assert.Equal("Nova", nova.Name);
+			Assert.Equal(4, nova.Kind);
+			Assert.True(WaitFor("tvText (TextView): evo_pet_profile_edit_success"), Shown);
+			Assert.True(app.Host.Tap("btnConfirm"));
+			app.Host.Run(2);
+		}
+		finally
+		{
+			app.Server.Store.Pets.RemoveAll(p => p.Tracker == tracker.Id);
+			app.Server.Store.Trackers.Remove(tracker);
+			BackToDashboard();
+			Assert.True(app.Host.RunUntil(() => KMCore.GetClient().KMPetRenronix.PetRenronixColl.Count == 1, 20));
+		}
+	}
+
+	[Fact]
+	public void Job48_ActivityProfileIsSaved()
+	{
+		OpenPetProfile();
+		try
+		{
+			Assert.True(app.Host.Tap("btnActivityProfileClick"));
+			Assert.True(app.WaitForPage("vcPetProfileSettingsActivityProfile"), Shown);
+			Assert.True(app.Host.Tap("btnQuiet"));
+			Assert.True(app.Host.Tap("btnSave"));
+			Assert.True(app.Host.RunUntil(() => Rex.Activity == "QUIET", 10), Shown);
+		}
+		finally
+		{
+			Rex.Activity = "NORMAL";
+		}
+	}
+
+	/// <summary>
+	/// The lost button's grid is collapsed in the profile's layout and nothing shows it, so its
+	/// handler is run as a tap on it would run it.
+	/// </summary>
+	void TapLostButton()
+	{
+		var page = app.Host.Page;
+		page.GetType().GetMethod("BtnLost_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(page, new object[] { null, EventArgs.Empty });
+	}
+
+	/// <summary>Rex gets a paid microchip, so he can be reported lost.</summary>
+	void GiveRexAPaidMicrochip()
+	{
+		Rex.Microchip = "380260000000001";
+		Rex.MicrochipPaid = 1;
+		OpenPetProfile();
+		Assert.True(app.Host.RunUntil(() => AppRex.CanReportAsLost, 20), Shown);
+	}
+
+	[Fact]
+	public void Job49_ReportingAPetLostSendsTheReportAndShowsTheRecap()
+	{
+		try
+		{
+			GiveRexAPaidMicrochip();
+			Assert.True(app.Host.RunUntil(() => !AppRex.IsLost, 20), Shown);
+			TapLostButton();
+			Assert.True(app.WaitForPage("vcReportLostPet"), Shown);
+			Assert.True(app.Host.Tap("btnNext"));
+			Assert.True(WaitFor("tbZip (TextBox)"), Shown);
+			TapField("tbCountry");
+			Assert.True(app.Host.Tap("item1"), Shown);
+			Assert.True(app.Host.Type("tbZip", "20121"));
+			Assert.True(app.Host.Type("tbDetails", "Ran off in the park"));
+			Assert.True(app.Host.Tap("btnNext"));
+			Assert.True(WaitFor("btnPet (Button)"), Shown);
+			Assert.True(app.Host.Tap("btnNext"));
+			Assert.True(app.Host.RunUntil(() => Rex.LostReport != null && AppRex.LostReportID == Rex.LostReport, 10), Shown);
+			var report = app.Server.Store.LostReports.Single(r => r.Id == Rex.LostReport);
+			Assert.Equal("2", (string)report.Data["lostCountry"]);
+			Assert.Equal("20121", (string)report.Data["lostPostcode"]);
+			Assert.Equal("Ran off in the park", (string)report.Data["circumstances"]);
+			Assert.True(WaitFor("btnDownloadPoster (Button)"), Shown);
+		}
+		finally
+		{
+			Rex.Microchip = null;
+			Rex.MicrochipPaid = 0;
+			Rex.LostReport = null;
+			app.Server.Store.LostReports.RemoveAll(r => r.Pet == 10);
+		}
+	}
+
+	[Fact]
+	public void Job49_ReportStaysOnTheDetailsUntilTheyAreCompleteAndAPickedPhotoIsOnlyShown()
+	{
+		try
+		{
+			GiveRexAPaidMicrochip();
+			Assert.True(app.Host.RunUntil(() => !AppRex.IsLost, 20), Shown);
+			int files = app.Server.Store.Files.Count;
+			TapLostButton();
+			Assert.True(app.WaitForPage("vcReportLostPet"), Shown);
+			Assert.True(app.Host.Tap("btnNext"));
+			Assert.True(app.Host.Tap("btnSelectImage"));
+			PickPicture();
+			Assert.True(app.Host.Type("tbZip", "20121"));
+			Assert.True(app.Host.Type("tbDetails", "Ran off"));
+			Assert.True(app.Host.Tap("btnNext"));
+			app.Host.Run(2);
+			Assert.Equal(1, StepOf("fvSteps"));
+			Assert.DoesNotContain(app.Server.Store.LostReports, r => r.Pet == 10);
+			Assert.Equal(files, app.Server.Store.Files.Count);
+			Assert.Null(Rex.ImageId);
+		}
+		finally
+		{
+			Rex.Microchip = null;
+			Rex.MicrochipPaid = 0;
+		}
+	}
+
+	[Fact]
+	public void Job50_MarkingALostPetFoundClosesItsReport()
+	{
+		var report = new Store.LostReport { Id = app.Server.Store.NextId(), Pet = 10, Owner = 1, Data = new Newtonsoft.Json.Linq.JObject
+		{
+			["dateLost"] = "2024-03-02T10:00:00Z", ["lostCountry"] = "1", ["lostPostcode"] = "20121", ["circumstances"] = "Park", ["comment"] = "", ["publicListing"] = false, ["dateClosed"] = null
+		} };
+		report.Data["id"] = report.Id;
+		app.Server.Store.LostReports.Add(report);
+		try
+		{
+			Rex.LostReport = report.Id;
+			GiveRexAPaidMicrochip();
+			Assert.True(app.Host.RunUntil(() => AppRex.LostReportID == report.Id, 20), Shown);
+			TapLostButton();
+			Assert.True(app.WaitForPage("vcReportLostPetReunified"), Shown);
+			Assert.True(app.Host.Tap("btnPositive"));
+			Assert.True(app.Host.RunUntil(() => Rex.LostReport == null && !AppRex.IsLost, 10), Shown);
+			Assert.NotNull((string)report.Data["dateClosed"]);
+			Assert.True(app.WaitForPage("vcPetProfile"), Shown);
+		}
+		finally
+		{
+			Rex.Microchip = null;
+			Rex.MicrochipPaid = 0;
+			Rex.LostReport = null;
+			app.Server.Store.LostReports.RemoveAll(r => r.Pet == 10);
+		}
+	}
+
+	[Fact]
+	public void Job50_AReportTheServerDoesNotKnowShowsAnError()
+	{
+		try
+		{
+			Rex.LostReport = 99999;
+			GiveRexAPaidMicrochip();
+			Assert.True(app.Host.RunUntil(() => AppRex.LostReportID == 99999, 20), Shown);
+			TapLostButton();
+			Assert.True(app.WaitForPage("vcReportLostPetReunified"), Shown);
+			Assert.True(WaitFor("tvText (TextView): Something went wrong, please retry"), Shown);
+		}
+		finally
+		{
+			Rex.Microchip = null;
+			Rex.MicrochipPaid = 0;
+			Rex.LostReport = null;
+			app.Server.Store.LostReports.RemoveAll(r => r.Pet == 10);
+		}
+	}
+
+	void OpenProductGPS()
+	{
+		OpenPetProfile();
+		Assert.True(app.Host.Tap("panelGPSClick"));
+		Assert.True(app.WaitForPage("vcProductGPS"), Shown);
+		app.Host.Run(1);
+	}
+
+	[Fact]
+	public void Job51_TrackerPageShowsSerialFirmwareAndServiceState()
+	{
+		OpenProductGPS();
+		string shown = Shown;
+		Assert.Contains("tvSerial (TextView): EVO0000001", shown);
+		Assert.Contains("tvFirmware (TextView): evo_firmware: 1.2.3", shown);
+		Assert.Contains("tvService (TextView): service_not_active", shown);
+		foreach (string row in new[] { "btnDefaultConnectionClick", "btnTimeZoneClick", "btnSubscriptionClick", "btnReplaceRenronixClick" })
+			Assert.Contains(row + " (Panel)", shown);
+		foreach (string row in new[] { "btnRadioFrequencyClick", "btnEnergySavingAreaClick", "btnTurnOff", "btnDeviceFWUpdateClick", "btnDeviceLogClick", "btnTourRecordingClick" })
+			Assert.DoesNotContain(row + " ", shown);
+	}
+
+	/// <summary>The URLs the app hands to the browser while the action runs.</summary>
+	System.Collections.Generic.List<string> OpenedUrls(Action action)
+	{
+		var urls = new System.Collections.Generic.List<string>();
+		var start = HostBridge.StartActivity;
+		HostBridge.StartActivity = (from, intent, code) =>
+		{
+			if (intent.Action == Intent.ActionView)
+				urls.Add(intent.Data.ToString());
+			start(from, intent, code);
+		};
+		try
+		{
+			action();
+			app.Host.Run(1);
+		}
+		finally
+		{
+			HostBridge.StartActivity = start;
+		}
+		return urls;
+	}
+
+	static string Get(string url)
+	{
+		using (var client = new System.Net.Http.HttpClient(new System.Net.Http.HttpClientHandler { AllowAutoRedirect = true }))
+			return client.GetStringAsync(url).Result;
+	}
+
+	[Fact]
+	public void Job52_SubscriptionPageStaysUnpaidUntilTheServicePaysAndThenTheServiceIsActive()
+	{
+		OpenProductGPS();
+		string page = OpenedUrls(() => Assert.True(app.Host.Tap("btnSubscriptionClick"))).Single();
+		Assert.StartsWith(app.Api + "/site/login?", page);
+		Assert.Contains("=EVO0000001&", page);
+		Assert.Contains("not paid", Get(page));
+		try
+		{
+			app.Server.Store.SetSubscription("EVO0000001", -365);
+			Assert.Contains("Payment complete", Get(page));
+			Assert.True(app.Host.RunUntil(() => !AppRex.BlockNewActionForSubscription, 20), Shown);
+			app.Host.Back();
+			Assert.True(app.WaitForPage("vcPetProfile"), Shown);
+			Assert.True(app.Host.Tap("panelGPSClick"));
+			Assert.True(WaitFor("tvService (TextView): service_active"), Shown);
+		}
+		finally
+		{
+			app.Server.Store.SetSubscription("EVO0000001", null);
+			Assert.True(app.Host.RunUntil(() => AppRex.BlockNewActionForSubscription, 20));
+		}
+	}
+
+	/// <summary>Runs the body with Rex's tracker turned into a DOG tracker (its radio region set), then turns it back.</summary>
+	void WithDogTracker(Action body)
+	{
+		Tracker1.Type = "5";
+		Rex.RfCountry = 1;
+		try
+		{
+			OpenPetProfile();
+			Assert.True(app.Host.RunUntil(() => AppRex.RenronixType == enumRenronixType.ktDOG, 20), Shown);
+			Assert.True(app.Host.Tap("panelGPSClick"));
+			Assert.True(app.WaitForPage("vcProductGPS"), Shown);
+			app.Host.Run(1);
+			body();
+		}
+		finally
+		{
+			Tracker1.Type = "3";
+			Rex.RfCountry = null;
+			Assert.True(app.Host.RunUntil(() => AppRex.RenronixType == enumRenronixType.ktEVO, 20));
+		}
+	}
+
+	[Fact]
+	public void Job53_FirmwareUpdateDownloadsTheFileAndFindsNoTrackerInRange()
+	{
+		int file = app.Server.Store.NextId();
+		app.Server.Store.Files[file] = new Store.FileItem { Data = new byte[] { 1, 2, 3, 4 }, Type = "application/zip" };
+		Tracker1.FwUpdate = file;
+		try
+		{
+			OpenPetProfile();
+			Assert.True(app.Host.RunUntil(() => AppRex.FWUpdateAvailable, 20), Shown);
+			Assert.True(app.Host.Tap("panelGPSClick"));
+			Assert.True(app.WaitForPage("vcProductGPS"), Shown);
+			Assert.True(app.Host.Tap("btnDeviceFWUpdateClick"), Shown);
+			Assert.True(app.WaitForPage("vcDeviceFWUpdate"), Shown);
+			app.Host.Run(1);
+			Assert.True(app.Host.Tap("btnStart"));
+			Assert.True(app.Host.RunUntil(() => Directory.GetFiles(vcDeviceFWUpdate.DOWNLOAD_FOLDER).Any(f => File.ReadAllBytes(f).SequenceEqual(new byte[] { 1, 2, 3, 4 })), 10), Shown);
+			Assert.True(WaitFor("tvText (TextView): renronix_remote_log_not_found", 40), Shown);
+		}
+		finally
+		{
+			Tracker1.FwUpdate = null;
+			Assert.True(app.Host.RunUntil(() => !AppRex.FWUpdateAvailable, 20));
+		}
+	}
+
+	[Fact]
+	public void Job53_FirmwareThatCannotBeDownloadedShowsTheDownloadError()
+	{
+		Tracker1.FwUpdate = 99999;
+		try
+		{
+			OpenPetProfile();
+			Assert.True(app.Host.RunUntil(() => AppRex.FWUpdateAvailable, 20), Shown);
+			Assert.True(app.Host.Tap("panelGPSClick"));
+			Assert.True(app.WaitForPage("vcProductGPS"), Shown);
+			Assert.True(app.Host.Tap("btnDeviceFWUpdateClick"), Shown);
+			Assert.True(app.WaitForPage("vcDeviceFWUpdate"), Shown);
+			app.Host.Run(1);
+			Assert.True(app.Host.Tap("btnStart"));
+			Assert.True(WaitFor("tvText (TextView): renronix_fw_update_download_error"), Shown);
+			Assert.Contains("btnStart (Button)", Shown);
+		}
+		finally
+		{
+			Tracker1.FwUpdate = null;
+			Assert.True(app.Host.RunUntil(() => !AppRex.FWUpdateAvailable, 20));
+		}
+	}
+
+	[Fact]
+	public void Job54_TrackerLogFindsNoTrackerInRange()
+	{
+		Tracker1.RemoteLog = "LOG ON;LOG LEVEL 3";
+		try
+		{
+			OpenPetProfile();
+			Assert.True(app.Host.Tap("panelGPSClick"));
+			Assert.True(app.WaitForPage("vcProductGPS"), Shown);
+			Assert.True(WaitFor("btnDeviceLogClick (Panel)"), Shown);
+			Assert.True(app.Host.Tap("btnDeviceLogClick"));
+			Assert.True(app.WaitForPage("vcDeviceLog"), Shown);
+			app.Host.Run(1);
+			Assert.True(app.Host.Tap("btnAction"));
+			Assert.True(WaitFor("tvText (TextView): renronix_remote_log_not_found", 40), Shown);
+		}
+		finally
+		{
+			Tracker1.RemoteLog = null;
+		}
+	}
+
+	[Fact]
+	public void Job55_RadioRegionFindsNoTrackerInRangeAndSavesNothing()
+	{
+		WithDogTracker(() =>
+		{
+			Assert.True(app.Host.Tap("btnRadioFrequencyClick"));
+			Assert.True(app.WaitForPage("vcPetProfileRadioFrequency"), Shown);
+			Assert.True(TapRow("lvCountries", "tvName"), Shown);
+			Assert.True(app.Host.Tap("btnStart"));
+			Assert.True(app.Host.Tap("btnBack"));
+			Assert.True(WaitFor("tvText (TextView): radio_frequenxy_disable_back"), Shown);
+			Assert.True(app.Host.Tap("btnConfirm"));
+			Assert.True(WaitFor("llError (LinearLayout)", 40), Shown);
+			Assert.Equal(1, Rex.RfCountry);
+		});
+	}
+
+	[Fact]
+	public void Job56_TimeZoneAndDefaultConnectionAreSaved()
+	{
+		OpenPetProfile();
+		try
+		{
+			Assert.True(app.Host.Tap("panelGPSClick"));
+			Assert.True(app.WaitForPage("vcProductGPS"), Shown);
+			Assert.True(app.Host.Tap("btnTimeZoneClick"));
+			Assert.True(app.WaitForPage("vcPetProfileSettingsTimeZone"), Shown);
+			Assert.True(TapRow("lvTimeZones", "tvName"));
+			Assert.True(app.Host.Tap("btnSave"));
+			Assert.True(app.Host.RunUntil(() => Rex.TimeZoneId == 1, 10), Shown);
+			Assert.True(WaitFor("tvText (TextView): pet_time_zone_changed"), Shown);
+			Assert.True(app.Host.Tap("btnConfirm"));
+			Assert.True(app.WaitForPage("vcProductGPS"), Shown);
+			Assert.True(app.Host.Tap("btnDefaultConnectionClick"));
+			Assert.True(app.WaitForPage("vcPetProfileSettingsDefaultConnection"), Shown);
+			Assert.True(app.Host.Tap("panelButton"));
+			Assert.True(app.Host.Tap("btnSave"));
+			Assert.True(app.Host.RunUntil(() => !Tracker1.GpsOnDefault, 10), Shown);
+		}
+		finally
+		{
+			Rex.TimeZoneId = 2;
+			Tracker1.GpsOnDefault = true;
+		}
+	}
+
+	[Fact]
+	public void Job57_EnergySavingIsSwitchedOff()
+	{
+		WithDogTracker(() =>
+		{
+			try
+			{
+				Assert.True(app.Host.Tap("btnEnergySavingAreaClick"));
+				Assert.True(app.WaitForPage("vcPetProfileSettingsEnergySavingArea"), Shown);
+				Assert.True(app.Host.Tap("panelButton"));
+				Assert.True(WaitFor("tvText (TextView): energy_saving_area_deactivation_text"), Shown);
+				Assert.True(app.Host.Tap("btnConfirm"));
+				Assert.True(app.Host.Tap("btnSave"));
+				Assert.True(app.Host.RunUntil(() => Tracker1.EnergySaving == 0, 10), Shown);
+				Assert.True(WaitFor("tvText (TextView): settings_changed"), Shown);
+			}
+			finally
+			{
+				Tracker1.EnergySaving = 1;
+			}
+		});
+	}
+
+	[Fact]
+	public void Job58_TurningTheTrackerOffNeedsItCloseBy()
+	{
+		WithDogTracker(() =>
+		{
+			Assert.True(app.Host.Tap("btnTurnOff"));
+			Assert.True(WaitFor("tvText (TextView): renronix_fw_update_not_found"), Shown);
+			Assert.DoesNotContain("dialogShutdown", Shown);
+		});
+	}
+
+	[Fact]
+	public void Job59_ReplacingTheTrackerMovesThePetToTheNewOne()
+	{
+		var second = app.Server.Store.Trackers.First(t => t.Serial == "EVO0000002");
+		try
+		{
+			OpenProductGPS();
+			Assert.True(app.Host.Tap("btnReplaceRenronixClick"));
+			Assert.True(app.WaitForPage("vcPetProfileSettingsReplaceRenronix"), Shown);
+			Assert.Contains("tvOldSerial (TextView): EVO0000001", Shown);
+			Assert.True(app.Host.Type("tbNewSerial", "EVO0000002"));
+			Assert.True(app.Host.Tap("btnSave"));
+			Assert.True(WaitFor("tvText (TextView): operation_completed"), Shown);
+			Assert.Equal(second.Id, Rex.Tracker);
+			Assert.Null(Tracker1.Owner);
+			Assert.True(app.Host.Tap("btnConfirm"));
+			Assert.True(app.WaitForPage("vcProductGPS"), Shown);
+			Assert.Equal("EVO0000002", AppRex.RenronixSerial);
+		}
+		finally
+		{
+			Tracker1.ExpiredDays = second.ExpiredDays;
+			second.ExpiredDays = null;
+			second.Owner = null;
+			Tracker1.Owner = 1;
+			Rex.Tracker = Tracker1.Id;
+			Assert.True(app.Host.RunUntil(() => AppRex.RenronixSerial == "EVO0000001", 20));
+		}
+	}
+
+	[Fact]
+	public void Job59_AnEmptyOrUnknownSerialReplacesNothing()
+	{
+		OpenProductGPS();
+		Assert.True(app.Host.Tap("btnReplaceRenronixClick"));
+		Assert.True(app.WaitForPage("vcPetProfileSettingsReplaceRenronix"), Shown);
+		Assert.True(app.Host.Tap("btnSave"));
+		Assert.True(WaitFor("tvText (TextView): field_not_compiled"), Shown);
+		Assert.True(app.Host.Tap("btnConfirm"));
+		Assert.True(app.Host.Type("tbNewSerial", "XYZ9999"));
+		Assert.True(app.Host.Tap("btnSave"));
+		Assert.True(WaitFor("tvText (TextView): operation_error"), Shown);
+		Assert.Equal(Tracker1.Id, Rex.Tracker);
+	}
+
+	/// <summary>Menu, Add (not Replace), then the GPS tracker product.</summary>
+	void OpenAddNewGPS()
+	{
+		app.StartLoggedIn();
+		Assert.True(app.Host.Tap("btnMenu"));
+		Assert.True(app.Host.RunUntil(() => TapRow("lvMainMenu", "tvAdd"), 10), Shown);
+		Assert.True(WaitFor("tvText (TextView): add_or_replace"), Shown);
+		Assert.True(app.Host.Tap("btnConfirm"));
+		Assert.True(app.WaitForPage("vcAddNewRenronix"), Shown);
+		Assert.True(WaitFor("btnGPS (Panel)"), Shown);
+		Assert.True(app.Host.Tap("btnGPS"));
+	}
+
+	/// <summary>Names the pet, takes the date the picker offers and the first choice of each list (the second kind, dog).</summary>
+	void FillPetForm(string name, string dateField, params string[] lists)
+	{
+		Assert.True(app.Host.Type("tbPetName", name));
+		TapField(dateField);
+		Assert.True(app.Host.Tap("positive"), Shown);
+		foreach (var field in lists)
+		{
+			TapField(field);
+			Assert.True(app.Host.Tap(field == "tbKind" ? "item1" : "item0"), field + Shown);
+		}
+	}
+
+	/// <summary>On the add page's pet step: a new dog, its breed, then the registration is sent.</summary>
+	void AddToNewDog(string name)
+	{
+		Assert.True(app.Host.RunUntil(() => TapRowAt("lvChoosePet", 0), 10), Shown);
+		FillPetForm(name, "tbPetBirthDate", "tbKind", "tbBreedtype", "tbBreed", "tbColour", "tbGender", "tbWhere");
+		Assert.True(app.Host.Tap("btnConfirm"));
+		Assert.True(app.Host.RunUntil(() => TapRow("lvBreed", "tvName"), 10), Shown);
+		Assert.True(app.Host.Tap("btnConfirm"));
+	}
+
+	[Fact]
+	public void Job60_NewTrackerIsAddedToANewPetThatStaysUnpaid()
+	{
+		var tracker = new Store.Tracker { Id = app.Server.Store.NextId(), Serial = "ADD0060", Imei = "356000000000060" };
+		app.Server.Store.Trackers.Add(tracker);
+		try
+		{
+			OpenAddNewGPS();
+			Assert.True(app.Host.Type("tbSerial", "add0060"));
+			Assert.True(app.Host.Tap("btnConfirm"));
+			AddToNewDog("Bolt");
+			Assert.True(app.Host.RunUntil(() => tracker.Owner == 1, 10), Shown);
+			var bolt = app.Server.Store.Pets.Single(p => p.Tracker == tracker.Id);
+			Assert.Equal("Bolt", bolt.Name);
+			Assert.Equal(4, bolt.Kind);
+			Assert.True(WaitFor("btnCheck (Button)"), Shown);
+			string page = OpenedUrls(() => Assert.True(app.Host.Tap("btnCheck"))).Single();
+			Assert.Contains("ADD0060", page);
+			Assert.Contains("not paid", Get(page));
+			Assert.True(app.Host.Tap("btnConfirm"));
+			Assert.True(app.WaitForPage("vcOnBoarding"), Shown);
+		}
+		finally
+		{
+			app.Server.Store.Pets.RemoveAll(p => p.Tracker == tracker.Id);
+			app.Server.Store.Trackers.Remove(tracker);
+			BackToDashboard();
+			Assert.True(app.Host.RunUntil(() => KMCore.GetClient().KMPetRenronix.PetRenronixColl.Count == 1, 20));
+		}
+	}
+
+	[Fact]
+	public void Job60_ACodeMustHaveSevenCharactersAndBeKnownToTheServer()
+	{
+		OpenAddNewGPS();
+		Assert.True(app.Host.Type("tbSerial", "abc12"));
+		Assert.True(app.Host.Tap("btnConfirm"));
+		app.Host.Run(1);
+		Assert.Equal(0, StepOf("fvMain"));
+		Assert.True(app.Host.Type("tbSerial", "xyz9999"));
+		Assert.True(app.Host.Tap("btnConfirm"));
+		Assert.Equal(1, StepOf("fvMain"));
+		AddToNewDog("Bolt");
+		Assert.True(WaitFor("tvText (TextView): err_103"), Shown);
+		Assert.DoesNotContain(app.Server.Store.Pets, p => p.Name == "Bolt");
+	}
+}

@@ -1,0 +1,496 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using com.torverio.mobile;
+using com.zalvono.ui;
+using com.zalvono.ui.Widgets;
+using Server;
+using Xunit;
+
+[Collection("app")]
+public class Jobs61To73Tests
+{
+	readonly AppFixture app;
+
+	public Jobs61To73Tests(AppFixture app) { this.app = app; }
+
+	Store.Pet Rex { get { return app.Server.Store.Pets.First(p => p.Name == "Rex"); } }
+
+	static string TextOf(iWidget w) { return w?.GetType().GetProperty("Text", typeof(string))?.GetValue(w) as string; }
+
+	bool Shows(string text) { return app.Host.Widgets().Any(w => TextOf(w) == text); }
+
+	/// <summary>A tap on the list row that shows that text (the innermost where texts repeat).</summary>
+	bool TapRow(string text)
+	{
+		foreach (iWidget w in Enumerable.Reverse(app.Host.Widgets()).Where(x => TextOf(x) == text))
+		{
+			View row = w.NativeControl as View;
+			while (row != null && !(row.Parent is AdapterView))
+				row = row.Parent as View;
+			if (row == null)
+				continue;
+			// The host lays nothing out, so the row's item click is raised as the list raises it on a tap.
+			var list = (AdapterView)row.Parent;
+			int index = Enumerable.Range(0, list.ChildCount).First(i => list.GetChildAt(i) == row);
+			list.PerformItemClick(row, index, index);
+			return true;
+		}
+		return false;
+	}
+
+	/// <summary>A touch on the named part of the named widget of the front page (widgets whose parts share names, as the toggles).</summary>
+	void TapIn(string widget, string part)
+	{
+		var outer = app.Host.Pages.Select(p => p.FindViewByInstanceName<CustomWidget>(widget)).Last(w => w != null);
+		Touch((View)outer.FindViewByInstanceName<BaseWidget>(part).NativeControl, 50);
+	}
+
+	static void Touch(View view, long held)
+	{
+		long now = SystemClock.UptimeMillis();
+		view.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, 1, 1, MetaKeyStates.None));
+		view.DispatchTouchEvent(MotionEvent.Obtain(now, now + held, MotionEventActions.Up, 1, 1, MetaKeyStates.None));
+	}
+
+	/// <summary>Opens the dashboard menu and taps its row with that text.</summary>
+	void OpenFromMenu(string row, string page)
+	{
+		app.StartLoggedIn();
+		// The dashboard's first loop tick reloads the base data; the menu is used once it is through.
+		app.Host.Run(2);
+		Assert.True(app.Host.Tap("btnMenu"));
+		Assert.True(app.Host.RunUntil(() => TapRow(row), 10), app.Host.Show());
+		Assert.True(app.WaitForPage(page), app.Host.Show());
+		app.Host.Run(1);
+	}
+
+	/// <summary>The host's part for maps: every map on the front activity becomes ready.</summary>
+	void MapsReady()
+	{
+		var maps = new List<Android.Gms.Maps.MapView>();
+		Collect(app.Host.Front.ContentView, maps);
+		maps.ForEach(m => m.RaiseMapReady());
+		app.Host.Run(1);
+	}
+
+	static void Collect(View v, List<Android.Gms.Maps.MapView> found)
+	{
+		if (v is Android.Gms.Maps.MapView)
+			found.Add((Android.Gms.Maps.MapView)v);
+		var group = v as ViewGroup;
+		for (int i = 0; group != null && i < group.ChildCount; i++)
+			Collect(group.GetChildAt(i), found);
+	}
+
+	/// <summary>The web addresses the app hands to other apps (the browser) while the action runs.</summary>
+	List<string> UrlsOpened(Action action)
+	{
+		var urls = new List<string>();
+		var host = HostBridge.StartActivity;
+		HostBridge.StartActivity = (from, intent, code) => { if (intent.Action == Intent.ActionView) urls.Add(intent.Data?.ToString()); host(from, intent, code); };
+		try { action(); app.Host.Run(1); }
+		finally { HostBridge.StartActivity = host; }
+		return urls;
+	}
+
+	/// <summary>Taps the confirm button of the app's dialog showing that text.</summary>
+	void Confirm(string text)
+	{
+		Assert.True(app.Host.RunUntil(() => Shows(text), 10), app.Host.Show());
+		Assert.True(app.Host.Tap("btnConfirm"));
+		app.Host.Run(1);
+	}
+
+	// Job 61: a QR tag of the pet is removed from its management page.
+	[Fact]
+	public void QrTagIsRemovedFromThePet()
+	{
+		lock (app.Server.Store) Rex.QrTags.Add("QR00000001");
+		try
+		{
+			OpenFromMenu("Rex", "vcPetProfile");
+			Assert.True(app.Host.RunUntil(() => Shows("QR00000001"), 20), app.Host.Show());
+			Assert.True(app.Host.Tap("panelQrTagClick"));
+			Assert.True(app.WaitForPage("vcProductQRTag"), app.Host.Show());
+			Assert.True(app.Host.RunUntil(() => TapRow("QR00000001") && app.Host.Page?.GetType().Name == "vcQrTagManagement", 10), app.Host.Show());
+			Assert.True(app.Host.Tap("btnRemove"));
+			Confirm("qr_tag_remove_desc");
+			Confirm("qr_tag_removed_desc");
+			Assert.Empty(Rex.QrTags);
+			Assert.True(app.WaitForPage("vcDashboard"), app.Host.Show());
+		}
+		finally { lock (app.Server.Store) Rex.QrTags.Clear(); }
+	}
+
+	// Job 61: the registration is offered for payment only while unpaid (QR tags) and the pay button opens the payment page (microchip).
+	[Fact]
+	public void PaymentIsOfferedOnlyWhileUnpaid()
+	{
+		lock (app.Server.Store) { Rex.QrTags.Add("QR00000002"); Rex.QrPaid = 1; Rex.Microchip = "380260000000001"; }
+		try
+		{
+			OpenFromMenu("Rex", "vcPetProfile");
+			Assert.True(app.Host.RunUntil(() => Shows("380260000000001") && Shows("QR00000002"), 20), app.Host.Show());
+			Assert.True(app.Host.Tap("panelQrTagClick"));
+			Assert.True(app.WaitForPage("vcProductQRTag"), app.Host.Show());
+			Assert.Null(app.Host.Find("btnPay"));
+			app.Host.Back();
+			Assert.True(app.WaitForPage("vcPetProfile"), app.Host.Show());
+			Assert.True(app.Host.Tap("panelMicroClick"));
+			Assert.True(app.WaitForPage("vcProductMicrochip"), app.Host.Show());
+			var urls = UrlsOpened(() => Assert.True(app.Host.Tap("btnPay")));
+			Assert.Contains(urls, u => u.Contains("product=Microchip") && u.Contains("pet=" + Rex.Id));
+		}
+		finally { lock (app.Server.Store) { Rex.QrTags.Clear(); Rex.QrPaid = 0; Rex.Microchip = null; } }
+	}
+
+	void GiveLocation()
+	{
+		var location = (Android.Locations.LocationManager)app.Host.Front.GetSystemService(Context.LocationService);
+		location.PushLocation(new Android.Locations.Location(Android.Locations.LocationManager.GpsProvider) { Latitude = 45.4642, Longitude = 9.1900, Accuracy = 10 });
+		app.Host.Run(1);
+	}
+
+	void AddSafePlace()
+	{
+		Assert.True(app.Host.Tap("ivSafePlaceWiFiAdd"));
+		app.Host.Run(1);
+	}
+
+	// Job 62: a Wi-Fi energy-saving area is added from the phone's network, renamed and deleted.
+	[Fact]
+	public void SafePlaceIsAddedRenamedAndDeleted()
+	{
+		Android.Net.Wifi.WifiManager.Connect("HomeNet", "aa:bb:cc:dd:ee:ff");
+		try
+		{
+			OpenFromMenu("energy_saving_area", "vcSafePlaceWiFi");
+			GiveLocation();
+			AddSafePlace();
+			Assert.True(app.WaitForPage("vcSafePlaceWiFiEdit"), app.Host.Show());
+			Assert.True(Shows("HomeNet"), app.Host.Show());
+			MapsReady();
+			Assert.True(app.Host.Type("tbSafePlaceName", "Home"));
+			Assert.True(app.Host.Tap("btnSave"));
+			Confirm("safe_place_wifi_saved");
+			Assert.True(app.WaitForPage("vcSafePlaceWiFi"), app.Host.Show());
+			Assert.True(app.Host.RunUntil(() => Shows("Home"), 10), app.Host.Show());
+			var place = app.Server.Store.SafePlaces.Single();
+			Assert.Equal(new[] { "Home", "HomeNet", "aa:bb:cc:dd:ee:ff" }, new[] { place.Name, place.Ssid, place.Bssid });
+			Assert.Equal(45.4642, place.Lat, 3);
+
+			Assert.True(app.Host.Tap("btnEdit"));
+			Assert.True(app.WaitForPage("vcSafePlaceWiFiEdit"), app.Host.Show());
+			MapsReady();
+			Assert.True(app.Host.Type("tbSafePlaceName", "Home 2"));
+			Assert.True(app.Host.Tap("btnSave"));
+			Confirm("safe_place_wifi_saved");
+			Assert.Equal("Home 2", place.Name);
+
+			Assert.True(app.WaitForPage("vcSafePlaceWiFi"), app.Host.Show());
+			Assert.True(app.Host.RunUntil(() => Shows("Home 2"), 10), app.Host.Show());
+			Assert.True(app.Host.Tap("btnDelete"));
+			Confirm("warning");
+			Assert.True(app.Host.RunUntil(() => app.Server.Store.SafePlaces.Count == 0 && Shows("safe_place_wifi_empty"), 10), app.Host.Show());
+		}
+		finally { Android.Net.Wifi.WifiManager.Connect(null, null); lock (app.Server.Store) app.Server.Store.SafePlaces.Clear(); }
+	}
+
+	// Job 62: no area without a Wi-Fi network, and none beyond the server's limit.
+	[Fact]
+	public void SafePlaceNeedsAWiFiNetworkAndRoomLeft()
+	{
+		var store = app.Server.Store;
+		try
+		{
+			Android.Net.Wifi.WifiManager.Disconnect();
+			OpenFromMenu("energy_saving_area", "vcSafePlaceWiFi");
+			AddSafePlace();
+			Confirm("safe_place_wifi_not_connected");
+			Assert.Equal("vcSafePlaceWiFi", app.Host.Page.GetType().Name);
+
+			lock (store)
+				for (int i = 0; i < 5; i++)
+					store.SafePlaces.Add(new Store.SafePlace { Id = store.NextId(), Owner = store.Users.First().Id, Name = "Place " + i, Ssid = "Net" + i, Bssid = "", Icon = "Home", Lat = 45, Lng = 9, Created = DateTime.UtcNow });
+			Android.Net.Wifi.WifiManager.Connect("Office", "00:11:22:33:44:55");
+			GiveLocation();
+			AddSafePlace();
+			Assert.True(app.WaitForPage("vcSafePlaceWiFiEdit"), app.Host.Show());
+			MapsReady();
+			Assert.True(app.Host.Type("tbSafePlaceName", "Sixth"));
+			Assert.True(app.Host.Tap("btnSave"));
+			Confirm("safe_place_wifi_limit");
+			Assert.Equal(5, store.SafePlaces.Count);
+		}
+		finally { Android.Net.Wifi.WifiManager.Connect(null, null); lock (store) store.SafePlaces.Clear(); }
+	}
+
+	// Job 62: a CAT or DOG tracker with new firmware scans the networks itself over Bluetooth; with no tracker in range the search ends in a retry offer.
+	[Fact]
+	public void SafePlaceScanFindsNoTrackerInRange()
+	{
+		var tracker = app.Server.Store.Trackers.First(t => t.Serial == "EVO0000001");
+		lock (app.Server.Store) { tracker.Type = "5"; tracker.Firmware = "1.2.67"; }
+		try
+		{
+			OpenFromMenu("energy_saving_area", "vcSafePlaceWiFi");
+			Assert.True(app.Host.RunUntil(() => KMCore.GetClient().KMPetRenronix.HaveRenronixDOG, 20));
+			AddSafePlace();
+			Assert.True(app.WaitForPage("vcSafePlaceWiFiEditScan"), app.Host.Show());
+			Assert.True(app.Host.RunUntil(() => Shows("energy_saving_area_scan_alert_text"), 40), app.Host.Show());
+			Assert.True(app.Host.Tap("btnCancel"));
+			Assert.True(app.WaitForPage("vcSafePlaceWiFi"), app.Host.Show());
+		}
+		finally
+		{
+			lock (app.Server.Store) { tracker.Type = "3"; tracker.Firmware = "1.2.3"; }
+			// The app is left knowing the tracker as it is again.
+			app.StartLoggedIn();
+			app.Host.RunUntil(() => !KMCore.GetClient().KMPetRenronix.HaveRenronixDOG, 30);
+		}
+	}
+
+	// Job 63: a geofence is drawn around the pet, saved, renamed and deleted.
+	[Fact]
+	public void GeofenceIsCreatedEditedAndDeleted()
+	{
+		var store = app.Server.Store;
+		try
+		{
+			OpenFromMenu("evo_geofences", "vcGeofences");
+			Assert.True(app.Host.Tap("ivAddGeofence"));
+			Assert.True(app.WaitForPage("vcGeofenceEdit"), app.Host.Show());
+			MapsReady();
+			Assert.True(app.Host.Tap("btnSave"));
+			Confirm("field_not_compiled");
+			Assert.True(app.Host.Type("tbName", "Park"));
+			Assert.True(app.Host.Tap("btnSave"));
+			Assert.True(app.WaitForPage("vcGeofences"), app.Host.Show());
+			Assert.True(app.Host.RunUntil(() => Shows("Park"), 10), app.Host.Show());
+			var fence = store.Geofences.Single();
+			Assert.Equal("Park", fence.Name);
+			Assert.All(fence.Points, p => Assert.NotEqual("0", p));
+
+			Assert.True(app.Host.Tap("btnEdit"));
+			Assert.True(app.WaitForPage("vcGeofenceEdit"), app.Host.Show());
+			MapsReady();
+			Assert.True(app.Host.Type("tbName", "Big park"));
+			Assert.True(app.Host.Tap("btnSave"));
+			Assert.True(app.WaitForPage("vcGeofences"), app.Host.Show());
+			Assert.Equal("Big park", store.Geofences.Single().Name);
+
+			Assert.True(app.Host.Tap("btnDelete"));
+			Confirm("warning");
+			Assert.True(app.Host.RunUntil(() => store.Geofences.Count == 0 && Shows("evo_no_geofences_brev"), 10), app.Host.Show());
+		}
+		finally { lock (store) store.Geofences.Clear(); }
+	}
+
+	// Job 64: the day's positions are shown on the history map; a day without any says so.
+	[Fact]
+	public void HistoryShowsTheDaysPositions()
+	{
+		OpenFromMenu("history", "vcHistory");
+		MapsReady();
+		Assert.True(app.Host.RunUntil(() => TextOf(app.Host.Find("tvHoursMax")) != "--:--", 10), app.Host.Show());
+		Assert.True(app.Host.Tap("btnDayBefore"));
+		Confirm("not_available_position");
+		Assert.Equal("--:--", TextOf(app.Host.Find("tvHoursMax")));
+	}
+
+	// Job 65: the notification history lists the server's notifications; an empty one says so.
+	[Fact]
+	public void NotificationHistoryListsTheNotifications()
+	{
+		var store = app.Server.Store;
+		lock (store) store.Notifications.Clear();
+		OpenFromMenu("notification_upcase", "vcNotifications");
+		Assert.True(app.Host.RunUntil(() => Shows("evo_no_notifications"), 10), app.Host.Show());
+		app.Host.Back();
+		lock (store)
+		{
+			store.Notify(store.Trackers[0], 1002, "Battery low");
+			store.Notify(store.Trackers[0], 5, "Inside the fence");
+		}
+		try
+		{
+			OpenFromMenu("notification_upcase", "vcNotifications");
+			Assert.True(app.Host.RunUntil(() => Shows("Battery low") && Shows("Inside the fence"), 10), app.Host.Show());
+			Assert.Null(app.Host.Find("tvNoNotifications"));
+		}
+		finally { lock (store) store.Notifications.Clear(); }
+	}
+
+	// Job 66: the support tool page is asked for with the user's and the tracker's details.
+	[Fact]
+	public void SupportToolOpensWithTheUsersDetails()
+	{
+		OpenFromMenu("support_tool", "vcWebViewSupportTool");
+		string url = ((WebBrowser)app.Host.Find("wbWeb")).Url;
+		Assert.StartsWith(ServiceUrl.pm_GetAppContent + "?", url);
+		Assert.Contains("content_key=SUPPORT_TOOL", url);
+		Assert.Contains("Email%3Dtest%40example.com", url);
+		Assert.Contains("RenronixSerial%3DEVO0000001", url);
+	}
+
+	// Job 67: a tutorial topic of the list opens with its texts.
+	[Fact]
+	public void TutorialTopicOpensFromTheList()
+	{
+		OpenFromMenu("tutorials", "vcTutorials");
+		Assert.True(TapRow("tutorial_geofence"));
+		Assert.True(app.WaitForPage("vcTutorial"), app.Host.Show());
+		Assert.True(Shows("tutorial_geofence_subtitle") && Shows("tutorial_geofence_text"), app.Host.Show());
+	}
+
+	// Job 67: a tutorial of the base data is shown before its page, until the user asks not to see it again.
+	[Fact]
+	public void TutorialIsShownBeforeItsPageUntilDismissed()
+	{
+		var store = app.Server.Store;
+		lock (store) store.Tutorials.Add(new Newtonsoft.Json.Linq.JObject { ["key"] = "SafePlaceWifi", ["view_type"] = "html", ["url"] = ServiceUrl.pm_GetAppContent + "?content_key=TUTORIAL_SafePlaceWifi", ["content_url"] = "" });
+		try
+		{
+			app.StartLoggedIn();
+			app.StartLoggedOut();
+			OpenFromMenu("energy_saving_area", "vcTutorialViewer");
+			Assert.Equal(ServiceUrl.pm_GetAppContent + "?content_key=TUTORIAL_SafePlaceWifi", ((WebBrowser)app.Host.Find("wbTutorials")).Url);
+			Assert.True(app.Host.Tap("tvDontShowAgain"));
+			Assert.True(app.WaitForPage("vcSafePlaceWiFi"), app.Host.Show());
+			OpenFromMenu("energy_saving_area", "vcSafePlaceWiFi");
+		}
+		finally { lock (store) store.Tutorials.Clear(); }
+	}
+
+	// Job 68: the shop opens in the browser.
+	[Fact]
+	public void ShopOpensInTheBrowser()
+	{
+		app.StartLoggedIn();
+		Assert.True(app.Host.Tap("btnMenu"));
+		var urls = UrlsOpened(() => Assert.True(app.Host.RunUntil(() => TapRow("evo_shop"), 10)));
+		Assert.Contains(urls, u => u.StartsWith(ServiceUrl.pm_GetAppContent + "?") && u.Contains("content_key=SHOP"));
+	}
+
+	// Job 69: a map overlay switched off stays off, and another weight unit shows in the pet's profile.
+	[Fact]
+	public void DisplaySettingsAreKeptAndUsed()
+	{
+		var settings = KMCore.GetClient().KMSession.AppSettings;
+		try
+		{
+			OpenFromMenu("settings", "vcSettings");
+			Assert.True(app.Host.Tap("btnMap"));
+			Assert.True(app.WaitForPage("vcSettingsMap"), app.Host.Show());
+			TapIn("obLiveDistance", "panelButton");
+			Assert.False(SharedFunctions.LoadSettings(ZALVONOApplication.GetInstance().SettingsManager).MapShowLiveDistance);
+			app.Host.Back();
+			Assert.True(app.WaitForPage("vcSettings"), app.Host.Show());
+			Assert.True(app.Host.Tap("btnMeasureUnit"));
+			Assert.True(app.WaitForPage("vcSettingsMeasurementUnits"), app.Host.Show());
+			Assert.True(app.Host.Tap("circleWeightLB"));
+			Assert.Equal(MeasurementUnitWeight.Pound, SharedFunctions.LoadSettings(ZALVONOApplication.GetInstance().SettingsManager).WeightUnit);
+			OpenFromMenu("Rex", "vcPetProfile");
+			Assert.True(app.Host.RunUntil(() => TextOf(app.Host.Find("tvInfo"))?.EndsWith("44.1 lb") == true, 10), app.Host.Show());
+		}
+		finally
+		{
+			settings.MapShowLiveDistance = true;
+			settings.WeightUnit = MeasurementUnitWeight.Kilograms;
+			settings.SaveChanges();
+		}
+	}
+
+	// Job 70: a push notification kind switched off is stored on the server and shown so when the page opens again.
+	[Fact]
+	public void PushNotificationChoiceIsSaved()
+	{
+		var user = app.Server.Store.Users.First();
+		try
+		{
+			OpenFromMenu("settings", "vcSettings");
+			Assert.True(app.Host.Tap("btnNotifications"));
+			Assert.True(app.WaitForPage("vcSettingsNotifications"), app.Host.Show());
+			app.Host.Run(2);
+			TapIn("obSafeZoneWiFi", "panelButton");
+			Assert.True(app.Host.RunUntil(() => user.Push != null && (bool)user.Push["safeZoneWiFi"] == false, 10));
+			Assert.True((bool)user.Push["vitaGeneric"]);
+			app.Host.Back();
+			Assert.True(app.WaitForPage("vcSettings"), app.Host.Show());
+			Assert.True(app.Host.Tap("btnNotifications"));
+			Assert.True(app.WaitForPage("vcSettingsNotifications"), app.Host.Show());
+			var toggle = app.Host.Pages.Last().FindViewByInstanceName<operationButton>("obSafeZoneWiFi");
+			Assert.True(app.Host.RunUntil(() => toggle.LiveState == enumLiveState.lsOff, 10));
+		}
+		finally { lock (app.Server.Store) user.Push = null; }
+	}
+
+	// Job 71: the terms and conditions open in the browser.
+	[Fact]
+	public void TermsOpenInTheBrowser()
+	{
+		OpenFromMenu("settings", "vcSettings");
+		Assert.True(app.Host.Tap("btnAbout"));
+		Assert.True(app.WaitForPage("vcSettingsAbout"), app.Host.Show());
+		var urls = UrlsOpened(() => Assert.True(app.Host.Tap("btnTermsAndConditions")));
+		Assert.Contains(urls, u => u.StartsWith(ServiceUrl.pm_GetAppContent + "?") && u.Contains("content_key=TERMS_AND_CONDITIONS"));
+	}
+
+	// Job 72: twenty taps on the settings title unlock the long press that switches to the test servers and back.
+	[Fact]
+	public void HiddenEndpointSwitchGoesToTheTestServersAndBack()
+	{
+		try
+		{
+			OpenFromMenu("settings", "vcSettings");
+			var title = (View)app.Host.Find("tvTitle").NativeControl;
+			Touch(title, 600);
+			Assert.False(ServiceUrl.IsDev);
+			for (int i = 0; i < 20; i++)
+				Assert.True(app.Host.Tap("tvTitle"));
+			Touch(title, 600);
+			Assert.True(ServiceUrl.IsDev);
+			Assert.StartsWith("https://test-dev.", ServiceUrl.ApiUrlCommon);
+			Assert.EndsWith(" - DEV ENDPOINT", TextOf(app.Host.Find("tvTitle")));
+			Assert.Equal("True", ZALVONOApplication.GetInstance().SettingsManager.LoadParam("APIEndpoint_IsDev", ""));
+			Touch(title, 600);
+			Assert.False(ServiceUrl.IsDev);
+			Assert.DoesNotContain("DEV ENDPOINT", TextOf(app.Host.Find("tvTitle")));
+			Assert.Equal("False", ZALVONOApplication.GetInstance().SettingsManager.LoadParam("APIEndpoint_IsDev", ""));
+		}
+		finally
+		{
+			if (ServiceUrl.IsDev)
+				ServiceUrl.SwitchAPIEndpoint();
+			ServiceUrl.ApiUrlCommon = app.Api + "/v2";
+			ServiceUrl.RenronixServiceUrl = app.Api;
+		}
+	}
+
+	// Job 72: the fifteenth tap on the app version row crashes the app on purpose.
+	[Fact]
+	public void FifteenthTapOnTheAppVersionCrashes()
+	{
+		app.StartLoggedIn();
+		Assert.True(app.Host.Tap("btnMenu"));
+		Assert.True(app.Host.RunUntil(() => app.Host.Find("tvAppVersion") != null, 10), app.Host.Show());
+		string version = TextOf(app.Host.Find("tvAppVersion"));
+		for (int i = 1; i < 15; i++)
+			Assert.True(TapRow(version));
+		Assert.Throws<DivideByZeroException>(() => TapRow(version));
+	}
+
+	// Job 73: the photo and video editor stops at the SDK's licence check.
+	[Fact]
+	public void PhotoEditorStopsAtTheLicenceCheck()
+	{
+		app.StartLoggedIn();
+		Assert.Throws<Com.Pes.Librarybinder.LicenseException>(() => com.zalvono.photoeditorsdk.PhotoVideoEditorManager.Initialize(app.Host.Page));
+	}
+}
