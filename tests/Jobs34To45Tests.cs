@@ -16,7 +16,7 @@ public abstract class Jobs34To45Base
 
 	protected Jobs34To45Base(AppFixture app) { this.app = app; }
 
-	/// <summary>A tap on the list (or scroller) row that shows the widget with that name (and text): the host lays nothing out, so the row's item click is raised as the list raises it on a tap.</summary>
+	/// <summary>A tap on the list (or scroller) row that shows the widget with that name (and text): the row's item click, raised as the list raises it on a tap.</summary>
 	protected bool TapRow(string name, string text = null)
 	{
 		View row = app.Host.Widgets().LastOrDefault(w => w.InstanceName == name && (text == null || w.GetType().GetProperty("Text", typeof(string))?.GetValue(w) as string == text))?.NativeControl as View;

@@ -44,7 +44,7 @@ public class Jobs46To60Tests
 				yield return v;
 	}
 
-	/// <summary>The host lays nothing out, so the row's item click is raised as the list raises it on a tap.</summary>
+	/// <summary>The row's item click, raised as the list raises it on a tap.</summary>
 	static bool Click(AdapterView rows, View row)
 	{
 		int index = Enumerable.Range(0, rows.ChildCount).First(i => rows.GetChildAt(i) == row);
@@ -52,7 +52,7 @@ public class Jobs46To60Tests
 	}
 
 	/// <summary>
-	/// A tap on a text field. The host lays nothing out, so the touch goes to the view drawn on
+	/// A tap on a text field: the touch goes to the view drawn on
 	/// top inside the field (its tap overlay where it has one), as the touch screen would.
 	/// </summary>
 	void TapField(string name)

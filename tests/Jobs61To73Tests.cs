@@ -35,7 +35,7 @@ public class Jobs61To73Tests
 				row = row.Parent as View;
 			if (row == null)
 				continue;
-			// The host lays nothing out, so the row's item click is raised as the list raises it on a tap.
+			// The row's item click, raised as the list raises it on a tap.
 			var list = (AdapterView)row.Parent;
 			int index = Enumerable.Range(0, list.ChildCount).First(i => list.GetChildAt(i) == row);
 			list.PerformItemClick(row, index, index);
