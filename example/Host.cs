@@ -17,7 +17,7 @@ using com.zalvono.ui.android.controls;
 
 namespace Example
 {
-	public class Host
+	public partial class Host
 	{
 		readonly List<Activity> stack = new List<Activity>();
 		int task;
