@@ -1,4 +1,5 @@
 using System;
+using Android.OS;
 using com.zalvono.ui;
 
 using Newtonsoft.Json.Linq;
@@ -49,9 +50,15 @@ namespace com.torverio.mobile
 
         /// <summary>
         /// Merges the story list reply: each entry of "stories" is a user with its stories. Users
-        /// no longer listed are dropped.
+        /// no longer listed are dropped. The stories strip binds this list on the main thread, so
+        /// the merge is posted there rather than run on the download's thread.
         /// </summary>
         public void MergeServerData(string ServerResponse, int ServerTime)
+        {
+            new Handler(Looper.MainLooper).Post(() => Merge(ServerResponse, ServerTime));
+        }
+
+        private void Merge(string ServerResponse, int ServerTime)
         {
             JArray jUsers = (JArray)JObject.Parse(ServerResponse)["stories"];
 
