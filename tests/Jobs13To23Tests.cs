@@ -305,19 +305,35 @@ public class Jobs13To23Tests : IDisposable
 	// ---- Job 16: demo ----
 
 	[Fact]
-	public void Job16_DemoChecksTheMailThenStartsTheLoader()
+	public void Job16_DemoChecksTheMailThenOpensTheDemoPetWhereLockedFunctionsSaySo()
 	{
-		app.StartLoggedOut();
-		Assert.True(app.Host.Tap("tvDemo"));
-		Assert.True(app.WaitForPage("vcDemoActivation"), app.Host.Show());
-		app.Host.Type("tbEmail", "not-a-mail");
-		app.Host.Tap("btnStartDemo");
-		Assert.True(Shows("tvText (TextView): reg_field_error"), app.Host.Show());
-		app.Host.Tap("btnConfirm");
-		app.Host.Type("tbEmail", "demo@example.com");
-		// The location permission is asked; once granted the demo start is sent and the loader opens.
-		app.Host.Tap("btnStartDemo");
-		Assert.True(app.WaitForPage("vcFirstDataLoader"), app.Host.Show());
+		try
+		{
+			app.StartLoggedOut();
+			Assert.True(app.Host.Tap("tvDemo"));
+			Assert.True(app.WaitForPage("vcDemoActivation"), app.Host.Show());
+			app.Host.Type("tbEmail", "not-a-mail");
+			app.Host.Tap("btnStartDemo");
+			Assert.True(Shows("tvText (TextView): reg_field_error"), app.Host.Show());
+			app.Host.Tap("btnConfirm");
+			app.Host.Type("tbEmail", "demo@example.com");
+			// The location permission is asked; once granted the demo starts and its pet is loaded.
+			app.Host.Tap("btnStartDemo");
+			OnboardToDashboard();
+			Assert.True(Shows("tvPetName (TextView): Buddy"), app.Host.Show());
+			app.Host.Tap("btnLight");
+			Assert.True(Shows("tvText (TextView): demo_lock_text"), app.Host.Show());
+		}
+		finally
+		{
+			lock (Store)
+			{
+				var demo = Store.Trackers.Where(t => t.Serial == Store.DemoTracker.Serial).Select(t => t.Owner).ToList();
+				Store.Users.RemoveAll(u => demo.Contains(u.Id));
+				Store.Pets.RemoveAll(p => demo.Contains(p.Owner));
+				Store.Trackers.RemoveAll(t => demo.Contains(t.Owner));
+			}
+		}
 	}
 
 	// ---- Job 17: the no-pet home ----

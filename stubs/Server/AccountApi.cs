@@ -19,7 +19,7 @@ namespace Server
             s.Map(ServiceUrl.pm_LoginUrL, Login, 0);
             s.Map(ServiceUrl.LogoutUrL, Logout);
             s.Map(ServiceUrl.RegisterTokenDevice, TokenDevice);
-            s.Map(ServiceUrl.RegisterDemoStart, c => Ret(0), 0);
+            s.Map(ServiceUrl.RegisterDemoStart, DemoStart, 0);
             s.Map(ServiceUrl.RegistrationUrl, c => Ret(0), 0);
             s.Map(ServiceUrl.RequestResendConfirmMail, ResendConfirmMail);
             s.Map(ServiceUrl.ChangePassword, ChangePassword);
@@ -98,6 +98,27 @@ namespace Server
             r["app_verification_code"] = codes[1];
             r.Merge(data);
             return r;
+        }
+
+        /// <summary>
+        /// A demo session (the cookie) for the e-mail given, if any: an account without a login
+        /// that holds a copy of the seed's demo pet and its tracker, on no subscription.
+        /// </summary>
+        private static JObject DemoStart(Call c)
+        {
+            var s = c.Store;
+            var u = new Store.User { Id = s.NextId(), Name = "Demo" };
+            var t = JObject.FromObject(s.DemoTracker).ToObject<Store.Tracker>();
+            var p = JObject.FromObject(s.DemoPet).ToObject<Store.Pet>();
+            t.Id = s.NextId();
+            t.Owner = p.Owner = u.Id;
+            p.Id = s.NextId();
+            p.Tracker = t.Id;
+            s.Users.Add(u);
+            s.Trackers.Add(t);
+            s.Pets.Add(p);
+            if (c.Has("user_email")) s.Send(c.S("user_email"), "Your demo has started.", null);
+            return Session(c, u, new JObject { ["user_id"] = u.Id });
         }
 
         /// <summary>[inferred] The login-success data read by KMSession.DecodeLoginSuccessData.</summary>

@@ -85,6 +85,9 @@ namespace Server
         public List<Story> Stories = new List<Story>();
         public List<Conversation> Conversations = new List<Conversation>();
         public List<LostReport> LostReports = new List<LostReport>();
+        /// <summary>The pet and tracker each demo session gets a copy of.</summary>
+        public Pet DemoPet;
+        public Tracker DemoTracker;
         public Dictionary<int, FileItem> Files = new Dictionary<int, FileItem>();
         public Dictionary<string, Validation> Validations = new Dictionary<string, Validation>();
         public Dictionary<string, int> Sessions = new Dictionary<string, int>(), Cookies = new Dictionary<string, int>();

@@ -246,6 +246,7 @@ namespace com.torverio.mobile
             // Cleared while the user is still known: pages showing the popup rebuild their rows on the change.
             ShowServicePopup = false;
             IsLogged = false;
+            pKMClient.WorkSpace.IsDemo = false;
             SetAppCodes(null, null);
             UserData = new User();
             SocialUser = null;

@@ -156,19 +156,19 @@ namespace com.torverio.mobile
 			// method. Without it, a grant that arrives after the demo has started would send a
 			// second server notification and open the loader page twice.
 			Window.PermissionsManager.OnPermissionsResult -= PermissionsManager_OnPermissionsResult;
+			pKMClient.WorkSpace.IsDemo = true;
 
 			//notifico l'avvio sul server
 			httpRegisterDemoStart call = new httpRegisterDemoStart()
 			{
 				UserEmail = pEmail
 			};
-			// The registration call is started and not waited on. The loader page opens on the
-			// next line whatever the outcome of the request.
-			call.Start();
-
+			// The loader page opens once the registration call has completed, whatever its
+			// outcome: its reply starts the demo session the loader's requests are answered in.
 			// The page switch is posted to the UI thread because StartDemo can be called from the
 			// permission result handler as well as from a click.
-			RunOnUIThread(() => Window.OpenPage(typeof(vcFirstDataLoader), false));
+			call.OnComplete += (sender) => RunOnUIThread(() => Window.OpenPage(typeof(vcFirstDataLoader), false));
+			call.Start();
 		}
 
 
