@@ -492,7 +492,7 @@ public class Jobs13To23Tests : IDisposable
 	}
 
 	[Fact]
-	public void Job21_AReviewedPetIsSavedAndLeavesTheServerList()
+	public void Job21_AReviewedPetIsSavedAndTheWindowClosesOnTheWalkthrough()
 	{
 		Store.Pet pet = null;
 		var u = Account(phone);
@@ -510,6 +510,9 @@ public class Jobs13To23Tests : IDisposable
 		Assert.True(Shows("tvText (TextView): evo_pet_profile_edit_success"), app.Host.Show());
 		Assert.Equal("Bobby Jr", pet.Name);
 		Assert.Empty(u.PetsToReview);
+		// The refreshed list has nothing left to review: the window closes and the walkthrough follows.
+		app.Host.Tap("btnConfirm");
+		Assert.True(app.WaitForPage("vcOnBoarding"), app.Host.Show());
 	}
 
 	// ---- Job 22: log out ----

@@ -97,7 +97,7 @@ namespace Server
             return o;
         }
 
-        /// <summary>The main loop and the first data load: the user's pets, then trackers without a pet.</summary>
+        /// <summary>The main loop and the first data load: the user's pets, then trackers without a pet, and the pets an account merge left to review or unify.</summary>
         private static JObject PetList(Call c)
         {
             var s = c.Store;
@@ -114,6 +114,8 @@ namespace Server
             var r = Ret(data.Count == 0 ? 302 : 0);
             r["get_login_success_data"] = login;
             r["login_success_data"] = login ? AccountApi.LoginData(c, u, null) : new JObject();
+            r["pets_to_review"] = u.PetsToReview.DeepClone();
+            r["pets_to_unify"] = u.PetsToUnify.DeepClone();
             r["conversation_to_read"] = SocialApi.Unread(s, u);
             r["data"] = data;
             return r;

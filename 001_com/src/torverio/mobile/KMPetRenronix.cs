@@ -135,6 +135,7 @@ namespace com.torverio.mobile
         /// <summary>
         /// Updates the pets found in "data", adds the new ones, removes the ones no longer listed
         /// and puts them in view order. A device that has no pet yet (empty petID) is skipped.
+        /// The lists of pets to review and to unify are read when the reply carries them.
         /// </summary>
         private void MergeServerData(JObject ServerResponse)
         {
@@ -173,6 +174,9 @@ namespace com.torverio.mobile
 
             if ((added != 0 || removed != 0 || reorder) && PetRenronixCollElementsChanged != null)
                 PetRenronixCollElementsChanged(this, added, removed, reorder);
+
+            if (ServerResponse["pets_to_review"] != null)
+                pKMClient.KMSession.DecodePetsToMerge(ServerResponse);
         }
     }
 

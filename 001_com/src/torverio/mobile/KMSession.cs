@@ -183,8 +183,21 @@ namespace com.torverio.mobile
                 LanguageID = (string)jUser["LanguageID"]
             };
 
+            DecodePetsToMerge(LoginData);
+
+            IsLogged = true;
+            if (OnLoginMade != null)
+                OnLoginMade(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Reads the pets left to review and to unify after an account merge, as the login data
+        /// and every pet list reply carry them; pets no longer listed leave the lists.
+        /// </summary>
+        public void DecodePetsToMerge(JObject Data)
+        {
             PetsToReview.BeginEdit(true);
-            foreach (JObject jPet in LoginData["pets_to_review"])
+            foreach (JObject jPet in Data["pets_to_review"])
             {
                 PetsToReview.AddOrMerge(new PetToReviewItem()
                 {
@@ -203,7 +216,7 @@ namespace com.torverio.mobile
             PetsToReview.EndEdit();
 
             PetsToUnify.BeginEdit(true);
-            foreach (JObject jPet in LoginData["pets_to_unify"])
+            foreach (JObject jPet in Data["pets_to_unify"])
             {
                 PetsToUnify.AddOrMerge(new PetToUnifyItem()
                 {
@@ -220,10 +233,6 @@ namespace com.torverio.mobile
                 });
             }
             PetsToUnify.EndEdit();
-
-            IsLogged = true;
-            if (OnLoginMade != null)
-                OnLoginMade(this, EventArgs.Empty);
         }
 
         /// <summary>
