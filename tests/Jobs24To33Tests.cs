@@ -346,15 +346,9 @@ public class Jobs24To33Tracker : Jobs24To33Base
 		try
 		{
 			StartWithRexReady();
-			// With no fence known yet, the chooser offers only its row that opens the fences page.
+			// The chooser loads the pet's fences before it opens; the first one is chosen.
 			Assert.True(app.Host.Tap("btnGeofence"));
-			WaitFor(() => TapRow("tvName"));
-			Assert.True(app.WaitForPage("vcGeofences"), app.Host.Show());
-			WaitFor(() => Client.KMGeofence.Geofences.Count == 1);
-			app.Host.Back();
-			Assert.True(app.WaitForPage("vcDashboard"), app.Host.Show());
-			Assert.True(app.Host.Tap("btnGeofence"));
-			WaitFor(() => Shows("Park"));
+			WaitFor(() => Shows("tvName (TextView): Park"));
 			Assert.True(app.Host.Tap("btnConfirm"));
 			WaitFor(() => RexTracker.Markers.SequenceEqual(park));
 		}

@@ -18,6 +18,7 @@ namespace com.torverio.mobile
 		private KMClient pKMClient = KMCore.GetClient();
 		private List<PetRenronix> pPets;
 		private httpMapSaveGeofence HTTPMapSaveGeofence;
+		private httpLoadGeofences HTTPLoadGeofences;
 
 		public event EventHandler MoverClicked;
 
@@ -59,6 +60,8 @@ namespace com.torverio.mobile
 			pKMClient.KMPetRenronix.PetRenronixCollElementsChanged -= KMPetRenronix_PetRenronixCollElementsChanged;
 			if (HTTPMapSaveGeofence != null)
 				HTTPMapSaveGeofence.OnComplete -= HTTPMapSaveGeofence_OnComplete;
+			if (HTTPLoadGeofences != null)
+				HTTPLoadGeofences.OnComplete -= HTTPLoadGeofences_OnComplete;
 			base.OnDestroy();
 		}
 
@@ -113,7 +116,21 @@ namespace com.torverio.mobile
 		private void BtnGeofence_Click(object sender, EventArgs e)
 		{
 			if (ViewHelper.IsDemoOrMaintenance(ParentView, true)) return;
-			DialogManager.Instance.ShowDialogChoseGeofence(ParentView, ActivateGeofence, null, new DialogOptions());
+			if (HTTPLoadGeofences == null)
+			{
+				HTTPLoadGeofences = new httpLoadGeofences();
+				HTTPLoadGeofences.OnComplete += HTTPLoadGeofences_OnComplete;
+			}
+			ParentView.StartTask(HTTPLoadGeofences, DialogManager.Instance.UIOption_Fullpage_Loader(true));
+		}
+
+		/// <summary>
+		/// The chooser lists the fences KMGeofence holds, so it opens once they are loaded (or,
+		/// when the load fails, with the ones known before).
+		/// </summary>
+		private void HTTPLoadGeofences_OnComplete(object sender)
+		{
+			RunOnUIThread(() => DialogManager.Instance.ShowDialogChoseGeofence(ParentView, ActivateGeofence, null, new DialogOptions()));
 		}
 
 		/// <summary>
