@@ -284,6 +284,7 @@ public class Jobs61To73Tests
 			Assert.True(app.Host.Tap("btnSave"));
 			Assert.True(app.WaitForPage("vcGeofences"), app.Host.Show());
 			Assert.Equal("Big park", store.Geofences.Single().Name);
+			Assert.True(app.Host.RunUntil(() => Shows("Big park"), 10), app.Host.Show());
 
 			Assert.True(app.Host.Tap("btnDelete"));
 			Confirm("warning");

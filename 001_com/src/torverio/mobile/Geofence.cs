@@ -27,7 +27,8 @@ namespace com.torverio.mobile
             Deleted = false;
         }
         /// <summary>
-        /// Copies name, date and all six points; ID, GUID and Deleted are kept.
+        /// Copies name, date and all six points; ID, GUID and Deleted are kept. Returns false, so
+        /// the list reports the merge and the pages showing it redraw.
         /// </summary>
         public bool Merge(IMergeableItem newItem)
         {
@@ -42,7 +43,7 @@ namespace com.torverio.mobile
                 Point04 = newGeo.Point04;
                 Point05 = newGeo.Point05;
                 Point06 = newGeo.Point06;
-                return true;
+                return false;
             }
             return false;
         }
