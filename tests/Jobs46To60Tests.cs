@@ -177,7 +177,7 @@ public class Jobs46To60Tests
 		finally
 		{
 			app.Server.Store.Pets.RemoveAll(p => p.Tracker == tracker.Id);
-			app.Server.Store.Trackers.Remove(tracker);
+			tracker.Owner = null;
 			BackToDashboard();
 			Assert.True(app.Host.RunUntil(() => KMCore.GetClient().KMPetRenronix.PetRenronixColl.Count == 1, 20));
 		}
@@ -668,12 +668,12 @@ public class Jobs46To60Tests
 	[Fact]
 	public void Job60_NewTrackerIsAddedToANewPetThatStaysUnpaid()
 	{
-		var tracker = new Store.Tracker { Id = app.Server.Store.NextId(), Serial = "ADD0060", Imei = "356000000000060" };
-		app.Server.Store.Trackers.Add(tracker);
+		// The seed's free tracker with a 7-character code, as the code page takes.
+		var tracker = app.Server.Store.TrackerBySerial("EVO0003");
 		try
 		{
 			OpenAddNewGPS();
-			Assert.True(app.Host.Type("tbSerial", "add0060"));
+			Assert.True(app.Host.Type("tbSerial", "evo0003"));
 			Assert.True(app.Host.Tap("btnConfirm"));
 			AddToNewDog("Bolt");
 			Assert.True(app.Host.RunUntil(() => tracker.Owner == 1, 10), Shown);
@@ -682,7 +682,7 @@ public class Jobs46To60Tests
 			Assert.Equal(4, bolt.Kind);
 			Assert.True(WaitFor("btnCheck (Button)"), Shown);
 			string page = OpenedUrls(() => Assert.True(app.Host.Tap("btnCheck"))).Single();
-			Assert.Contains("ADD0060", page);
+			Assert.Contains("EVO0003", page);
 			Assert.Contains("not paid", Get(page));
 			Assert.True(app.Host.Tap("btnConfirm"));
 			Assert.True(app.WaitForPage("vcOnBoarding"), Shown);
@@ -690,7 +690,7 @@ public class Jobs46To60Tests
 		finally
 		{
 			app.Server.Store.Pets.RemoveAll(p => p.Tracker == tracker.Id);
-			app.Server.Store.Trackers.Remove(tracker);
+			tracker.Owner = null;
 			BackToDashboard();
 			Assert.True(app.Host.RunUntil(() => KMCore.GetClient().KMPetRenronix.PetRenronixColl.Count == 1, 20));
 		}
