@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Android.OS;
 using Android.Views;
@@ -149,20 +150,36 @@ public class Jobs24To33Dashboard : Jobs24To33Base
 		}
 	}
 
-	[Fact]
-	public void Job24_TheNoSubscriptionAlertFollowsTheSelectedPet()
+	/// <summary>Whether a shown text view holds the text (the firmware alert's texts have no widget names, so show leaves them out).</summary>
+	bool ShowsText(string text) { return Texts(app.Host.Front.ContentView).Contains(text); }
+
+	static IEnumerable<string> Texts(View view)
 	{
+		if (view == null || view.Visibility != ViewStates.Visible)
+			return Enumerable.Empty<string>();
+		var group = view as ViewGroup;
+		var texts = Enumerable.Range(0, group?.ChildCount ?? 0).SelectMany(i => Texts(group.GetChildAt(i)));
+		var own = ((view as IViewBase)?.AttachedWidget as TextView)?.Text;
+		return own == null ? texts : texts.Prepend(own);
+	}
+
+	[Fact]
+	public void Job24_TheDashboardAlertFollowsTheSelectedPetsTracker()
+	{
+		// Rex's tracker is paid and needs a firmware upgrade; the cat's has no subscription.
 		Store.SetSubscription("EVO0000001", -365);
+		RexTracker.FirmwareNeedUpgrade = true;
 		Server.Store.Tracker cat = null;
 		try
 		{
 			cat = AddCat();
-			WaitFor(() => Pet("Rex").ViewState == enumPetRenronixViewState.kvsNormal && !Shows("evo_service_alert_no_subscription_title"), 30);
+			WaitFor(() => ShowsText("evo_view_state_kvsFirmwareUpdating_title") && !Shows("evo_service_alert_no_subscription_title"), 30);
 			Swipe("fvPets");
-			WaitFor(() => Shows("evo_service_alert_no_subscription_title"));
+			WaitFor(() => Shows("evo_service_alert_no_subscription_title") && !ShowsText("evo_view_state_kvsFirmwareUpdating_title"));
 		}
 		finally
 		{
+			RexTracker.FirmwareNeedUpgrade = false;
 			Store.SetSubscription("EVO0000001", null);
 			if (cat != null)
 				RemoveCat(cat);

@@ -90,7 +90,7 @@ namespace Server
                 ["renronixIMEI"] = t.Imei, ["renronixType"] = t.Type, ["renronixFirmware"] = t.Firmware, ["updateFrequency"] = t.UpdateFrequency,
                 ["enableGPSOnDefault"] = t.GpsOnDefault, ["tourRecording"] = t.TourRecording, ["energySavingMode"] = t.EnergySaving,
                 ["serviceProvider"] = t.Provider, ["expired_days"] = t.ExpiredDays ?? 7300, ["iot_reconciliation"] = t.Iot, ["sim_is_active"] = t.SimActive,
-                ["in_mantainance"] = false, ["in_replacing"] = false, ["firmware_need_upgrade"] = false, ["lastPasseggiataTimestamp"] = t.LastWalk
+                ["in_mantainance"] = t.InMaintenance, ["in_replacing"] = t.InReplacing, ["firmware_need_upgrade"] = t.FirmwareNeedUpgrade, ["lastPasseggiataTimestamp"] = t.LastWalk
             });
             o["fw_update_available"] = t.FwUpdate != null;
             o["fw_update_url"] = t.FwUpdate != null ? ServiceUrl.UDDownloadFile.Substring(ServiceUrl.ApiUrlCommon.Length) + "?file_id=" + t.FwUpdate : "";

@@ -49,7 +49,7 @@ namespace Server
             public int Id;
             public int? Owner, ExpiredDays;
             public string Serial, Imei = "", Type = "3", Firmware = "1.0.0", Provider = "1", Iot = "active";
-            public bool SimActive = true, GpsOnDefault = true;
+            public bool SimActive = true, GpsOnDefault = true, FirmwareNeedUpgrade, InMaintenance, InReplacing;
             public double UpdateFrequency = 15;
             public int TourRecording, EnergySaving = 1, NextCall = 15, Battery = 80, Status = 1, Light = 3, LightDur, Sound = 3, SoundDur;
             public long LightUntil, SoundUntil, LastWalk;
