@@ -90,14 +90,14 @@ namespace Server
                 ["renronixIMEI"] = t.Imei, ["renronixType"] = t.Type, ["renronixFirmware"] = t.Firmware, ["updateFrequency"] = t.UpdateFrequency,
                 ["enableGPSOnDefault"] = t.GpsOnDefault, ["tourRecording"] = t.TourRecording, ["energySavingMode"] = t.EnergySaving,
                 ["serviceProvider"] = t.Provider, ["expired_days"] = t.ExpiredDays ?? 7300, ["iot_reconciliation"] = t.Iot, ["sim_is_active"] = t.SimActive,
-                ["in_mantainance"] = false, ["in_replacing"] = false, ["firmware_need_upgrade"] = false, ["lastPasseggiataTimestamp"] = t.LastWalk
+                ["in_mantainance"] = t.InMaintenance, ["in_replacing"] = t.InReplacing, ["firmware_need_upgrade"] = t.FirmwareNeedUpgrade, ["lastPasseggiataTimestamp"] = t.LastWalk
             });
             o["fw_update_available"] = t.FwUpdate != null;
             o["fw_update_url"] = t.FwUpdate != null ? ServiceUrl.UDDownloadFile.Substring(ServiceUrl.ApiUrlCommon.Length) + "?file_id=" + t.FwUpdate : "";
             return o;
         }
 
-        /// <summary>The main loop and the first data load: the user's pets, then trackers without a pet.</summary>
+        /// <summary>The main loop and the first data load: the user's pets, then trackers without a pet, and the pets an account merge left to review or unify.</summary>
         private static JObject PetList(Call c)
         {
             var s = c.Store;
@@ -114,6 +114,8 @@ namespace Server
             var r = Ret(data.Count == 0 ? 302 : 0);
             r["get_login_success_data"] = login;
             r["login_success_data"] = login ? AccountApi.LoginData(c, u, null) : new JObject();
+            r["pets_to_review"] = u.PetsToReview.DeepClone();
+            r["pets_to_unify"] = u.PetsToUnify.DeepClone();
             r["conversation_to_read"] = SocialApi.Unread(s, u);
             r["data"] = data;
             return r;
