@@ -73,7 +73,10 @@ namespace Example
 		{
 			Type type = intent.ComponentType;
 			if (type == null)
+			{
+				HandOut(from, intent, requestCode);
 				return;
+			}
 			Activity previous = Front;
 			if (previous != null)
 				previous.PerformPause();

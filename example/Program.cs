@@ -10,7 +10,7 @@ namespace Example
 		public static int Main(string[] args)
 		{
 			string api = Environment.GetEnvironmentVariable("API_URL") ?? "http://127.0.0.1:5080";
-			var host = new Host();
+			var host = new Host { Out = Console.Out };
 			host.Start(api);
 
 			var lines = new BlockingCollection<string>();
@@ -46,11 +46,35 @@ namespace Example
 					case "wait":
 						host.Run(part.Length > 1 ? double.Parse(part[1], System.Globalization.CultureInfo.InvariantCulture) : 1);
 						break;
+					case "push":
+						if (part.Length < 2) Console.WriteLine("push JSON");
+						else host.Push(line.Trim().Substring(4).Trim());
+						break;
+					case "notification":
+						Console.WriteLine(host.TapNotification() ?? "no notification");
+						break;
+					case "bluetooth":
+						if (part.Length > 1 && (part[1] == "on" || part[1] == "off")) host.SwitchBluetooth(part[1] == "on");
+						else if (part.Length < 2 || (part[1] != "allow" && part[1] != "deny") || !host.AnswerBluetoothPrompt(part[1] == "allow")) Console.WriteLine("bluetooth on|off, or allow|deny the system's prompt");
+						break;
+					case "wifi":
+						if (part.Length > 2 && part[1] == "join") { string[] net = part[2].Split(' '); host.Wifi(net[0], net.Length > 1 ? net[1] : null); }
+						else if (part.Length == 2 && part[1] == "leave") host.Wifi(null, null);
+						else Console.WriteLine("wifi join SSID [BSSID], wifi leave");
+						break;
+					case "position":
+						string[] at = part.Length > 2 ? (part[1] + " " + part[2]).Split(' ') : new string[0];
+						if (at.Length == 2) host.MovePhone(double.Parse(at[0], System.Globalization.CultureInfo.InvariantCulture), double.Parse(at[1], System.Globalization.CultureInfo.InvariantCulture));
+						else Console.WriteLine("position LAT LNG");
+						break;
+					case "pick":
+						if (!host.Pick(part.Length > 1 ? line.Trim().Substring(4).Trim() : null)) Console.WriteLine("no file picker open");
+						break;
 					case "quit":
 						Environment.Exit(0);
 						break;
 					default:
-						Console.WriteLine("commands: tap NAME, type NAME TEXT, back, show, wait SECONDS, quit");
+						Console.WriteLine("commands: tap NAME, type NAME TEXT, back, show, wait SECONDS, push JSON, notification, bluetooth on|off|allow|deny, wifi join SSID [BSSID], wifi leave, position LAT LNG, pick [PATH], quit");
 						break;
 				}
 			}

@@ -4,7 +4,6 @@ using Android.App;
 using Android.Content;
 using com.torverio.mobile;
 using com.zalvono.ui;
-using Firebase.Messaging;
 using Xunit;
 
 /// <summary>Jobs 1–12: start, push, background loop, BLE upload, splash, update prompt, login, re-login, forced password change, first data load.</summary>
@@ -32,18 +31,11 @@ public class Jobs01To12Tests
 		app.Host.Tap("btnLogin");
 	}
 
-	/// <summary>Opens the app logged in and hands it a push token (as the push service does), so the notification channels exist.</summary>
-	void StartWithPushToken(string token)
+	/// <summary>Opens the app logged in and waits until the push service's token for this install is registered, so the notification channels exist.</summary>
+	void StartRegistered()
 	{
-		FirebaseMessaging.Instance.GiveToken(token);
 		app.StartLoggedIn();
-		new MyFirebaseMessagingService().OnNewToken(token);
-		Assert.True(app.Host.RunUntil(() => User.Token == token && Notifications.GetNotificationChannel(FBNotificationManager.VITA_CHANNEL_ID) != null, 10));
-	}
-
-	static void Push(string json)
-	{
-		new MyFirebaseMessagingService().OnMessageReceived(new RemoteMessage(new Dictionary<string, string> { ["default"] = json }, null));
+		Assert.True(app.Host.RunUntil(() => User.Token != null && Notifications.GetNotificationChannel(FBNotificationManager.VITA_CHANNEL_ID) != null, 10));
 	}
 
 	[Fact]
@@ -60,28 +52,28 @@ public class Jobs01To12Tests
 	[Fact]
 	public void Job02_PushIsShownOnTheChannelOfItsType()
 	{
-		StartWithPushToken("token-job2");
-		Push("{\"title\":\"Rex\",\"text\":\"Rex left home\",\"notification_type\":\"MAP_EXIT\"}");
+		StartRegistered();
+		app.Host.Push("{\"title\":\"Rex\",\"text\":\"Rex left home\",\"notification_type\":\"MAP_EXIT\"}");
 		Notification n = Notifications.Posted[0];
 		Assert.Equal(FBNotificationManager.VITA_CHANNEL_ID, n.ChannelId);
 		Assert.Equal("Rex left home", n.Extras.GetString(Notification.ExtraText));
-		Push("{\"text\":\"Rex barks\",\"notification_type\":\"DOG_SOUND\"}");
+		app.Host.Push("{\"text\":\"Rex barks\",\"notification_type\":\"DOG_SOUND\"}");
 		n = Notifications.Posted[0];
 		Assert.Equal(FBNotificationManager.ALERT_CHANNEL_ID, n.ChannelId);
 		Assert.NotNull(n.Sound);
-		Push("{\"text\":\"Hi\",\"notification_type\":\"SOCIAL_MESSAGE\",\"conversation_id\":1,\"message_id\":\"m1\",\"datetime_utc\":\"2024-03-02T10:00:00Z\"}");
+		app.Host.Push("{\"text\":\"Hi\",\"notification_type\":\"SOCIAL_MESSAGE\",\"conversation_id\":1,\"message_id\":\"m1\",\"datetime_utc\":\"2024-03-02T10:00:00Z\"}");
 		Assert.Equal(FBNotificationManager.SOCIAL_CHANNEL_ID, Notifications.Posted[0].ChannelId);
 	}
 
 	[Fact]
 	public void Job03_TappedPostNotificationOpensThePostOnTheNextStart()
 	{
-		StartWithPushToken("token-job3");
+		StartRegistered();
 		int post = Store.Posts.First(p => p.Owner == User.Id).Id;
-		Push("{\"title\":\"Rex\",\"text\":\"New post\",\"notification_type\":\"POST_NEW\",\"post_id\":\"" + post + "\"}");
+		app.Host.Push("{\"title\":\"Rex\",\"text\":\"New post\",\"notification_type\":\"POST_NEW\",\"post_id\":\"" + post + "\"}");
 		try
 		{
-			Notifications.Posted[0].ContentIntent.Send();
+			Assert.Equal("Rex: New post", app.Host.TapNotification());
 			app.Host.Run(1);
 			Assert.Equal("vcDashboard", app.Host.Page.GetType().Name);
 			app.Host.Relaunch();
@@ -111,11 +103,12 @@ public class Jobs01To12Tests
 	[Fact]
 	public void Job04_PushTokenIsRegisteredOnlyWhileLoggedIn()
 	{
-		StartWithPushToken("token-job4");
 		app.StartLoggedOut();
-		new MyFirebaseMessagingService().OnNewToken("token-job4b");
+		lock (Store) User.Token = null;
 		app.Host.Run(2);
-		Assert.Equal("token-job4", User.Token);
+		Assert.Null(User.Token);
+		app.StartLoggedIn();
+		Assert.True(app.Host.RunUntil(() => User.Token != null, 10));
 	}
 
 	[Fact]
@@ -125,8 +118,7 @@ public class Jobs01To12Tests
 		Assert.True(app.Host.Tap("btnPosition"));
 		// The position goes out at most every five minutes: the last one sent (by an earlier test) is that long ago.
 		Client.UserLocationSentDateTime = System.DateTime.Now.AddMinutes(-6);
-		var location = new Android.Locations.Location(Android.Locations.LocationManager.GpsProvider) { Latitude = 45.1, Longitude = 9.2, Accuracy = 5 };
-		((Android.Locations.LocationManager)Application.Context.GetSystemService(Context.LocationService)).PushLocation(location);
+		app.Host.MovePhone(45.1, 9.2);
 		Server.Store.Pet rex = Store.Pets.First(p => p.Id == 10);
 		lock (Store) rex.Name = "Rexy";
 		try
@@ -137,6 +129,7 @@ public class Jobs01To12Tests
 		finally
 		{
 			lock (Store) rex.Name = "Rex";
+			app.Host.MovePhone(45.4642, 9.1900);
 		}
 	}
 

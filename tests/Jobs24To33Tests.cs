@@ -136,8 +136,6 @@ public class Jobs24To33Dashboard : Jobs24To33Base
 		{
 			WaitFor(() => Pet("Rex").State.HaveValidPosition && Pet("Mia").State.HaveValidPosition && app.Host.Find("mapMain") != null, 30);
 			var map = (MapViewer)app.Host.Find("mapMain");
-			// The map service has the map ready.
-			FindView<Android.Gms.Maps.MapView>(app.Host.Front.ContentView).RaiseMapReady();
 			WaitFor(() => map.Annotations.Contains("pet_10") && map.Annotations.Contains("pet_11"));
 			Assert.Equal("Rex", Client.WorkSpace.SelectedPetRenronix.Name);
 			Swipe("fvPets");
@@ -172,39 +170,29 @@ public class Jobs24To33Dashboard : Jobs24To33Base
 	[Fact]
 	public void Job25_SwitchingBluetoothOffMakesTheDashboardAskToSwitchItOn()
 	{
-		var adapter = Android.Bluetooth.BluetoothAdapter.DefaultAdapter;
-		var start = Android.App.HostBridge.StartActivity;
-		// The phone's own prompt for the app's request to switch Bluetooth on: the user allows it.
-		Android.App.HostBridge.StartActivity = (from, intent, code) =>
-		{
-			if (intent.Action == Android.Bluetooth.BluetoothAdapter.ActionRequestEnable)
-				adapter.Enable();
-			else
-				start(from, intent, code);
-		};
 		try
 		{
 			app.StartLoggedIn();
-			adapter.Disable();
+			app.Host.SwitchBluetooth(false);
 			WaitFor(() => Shows("tvTitle (TextView): evo_ble_radio_off_title"));
 			Assert.True(app.Host.Tap("btnConfirm"));
-			WaitFor(() => adapter.IsEnabled && Client.KMRenronixBLE.IsBLERadioON && !Shows("evo_ble_radio_off_title"));
+			// The phone's own prompt for the app's request to switch Bluetooth on: the user allows it.
+			WaitFor(() => app.Host.AnswerBluetoothPrompt(true));
+			WaitFor(() => Client.KMRenronixBLE.IsBLERadioON && !Shows("evo_ble_radio_off_title"));
 		}
 		finally
 		{
-			Android.App.HostBridge.StartActivity = start;
-			adapter.Enable();
+			app.Host.SwitchBluetooth(true);
 		}
 	}
 
 	[Fact]
 	public void Job25_AfterARefusalTheDashboardDoesNotAskAgainWhenItComesBack()
 	{
-		var adapter = Android.Bluetooth.BluetoothAdapter.DefaultAdapter;
 		app.StartLoggedIn();
 		try
 		{
-			adapter.Disable();
+			app.Host.SwitchBluetooth(false);
 			WaitFor(() => Shows("tvTitle (TextView): evo_ble_radio_off_title"));
 			Assert.True(app.Host.Tap("btnCancel"));
 			Assert.True(app.Host.Tap("ivPetStoryAdd"));
@@ -217,7 +205,7 @@ public class Jobs24To33Dashboard : Jobs24To33Base
 		}
 		finally
 		{
-			adapter.Enable();
+			app.Host.SwitchBluetooth(true);
 		}
 	}
 }
@@ -480,17 +468,52 @@ public class Jobs24To33Social : Jobs24To33Base
 			Assert.True(app.Host.Tap("ivPetStoryAdd"));
 			Assert.True(app.WaitForPage("vcMakeStory"), app.Host.Show());
 			Assert.True(app.Host.Tap("btnGallery"));
-			// The gallery hands back the photo the user picked.
+			// The user picks a photo in the system's file picker.
 			string file = System.IO.Path.Combine(Android.App.HostBridge.DataDirectory, "picked-image.jpg");
 			using (var fs = System.IO.File.Create(file))
 				Android.Graphics.Bitmap.CreateBitmap(64, 48, Android.Graphics.Bitmap.Config.Argb8888).Compress(Android.Graphics.Bitmap.CompressFormat.Jpeg, 90, fs);
-			app.Host.Front.PerformActivityResult(513, Android.App.Result.Ok, new Android.Content.Intent().SetData(Android.Net.Uri.FromFile(new Java.IO.File(file))));
+			WaitFor(() => app.Host.Pick(file));
 			Assert.True(app.WaitForPage("vcDashboard"), app.Host.Show());
 			WaitFor(() => Store.Stories.Count == before.Count + 1 && !Client.KMSession.SocialUser.UserStories.IsUploadingStory);
 			var story = Store.Stories.Except(before).Single();
 			Assert.Equal(1, story.Owner);
 			Assert.Equal(10, story.Pet);
 			Assert.Equal("image", story.Type);
+		}
+		finally
+		{
+			Store.Stories.RemoveAll(s => !before.Contains(s));
+		}
+	}
+
+	[Fact]
+	public void Job32_ATapTakesAPhotoAndAHoldRecordsAVideoForRexsStories()
+	{
+		StartOnTheMap();
+		var before = Store.Stories.ToList();
+		try
+		{
+			Assert.True(app.Host.Tap("ivPetStoryAdd"));
+			Assert.True(app.WaitForPage("vcMakeStory"), app.Host.Show());
+			app.Host.Run(1);
+			Assert.True(app.Host.Tap("btnFlash"));
+			Assert.True(app.Host.Tap("ivStart"));
+			Assert.True(app.WaitForPage("vcDashboard"), app.Host.Show());
+			WaitFor(() => Store.Stories.Count == before.Count + 1 && !Client.KMSession.SocialUser.UserStories.IsUploadingStory);
+			Assert.Equal("image", Store.Stories.Except(before).Single().Type);
+
+			Assert.True(app.Host.Tap("ivPetStoryAdd"));
+			Assert.True(app.WaitForPage("vcMakeStory"), app.Host.Show());
+			app.Host.Run(1);
+			// A finger held on the shutter for two seconds.
+			View shutter = (View)app.Host.Find("ivStart").NativeControl;
+			long now = SystemClock.UptimeMillis();
+			shutter.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, shutter.Width / 2f, shutter.Height / 2f, MetaKeyStates.None));
+			app.Host.Run(2);
+			shutter.DispatchTouchEvent(MotionEvent.Obtain(now, now + 2000, MotionEventActions.Up, shutter.Width / 2f, shutter.Height / 2f, MetaKeyStates.None));
+			Assert.True(app.WaitForPage("vcDashboard"), app.Host.Show());
+			WaitFor(() => Store.Stories.Count == before.Count + 2 && !Client.KMSession.SocialUser.UserStories.IsUploadingStory);
+			Assert.Equal("video", Store.Stories.Except(before).Last().Type);
 		}
 		finally
 		{
@@ -519,14 +542,14 @@ public class Jobs24To33Social : Jobs24To33Base
 		}
 	}
 
-	/// <summary>The user taps a post notification (its intent opens the notification activity), then the app opens.</summary>
+	/// <summary>A post notification arrives and the user taps it, then opens the app again.</summary>
 	Server.Store.Post OpenPostFromNotification()
 	{
 		app.StartLoggedIn();
 		var post = Store.Posts.First(p => p.Owner == 1);
-		string data = new JObject { ["title"] = "Rex", ["text"] = post.Title, ["notification_type"] = "POST_NEW", ["post_id"] = post.Id.ToString() }.ToString();
-		var context = Android.App.Application.Context;
-		context.StartActivity(new Android.Content.Intent(context, typeof(com.zalvono.ui.android.controls.DummyActivity)).PutExtra("DataSTD", data));
+		WaitFor(() => Store.Users.First(u => u.Id == 1).Token != null);
+		app.Host.Push(new JObject { ["title"] = "Rex", ["text"] = post.Title, ["notification_type"] = "POST_NEW", ["post_id"] = post.Id.ToString() }.ToString());
+		Assert.NotNull(app.Host.TapNotification());
 		app.Host.Run(1);
 		app.Host.Relaunch();
 		Assert.True(app.WaitForPage("vcVitaPostPopup"), app.Host.Show());

@@ -62,15 +62,12 @@ public abstract class Jobs34To45Base
 		return story;
 	}
 
-	/// <summary>Runs the steps and returns the intents the app started meanwhile (external pages and apps included).</summary>
-	protected System.Collections.Generic.List<Android.Content.Intent> Started(Action steps)
+	/// <summary>Runs the steps and returns what the app handed to other apps meanwhile (action and address, as the start program prints them).</summary>
+	protected System.Collections.Generic.List<string> Started(Action steps)
 	{
-		var started = new System.Collections.Generic.List<Android.Content.Intent>();
-		var host = Android.App.HostBridge.StartActivity;
-		Android.App.HostBridge.StartActivity = (from, intent, code) => { started.Add(intent); host(from, intent, code); };
-		try { steps(); }
-		finally { Android.App.HostBridge.StartActivity = host; }
-		return started;
+		int before = app.Host.HandedOut.Count;
+		steps();
+		return app.Host.HandedOut.Skip(before).ToList();
 	}
 
 	protected KMClient Client { get { return KMCore.GetClient(); } }
@@ -99,8 +96,6 @@ public abstract class Jobs34To45Base
 	/// <summary>Opens the search for owners near me, where the server last located me (the phone itself has no fix).</summary>
 	protected void OpenSearchNear()
 	{
-		Me.Lat = 45.4642;
-		Me.Lng = 9.1900;
 		app.StartLoggedIn();
 		Assert.True(app.Host.Tap("btnVita"));
 		WaitFor(() => app.Host.Find("btnSearchNear") != null);
@@ -211,7 +206,7 @@ public class Jobs34To45Community : Jobs34To45Base, IDisposable
 		OpenVita();
 		WaitFor(() => Shows("Rex has a new picture") && app.Host.Find("elberoShare") != null);
 		var started = Started(() => { Assert.True(app.Host.Tap("elberoShare")); app.Host.Run(2); });
-		Assert.Contains(started, i => i.Action == Android.Content.Intent.ActionChooser);
+		Assert.Contains(started, l => l.StartsWith(Android.Content.Intent.ActionChooser + " "));
 	}
 
 	[Fact]
@@ -278,7 +273,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 			OpenMenu();
 			WaitFor(() => Shows("tvText (TextView): renew_now"));
 			var started = Started(() => { Assert.True(app.Host.Tap("btnAction")); app.Host.Run(1); });
-			Assert.Contains(started, i => i.Action == Android.Content.Intent.ActionView && i.Data.ToString() == app.Api + "/site/login?from=popup");
+			Assert.Contains(Android.Content.Intent.ActionView + " " + app.Api + "/site/login?from=popup", started);
 			WaitFor(() => !Shows("renew_now"));
 		}
 		finally { Store.Popup = null; Client.KMSession.ShowServicePopup = false; }
@@ -331,7 +326,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 			Assert.True(app.Host.Tap("btnConfirm"));
 			WaitFor(() => Shows("tvTitle (TextView): review_request_title"));
 			var started = Started(() => { Assert.True(app.Host.Tap("btnConfirm")); app.Host.Run(1); });
-			Assert.Contains(started, i => i.Data?.ToString() == "market://details?id=com.renronix.evo");
+			Assert.Contains(started, l => l.Split(' ')[1] == "market://details?id=com.renronix.evo");
 			Assert.False(Client.KMSession.AppSettings.ReviewCanAsk);
 			WaitFor(() => !Shows("review_request_title"));
 		}
@@ -383,8 +378,11 @@ public class Jobs34To45Menu : Jobs34To45Base
 		{
 			OpenUserProfile();
 			app.Host.Run(1);
-			// The host has no gallery to pick from: the picked image comes in as the picker hands it to the page.
-			app.Host.Page.OnPictureTaken(new System.IO.MemoryStream(new byte[] { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3 }));
+			Assert.True(app.Host.Tap("ivChangeImage"));
+			// The user picks a picture in the system's file picker.
+			string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pick-" + Guid.NewGuid().ToString("N") + ".png");
+			System.IO.File.WriteAllBytes(file, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg=="));
+			WaitFor(() => app.Host.Pick(file));
 			WaitFor(() => Me.ImageId > 0 && Client.KMSession.UserData.ImageID == Me.ImageId);
 		}
 		finally { Me.ImageId = 0; }

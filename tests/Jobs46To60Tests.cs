@@ -83,12 +83,12 @@ public class Jobs46To60Tests
 	Store.Tracker Tracker1 { get { return app.Server.Store.Trackers.First(t => t.Serial == "EVO0000001"); } }
 	PetRenronix AppRex { get { return KMCore.GetClient().KMPetRenronix.PetRenronixColl[10, true]; } }
 
-	/// <summary>Hands the picture the user picks in the gallery to the front window, as the picker's result.</summary>
+	/// <summary>The user picks a picture in the system's file picker the app opened.</summary>
 	void PickPicture()
 	{
 		string file = Path.Combine(Path.GetTempPath(), "pick-" + Guid.NewGuid().ToString("N") + ".png");
 		File.WriteAllBytes(file, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg=="));
-		app.Host.Front.PerformActivityResult(948, Result.Ok, new Intent().SetData(Android.Net.Uri.FromFile(new Java.IO.File(file))));
+		Assert.True(app.Host.RunUntil(() => app.Host.Pick(file), 5), Shown);
 	}
 
 	string Shown { get { return app.Host.Show(); } }
@@ -359,24 +359,10 @@ public class Jobs46To60Tests
 	/// <summary>The URLs the app hands to the browser while the action runs.</summary>
 	System.Collections.Generic.List<string> OpenedUrls(Action action)
 	{
-		var urls = new System.Collections.Generic.List<string>();
-		var start = HostBridge.StartActivity;
-		HostBridge.StartActivity = (from, intent, code) =>
-		{
-			if (intent.Action == Intent.ActionView)
-				urls.Add(intent.Data.ToString());
-			start(from, intent, code);
-		};
-		try
-		{
-			action();
-			app.Host.Run(1);
-		}
-		finally
-		{
-			HostBridge.StartActivity = start;
-		}
-		return urls;
+		int before = app.Host.HandedOut.Count;
+		action();
+		app.Host.Run(1);
+		return app.Host.HandedOut.Skip(before).Where(l => l.StartsWith(Intent.ActionView + " ")).Select(l => l.Split(' ')[1]).ToList();
 	}
 
 	static string Get(string url)

@@ -70,33 +70,13 @@ public class Jobs61To73Tests
 		app.Host.Run(1);
 	}
 
-	/// <summary>The host's part for maps: every map on the front activity becomes ready.</summary>
-	void MapsReady()
-	{
-		var maps = new List<Android.Gms.Maps.MapView>();
-		Collect(app.Host.Front.ContentView, maps);
-		maps.ForEach(m => m.RaiseMapReady());
-		app.Host.Run(1);
-	}
-
-	static void Collect(View v, List<Android.Gms.Maps.MapView> found)
-	{
-		if (v is Android.Gms.Maps.MapView)
-			found.Add((Android.Gms.Maps.MapView)v);
-		var group = v as ViewGroup;
-		for (int i = 0; group != null && i < group.ChildCount; i++)
-			Collect(group.GetChildAt(i), found);
-	}
-
 	/// <summary>The web addresses the app hands to other apps (the browser) while the action runs.</summary>
 	List<string> UrlsOpened(Action action)
 	{
-		var urls = new List<string>();
-		var host = HostBridge.StartActivity;
-		HostBridge.StartActivity = (from, intent, code) => { if (intent.Action == Intent.ActionView) urls.Add(intent.Data?.ToString()); host(from, intent, code); };
-		try { action(); app.Host.Run(1); }
-		finally { HostBridge.StartActivity = host; }
-		return urls;
+		int before = app.Host.HandedOut.Count;
+		action();
+		app.Host.Run(1);
+		return app.Host.HandedOut.Skip(before).Where(l => l.StartsWith(Intent.ActionView + " ")).Select(l => l.Split(' ')[1]).ToList();
 	}
 
 	/// <summary>Taps the confirm button of the app's dialog showing that text.</summary>
@@ -150,13 +130,6 @@ public class Jobs61To73Tests
 		finally { lock (app.Server.Store) { Rex.QrTags.Clear(); Rex.QrPaid = 0; Rex.Microchip = null; } }
 	}
 
-	void GiveLocation()
-	{
-		var location = (Android.Locations.LocationManager)app.Host.Front.GetSystemService(Context.LocationService);
-		location.PushLocation(new Android.Locations.Location(Android.Locations.LocationManager.GpsProvider) { Latitude = 45.4642, Longitude = 9.1900, Accuracy = 10 });
-		app.Host.Run(1);
-	}
-
 	void AddSafePlace()
 	{
 		Assert.True(app.Host.Tap("ivSafePlaceWiFiAdd"));
@@ -167,15 +140,13 @@ public class Jobs61To73Tests
 	[Fact]
 	public void SafePlaceIsAddedRenamedAndDeleted()
 	{
-		Android.Net.Wifi.WifiManager.Connect("HomeNet", "aa:bb:cc:dd:ee:ff");
+		app.Host.Wifi("HomeNet", "aa:bb:cc:dd:ee:ff");
 		try
 		{
 			OpenFromMenu("energy_saving_area", "vcSafePlaceWiFi");
-			GiveLocation();
 			AddSafePlace();
 			Assert.True(app.WaitForPage("vcSafePlaceWiFiEdit"), app.Host.Show());
 			Assert.True(Shows("HomeNet"), app.Host.Show());
-			MapsReady();
 			Assert.True(app.Host.Type("tbSafePlaceName", "Home"));
 			Assert.True(app.Host.Tap("btnSave"));
 			Confirm("safe_place_wifi_saved");
@@ -187,7 +158,6 @@ public class Jobs61To73Tests
 
 			Assert.True(app.Host.Tap("btnEdit"));
 			Assert.True(app.WaitForPage("vcSafePlaceWiFiEdit"), app.Host.Show());
-			MapsReady();
 			Assert.True(app.Host.Type("tbSafePlaceName", "Home 2"));
 			Assert.True(app.Host.Tap("btnSave"));
 			Confirm("safe_place_wifi_saved");
@@ -199,7 +169,7 @@ public class Jobs61To73Tests
 			Confirm("warning");
 			Assert.True(app.Host.RunUntil(() => app.Server.Store.SafePlaces.Count == 0 && Shows("safe_place_wifi_empty"), 10), app.Host.Show());
 		}
-		finally { Android.Net.Wifi.WifiManager.Connect(null, null); lock (app.Server.Store) app.Server.Store.SafePlaces.Clear(); }
+		finally { app.Host.Wifi(null, null); lock (app.Server.Store) app.Server.Store.SafePlaces.Clear(); }
 	}
 
 	// Job 62: no area without a Wi-Fi network, and none beyond the server's limit.
@@ -209,7 +179,7 @@ public class Jobs61To73Tests
 		var store = app.Server.Store;
 		try
 		{
-			Android.Net.Wifi.WifiManager.Disconnect();
+			app.Host.Wifi(null, null);
 			OpenFromMenu("energy_saving_area", "vcSafePlaceWiFi");
 			AddSafePlace();
 			Confirm("safe_place_wifi_not_connected");
@@ -218,17 +188,15 @@ public class Jobs61To73Tests
 			lock (store)
 				for (int i = 0; i < 5; i++)
 					store.SafePlaces.Add(new Store.SafePlace { Id = store.NextId(), Owner = store.Users.First().Id, Name = "Place " + i, Ssid = "Net" + i, Bssid = "", Icon = "Home", Lat = 45, Lng = 9, Created = DateTime.UtcNow });
-			Android.Net.Wifi.WifiManager.Connect("Office", "00:11:22:33:44:55");
-			GiveLocation();
+			app.Host.Wifi("Office", "00:11:22:33:44:55");
 			AddSafePlace();
 			Assert.True(app.WaitForPage("vcSafePlaceWiFiEdit"), app.Host.Show());
-			MapsReady();
 			Assert.True(app.Host.Type("tbSafePlaceName", "Sixth"));
 			Assert.True(app.Host.Tap("btnSave"));
 			Confirm("safe_place_wifi_limit");
 			Assert.Equal(5, store.SafePlaces.Count);
 		}
-		finally { Android.Net.Wifi.WifiManager.Connect(null, null); lock (store) store.SafePlaces.Clear(); }
+		finally { app.Host.Wifi(null, null); lock (store) store.SafePlaces.Clear(); }
 	}
 
 	// Job 62: a CAT or DOG tracker with new firmware scans the networks itself over Bluetooth; with no tracker in range the search ends in a retry offer.
@@ -266,7 +234,6 @@ public class Jobs61To73Tests
 			OpenFromMenu("evo_geofences", "vcGeofences");
 			Assert.True(app.Host.Tap("ivAddGeofence"));
 			Assert.True(app.WaitForPage("vcGeofenceEdit"), app.Host.Show());
-			MapsReady();
 			Assert.True(app.Host.Tap("btnSave"));
 			Confirm("field_not_compiled");
 			Assert.True(app.Host.Type("tbName", "Park"));
@@ -279,7 +246,6 @@ public class Jobs61To73Tests
 
 			Assert.True(app.Host.Tap("btnEdit"));
 			Assert.True(app.WaitForPage("vcGeofenceEdit"), app.Host.Show());
-			MapsReady();
 			Assert.True(app.Host.Type("tbName", "Big park"));
 			Assert.True(app.Host.Tap("btnSave"));
 			Assert.True(app.WaitForPage("vcGeofences"), app.Host.Show());
@@ -297,7 +263,6 @@ public class Jobs61To73Tests
 	public void HistoryShowsTheDaysPositions()
 	{
 		OpenFromMenu("history", "vcHistory");
-		MapsReady();
 		Assert.True(app.Host.RunUntil(() => TextOf(app.Host.Find("tvHoursMax")) != "--:--", 10), app.Host.Show());
 		Assert.True(app.Host.Tap("btnDayBefore"));
 		Confirm("not_available_position");

@@ -102,7 +102,7 @@ namespace com.torverio.mobile
             {
                 head.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + field.Key + "\"\r\n\r\n" + field.Value + "\r\n");
             }
-            head.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"file\"; filename=\"" + FileName + "\"\r\nContent-Type: application/octet-stream\r\n\r\n");
+            head.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"file\"; filename=\"" + FileName + "\"\r\nContent-Type: " + (FileName.EndsWith(".mp4") ? "video/mp4" : "application/octet-stream") + "\r\n\r\n");
             byte[] headBytes = Encoding.UTF8.GetBytes(head.ToString());
             byte[] tailBytes = Encoding.UTF8.GetBytes("\r\n--" + boundary + "--\r\n");
             long total = Data.Length - Data.Position;

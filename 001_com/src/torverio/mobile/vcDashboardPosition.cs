@@ -44,6 +44,8 @@ namespace com.torverio.mobile
 			pKMClient.WorkSpace.SelectedPetStatePropertyChanged += WorkSpace_SelectedPetStatePropertyChanged;
 			pKMClient.UserLocationChanged += PKMClient_UserLocationChanged;
 			pKMClient.HeadingChanged += PKMClient_HeadingChanged;
+			pKMClient.KMPetRenronix.PetRenronixCollElementsChanged += KMPetRenronix_PetRenronixCollElementsChanged;
+			WatchPets(true);
 			UpdateUI(true);
 		}
 
@@ -53,6 +55,32 @@ namespace com.torverio.mobile
 			pKMClient.WorkSpace.SelectedPetStatePropertyChanged -= WorkSpace_SelectedPetStatePropertyChanged;
 			pKMClient.UserLocationChanged -= PKMClient_UserLocationChanged;
 			pKMClient.HeadingChanged -= PKMClient_HeadingChanged;
+			pKMClient.KMPetRenronix.PetRenronixCollElementsChanged -= KMPetRenronix_PetRenronixCollElementsChanged;
+			WatchPets(false);
+		}
+
+		/// <summary>
+		/// Every pet's pin follows its own position, not only the selected pet's.
+		/// </summary>
+		private void WatchPets(bool watch)
+		{
+			foreach (PetRenronix pet in pKMClient.KMPetRenronix.PetRenronixColl)
+			{
+				pet.State.PropertyChanged -= PetState_PropertyChanged;
+				if (watch)
+					pet.State.PropertyChanged += PetState_PropertyChanged;
+			}
+		}
+
+		private void KMPetRenronix_PetRenronixCollElementsChanged(object sender, int Added, int Removed, bool Reorder)
+		{
+			RunOnUIThread(() => { WatchPets(true); UpdateUI(false); });
+		}
+
+		private void PetState_PropertyChanged(object sender, PropertyChangedEventArgs e)
+		{
+			if (e.PropertyName == "Latitude")
+				RunOnUIThread(() => UpdateUI(false));
 		}
 
 		private void MapMain_OnMapReady(object sender, EventArgs e)

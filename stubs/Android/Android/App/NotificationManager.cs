@@ -7,6 +7,7 @@ namespace Android.App
 	{
 		readonly Dictionary<string, NotificationChannel> channels = new Dictionary<string, NotificationChannel>();
 		readonly Dictionary<int, Notification> posted = new Dictionary<int, Notification>();
+		int lastId;
 
 		internal NotificationManager() { }
 
@@ -34,7 +35,25 @@ namespace Android.App
 			if (notification.ChannelId == null || GetNotificationChannel(notification.ChannelId) == null)
 				return;
 			lock (posted)
+			{
 				posted[id] = notification;
+				lastId = id;
+			}
+		}
+
+		/// <summary>Stand-in only (the notification shade): the user taps the notification last posted, if it still shows; its content intent is sent, and an auto-cancel one goes away.</summary>
+		public Notification TapLast()
+		{
+			Notification n;
+			lock (posted)
+			{
+				if (!posted.TryGetValue(lastId, out n))
+					return null;
+				if ((n.Flags & NotificationFlags.AutoCancel) != 0)
+					posted.Remove(lastId);
+			}
+			n.ContentIntent?.Send();
+			return n;
 		}
 	}
 }

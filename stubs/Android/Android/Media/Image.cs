@@ -1,15 +1,23 @@
-// Stand-in for Android.Media.Image: a camera frame (no camera delivers one here).
+// Stand-in for Android.Media.Image: a camera frame, its encoded picture in one plane.
 namespace Android.Media
 {
-	public abstract class Image : Java.Lang.Object
+	public class Image : Java.Lang.Object
 	{
-		public abstract Plane[] GetPlanes();
+		readonly byte[] data;
 
-		public abstract void Close();
+		internal Image(byte[] data) { this.data = data; }
 
-		public abstract class Plane : Java.Lang.Object
+		public virtual Plane[] GetPlanes() { return new[] { new Plane(data) }; }
+
+		public virtual void Close() { }
+
+		public class Plane : Java.Lang.Object
 		{
-			public abstract Java.Nio.ByteBuffer Buffer { get; }
+			readonly byte[] data;
+
+			internal Plane(byte[] data) { this.data = data; }
+
+			public virtual Java.Nio.ByteBuffer Buffer { get { return new Java.Nio.ByteBuffer(data); } }
 		}
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for Android.Content.Res.Resources: the app's resource files are not in the checkout; its ids (0x7f......) read as empty files, and no name resolves.
+// Stand-in for Android.Content.Res.Resources: the app's resource files are not in the checkout; its ids (0x7f......) read as a blank placeholder image, and no name resolves.
 using System.IO;
 
 namespace Android.Content.Res
@@ -28,7 +28,11 @@ namespace Android.Content.Res
 		{
 			if ((id >> 24) != 0x7f)
 				throw new NotFoundException("Resource ID #0x" + id.ToString("x"));
-			return new MemoryStream(new byte[0], false);
+			// Missing art: a blank 64 x 64 image.
+			var blank = new MemoryStream();
+			Android.Graphics.Bitmap.CreateBitmap(64, 64, Android.Graphics.Bitmap.Config.Argb8888).Compress(Android.Graphics.Bitmap.CompressFormat.Png, 100, blank);
+			blank.Position = 0;
+			return blank;
 		}
 
 		public class NotFoundException : Java.Lang.RuntimeException

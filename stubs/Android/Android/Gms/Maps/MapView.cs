@@ -1,5 +1,4 @@
-// Stand-in for Android.Gms.Maps.MapView: a view holding a map that never gets ready on its own; the host may call RaiseMapReady.
-using System.Collections.Generic;
+// Stand-in for Android.Gms.Maps.MapView: a view holding a map; the map service has it ready on the main queue once asked for (GetMapAsync).
 using Android.Content;
 using Android.OS;
 using Android.Views;
@@ -8,27 +7,19 @@ namespace Android.Gms.Maps
 {
 	public class MapView : Android.Widget.FrameLayout
 	{
-		readonly List<IOnMapReadyCallback> waiting = new List<IOnMapReadyCallback>();
 		GoogleMap map;
 
 		public MapView(Context context) : base(context) { }
 
+		/// <summary>As the map service does: the map is made ready and handed to the callback on the main queue.</summary>
 		public void GetMapAsync(IOnMapReadyCallback callback)
 		{
-			if (map != null)
+			new Handler(Looper.MainLooper).Post(() =>
+			{
+				if (map == null)
+					map = new GoogleMap(this);
 				callback.OnMapReady(map);
-			else
-				waiting.Add(callback);
-		}
-
-		/// <summary>Stand-in only: the map becomes ready, and the callbacks waiting for it are called.</summary>
-		public void RaiseMapReady()
-		{
-			if (map == null)
-				map = new GoogleMap(this);
-			foreach (IOnMapReadyCallback c in waiting.ToArray())
-				c.OnMapReady(map);
-			waiting.Clear();
+			});
 		}
 
 		public void OnCreate(Bundle savedInstanceState) { }

@@ -1,17 +1,31 @@
-// Stand-in for Android.Hardware.Camera2.CameraCaptureSession: a configured capture pipeline.
+// Stand-in for Android.Hardware.Camera2.CameraCaptureSession: a configured capture pipeline; each capture completes on the given handler (a repeating one with its first frame), and a capture into an image reader's surface hands it a blank picture.
 using Android.OS;
 
 namespace Android.Hardware.Camera2
 {
-	public abstract class CameraCaptureSession : Java.Lang.Object
+	public class CameraCaptureSession : Java.Lang.Object
 	{
-		public abstract int SetRepeatingRequest(CaptureRequest request, CaptureCallback listener, Handler handler);
+		readonly CameraDevice camera;
+		bool closed;
 
-		public abstract int Capture(CaptureRequest request, CaptureCallback listener, Handler handler);
+		internal CameraCaptureSession(CameraDevice camera) { this.camera = camera; }
 
-		public abstract void StopRepeating();
+		public virtual int SetRepeatingRequest(CaptureRequest request, CaptureCallback listener, Handler handler) { return Capture(request, listener, handler); }
 
-		public abstract void Close();
+		public virtual int Capture(CaptureRequest request, CaptureCallback listener, Handler handler)
+		{
+			if (closed || camera.Closed)
+				throw new CameraAccessException("Session closed");
+			foreach (Android.Views.Surface target in request.Targets)
+				Android.Media.ImageReader.Expose(target);
+			if (listener != null)
+				(handler ?? new Handler(Looper.MainLooper)).Post(() => listener.OnCaptureCompleted(this, request, new TotalCaptureResult(request)));
+			return 0;
+		}
+
+		public virtual void StopRepeating() { }
+
+		public virtual void Close() { closed = true; }
 
 		public abstract class StateCallback : Java.Lang.Object
 		{

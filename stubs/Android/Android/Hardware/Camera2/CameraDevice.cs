@@ -1,17 +1,32 @@
-// Stand-in for Android.Hardware.Camera2.CameraDevice: an open camera (the stand-in phone never opens one).
+// Stand-in for Android.Hardware.Camera2.CameraDevice: an open camera; it makes capture requests and sessions, and reports a session configured on the given handler.
 using System.Collections.Generic;
 using Android.OS;
 using Android.Views;
 
 namespace Android.Hardware.Camera2
 {
-	public abstract class CameraDevice : Java.Lang.Object
+	public class CameraDevice : Java.Lang.Object
 	{
-		public abstract CaptureRequest.Builder CreateCaptureRequest(CameraTemplate templateType);
+		internal CameraDevice() { }
 
-		public abstract void CreateCaptureSession(IList<Surface> outputs, CameraCaptureSession.StateCallback callback, Handler handler);
+		internal bool Closed { get; private set; }
 
-		public abstract void Close();
+		public virtual CaptureRequest.Builder CreateCaptureRequest(CameraTemplate templateType)
+		{
+			if (Closed)
+				throw new CameraAccessException("Camera closed");
+			return new CaptureRequest.Builder();
+		}
+
+		public virtual void CreateCaptureSession(IList<Surface> outputs, CameraCaptureSession.StateCallback callback, Handler handler)
+		{
+			if (Closed)
+				throw new CameraAccessException("Camera closed");
+			var session = new CameraCaptureSession(this);
+			(handler ?? new Handler(Looper.MainLooper)).Post(() => callback.OnConfigured(session));
+		}
+
+		public virtual void Close() { Closed = true; }
 
 		public abstract class StateCallback : Java.Lang.Object
 		{

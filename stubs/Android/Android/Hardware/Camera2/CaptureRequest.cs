@@ -15,11 +15,15 @@ namespace Android.Hardware.Camera2
 
 		readonly Dictionary<Key, Java.Lang.Object> values;
 
-		CaptureRequest(Dictionary<Key, Java.Lang.Object> values, Java.Lang.Object tag)
+		CaptureRequest(Dictionary<Key, Java.Lang.Object> values, Java.Lang.Object tag, List<Surface> targets)
 		{
 			this.values = values;
 			Tag = tag;
+			Targets = targets;
 		}
+
+		/// <summary>The surfaces the capture's frames go to.</summary>
+		internal List<Surface> Targets { get; private set; }
 
 		public Java.Lang.Object Tag { get; private set; }
 
@@ -46,7 +50,7 @@ namespace Android.Hardware.Camera2
 
 			public void AddTarget(Surface outputTarget) { targets.Add(outputTarget); }
 
-			public CaptureRequest Build() { return new CaptureRequest(new Dictionary<Key, Java.Lang.Object>(values), tag); }
+			public CaptureRequest Build() { return new CaptureRequest(new Dictionary<Key, Java.Lang.Object>(values), tag, new List<Surface>(targets)); }
 		}
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for Android.Hardware.Camera2.CaptureResult: the camera's state after a capture.
+// Stand-in for Android.Hardware.Camera2.CaptureResult: the camera's state after a capture: focus locks on the frame that asks for it, and the exposure is always settled.
 namespace Android.Hardware.Camera2
 {
 	public class CaptureResult : Java.Lang.Object
@@ -6,10 +6,22 @@ namespace Android.Hardware.Camera2
 		public static readonly Key ControlAeState = new Key("android.control.aeState");
 		public static readonly Key ControlAfState = new Key("android.control.afState");
 
-		internal CaptureResult() { }
+		readonly CaptureRequest request;
 
-		/// <summary>Null: the stand-in camera reports no state.</summary>
-		public Java.Lang.Object Get(Key key) { return null; }
+		internal CaptureResult(CaptureRequest request) { this.request = request; }
+
+		public Java.Lang.Object Get(Key key)
+		{
+			if (key == ControlAeState)
+				return (int)ControlAEState.Converged;
+			if (key == ControlAfState)
+			{
+				var trigger = request.Get(CaptureRequest.ControlAfTrigger) as Java.Lang.Integer;
+				// Without a focus trigger the lens focuses on its own (2, passive focused).
+				return trigger != null && trigger.IntValue() == (int)ControlAFTrigger.Start ? (int)ControlAFState.FocusedLocked : 2;
+			}
+			return null;
+		}
 
 		public sealed class Key : Java.Lang.Object
 		{

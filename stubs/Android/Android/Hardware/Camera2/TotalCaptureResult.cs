@@ -3,6 +3,6 @@ namespace Android.Hardware.Camera2
 {
 	public sealed class TotalCaptureResult : CaptureResult
 	{
-		TotalCaptureResult() { }
+		internal TotalCaptureResult(CaptureRequest request) : base(request) { }
 	}
 }

@@ -3,8 +3,8 @@ namespace Android.Hardware.Camera2.Params
 {
 	public sealed class StreamConfigurationMap : Java.Lang.Object
 	{
-		StreamConfigurationMap() { }
+		internal StreamConfigurationMap() { }
 
-		public Android.Util.Size[] GetOutputSizes(int format) { return new Android.Util.Size[0]; }
+		public Android.Util.Size[] GetOutputSizes(int format) { return new[] { new Android.Util.Size(4000, 3000), new Android.Util.Size(1920, 1080), new Android.Util.Size(1280, 720), new Android.Util.Size(640, 480) }; }
 	}
 }
