@@ -10,6 +10,8 @@ using Android.Content;
 using Firebase.Messaging;
 using Activity = Android.App.Activity;
 using com.torverio.mobile;
+using com.zalvono.ui;
+using com.zalvono.ui.Widgets;
 
 namespace Example
 {
@@ -70,6 +72,16 @@ namespace Example
 					parts.Add(value.ToString());
 			}
 			return string.Join(" ", parts);
+		}
+
+		/// <summary>What a map shows once its service has it ready: its pins (with their place) and shapes, by name.</summary>
+		static string Drawn(iWidget widget)
+		{
+			var map = widget as MapViewer;
+			if (map == null || map.Annotations.Count == 0)
+				return "";
+			var culture = System.Globalization.CultureInfo.InvariantCulture;
+			return ": " + string.Join(", ", map.Annotations.Cast<MapViewerAnnotation>().Select(a => a is MapViewerPushpinAnnotation pin ? a.Name + " " + pin.Latitude.ToString("0.####", culture) + "," + pin.Longitude.ToString("0.####", culture) : a.Name));
 		}
 
 		/// <summary>A push message arrives with that data (the JSON the backend sends, under "default"), delivered as the push service does to the app's messaging service.</summary>

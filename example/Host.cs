@@ -279,7 +279,7 @@ namespace Example
 			foreach (iWidget widget in Widgets())
 			{
 				PropertyInfo text = widget.GetType().GetProperty("Text", typeof(string));
-				sb.AppendLine("  " + widget.InstanceName + " (" + widget.GetType().Name + ")" + (text == null ? "" : ": " + text.GetValue(widget)));
+				sb.AppendLine("  " + widget.InstanceName + " (" + widget.GetType().Name + ")" + (text == null ? Drawn(widget) : ": " + text.GetValue(widget)));
 			}
 			return sb.ToString();
 		}

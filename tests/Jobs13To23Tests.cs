@@ -139,8 +139,6 @@ public class Jobs13To23Tests : IDisposable
 	public void Job13_SignUpWithATrackerPaysAndFillsInThePet()
 	{
 		var tracker = FreeTracker(1);
-		// A fresh install gets its push token from the push service; the service site's login uses it.
-		new MyFirebaseMessagingService().OnNewToken("push-" + tag);
 		RegisterUpToTimeZone(tracker.Serial, phone);
 		// E-mail and password: the account is created and the wizard asks for the permissions.
 		Assert.True(Next(4), app.Host.Show());

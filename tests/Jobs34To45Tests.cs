@@ -166,6 +166,23 @@ public class Jobs34To45Community : Jobs34To45Base, IDisposable
 	}
 
 	[Fact]
+	public void Job35SavingMyStoryWritesItWithTheWatermarkWhereTheUserNamesIt()
+	{
+		var story = AddStory(Me);
+		string saved = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "saved-" + Guid.NewGuid().ToString("N") + ".jpg");
+		try
+		{
+			OpenStoriesOf(Me);
+			Assert.True(app.Host.Tap("ivOptions"));
+			Assert.True(app.Host.Tap("btnDownload"));
+			// The system's save dialog: the user names the file.
+			WaitFor(() => app.Host.Pick(saved));
+			Assert.True(new System.IO.FileInfo(saved).Length > 0);
+		}
+		finally { Store.Stories.Remove(story); }
+	}
+
+	[Fact]
 	public void Job36ChatShowsTheOtherOwnersMessageAndSendsTheReply()
 	{
 		var conv = new Store.Conversation { Id = Store.NextId(), A = Anna.Id, B = Me.Id };

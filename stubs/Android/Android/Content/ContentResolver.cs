@@ -1,4 +1,4 @@
-// Stand-in for Android.Content.ContentResolver: file and content URIs both name a file on the host (the URI's path; the FileProvider's under /root).
+// Stand-in for Android.Content.ContentResolver: file and content URIs both name a file on the host (the URI's path; the FileProvider's under /root); as on Android, streams open on one file do not lock each other out.
 using System;
 using System.IO;
 using Android.Database;
@@ -7,9 +7,9 @@ namespace Android.Content
 {
 	public class ContentResolver : Java.Lang.Object
 	{
-		public Stream OpenInputStream(Android.Net.Uri uri) { return File.OpenRead(PathOf(uri)); }
+		public Stream OpenInputStream(Android.Net.Uri uri) { return new FileStream(PathOf(uri), FileMode.Open, FileAccess.Read, FileShare.ReadWrite); }
 
-		public Stream OpenOutputStream(Android.Net.Uri uri) { return File.Open(PathOf(uri), FileMode.Create, FileAccess.Write); }
+		public Stream OpenOutputStream(Android.Net.Uri uri) { return new FileStream(PathOf(uri), FileMode.Create, FileAccess.Write, FileShare.ReadWrite); }
 
 		/// <summary>One row with the file's display name; null when the file does not exist.</summary>
 		public ICursor Query(Android.Net.Uri uri, string[] projection, string selection, string[] selectionArgs, string sortOrder)
