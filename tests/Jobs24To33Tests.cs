@@ -469,7 +469,7 @@ public class Jobs24To33Social : Jobs24To33Base
 			Assert.True(app.WaitForPage("vcMakeStory"), app.Host.Show());
 			Assert.True(app.Host.Tap("btnGallery"));
 			// The user picks a photo in the system's file picker.
-			string file = System.IO.Path.Combine(Android.App.HostBridge.DataDirectory, "picked-image.jpg");
+			string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "picked-" + Guid.NewGuid().ToString("N") + ".jpg");
 			using (var fs = System.IO.File.Create(file))
 				Android.Graphics.Bitmap.CreateBitmap(64, 48, Android.Graphics.Bitmap.Config.Argb8888).Compress(Android.Graphics.Bitmap.CompressFormat.Jpeg, 90, fs);
 			WaitFor(() => app.Host.Pick(file));
