@@ -73,7 +73,10 @@ namespace Example
 		{
 			Type type = intent.ComponentType;
 			if (type == null)
+			{
+				HandOut(from, intent, requestCode);
 				return;
+			}
 			Activity previous = Front;
 			if (previous != null)
 				previous.PerformPause();
@@ -276,7 +279,7 @@ namespace Example
 			foreach (iWidget widget in Widgets())
 			{
 				PropertyInfo text = widget.GetType().GetProperty("Text", typeof(string));
-				sb.AppendLine("  " + widget.InstanceName + " (" + widget.GetType().Name + ")" + (text == null ? "" : ": " + text.GetValue(widget)));
+				sb.AppendLine("  " + widget.InstanceName + " (" + widget.GetType().Name + ")" + (text == null ? Drawn(widget) : ": " + text.GetValue(widget)));
 			}
 			return sb.ToString();
 		}
