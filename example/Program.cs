@@ -46,11 +46,16 @@ namespace Example
 					case "wait":
 						host.Run(part.Length > 1 ? double.Parse(part[1], System.Globalization.CultureInfo.InvariantCulture) : 1);
 						break;
+					case "tracker":
+						if (part.Length < 2) Console.WriteLine("tracker SERIAL [away]");
+						else if (part.Length > 2 && part[2] == "away") host.TakeTrackerAway(part[1]);
+						else host.PutTrackerInRange(part[1]);
+						break;
 					case "quit":
 						Environment.Exit(0);
 						break;
 					default:
-						Console.WriteLine("commands: tap NAME, type NAME TEXT, back, show, wait SECONDS, quit");
+						Console.WriteLine("commands: tap NAME, type NAME TEXT, back, show, wait SECONDS, tracker SERIAL [away], quit");
 						break;
 				}
 			}

@@ -1,4 +1,4 @@
-// Stand-in for Android.Bluetooth.BluetoothDevice: a remote device (none is ever in range in the stand-in).
+// Stand-in for Android.Bluetooth.BluetoothDevice: a remote device, as a scan finds it (a tracker the host put in range).
 using Android.Content;
 using Android.OS;
 
@@ -6,7 +6,14 @@ namespace Android.Bluetooth
 {
 	public sealed class BluetoothDevice : Java.Lang.Object
 	{
-		BluetoothDevice() { }
+		internal BluetoothDevice(RemoteTracker tracker, string address, string name)
+		{
+			Tracker = tracker;
+			Address = address;
+			Name = name;
+		}
+
+		internal RemoteTracker Tracker { get; private set; }
 
 		public string Address { get; private set; }
 
@@ -18,9 +25,14 @@ namespace Android.Bluetooth
 
 		public BluetoothSocket CreateInsecureRfcommSocketToServiceRecord(Java.Util.UUID uuid) { return new BluetoothSocket(); }
 
-		/// <summary>The connection attempt never completes: the device is out of range.</summary>
-		public BluetoothGatt ConnectGatt(Context context, bool autoConnect, BluetoothGattCallback callback) { return new BluetoothGatt(); }
+		/// <summary>Connects while the device advertises; out of range the attempt never completes.</summary>
+		public BluetoothGatt ConnectGatt(Context context, bool autoConnect, BluetoothGattCallback callback) { return ConnectGatt(context, autoConnect, callback, BluetoothTransports.Le); }
 
-		public BluetoothGatt ConnectGatt(Context context, bool autoConnect, BluetoothGattCallback callback, BluetoothTransports transport) { return new BluetoothGatt(); }
+		public BluetoothGatt ConnectGatt(Context context, bool autoConnect, BluetoothGattCallback callback, BluetoothTransports transport)
+		{
+			var gatt = new BluetoothGatt(this, callback);
+			gatt.Connect();
+			return gatt;
+		}
 	}
 }

@@ -10,7 +10,15 @@ namespace Android.Bluetooth
 
 		byte[] value;
 
-		BluetoothGattDescriptor() { }
+		internal BluetoothGattDescriptor(Java.Util.UUID uuid, BluetoothGattCharacteristic characteristic)
+		{
+			Uuid = uuid;
+			Characteristic = characteristic;
+		}
+
+		internal Java.Util.UUID Uuid { get; private set; }
+
+		internal byte[] Value { get { return value; } }
 
 		public BluetoothGattCharacteristic Characteristic { get; private set; }
 

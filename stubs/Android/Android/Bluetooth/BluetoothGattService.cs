@@ -5,7 +5,13 @@ namespace Android.Bluetooth
 {
 	public sealed class BluetoothGattService : Java.Lang.Object
 	{
-		BluetoothGattService() { }
+		internal BluetoothGattService(Java.Util.UUID uuid, params BluetoothGattCharacteristic[] characteristics)
+		{
+			Uuid = uuid;
+			Characteristics = characteristics;
+			foreach (BluetoothGattCharacteristic characteristic in characteristics)
+				characteristic.Service = this;
+		}
 
 		public Java.Util.UUID Uuid { get; private set; }
 

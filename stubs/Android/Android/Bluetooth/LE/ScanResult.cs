@@ -3,7 +3,12 @@ namespace Android.Bluetooth.LE
 {
 	public sealed class ScanResult : Java.Lang.Object
 	{
-		ScanResult() { }
+		internal ScanResult(BluetoothDevice device, ScanRecord scanRecord, int rssi)
+		{
+			Device = device;
+			ScanRecord = scanRecord;
+			Rssi = rssi;
+		}
 
 		public BluetoothDevice Device { get; private set; }
 

@@ -1,4 +1,4 @@
-// Stand-in for Laerdal.Dfu.Bindings.Android.DfuBaseService: the Nordic DFU library's service (no update ever runs in the stand-in).
+// Stand-in for Laerdal.Dfu.Bindings.Android.DfuBaseService: the Nordic DFU library's service (the update itself runs from DfuServiceInitiator.Start).
 using Android.App;
 using Android.Content;
 using Android.OS;
