@@ -157,14 +157,25 @@ public class Jobs01To12Tests
 	}
 
 	[Fact]
-	public void Job06_WalkPointsFromTheTrackerAreUploaded()
+	public void Job06_WalkPointsTheTrackerSendsOverBluetoothAreUploaded()
 	{
-		app.StartLoggedIn();
-		uint now = (uint)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-		Client.KMPetRenronix.PetRenronixColl.First().BLEState.AddPoint(now, 45.5f, 9.3f);
 		Server.Store.Tracker tracker = Store.Trackers.First(t => t.Serial == "EVO0000001");
-		Assert.True(app.Host.RunUntil(() => tracker.LastWalk == now, 15));
-		Assert.Contains(tracker.Positions, p => p.Time == now && System.Math.Abs(p.Lat - 45.5) < 0.001);
+		Server.Store.Pet rex = Store.Pets.First(p => p.Id == 10);
+		lock (Store) { tracker.Type = "5"; rex.RfCountry = 1; }
+		try
+		{
+			app.StartLoggedIn();
+			Assert.True(app.Host.RunUntil(() => Client.KMPetRenronix.PetRenronixColl.First().RenronixType == enumRenronixType.ktDOG, 30), app.Host.Show());
+			var walk = app.Host.PutTrackerInRange("EVO0000001").WalkPoints.Last();
+			Assert.True(app.Host.RunUntil(() => tracker.LastWalk == walk.Time, 40), app.Host.Show());
+			Assert.Contains(tracker.Positions, p => p.Time == walk.Time && System.Math.Abs(p.Lat - walk.Lat) < 0.001);
+		}
+		finally
+		{
+			app.Host.TakeTrackerAway("EVO0000001");
+			lock (Store) { tracker.Type = "3"; rex.RfCountry = null; }
+			Assert.True(app.Host.RunUntil(() => Client.KMPetRenronix.PetRenronixColl.First().RenronixType == enumRenronixType.ktEVO, 30));
+		}
 	}
 
 	[Fact]

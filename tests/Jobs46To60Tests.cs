@@ -433,13 +433,14 @@ public class Jobs46To60Tests
 	}
 
 	[Fact]
-	public void Job53_FirmwareUpdateDownloadsTheFileAndFindsNoTrackerInRange()
+	public void Job53_FirmwareUpdateDownloadsTheFileAndSendsItToTheTrackerInRange()
 	{
 		int file = app.Server.Store.NextId();
 		app.Server.Store.Files[file] = new Store.FileItem { Data = new byte[] { 1, 2, 3, 4 }, Type = "application/zip" };
 		Tracker1.FwUpdate = file;
 		try
 		{
+			app.Host.PutTrackerInRange("EVO0000001");
 			OpenPetProfile();
 			Assert.True(app.Host.RunUntil(() => AppRex.FWUpdateAvailable, 20), Shown);
 			Assert.True(app.Host.Tap("panelGPSClick"));
@@ -449,10 +450,13 @@ public class Jobs46To60Tests
 			app.Host.Run(1);
 			Assert.True(app.Host.Tap("btnStart"));
 			Assert.True(app.Host.RunUntil(() => Directory.GetFiles(vcDeviceFWUpdate.DOWNLOAD_FOLDER).Any(f => File.ReadAllBytes(f).SequenceEqual(new byte[] { 1, 2, 3, 4 })), 10), Shown);
-			Assert.True(WaitFor("tvText (TextView): renronix_remote_log_not_found", 40), Shown);
+			Assert.True(WaitFor("tvText (TextView): renronix_fw_update_success", 40), Shown);
+			Assert.True(app.Host.Tap("btnConfirm"));
+			Assert.True(app.WaitForPage("vcProductGPS"), Shown);
 		}
 		finally
 		{
+			app.Host.TakeTrackerAway("EVO0000001");
 			Tracker1.FwUpdate = null;
 			Assert.True(app.Host.RunUntil(() => !AppRex.FWUpdateAvailable, 20));
 		}
@@ -483,11 +487,12 @@ public class Jobs46To60Tests
 	}
 
 	[Fact]
-	public void Job54_TrackerLogFindsNoTrackerInRange()
+	public void Job54_TrackerLogIsRecordedOverBluetoothAndSentToTheServer()
 	{
 		Tracker1.RemoteLog = "LOG ON;LOG LEVEL 3";
 		try
 		{
+			var tracker = app.Host.PutTrackerInRange("EVO0000001");
 			OpenPetProfile();
 			Assert.True(app.Host.Tap("panelGPSClick"));
 			Assert.True(app.WaitForPage("vcProductGPS"), Shown);
@@ -495,29 +500,40 @@ public class Jobs46To60Tests
 			Assert.True(app.Host.Tap("btnDeviceLogClick"));
 			Assert.True(app.WaitForPage("vcDeviceLog"), Shown);
 			app.Host.Run(1);
+			var before = app.Server.Store.Files.Keys.ToList();
 			Assert.True(app.Host.Tap("btnAction"));
-			Assert.True(WaitFor("tvText (TextView): renronix_remote_log_not_found", 40), Shown);
+			// The log is recorded for two minutes, then sent.
+			Assert.True(WaitFor("tvText (TextView): renronix_remote_log_sucess", 180), Shown);
+			string log = System.Text.Encoding.UTF8.GetString(app.Server.Store.Files.Single(f => !before.Contains(f.Key)).Value.Data);
+			Assert.Contains("OK LOG LEVEL 3", log);
+			Assert.Contains(tracker.LogLines.Last(), log);
 		}
 		finally
 		{
+			app.Host.TakeTrackerAway("EVO0000001");
 			Tracker1.RemoteLog = null;
 		}
 	}
 
 	[Fact]
-	public void Job55_RadioRegionFindsNoTrackerInRangeAndSavesNothing()
+	public void Job55_RadioRegionIsWrittenToTheTrackerAndSaved()
 	{
 		WithDogTracker(() =>
 		{
-			Assert.True(app.Host.Tap("btnRadioFrequencyClick"));
-			Assert.True(app.WaitForPage("vcPetProfileRadioFrequency"), Shown);
-			Assert.True(TapRow("lvCountries", "tvName"), Shown);
-			Assert.True(app.Host.Tap("btnStart"));
-			Assert.True(app.Host.Tap("btnBack"));
-			Assert.True(WaitFor("tvText (TextView): radio_frequenxy_disable_back"), Shown);
-			Assert.True(app.Host.Tap("btnConfirm"));
-			Assert.True(WaitFor("llError (LinearLayout)", 40), Shown);
-			Assert.Equal(1, Rex.RfCountry);
+			try
+			{
+				app.Host.PutTrackerInRange("EVO0000001");
+				Assert.True(app.Host.Tap("btnRadioFrequencyClick"));
+				Assert.True(app.WaitForPage("vcPetProfileRadioFrequency"), Shown);
+				Assert.True(TapRowAt("lvCountries", 1), Shown);
+				Assert.True(app.Host.Tap("btnStart"));
+				Assert.True(app.Host.RunUntil(() => Rex.RfCountry == 2, 40), Shown);
+				Assert.True(WaitFor("radio_frequency_executed"), Shown);
+			}
+			finally
+			{
+				app.Host.TakeTrackerAway("EVO0000001");
+			}
 		});
 	}
 
@@ -574,13 +590,27 @@ public class Jobs46To60Tests
 	}
 
 	[Fact]
-	public void Job58_TurningTheTrackerOffNeedsItCloseBy()
+	public void Job58_TheTrackerCloseByIsTurnedOffAndLeavesTheRange()
 	{
 		WithDogTracker(() =>
 		{
-			Assert.True(app.Host.Tap("btnTurnOff"));
-			Assert.True(WaitFor("tvText (TextView): renronix_fw_update_not_found"), Shown);
-			Assert.DoesNotContain("dialogShutdown", Shown);
+			try
+			{
+				app.Host.PutTrackerInRange("EVO0000001");
+				Assert.True(app.Host.RunUntil(() => AppRex.RenronixIsInVirtualLeash == VirtualLeashState.Strong, 30), Shown);
+				Assert.True(app.Host.Tap("btnTurnOff"));
+				Assert.True(WaitFor("tvText (TextView): shutdown_confirm_text"), Shown);
+				Assert.True(app.Host.Tap("btnYes"));
+				Assert.True(WaitFor("tvText (TextView): shutdown_success", 40), Shown);
+				Assert.True(app.Host.Tap("btnClose"));
+				Assert.True(app.Host.RunUntil(() => AppRex.RenronixIsInVirtualLeash != VirtualLeashState.Strong, 40), Shown);
+				Assert.True(app.Host.Tap("btnTurnOff"));
+				Assert.True(WaitFor("tvText (TextView): renronix_fw_update_not_found"), Shown);
+			}
+			finally
+			{
+				app.Host.TakeTrackerAway("EVO0000001");
+			}
 		});
 	}
 

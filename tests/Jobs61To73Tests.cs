@@ -231,25 +231,34 @@ public class Jobs61To73Tests
 		finally { Android.Net.Wifi.WifiManager.Connect(null, null); lock (store) store.SafePlaces.Clear(); }
 	}
 
-	// Job 62: a CAT or DOG tracker with new firmware scans the networks itself over Bluetooth; with no tracker in range the search ends in a retry offer.
+	// Job 62: a CAT or DOG tracker with new firmware scans the networks itself over Bluetooth; one it sees becomes the area.
 	[Fact]
-	public void SafePlaceScanFindsNoTrackerInRange()
+	public void SafePlaceIsAddedFromTheNetworksTheTrackerScans()
 	{
 		var tracker = app.Server.Store.Trackers.First(t => t.Serial == "EVO0000001");
-		lock (app.Server.Store) { tracker.Type = "5"; tracker.Firmware = "1.2.67"; }
+		lock (app.Server.Store) { tracker.Type = "5"; tracker.Firmware = "1.2.67"; Rex.RfCountry = 1; }
 		try
 		{
+			app.Host.PutTrackerInRange("EVO0000001");
 			OpenFromMenu("energy_saving_area", "vcSafePlaceWiFi");
 			Assert.True(app.Host.RunUntil(() => KMCore.GetClient().KMPetRenronix.HaveRenronixDOG, 20));
+			GiveLocation();
 			AddSafePlace();
 			Assert.True(app.WaitForPage("vcSafePlaceWiFiEditScan"), app.Host.Show());
-			Assert.True(app.Host.RunUntil(() => Shows("energy_saving_area_scan_alert_text"), 40), app.Host.Show());
-			Assert.True(app.Host.Tap("btnCancel"));
-			Assert.True(app.WaitForPage("vcSafePlaceWiFi"), app.Host.Show());
+			Assert.True(app.Host.RunUntil(() => Shows("Garden") && Shows("Home"), 40), app.Host.Show());
+			Assert.True(TapRow("Garden"));
+			Assert.True(app.Host.Tap("btnChooseWiFi"));
+			MapsReady();
+			Assert.True(app.Host.Type("tbSafePlaceName", "Back yard"));
+			Assert.True(app.Host.Tap("btnSave"));
+			Confirm("safe_place_wifi_saved");
+			var place = app.Server.Store.SafePlaces.Single();
+			Assert.Equal(new[] { "Back yard", "Garden", "a4:2b:b0:40:50:60" }, new[] { place.Name, place.Ssid, place.Bssid });
 		}
 		finally
 		{
-			lock (app.Server.Store) { tracker.Type = "3"; tracker.Firmware = "1.2.3"; }
+			app.Host.TakeTrackerAway("EVO0000001");
+			lock (app.Server.Store) { tracker.Type = "3"; tracker.Firmware = "1.2.3"; Rex.RfCountry = null; app.Server.Store.SafePlaces.Clear(); }
 			// The app is left knowing the tracker as it is again.
 			app.StartLoggedIn();
 			app.Host.RunUntil(() => !KMCore.GetClient().KMPetRenronix.HaveRenronixDOG, 30);
