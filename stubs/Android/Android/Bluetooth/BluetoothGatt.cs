@@ -114,8 +114,10 @@ namespace Android.Bluetooth
 		internal void Notify(BluetoothGattCharacteristic characteristic, byte[] value)
 		{
 			lock (notifying)
+			{
 				if (!Connected || !notifying.Contains(characteristic))
 					return;
+			}
 			characteristic.SetValue(value);
 			callback.OnCharacteristicChanged(this, characteristic);
 		}

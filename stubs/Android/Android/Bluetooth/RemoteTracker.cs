@@ -39,18 +39,18 @@ namespace Android.Bluetooth
 			IsOn = true;
 		}
 
-		public string Serial { get; private set; }
+		internal string Serial { get; private set; }
 
 		/// <summary>The name it advertises.</summary>
-		public string Name { get; private set; }
+		internal string Name { get; private set; }
 
-		public bool IsOn { get; private set; }
+		internal bool IsOn { get; private set; }
 
 		/// <summary>The points of the walk it recorded (time, place), oldest first.</summary>
 		public WalkPoint[] WalkPoints { get; private set; }
 
 		/// <summary>The Wi-Fi networks it sees: BSSID then name.</summary>
-		public string[] AccessPoints { get; } = { "a4:2b:b0:10:20:30Home", "a4:2b:b0:40:50:60Garden" };
+		internal string[] AccessPoints { get; } = { "a4:2b:b0:10:20:30Home", "a4:2b:b0:40:50:60Garden" };
 
 		/// <summary>The lines of its own log.</summary>
 		public string[] LogLines { get; } = { "GPS fix 45.4668,9.1921 sat 7", "LORA tx ok", "BATTERY 80%" };
