@@ -70,11 +70,16 @@ namespace Example
 					case "pick":
 						if (!host.Pick(part.Length > 1 ? line.Trim().Substring(4).Trim() : null)) Console.WriteLine("no file picker open");
 						break;
+					case "tracker":
+						if (part.Length < 2) Console.WriteLine("tracker SERIAL [away]");
+						else if (part.Length > 2 && part[2] == "away") host.TakeTrackerAway(part[1]);
+						else host.PutTrackerInRange(part[1]);
+						break;
 					case "quit":
 						Environment.Exit(0);
 						break;
 					default:
-						Console.WriteLine("commands: tap NAME, type NAME TEXT, back, show, wait SECONDS, push JSON, notification, bluetooth on|off|allow|deny, wifi join SSID [BSSID], wifi leave, position LAT LNG, pick [PATH], quit");
+						Console.WriteLine("commands: tap NAME, type NAME TEXT, back, show, wait SECONDS, push JSON, notification, bluetooth on|off|allow|deny, wifi join SSID [BSSID], wifi leave, position LAT LNG, pick [PATH], tracker SERIAL [away], quit");
 						break;
 				}
 			}

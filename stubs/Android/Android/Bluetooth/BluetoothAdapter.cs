@@ -1,4 +1,4 @@
-// Stand-in for Android.Bluetooth.BluetoothAdapter: the phone's Bluetooth radio, switched on (the user may switch it off), with nothing paired and nothing in range.
+// Stand-in for Android.Bluetooth.BluetoothAdapter: the phone's Bluetooth radio, switched on (the user may switch it off), with nothing paired; trackers the host puts in range are found by its LE scanner.
 using System.Collections.Generic;
 using Android.Bluetooth.LE;
 using Android.Runtime;
@@ -47,7 +47,7 @@ namespace Android.Bluetooth
 			return true;
 		}
 
-		/// <summary>The scan runs; no device is in range, so the callback never runs.</summary>
+		/// <summary>The scan of phones before Android 5, which this one is not: the callback never runs.</summary>
 		public bool StartLeScan(ILeScanCallback callback) { return true; }
 
 		public void StopLeScan(ILeScanCallback callback) { }
