@@ -210,13 +210,11 @@ public class Jobs61To73Tests
 			app.Host.PutTrackerInRange("EVO0000001");
 			OpenFromMenu("energy_saving_area", "vcSafePlaceWiFi");
 			Assert.True(app.Host.RunUntil(() => KMCore.GetClient().KMPetRenronix.HaveRenronixDOG, 20));
-			GiveLocation();
 			AddSafePlace();
 			Assert.True(app.WaitForPage("vcSafePlaceWiFiEditScan"), app.Host.Show());
 			Assert.True(app.Host.RunUntil(() => Shows("Garden") && Shows("Home"), 40), app.Host.Show());
 			Assert.True(TapRow("Garden"));
 			Assert.True(app.Host.Tap("btnChooseWiFi"));
-			MapsReady();
 			Assert.True(app.Host.Type("tbSafePlaceName", "Back yard"));
 			Assert.True(app.Host.Tap("btnSave"));
 			Confirm("safe_place_wifi_saved");
