@@ -185,27 +185,29 @@ namespace Example
 			}
 		}
 
-		/// <summary>The named widgets the front activity shows, in drawing order (innermost last).</summary>
-		public List<iWidget> Widgets()
+		/// <summary>The named widgets the front activity shows, in drawing order (innermost last); with unnamed, also those without a name that show a text.</summary>
+		public List<iWidget> Widgets(bool unnamed = false)
 		{
 			var found = new List<iWidget>();
 			if (Front != null)
-				Walk(Front.ContentView, found);
+				Walk(Front.ContentView, found, unnamed);
 			return found;
 		}
 
-		static void Walk(View view, List<iWidget> found)
+		static string TextOf(iWidget widget) { return widget.GetType().GetProperty("Text", typeof(string))?.GetValue(widget) as string; }
+
+		static void Walk(View view, List<iWidget> found, bool unnamed)
 		{
 			if (view == null || view.Visibility != ViewStates.Visible)
 				return;
 			BaseWidget widget = (view as IViewBase)?.AttachedWidget;
 			if (widget != null && widget.Layout != null && widget.Layout.Visibility != Visibility.Visible)
 				return;
-			if (widget != null && !string.IsNullOrEmpty(widget.InstanceName) && !found.Contains(widget))
+			if (widget != null && (!string.IsNullOrEmpty(widget.InstanceName) || unnamed && !string.IsNullOrEmpty(TextOf(widget))) && !found.Contains(widget))
 				found.Add(widget);
 			var group = view as ViewGroup;
 			for (int i = 0; group != null && i < group.ChildCount; i++)
-				Walk(group.GetChildAt(i), found);
+				Walk(group.GetChildAt(i), found, unnamed);
 		}
 
 		/// <summary>The shown widget with that name (the innermost one where names repeat).</summary>
@@ -214,8 +216,13 @@ namespace Example
 		/// <summary>The alert dialog on top, if one is showing.</summary>
 		public AlertDialog Dialog { get { lock (Android.App.Dialog.Showing) return Android.App.Dialog.Showing.OfType<AlertDialog>().LastOrDefault(); } }
 
-		/// <summary>A touch down and up in the middle of the widget's native view; on a showing alert dialog, "positive", "negative" or "itemN" press its buttons or list items.</summary>
-		public bool Tap(string name)
+		/// <summary>
+		/// A touch down and up in the middle of the widget's place on the screen (the N-th shown of that name, from 1; with N 0
+		/// the innermost), dispatched from the front activity's root view, so a touch the widget does not take goes on to the
+		/// row and list around it; false when it is not on the screen. On a showing alert dialog, "positive", "negative" or
+		/// "itemN" press its buttons or list items.
+		/// </summary>
+		public bool Tap(string name, int n = 0)
 		{
 			AlertDialog dialog = Dialog;
 			if (dialog != null)
@@ -229,14 +236,7 @@ namespace Example
 					return false;
 				return true;
 			}
-			View view = Find(name)?.NativeControl as View;
-			if (view == null)
-				return false;
-			float x = view.Width / 2f, y = view.Height / 2f;
-			long now = SystemClock.UptimeMillis();
-			view.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, x, y, MetaKeyStates.None));
-			view.DispatchTouchEvent(MotionEvent.Obtain(now, now + 50, MotionEventActions.Up, x, y, MetaKeyStates.None));
-			return true;
+			return Press(name, n, 50);
 		}
 
 		/// <summary>Types into the widget's native text field.</summary>
@@ -273,10 +273,11 @@ namespace Example
 			AlertDialog dialog = Dialog;
 			if (dialog != null)
 				sb.AppendLine("  dialog: " + dialog.Title + ": " + dialog.Message + (dialog.PositiveText == null ? "" : " [positive: " + dialog.PositiveText + "]") + (dialog.NegativeText == null ? "" : " [negative: " + dialog.NegativeText + "]") + (dialog.Adapter == null ? "" : " [item0-item" + (dialog.Adapter.Count - 1) + "]"));
-			foreach (iWidget widget in Widgets())
+			foreach (iWidget widget in Widgets(true))
 			{
 				PropertyInfo text = widget.GetType().GetProperty("Text", typeof(string));
-				sb.AppendLine("  " + widget.InstanceName + " (" + widget.GetType().Name + ")" + (text == null ? "" : ": " + text.GetValue(widget)));
+				string name = string.IsNullOrEmpty(widget.InstanceName) ? "\"" + TextOf(widget) + "\"" : widget.InstanceName;
+				sb.AppendLine("  " + name + " (" + widget.GetType().Name + ")" + (text == null || name[0] == '"' ? "" : ": " + text.GetValue(widget)) + (OnScreen(widget) ? "" : " [off the screen]"));
 			}
 			return sb.ToString();
 		}

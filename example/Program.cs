@@ -1,6 +1,7 @@
 // The start: runs the app as the Android host would, with standard input as the touch screen.
 using System;
 using System.Collections.Concurrent;
+using System.Linq;
 using System.Threading;
 
 namespace Example
@@ -31,7 +32,17 @@ namespace Example
 				switch (part[0])
 				{
 					case "tap":
-						if (part.Length < 2 || !host.Tap(part[1])) Console.WriteLine("no widget " + (part.Length > 1 ? part[1] : ""));
+						if (part.Length < 2 || !host.Tap(part[1], part.Length > 2 ? int.Parse(part[2]) : 0)) Console.WriteLine("no widget " + (part.Length > 1 ? part[1] : "") + " on the screen");
+						break;
+					case "swipe":
+						if (part.Length < 2 || !host.Swipe(part.Length > 2 ? part[1] : null, part[part.Length - 1])) Console.WriteLine("no widget " + (part.Length > 2 ? part[1] : "") + " on the screen, or no direction left|right|up|down");
+						break;
+					case "longpress":
+						if (part.Length < 2 || !host.LongPress(part[1])) Console.WriteLine("no widget " + (part.Length > 1 ? part[1] : "") + " on the screen");
+						break;
+					case "drag":
+						float[] move = part.Length > 2 ? part[2].Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(v => float.Parse(v, System.Globalization.CultureInfo.InvariantCulture)).ToArray() : new float[0];
+						if (move.Length < 2 || !host.Drag(part[1], move[0], move[1], move.Length > 3 ? move[2] : float.NaN, move.Length > 3 ? move[3] : float.NaN)) Console.WriteLine("no widget " + (part.Length > 1 ? part[1] : "") + " on the screen");
 						break;
 					case "type":
 						if (part.Length < 2 || !host.Type(part[1], part.Length > 2 ? part[2] : "")) Console.WriteLine("no text field " + (part.Length > 1 ? part[1] : ""));
@@ -50,7 +61,7 @@ namespace Example
 						Environment.Exit(0);
 						break;
 					default:
-						Console.WriteLine("commands: tap NAME, type NAME TEXT, back, show, wait SECONDS, quit");
+						Console.WriteLine("commands: tap NAME [N], swipe [NAME] left|right|up|down, longpress NAME, drag NAME DX DY [X Y], type NAME TEXT, back, show, wait SECONDS, quit");
 						break;
 				}
 			}

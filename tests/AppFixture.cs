@@ -71,6 +71,26 @@ public sealed class AppFixture : IDisposable
 		Assert.True(WaitForPage("vcLogin", 20), Host.Show());
 	}
 
+	/// <summary>
+	/// Swipes up on the screen (or on the list named by swipeOn), as the user scrolls, until the widget sits in the
+	/// screen's upper three quarters, clear of the bars at the bottom, or the page will not scroll further.
+	/// </summary>
+	public void ScrollTo(string name, int n = 0, string swipeOn = null)
+	{
+		for (int i = 0, y = Y(name, n), last = int.MinValue; i < 6 && y != last && y >= Android.Views.WindowManagerStandIn.HeightPixels * 3 / 4; i++, last = y, y = Y(name, n))
+			Assert.True(Host.Swipe(swipeOn, "up"), Host.Show());
+		Assert.True(Host.OnScreen(Host.Find(name, n)), Host.Show());
+	}
+
+	/// <summary>The height of the middle of the widget's place on the screen.</summary>
+	int Y(string name, int n)
+	{
+		var view = (Android.Views.View)Host.Find(name, n).NativeControl;
+		int[] at = new int[2];
+		view.GetLocationInWindow(at);
+		return at[1] + view.Height / 2;
+	}
+
 	public void Dispose()
 	{
 		Server.Stop();

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Android.Views;
 using com.torverio.mobile;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
@@ -294,7 +293,7 @@ public class Jobs13To23Tests : IDisposable
 		app.Host.Type("tbEmail", tag + "@nowhere.example");
 		app.Host.Tap("btnForgotPassword");
 		Assert.True(Shows("email_address_not_exist"), app.Host.Show());
-		app.Host.Tap("positive");
+		app.Host.Tap("btnConfirm");
 		app.Host.Tap("circleSMS");
 		Pick("tbCountryCode");
 		app.Host.Type("tbPhoneNumber", phone);
@@ -424,6 +423,7 @@ public class Jobs13To23Tests : IDisposable
 		LoginAs(u.Email);
 		Assert.True(app.WaitForPage("vcMergeUserDetails"), app.Host.Show());
 		Assert.True(Shows("tbCity (TextBox): Torino"), app.Host.Show());
+		app.ScrollTo("btnSave");
 		app.Host.Tap("btnSave");
 		Assert.True(Shows("tvText (TextView): evo_user_profile_edit_success"), app.Host.Show());
 		app.Host.Tap("btnConfirm");
@@ -440,6 +440,7 @@ public class Jobs13To23Tests : IDisposable
 		LoginAs(u.Email);
 		Assert.True(app.WaitForPage("vcMergeUserDetails"), app.Host.Show());
 		Assert.True(Shows("tbCity (TextBox): Torino"), app.Host.Show());
+		app.ScrollTo("btnSave");
 		app.Host.Tap("btnSave");
 		Assert.True(Shows("tvText (TextView): field_not_compiled"), app.Host.Show());
 		Assert.NotNull(u.UserToReview);
@@ -453,10 +454,9 @@ public class Jobs13To23Tests : IDisposable
 		LoginAs(u.Email);
 		Assert.True(app.WaitForPage("vcMergePetDetails"), app.Host.Show());
 		Assert.True(Shows("tvDescription (TextView): 380260000000001"), app.Host.Show());
-		// The tracker pet and the microchip profile (rows 1 and 3, under their headers) are picked, then merged.
-		var rows = Descendants((View)app.Host.Find("lvMerge").NativeControl).OfType<Android.Widget.AdapterView>().First();
-		rows.PerformItemClick(rows.GetChildAt(1), 1, 1);
-		rows.PerformItemClick(rows.GetChildAt(3), 3, 3);
+		// The tracker pet and the microchip profile (the rows under their headers) are picked, then merged.
+		Assert.True(app.Host.Tap("tvPetName", 1));
+		Assert.True(app.Host.Tap("tvPetName", 2));
 		app.Host.Tap("btnPositive");
 		// The review page shows the tracker pet's data; confirming saves it with the chip.
 		Assert.True(Shows("tbKind (TextBox): Dog"), app.Host.Show());
@@ -485,8 +485,7 @@ public class Jobs13To23Tests : IDisposable
 		LoginAs(u.Email);
 		Assert.True(app.WaitForPage("vcMergePetDetails"), app.Host.Show());
 		Assert.True(Shows("tvSubtitle (TextView): merge_overview_title"), app.Host.Show());
-		var rows = Descendants((View)app.Host.Widgets().First(w => w.InstanceName == "lvMerge").NativeControl).OfType<Android.Widget.AdapterView>().First();
-		rows.PerformItemClick(rows.GetChildAt(0), 0, 0);
+		Assert.True(app.Host.Tap("tvPetName", 1));
 		Assert.True(Shows("tbKind (TextBox): Dog"), app.Host.Show());
 		app.Host.Type("tbPetName", "Bobby Jr");
 		app.Host.Run(0.2);
@@ -507,11 +506,9 @@ public class Jobs13To23Tests : IDisposable
 		OnboardToDashboard();
 		app.Host.Tap("btnMenu");
 		app.Host.Run(1);
-		var menu = (ListView)app.Host.Find("lvMainMenu");
-		var rows = Descendants((View)menu.NativeControl).OfType<Android.Widget.AdapterView>().First();
-		int logout = menu.ItemsSource.IndexOf("Logout");
-		// A tap on the row: the list raises its item click (the stand-in list has every row as a child).
-		rows.PerformItemClick(rows.GetChildAt(logout), logout, logout);
+		// The logout row, near the end of the menu, is scrolled up to and tapped by its text.
+		app.ScrollTo("evo_logout");
+		Assert.True(app.Host.Tap("evo_logout"));
 		Assert.True(Shows("tvText (TextView): logout_text_confirm"), app.Host.Show());
 		app.Host.Tap("btnConfirm");
 		Assert.True(app.WaitForPage("vcLogin"), app.Host.Show());
@@ -529,14 +526,6 @@ public class Jobs13To23Tests : IDisposable
 		Assert.True(app.WaitForPage("vcLogin"), app.Host.Show());
 		Assert.False(Client.KMSession.IsLogged);
 		Assert.Null(Client.KMSession.AppSettings.Username);
-	}
-
-	static System.Collections.Generic.IEnumerable<View> Descendants(View view)
-	{
-		yield return view;
-		for (int i = 0; view is ViewGroup group && i < group.ChildCount; i++)
-			foreach (View v in Descendants(group.GetChildAt(i)))
-				yield return v;
 	}
 
 	// ---- Job 23: delete the account ----

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Android.OS;
 using Android.Views;
 using com.torverio.mobile;
 using com.zalvono.ui.Widgets;
@@ -83,32 +82,25 @@ public abstract class Jobs24To33Base
 		WaitFor(() => Pet("Mia") == null && Client.WorkSpace.SelectedPetRenronix?.Name == "Rex", 30);
 	}
 
+	/// <summary>Pulls the dashboard's top panel down, with a tap on its handle, when its button is not on the screen.</summary>
+	protected void OpenTopPanel(string button)
+	{
+		if (!app.Host.OnScreen(app.Host.Find(button)))
+			Assert.True(app.Host.Tap("panelMover"), app.Host.Show());
+		WaitFor(() => app.Host.OnScreen(app.Host.Find(button)));
+	}
+
 	/// <summary>Runs the queue so the host's layout pass gives widgets their size and place.</summary>
 	protected void LayOut()
 	{
 		app.Host.Run(0.3);
 	}
 
-	/// <summary>A finger dragged across the widget, right to left to go forward (after a layout pass).</summary>
+	/// <summary>A finger drawn across the widget, right to left to go forward (after a layout pass).</summary>
 	protected void Swipe(string name, bool forward = true)
 	{
 		LayOut();
-		View view = (View)app.Host.Find(name).NativeControl;
-		long now = SystemClock.UptimeMillis();
-		float y = view.Height / 2f, from = view.Width * (forward ? 0.9f : 0.1f), to = view.Width * (forward ? 0.1f : 0.9f);
-		view.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, from, y, MetaKeyStates.None));
-		view.DispatchTouchEvent(MotionEvent.Obtain(now, now + 20, MotionEventActions.Move, (from + to) / 2, y, MetaKeyStates.None));
-		view.DispatchTouchEvent(MotionEvent.Obtain(now, now + 40, MotionEventActions.Up, to, y, MetaKeyStates.None));
-	}
-
-	/// <summary>A tap on the list row that holds the named widget (the list's item click).</summary>
-	protected bool TapRow(string name)
-	{
-		View row = app.Host.Find(name)?.NativeControl as View;
-		while (row != null && !(row.Parent is Android.Widget.AdapterView))
-			row = row.Parent as View;
-		var list = row?.Parent as Android.Widget.AdapterView;
-		return list != null && list.PerformItemClick(row, Enumerable.Range(0, list.ChildCount).First(i => list.GetChildAt(i) == row), 0);
+		Assert.True(app.Host.Swipe(name, forward ? "left" : "right"), app.Host.Show());
 	}
 
 	protected static T FindView<T>(View view) where T : View
@@ -313,10 +305,16 @@ public class Jobs24To33Tracker : Jobs24To33Base
 	public void Job27_TheTrackerFlashesItsLightForTheChosenTime()
 	{
 		StartWithRexReady();
+		OpenTopPanel("btnLight");
 		Assert.True(app.Host.Tap("btnLight"));
 		WaitFor(() => Shows("tvDuration (TextView): 0h 1m"));
+		// The dial's handle starts at the right of its ring (0 degrees); drawn round to the lower left (135 degrees) it chooses 2h 35m.
+		var dial = (View)app.Host.Find("durationSelector").NativeControl;
+		float r = Math.Min(dial.Width, dial.Height) / 2f * 0.85f;
+		Assert.True(app.Host.Drag("durationSelector", -r * 1.7071f, r * 0.7071f, dial.Width / 2f + r, dial.Height / 2f));
+		WaitFor(() => Shows("tvDuration (TextView): 2h 35m"));
 		Assert.True(app.Host.Tap("btnConfirm"));
-		WaitFor(() => RexTracker.LightDur == 1 && Pet("Rex").State.FlashLightStatus == enumFlashLightStatus.flsOn && app.Host.Find("ivFlashLight") != null, 40);
+		WaitFor(() => RexTracker.LightDur == 155 && Pet("Rex").State.FlashLightStatus == enumFlashLightStatus.flsOn && app.Host.Find("ivFlashLight") != null, 40);
 	}
 
 	[Fact]
@@ -327,6 +325,7 @@ public class Jobs24To33Tracker : Jobs24To33Base
 		{
 			Swipe("fvPets");
 			WaitFor(() => Client.WorkSpace.SelectedPetRenronix.Name == "Mia" && Pet("Mia").State.OperatingStatus == enumOperatingStatus.osNormal, 30);
+			OpenTopPanel("btnSound");
 			Assert.True(app.Host.Tap("btnSound"));
 			WaitFor(() => Shows("tvDuration (TextView): 5s"));
 			Assert.True(app.Host.Tap("btnConfirm"));
@@ -348,7 +347,7 @@ public class Jobs24To33Tracker : Jobs24To33Base
 			StartWithRexReady();
 			// With no fence known yet, the chooser offers only its row that opens the fences page.
 			Assert.True(app.Host.Tap("btnGeofence"));
-			WaitFor(() => TapRow("tvName"));
+			WaitFor(() => app.Host.Tap("tvName"));
 			Assert.True(app.WaitForPage("vcGeofences"), app.Host.Show());
 			WaitFor(() => Client.KMGeofence.Geofences.Count == 1);
 			app.Host.Back();
@@ -436,6 +435,7 @@ public class Jobs24To33Activity : Jobs24To33Base
 		try
 		{
 			OpenActivity();
+			app.ScrollTo("btnTimeFocus", 0, "lvMain");
 			Assert.True(app.Host.Tap("btnTimeFocus"));
 			Assert.True(app.WaitForPage("vcActivityTimeFocus"), app.Host.Show());
 			WaitFor(() => app.Host.Widgets().OfType<ProgressBar>().Any(p => p.InstanceName == "pbWalkValue" && p.BarCaption == " 20min"));
@@ -453,6 +453,7 @@ public class Jobs24To33Activity : Jobs24To33Base
 		try
 		{
 			OpenActivity();
+			app.ScrollTo("btnSimilarPets", 0, "lvMain");
 			Assert.True(app.Host.Tap("btnSimilarPets"));
 			Assert.True(app.WaitForPage("vcActivitySimilarPet"), app.Host.Show());
 			// Today's minutes against the week's daily average (20 min over 7 days: 2).

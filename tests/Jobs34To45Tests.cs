@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using Android.Views;
-using Android.Widget;
 using com.torverio.mobile;
 using Server;
 using Xunit;
@@ -16,31 +14,12 @@ public abstract class Jobs34To45Base
 
 	protected Jobs34To45Base(AppFixture app) { this.app = app; }
 
-	/// <summary>A tap on the list (or scroller) row that shows the widget with that name (and text): the row's item click, raised as the list raises it on a tap.</summary>
+	/// <summary>A tap on the shown widget with that name (and text), the innermost where they repeat: the touch goes on to the list (or scroller) row around it.</summary>
 	protected bool TapRow(string name, string text = null)
 	{
-		View row = app.Host.Widgets().LastOrDefault(w => w.InstanceName == name && (text == null || w.GetType().GetProperty("Text", typeof(string))?.GetValue(w) as string == text))?.NativeControl as View;
-		while (row != null && !(row.Parent is AdapterView) && !(row.Parent is AndroidX.RecyclerView.Widget.RecyclerView))
-			row = row.Parent as View;
-		var list = row?.Parent as AdapterView;
-		if (list != null)
-			list.PerformItemClick(row, Enumerable.Range(0, list.ChildCount).First(i => list.GetChildAt(i) == row), 0);
-		return row != null && (list != null || row.PerformClick());
-	}
-
-	/// <summary>Puts the focus in the widget's text field, as a touch on it does (the host taps the middle of the field's outer view, which has no size).</summary>
-	protected bool Focus(string name)
-	{
-		var field = TextField(app.Host.Find(name)?.NativeControl as View);
-		return field != null && field.RequestFocus();
-	}
-
-	static Android.Widget.EditText TextField(View view)
-	{
-		var field = view as Android.Widget.EditText;
-		for (int i = 0; field == null && view is ViewGroup && i < ((ViewGroup)view).ChildCount; i++)
-			field = TextField(((ViewGroup)view).GetChildAt(i));
-		return field;
+		var named = app.Host.Widgets().Where(w => w.InstanceName == name).ToList();
+		int n = named.FindLastIndex(w => text == null || w.GetType().GetProperty("Text", typeof(string))?.GetValue(w) as string == text);
+		return n >= 0 && app.Host.Tap(name, n + 1);
 	}
 
 	protected bool Shows(string text) { return app.Host.Show().Contains(text); }
@@ -210,6 +189,7 @@ public class Jobs34To45Community : Jobs34To45Base, IDisposable
 		Store.AddPost(Store.Pets.First(p => p.Id == 10), "IMAGE_CHANGED", "Rex has a new picture", "");
 		OpenVita();
 		WaitFor(() => Shows("Rex has a new picture") && app.Host.Find("elberoShare") != null);
+		app.ScrollTo("elberoShare");
 		var started = Started(() => { Assert.True(app.Host.Tap("elberoShare")); app.Host.Run(2); });
 		Assert.Contains(started, i => i.Action == Android.Content.Intent.ActionChooser);
 	}
@@ -221,7 +201,7 @@ public class Jobs34To45Community : Jobs34To45Base, IDisposable
 		try
 		{
 			OpenStoriesOf(Anna);
-			Assert.True(Focus("tbMessage"));
+			Assert.True(app.Host.Tap("tbMessage"));
 			WaitFor(() => app.Host.Find("btnSendMessage") != null);
 			Assert.True(app.Host.Type("tbMessage", "Lovely!"));
 			Assert.True(app.Host.Tap("btnSendMessage"));
@@ -368,6 +348,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 			WaitFor(() => Shows("tbName (TextBox): Test"));
 			Assert.True(app.Host.Type("tbName", "Mario"));
 			Assert.True(app.Host.Type("tbAddress", "Via Po 3"));
+			app.ScrollTo("btnSave");
 			Assert.True(app.Host.Tap("btnSave"));
 			WaitFor(() => Me.Name == "Mario" && Me.Address == "Via Po 3");
 			Confirm("evo_user_profile_edit_success");
@@ -397,6 +378,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 		Open("btnProfile", "vcUserProfileEdit");
 		WaitFor(() => Shows("tbName (TextBox): Test"));
 		Assert.True(app.Host.Type("tbNickname", Anna.Nickname));
+		app.ScrollTo("btnSave");
 		Assert.True(app.Host.Tap("btnSave"));
 		Confirm("nickname_rules_exists");
 		Assert.Equal("tester", Me.Nickname);

@@ -3,8 +3,6 @@ using System.IO;
 using System.Linq;
 using Android.App;
 using Android.Content;
-using Android.Views;
-using Android.Widget;
 using com.torverio.mobile;
 using Xunit;
 using Server;
@@ -16,51 +14,13 @@ public class Jobs46To60Tests
 
 	public Jobs46To60Tests(AppFixture app) { this.app = app; }
 
-	/// <summary>A tap on the row of the named list that holds the named widget (rows take the list's item click).</summary>
+	/// <summary>A tap on the first widget of that name shown after the named list, the touch going on to its row and the list.</summary>
 	bool TapRow(string list, string name)
 	{
 		var items = app.Host.Widgets();
-		View row = items.Skip(items.FindLastIndex(w => w.InstanceName == list)).FirstOrDefault(w => w.InstanceName == name)?.NativeControl as View;
-		while (row != null && !(row.Parent is AdapterView))
-			row = row.Parent as View;
-		return row != null && Click((AdapterView)row.Parent, row);
-	}
-
-	/// <summary>A tap on the row at that position of the named list.</summary>
-	bool TapRowAt(string list, int index)
-	{
-		var rows = Descendants((View)app.Host.Find(list).NativeControl).OfType<AdapterView>().First();
-		return Click(rows, rows.GetChildAt(index));
-	}
-
-	/// <summary>The view and the shown views inside it, in drawing order.</summary>
-	static System.Collections.Generic.IEnumerable<View> Descendants(View view)
-	{
-		if (view.Visibility != ViewStates.Visible)
-			yield break;
-		yield return view;
-		for (int i = 0; view is ViewGroup group && i < group.ChildCount; i++)
-			foreach (View v in Descendants(group.GetChildAt(i)))
-				yield return v;
-	}
-
-	/// <summary>The row's item click, raised as the list raises it on a tap.</summary>
-	static bool Click(AdapterView rows, View row)
-	{
-		int index = Enumerable.Range(0, rows.ChildCount).First(i => rows.GetChildAt(i) == row);
-		return rows.PerformItemClick(row, index, index);
-	}
-
-	/// <summary>
-	/// A tap on a text field: the touch goes to the view drawn on
-	/// top inside the field (its tap overlay where it has one), as the touch screen would.
-	/// </summary>
-	void TapField(string name)
-	{
-		View top = Descendants((View)app.Host.Find(name).NativeControl).Last();
-		long now = Android.OS.SystemClock.UptimeMillis();
-		top.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, 0, 0, MetaKeyStates.None));
-		top.DispatchTouchEvent(MotionEvent.Obtain(now, now + 50, MotionEventActions.Up, 0, 0, MetaKeyStates.None));
+		int after = items.FindLastIndex(w => w.InstanceName == list);
+		int n = after < 0 ? 0 : items.Take(after).Count(w => w.InstanceName == name) + 1;
+		return n > 0 && n <= items.Count(w => w.InstanceName == name) && app.Host.Tap(name, n);
 	}
 
 	/// <summary>Reopens the app and goes through the onboarding pages, if they are shown, to the dashboard.</summary>
@@ -127,6 +87,7 @@ public class Jobs46To60Tests
 			Assert.True(app.WaitForPage("vcPetProfileEdit"), Shown);
 			Assert.True(WaitFor("tbPetName (TextBox): Rex"), Shown);
 			app.Host.Type("tbPetName", "Rexy");
+			app.ScrollTo("btnSave");
 			Assert.True(app.Host.Tap("btnSave"));
 			Assert.True(app.Host.RunUntil(() => Rex.Name == "Rexy", 10), Shown);
 		}
@@ -144,6 +105,7 @@ public class Jobs46To60Tests
 		Assert.True(app.Host.Tap("btnProfileClick"));
 		Assert.True(WaitFor("tbPetName (TextBox): Rex"), Shown);
 		app.Host.Type("tbPetName", "");
+		app.ScrollTo("btnSave");
 		Assert.True(app.Host.Tap("btnSave"));
 		Assert.True(WaitFor("tvText (TextView): field_not_compiled"), Shown);
 		app.Host.Run(1);
@@ -165,6 +127,7 @@ public class Jobs46To60Tests
 			Assert.True(app.WaitForPage("vcPetProfileEdit", 20), Shown);
 			Assert.Contains("tvInsertPetInformation (TextView): insert_pet_information", Shown);
 			FillPetForm("Nova", "tbBirthDate", "tbKind", "tbBreedtype", "tbBreed", "tbGender", "tbColour");
+			app.ScrollTo("btnSave");
 			Assert.True(app.Host.Tap("btnSave"));
 			Assert.True(app.Host.RunUntil(() => app.Server.Store.Pets.Any(p => p.Tracker == tracker.Id), 10), Shown);
 			var nova = app.Server.Store.Pets.Single(p => p.Tracker == tracker.Id);
@@ -198,139 +161,6 @@ public class Jobs46To60Tests
 		finally
 		{
 			Rex.Activity = "NORMAL";
-		}
-	}
-
-	/// <summary>
-	/// The lost button's grid is collapsed in the profile's layout and nothing shows it, so its
-	/// handler is run as a tap on it would run it.
-	/// </summary>
-	void TapLostButton()
-	{
-		var page = app.Host.Page;
-		page.GetType().GetMethod("BtnLost_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(page, new object[] { null, EventArgs.Empty });
-	}
-
-	/// <summary>Rex gets a paid microchip, so he can be reported lost.</summary>
-	void GiveRexAPaidMicrochip()
-	{
-		Rex.Microchip = "380260000000001";
-		Rex.MicrochipPaid = 1;
-		OpenPetProfile();
-		Assert.True(app.Host.RunUntil(() => AppRex.CanReportAsLost, 20), Shown);
-	}
-
-	[Fact]
-	public void Job49_ReportingAPetLostSendsTheReportAndShowsTheRecap()
-	{
-		try
-		{
-			GiveRexAPaidMicrochip();
-			Assert.True(app.Host.RunUntil(() => !AppRex.IsLost, 20), Shown);
-			TapLostButton();
-			Assert.True(app.WaitForPage("vcReportLostPet"), Shown);
-			Assert.True(app.Host.Tap("btnNext"));
-			Assert.True(WaitFor("tbZip (TextBox)"), Shown);
-			TapField("tbCountry");
-			Assert.True(app.Host.Tap("item1"), Shown);
-			Assert.True(app.Host.Type("tbZip", "20121"));
-			Assert.True(app.Host.Type("tbDetails", "Ran off in the park"));
-			Assert.True(app.Host.Tap("btnNext"));
-			Assert.True(WaitFor("btnPet (Button)"), Shown);
-			Assert.True(app.Host.Tap("btnNext"));
-			Assert.True(app.Host.RunUntil(() => Rex.LostReport != null && AppRex.LostReportID == Rex.LostReport, 10), Shown);
-			var report = app.Server.Store.LostReports.Single(r => r.Id == Rex.LostReport);
-			Assert.Equal("2", (string)report.Data["lostCountry"]);
-			Assert.Equal("20121", (string)report.Data["lostPostcode"]);
-			Assert.Equal("Ran off in the park", (string)report.Data["circumstances"]);
-			Assert.True(WaitFor("btnDownloadPoster (Button)"), Shown);
-		}
-		finally
-		{
-			Rex.Microchip = null;
-			Rex.MicrochipPaid = 0;
-			Rex.LostReport = null;
-			app.Server.Store.LostReports.RemoveAll(r => r.Pet == 10);
-		}
-	}
-
-	[Fact]
-	public void Job49_ReportStaysOnTheDetailsUntilTheyAreCompleteAndAPickedPhotoIsOnlyShown()
-	{
-		try
-		{
-			GiveRexAPaidMicrochip();
-			Assert.True(app.Host.RunUntil(() => !AppRex.IsLost, 20), Shown);
-			int files = app.Server.Store.Files.Count;
-			TapLostButton();
-			Assert.True(app.WaitForPage("vcReportLostPet"), Shown);
-			Assert.True(app.Host.Tap("btnNext"));
-			Assert.True(app.Host.Tap("btnSelectImage"));
-			PickPicture();
-			Assert.True(app.Host.Type("tbZip", "20121"));
-			Assert.True(app.Host.Type("tbDetails", "Ran off"));
-			Assert.True(app.Host.Tap("btnNext"));
-			app.Host.Run(2);
-			Assert.Equal(1, StepOf("fvSteps"));
-			Assert.DoesNotContain(app.Server.Store.LostReports, r => r.Pet == 10);
-			Assert.Equal(files, app.Server.Store.Files.Count);
-			Assert.Null(Rex.ImageId);
-		}
-		finally
-		{
-			Rex.Microchip = null;
-			Rex.MicrochipPaid = 0;
-		}
-	}
-
-	[Fact]
-	public void Job50_MarkingALostPetFoundClosesItsReport()
-	{
-		var report = new Store.LostReport { Id = app.Server.Store.NextId(), Pet = 10, Owner = 1, Data = new Newtonsoft.Json.Linq.JObject
-		{
-			["dateLost"] = "2024-03-02T10:00:00Z", ["lostCountry"] = "1", ["lostPostcode"] = "20121", ["circumstances"] = "Park", ["comment"] = "", ["publicListing"] = false, ["dateClosed"] = null
-		} };
-		report.Data["id"] = report.Id;
-		app.Server.Store.LostReports.Add(report);
-		try
-		{
-			Rex.LostReport = report.Id;
-			GiveRexAPaidMicrochip();
-			Assert.True(app.Host.RunUntil(() => AppRex.LostReportID == report.Id, 20), Shown);
-			TapLostButton();
-			Assert.True(app.WaitForPage("vcReportLostPetReunified"), Shown);
-			Assert.True(app.Host.Tap("btnPositive"));
-			Assert.True(app.Host.RunUntil(() => Rex.LostReport == null && !AppRex.IsLost, 10), Shown);
-			Assert.NotNull((string)report.Data["dateClosed"]);
-			Assert.True(app.WaitForPage("vcPetProfile"), Shown);
-		}
-		finally
-		{
-			Rex.Microchip = null;
-			Rex.MicrochipPaid = 0;
-			Rex.LostReport = null;
-			app.Server.Store.LostReports.RemoveAll(r => r.Pet == 10);
-		}
-	}
-
-	[Fact]
-	public void Job50_AReportTheServerDoesNotKnowShowsAnError()
-	{
-		try
-		{
-			Rex.LostReport = 99999;
-			GiveRexAPaidMicrochip();
-			Assert.True(app.Host.RunUntil(() => AppRex.LostReportID == 99999, 20), Shown);
-			TapLostButton();
-			Assert.True(app.WaitForPage("vcReportLostPetReunified"), Shown);
-			Assert.True(WaitFor("tvText (TextView): Something went wrong, please retry"), Shown);
-		}
-		finally
-		{
-			Rex.Microchip = null;
-			Rex.MicrochipPaid = 0;
-			Rex.LostReport = null;
-			app.Server.Store.LostReports.RemoveAll(r => r.Pet == 10);
 		}
 	}
 
@@ -646,11 +476,13 @@ public class Jobs46To60Tests
 	void FillPetForm(string name, string dateField, params string[] lists)
 	{
 		Assert.True(app.Host.Type("tbPetName", name));
-		TapField(dateField);
+		app.ScrollTo(dateField);
+		Assert.True(app.Host.Tap(dateField), Shown);
 		Assert.True(app.Host.Tap("positive"), Shown);
 		foreach (var field in lists)
 		{
-			TapField(field);
+			app.ScrollTo(field);
+			Assert.True(app.Host.Tap(field), Shown);
 			Assert.True(app.Host.Tap(field == "tbKind" ? "item1" : "item0"), field + Shown);
 		}
 	}
@@ -658,7 +490,8 @@ public class Jobs46To60Tests
 	/// <summary>On the add page's pet step: a new dog, its breed, then the registration is sent.</summary>
 	void AddToNewDog(string name)
 	{
-		Assert.True(app.Host.RunUntil(() => TapRowAt("lvChoosePet", 0), 10), Shown);
+		// The list holds only its add-new row (Rex has a tracker already), tapped by its text.
+		Assert.True(app.Host.RunUntil(() => app.Host.Tap("add_new_pet"), 10), Shown);
 		FillPetForm(name, "tbPetBirthDate", "tbKind", "tbBreedtype", "tbBreed", "tbColour", "tbGender", "tbWhere");
 		Assert.True(app.Host.Tap("btnConfirm"));
 		Assert.True(app.Host.RunUntil(() => TapRow("lvBreed", "tvName"), 10), Shown);

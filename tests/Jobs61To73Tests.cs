@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Android.App;
 using Android.Content;
-using Android.OS;
 using Android.Views;
-using Android.Widget;
 using com.torverio.mobile;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
@@ -25,37 +23,20 @@ public class Jobs61To73Tests
 
 	bool Shows(string text) { return app.Host.Widgets().Any(w => TextOf(w) == text); }
 
-	/// <summary>A tap on the list row that shows that text (the innermost where texts repeat).</summary>
+	/// <summary>A tap on the widget that shows that text (the innermost where texts repeat); the touch goes on to its list row.</summary>
 	bool TapRow(string text)
 	{
-		foreach (iWidget w in Enumerable.Reverse(app.Host.Widgets()).Where(x => TextOf(x) == text))
-		{
-			View row = w.NativeControl as View;
-			while (row != null && !(row.Parent is AdapterView))
-				row = row.Parent as View;
-			if (row == null)
-				continue;
-			// The row's item click, raised as the list raises it on a tap.
-			var list = (AdapterView)row.Parent;
-			int index = Enumerable.Range(0, list.ChildCount).First(i => list.GetChildAt(i) == row);
-			list.PerformItemClick(row, index, index);
-			return true;
-		}
-		return false;
+		var items = app.Host.Widgets();
+		iWidget w = items.LastOrDefault(x => TextOf(x) == text);
+		return w != null && app.Host.Tap(w.InstanceName, items.Where(x => x.InstanceName == w.InstanceName).ToList().IndexOf(w) + 1);
 	}
 
-	/// <summary>A touch on the named part of the named widget of the front page (widgets whose parts share names, as the toggles).</summary>
-	void TapIn(string widget, string part)
+	/// <summary>A tap on the first widget of that name shown after the text (widgets whose parts share names, as the toggles under their labels).</summary>
+	void TapAfter(string text, string part)
 	{
-		var outer = app.Host.Pages.Select(p => p.FindViewByInstanceName<CustomWidget>(widget)).Last(w => w != null);
-		Touch((View)outer.FindViewByInstanceName<BaseWidget>(part).NativeControl, 50);
-	}
-
-	static void Touch(View view, long held)
-	{
-		long now = SystemClock.UptimeMillis();
-		view.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, 1, 1, MetaKeyStates.None));
-		view.DispatchTouchEvent(MotionEvent.Obtain(now, now + held, MotionEventActions.Up, 1, 1, MetaKeyStates.None));
+		var items = app.Host.Widgets(true);
+		int at = items.FindIndex(w => TextOf(w) == text);
+		Assert.True(at >= 0 && app.Host.Tap(part, items.Take(at).Count(w => w.InstanceName == part) + 1), app.Host.Show());
 	}
 
 	/// <summary>Opens the dashboard menu and taps its row with that text.</summary>
@@ -65,9 +46,19 @@ public class Jobs61To73Tests
 		// The dashboard's first loop tick reloads the base data; the menu is used once it is through.
 		app.Host.Run(2);
 		Assert.True(app.Host.Tap("btnMenu"));
-		Assert.True(app.Host.RunUntil(() => TapRow(row), 10), app.Host.Show());
+		Assert.True(app.Host.RunUntil(() => Shows(row), 10), app.Host.Show());
+		ScrollTo(row);
+		Assert.True(TapRow(row), app.Host.Show());
 		Assert.True(app.WaitForPage(page), app.Host.Show());
 		app.Host.Run(1);
+	}
+
+	/// <summary>Scrolls, as the user does, until the widget with that text is clear on the screen.</summary>
+	void ScrollTo(string text)
+	{
+		var items = app.Host.Widgets();
+		iWidget w = items.Last(x => TextOf(x) == text);
+		app.ScrollTo(w.InstanceName, items.Where(x => x.InstanceName == w.InstanceName).ToList().IndexOf(w) + 1);
 	}
 
 	/// <summary>The host's part for maps: every map on the front activity becomes ready.</summary>
@@ -142,6 +133,7 @@ public class Jobs61To73Tests
 			Assert.Null(app.Host.Find("btnPay"));
 			app.Host.Back();
 			Assert.True(app.WaitForPage("vcPetProfile"), app.Host.Show());
+			app.ScrollTo("panelMicroClick");
 			Assert.True(app.Host.Tap("panelMicroClick"));
 			Assert.True(app.WaitForPage("vcProductMicrochip"), app.Host.Show());
 			var urls = UrlsOpened(() => Assert.True(app.Host.Tap("btnPay")));
@@ -374,7 +366,9 @@ public class Jobs61To73Tests
 	{
 		app.StartLoggedIn();
 		Assert.True(app.Host.Tap("btnMenu"));
-		var urls = UrlsOpened(() => Assert.True(app.Host.RunUntil(() => TapRow("evo_shop"), 10)));
+		Assert.True(app.Host.RunUntil(() => Shows("evo_shop"), 10), app.Host.Show());
+		ScrollTo("evo_shop");
+		var urls = UrlsOpened(() => Assert.True(TapRow("evo_shop")));
 		Assert.Contains(urls, u => u.StartsWith(ServiceUrl.pm_GetAppContent + "?") && u.Contains("content_key=SHOP"));
 	}
 
@@ -388,7 +382,7 @@ public class Jobs61To73Tests
 			OpenFromMenu("settings", "vcSettings");
 			Assert.True(app.Host.Tap("btnMap"));
 			Assert.True(app.WaitForPage("vcSettingsMap"), app.Host.Show());
-			TapIn("obLiveDistance", "panelButton");
+			TapAfter("settings_map_live_distance", "panelButton");
 			Assert.False(SharedFunctions.LoadSettings(ZALVONOApplication.GetInstance().SettingsManager).MapShowLiveDistance);
 			app.Host.Back();
 			Assert.True(app.WaitForPage("vcSettings"), app.Host.Show());
@@ -418,7 +412,7 @@ public class Jobs61To73Tests
 			Assert.True(app.Host.Tap("btnNotifications"));
 			Assert.True(app.WaitForPage("vcSettingsNotifications"), app.Host.Show());
 			app.Host.Run(2);
-			TapIn("obSafeZoneWiFi", "panelButton");
+			TapAfter("settings_not_safe_zone_wifi", "panelButton");
 			Assert.True(app.Host.RunUntil(() => user.Push != null && (bool)user.Push["safeZoneWiFi"] == false, 10));
 			Assert.True((bool)user.Push["vitaGeneric"]);
 			app.Host.Back();
@@ -449,17 +443,16 @@ public class Jobs61To73Tests
 		try
 		{
 			OpenFromMenu("settings", "vcSettings");
-			var title = (View)app.Host.Find("tvTitle").NativeControl;
-			Touch(title, 600);
+			Assert.True(app.Host.LongPress("tvTitle"));
 			Assert.False(ServiceUrl.IsDev);
 			for (int i = 0; i < 20; i++)
 				Assert.True(app.Host.Tap("tvTitle"));
-			Touch(title, 600);
+			Assert.True(app.Host.LongPress("tvTitle"));
 			Assert.True(ServiceUrl.IsDev);
 			Assert.StartsWith("https://test-dev.", ServiceUrl.ApiUrlCommon);
 			Assert.EndsWith(" - DEV ENDPOINT", TextOf(app.Host.Find("tvTitle")));
 			Assert.Equal("True", ZALVONOApplication.GetInstance().SettingsManager.LoadParam("APIEndpoint_IsDev", ""));
-			Touch(title, 600);
+			Assert.True(app.Host.LongPress("tvTitle"));
 			Assert.False(ServiceUrl.IsDev);
 			Assert.DoesNotContain("DEV ENDPOINT", TextOf(app.Host.Find("tvTitle")));
 			Assert.Equal("False", ZALVONOApplication.GetInstance().SettingsManager.LoadParam("APIEndpoint_IsDev", ""));
@@ -481,6 +474,7 @@ public class Jobs61To73Tests
 		Assert.True(app.Host.Tap("btnMenu"));
 		Assert.True(app.Host.RunUntil(() => app.Host.Find("tvAppVersion") != null, 10), app.Host.Show());
 		string version = TextOf(app.Host.Find("tvAppVersion"));
+		ScrollTo(version);
 		for (int i = 1; i < 15; i++)
 			Assert.True(TapRow(version));
 		Assert.Throws<DivideByZeroException>(() => TapRow(version));

@@ -42,11 +42,12 @@ namespace com.torverio.mobile
 
         private void HsStories_OnDoAction(object sender, object DataContext, string Action, OnDoActionEventArgs e)
         {
-            // Taps inside a bubble arrive here as "Select", but opening is handled through
-            // SelectedItemChanged, so this branch does nothing. "RefreshData" comes from a bubble
-            // whose viewed state changed.
-            if (Action == "Select")
+            // Taps inside a bubble arrive here as "Select" ("" from the user's own bubble) and
+            // select its item, so opening goes through SelectedItemChanged. "RefreshData" comes
+            // from a bubble whose viewed state changed.
+            if (Action == "Select" || Action == "")
             {
+                hsStories.SelectedItem = DataContext;
             }
             else if (Action == "RefreshData")
             {

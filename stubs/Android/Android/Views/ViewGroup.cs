@@ -148,12 +148,10 @@ namespace Android.Views
 					for (int i = children.Count - 1; i >= 0; i--)
 					{
 						View c = children[i];
-						float x = e.GetX() + ScrollX, y = e.GetY() + ScrollY;
+						float x = e.GetX() + ScrollX - c.TranslationX, y = e.GetY() + ScrollY - c.TranslationY;
 						if (c.Visibility != ViewStates.Visible || x < c.Left || x >= c.Right || y < c.Top || y >= c.Bottom)
 							continue;
-						e.OffsetLocation(ScrollX - c.Left, ScrollY - c.Top);
-						bool handled = c.DispatchTouchEvent(e);
-						e.OffsetLocation(c.Left - ScrollX, c.Top - ScrollY);
+						bool handled = DispatchTo(c, e);
 						if (handled)
 						{
 							touchTarget = c;
@@ -165,19 +163,33 @@ namespace Android.Views
 			else if (touchTarget != null)
 			{
 				if (!disallowIntercept && OnInterceptTouchEvent(e))
+				{
+					// The child that had the touch gets a cancel; this view takes the rest of it.
+					MotionEventActions action = e.Action;
+					e.Action = MotionEventActions.Cancel;
+					DispatchTo(touchTarget, e);
+					e.Action = action;
 					touchTarget = null;
+				}
 				else
 				{
 					View c = touchTarget;
 					if (e.ActionMasked == MotionEventActions.Up || e.ActionMasked == MotionEventActions.Cancel)
 						touchTarget = null;
-					e.OffsetLocation(ScrollX - c.Left, ScrollY - c.Top);
-					bool handled = c.DispatchTouchEvent(e);
-					e.OffsetLocation(c.Left - ScrollX, c.Top - ScrollY);
-					return handled;
+					return DispatchTo(c, e);
 				}
 			}
 			return base.DispatchTouchEvent(e);
+		}
+
+		/// <summary>Hands the event to the child in the child's own coordinates (its place, moved by its translation, and this view's scroll).</summary>
+		bool DispatchTo(View c, MotionEvent e)
+		{
+			float dx = ScrollX - c.Left - c.TranslationX, dy = ScrollY - c.Top - c.TranslationY;
+			e.OffsetLocation(dx, dy);
+			bool handled = c.DispatchTouchEvent(e);
+			e.OffsetLocation(-dx, -dy);
+			return handled;
 		}
 
 		public partial class LayoutParams : Java.Lang.Object

@@ -1,4 +1,4 @@
-// Stand-in for Android.Widget.AbsListView: rows from an IListAdapter laid out in columns (one for a list) and scrolled by ScrollY; keeps the checked rows.
+// Stand-in for Android.Widget.AbsListView: rows from an IListAdapter laid out in columns (one for a list) and scrolled by ScrollY, which a vertical drag moves; keeps the checked rows.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -71,6 +71,40 @@ namespace Android.Widget
 			View last = GetChildAt(ChildCount - 1);
 			int max = last == null ? 0 : Math.Max(0, last.Bottom + PaddingBottom - Height);
 			base.ScrollTo(0, Math.Max(0, Math.Min(y, max)));
+		}
+
+		float downY, lastY;
+		bool scrolling;
+
+		/// <summary>Takes over a touch that moves up or down by more than the touch slop, to scroll.</summary>
+		public override bool OnInterceptTouchEvent(MotionEvent ev)
+		{
+			Track(ev);
+			return scrolling;
+		}
+
+		/// <summary>A vertical drag scrolls the rows with the finger; a touch lifted without one is a tap on the row under it.</summary>
+		public override bool OnTouchEvent(MotionEvent e)
+		{
+			if (!Enabled)
+				return false;
+			Track(e);
+			if (!scrolling)
+				return base.OnTouchEvent(e);
+			ScrollTo(0, ScrollY + (int)(lastY - e.GetY()));
+			lastY = e.GetY();
+			return true;
+		}
+
+		void Track(MotionEvent e)
+		{
+			if (e.ActionMasked == MotionEventActions.Down)
+			{
+				downY = lastY = e.GetY();
+				scrolling = false;
+			}
+			else if (e.ActionMasked == MotionEventActions.Move && !scrolling && Math.Abs(e.GetY() - downY) > ViewConfiguration.Get(Context).ScaledTouchSlop)
+				scrolling = true;
 		}
 
 		int ColumnWidth(int width) { return Math.Max(0, (width - PaddingLeft - PaddingRight) / Columns); }

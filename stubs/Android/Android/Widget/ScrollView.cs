@@ -1,4 +1,4 @@
-// Stand-in for Android.Widget.ScrollView: one child of any height, shown from ScrollY down.
+// Stand-in for Android.Widget.ScrollView: one child of any height, shown from ScrollY down; a vertical drag moves it.
 using System;
 using Android.Content;
 using Android.Views;
@@ -30,6 +30,39 @@ namespace Android.Widget
 			if (c != null && c.Visibility != ViewStates.Gone)
 				c.Layout(PaddingLeft, PaddingTop, PaddingLeft + c.MeasuredWidth, PaddingTop + c.MeasuredHeight);
 			ScrollTo(ScrollX, ScrollY);
+		}
+
+		float downY, lastY;
+		bool scrolling;
+
+		/// <summary>Takes over a touch that moves up or down by more than the touch slop, to scroll.</summary>
+		public override bool OnInterceptTouchEvent(MotionEvent ev)
+		{
+			Track(ev);
+			return scrolling;
+		}
+
+		/// <summary>A vertical drag scrolls the child with the finger.</summary>
+		public override bool OnTouchEvent(MotionEvent e)
+		{
+			Track(e);
+			if (scrolling)
+			{
+				ScrollTo(ScrollX, ScrollY + (int)(lastY - e.GetY()));
+				lastY = e.GetY();
+			}
+			return true;
+		}
+
+		void Track(MotionEvent e)
+		{
+			if (e.ActionMasked == MotionEventActions.Down)
+			{
+				downY = lastY = e.GetY();
+				scrolling = false;
+			}
+			else if (e.ActionMasked == MotionEventActions.Move && !scrolling && Math.Abs(e.GetY() - downY) > ViewConfiguration.Get(Context).ScaledTouchSlop)
+				scrolling = true;
 		}
 
 		/// <summary>Kept within the child: 0 up to the child's height less the visible height.</summary>

@@ -299,8 +299,8 @@ namespace com.zalvono.ui.android.controls
                         res = newWidget;
                         View nativeView = (View)((BaseWidget)newWidget).NativeControl;
 
-                        // Makes every child view clickable, so that taps reach the item view's
-                        // click listener.
+                        // Makes every child view without click handlers not clickable, so that
+                        // taps on them reach the item view's click listener.
                         UISupport.SetClickableForAllViews((BaseWidget)newWidget);
                         element = new EMapInternalElements(nativeView, ((BaseWidget)newWidget));
 

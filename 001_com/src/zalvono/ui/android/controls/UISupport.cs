@@ -160,7 +160,10 @@ namespace com.zalvono.ui.android.controls
         }
 
         /// <summary>
-        /// Makes the native view of the widget and of all the widgets inside it clickable.
+        /// Leaves clickable, in a row's widget and all the widgets inside it, only the native views
+        /// of widgets that have Click handlers of their own (the row's buttons). The others stop
+        /// taking taps, so a tap on them goes on to the row's list (its item click, or the click
+        /// listener its adapter sets on the row afterwards).
         /// </summary>
         public static void SetClickableForAllViews(BaseWidget widget)
         {
@@ -168,7 +171,7 @@ namespace com.zalvono.ui.android.controls
                 return;
             View native = widget.NativeControl as View;
             if (native != null)
-                native.Clickable = true;
+                native.Clickable = HasClickHandlers(widget);
 
             WidgetsCollection children = null;
             if (widget is iWidgetsContainer)
@@ -179,6 +182,20 @@ namespace com.zalvono.ui.android.controls
                 return;
             foreach (iWidget child in children)
                 SetClickableForAllViews(child as BaseWidget);
+        }
+
+        /// <summary>
+        /// Whether the widget's own Click event (declared by its class or a base class) has handlers.
+        /// </summary>
+        static bool HasClickHandlers(BaseWidget widget)
+        {
+            for (Type t = widget.GetType(); t != null; t = t.BaseType)
+            {
+                System.Reflection.FieldInfo click = t.GetField("Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
+                if (click != null && typeof(Delegate).IsAssignableFrom(click.FieldType))
+                    return click.GetValue(widget) != null;
+            }
+            return false;
         }
 
         /// <summary>
