@@ -77,8 +77,12 @@ public sealed class AppFixture : IDisposable
 	/// </summary>
 	public void ScrollTo(string name, int n = 0, string swipeOn = null)
 	{
+		Host.Run(0.3);
 		for (int i = 0, y = Y(name, n), last = int.MinValue; i < 6 && y != last && y >= Android.Views.WindowManagerStandIn.HeightPixels * 3 / 4; i++, last = y, y = Y(name, n))
+		{
 			Assert.True(Host.Swipe(swipeOn, "up"), Host.Show());
+			Host.Run(0.3);
+		}
 		Assert.True(Host.OnScreen(Host.Find(name, n)), Host.Show());
 	}
 

@@ -310,6 +310,7 @@ public class Jobs24To33Tracker : Jobs24To33Base
 		WaitFor(() => Shows("tvDuration (TextView): 0h 1m"));
 		// The dial's handle starts at the right of its ring (0 degrees); drawn round to the lower left (135 degrees) it chooses 2h 35m.
 		var dial = (View)app.Host.Find("durationSelector").NativeControl;
+		WaitFor(() => dial.Width > 0);
 		float r = Math.Min(dial.Width, dial.Height) / 2f * 0.85f;
 		Assert.True(app.Host.Drag("durationSelector", -r * 1.7071f, r * 0.7071f, dial.Width / 2f + r, dial.Height / 2f));
 		WaitFor(() => Shows("tvDuration (TextView): 2h 35m"));
@@ -432,9 +433,12 @@ public class Jobs24To33Activity : Jobs24To33Base
 	public void Job31_TimeOfDayShowsTheWalkInItsHour()
 	{
 		RexTracker.Ble.Add(Walk(10, 20, 900));
+		// A paid tracker: an unpaid one has the service alert over the activity list.
+		Store.SetSubscription("EVO0000001", -365);
 		try
 		{
 			OpenActivity();
+			WaitFor(() => !Pet("Rex").BlockNewActionForSubscription && app.Host.Find("panelViewStateAlert") == null);
 			app.ScrollTo("btnTimeFocus", 0, "lvMain");
 			Assert.True(app.Host.Tap("btnTimeFocus"));
 			Assert.True(app.WaitForPage("vcActivityTimeFocus"), app.Host.Show());
@@ -442,6 +446,7 @@ public class Jobs24To33Activity : Jobs24To33Base
 		}
 		finally
 		{
+			Store.SetSubscription("EVO0000001", null);
 			RexTracker.Ble.Clear();
 		}
 	}
@@ -450,9 +455,12 @@ public class Jobs24To33Activity : Jobs24To33Base
 	public void Job31_SimilarPetsSetsTheDayAgainstTheAverage()
 	{
 		RexTracker.Ble.Add(Walk(10, 20, 900));
+		// A paid tracker: an unpaid one has the service alert over the activity list.
+		Store.SetSubscription("EVO0000001", -365);
 		try
 		{
 			OpenActivity();
+			WaitFor(() => !Pet("Rex").BlockNewActionForSubscription && app.Host.Find("panelViewStateAlert") == null);
 			app.ScrollTo("btnSimilarPets", 0, "lvMain");
 			Assert.True(app.Host.Tap("btnSimilarPets"));
 			Assert.True(app.WaitForPage("vcActivitySimilarPet"), app.Host.Show());
@@ -461,6 +469,7 @@ public class Jobs24To33Activity : Jobs24To33Base
 		}
 		finally
 		{
+			Store.SetSubscription("EVO0000001", null);
 			RexTracker.Ble.Clear();
 		}
 	}

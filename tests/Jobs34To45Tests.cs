@@ -142,7 +142,9 @@ public class Jobs34To45Community : Jobs34To45Base, IDisposable
 	{
 		var story = AddStory(Me);
 		OpenStoriesOf(Me);
+		WaitFor(() => app.Host.OnScreen(app.Host.Find("ivOptions")));
 		Assert.True(app.Host.Tap("ivOptions"));
+		WaitFor(() => app.Host.OnScreen(app.Host.Find("btnDelete")));
 		Assert.True(app.Host.Tap("btnDelete"));
 		WaitFor(() => app.Host.Find("btnConfirm") != null);
 		Assert.True(app.Host.Tap("btnConfirm"));
