@@ -73,12 +73,12 @@ public sealed class AppFixture : IDisposable
 
 	/// <summary>
 	/// Swipes up on the screen (or on the list named by swipeOn), as the user scrolls, until the widget sits in the
-	/// screen's upper three quarters, clear of the bars at the bottom, or the page will not scroll further.
+	/// screen's upper three quarters, clear of the bars at the bottom, or (at the end of the page) for at most six swipes.
 	/// </summary>
 	public void ScrollTo(string name, int n = 0, string swipeOn = null)
 	{
 		Host.Run(0.3);
-		for (int i = 0, y = Y(name, n), last = int.MinValue; i < 6 && y != last && y >= Android.Views.WindowManagerStandIn.HeightPixels * 3 / 4; i++, last = y, y = Y(name, n))
+		for (int i = 0; i < 6 && Y(name, n) >= Android.Views.WindowManagerStandIn.HeightPixels * 3 / 4; i++)
 		{
 			Assert.True(Host.Swipe(swipeOn, "up"), Host.Show());
 			Host.Run(0.3);

@@ -85,6 +85,8 @@ public abstract class Jobs24To33Base
 	/// <summary>Pulls the dashboard's top panel down, with a tap on its handle, when its button is not on the screen.</summary>
 	protected void OpenTopPanel(string button)
 	{
+		// Once the panel has finished sliding after the pet switch.
+		app.Host.Run(1);
 		if (!app.Host.OnScreen(app.Host.Find(button)))
 			Assert.True(app.Host.Tap("panelMover"), app.Host.Show());
 		WaitFor(() => app.Host.OnScreen(app.Host.Find(button)));
@@ -439,8 +441,9 @@ public class Jobs24To33Activity : Jobs24To33Base
 		{
 			OpenActivity();
 			WaitFor(() => !Pet("Rex").BlockNewActionForSubscription && app.Host.Find("panelViewStateAlert") == null);
-			app.ScrollTo("btnTimeFocus", 0, "lvMain");
-			Assert.True(app.Host.Tap("btnTimeFocus"));
+			// The first of that name: the activity list's own row.
+			app.ScrollTo("btnTimeFocus", 1);
+			Assert.True(app.Host.Tap("btnTimeFocus", 1));
 			Assert.True(app.WaitForPage("vcActivityTimeFocus"), app.Host.Show());
 			WaitFor(() => app.Host.Widgets().OfType<ProgressBar>().Any(p => p.InstanceName == "pbWalkValue" && p.BarCaption == " 20min"));
 		}
@@ -461,8 +464,9 @@ public class Jobs24To33Activity : Jobs24To33Base
 		{
 			OpenActivity();
 			WaitFor(() => !Pet("Rex").BlockNewActionForSubscription && app.Host.Find("panelViewStateAlert") == null);
-			app.ScrollTo("btnSimilarPets", 0, "lvMain");
-			Assert.True(app.Host.Tap("btnSimilarPets"));
+			// The first of that name: the activity list's own row.
+			app.ScrollTo("btnSimilarPets", 1);
+			Assert.True(app.Host.Tap("btnSimilarPets", 1));
 			Assert.True(app.WaitForPage("vcActivitySimilarPet"), app.Host.Show());
 			// Today's minutes against the week's daily average (20 min over 7 days: 2).
 			WaitFor(() => Shows("tvLegend0 (TextView): walk_activity: 20 / 2"));
