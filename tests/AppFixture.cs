@@ -71,6 +71,31 @@ public sealed class AppFixture : IDisposable
 		Assert.True(WaitForPage("vcLogin", 20), Host.Show());
 	}
 
+	/// <summary>
+	/// Swipes up on the screen (or on the list named by swipeOn), as the user scrolls, until the widget sits in the
+	/// screen's upper three quarters, clear of the bars at the bottom, or (at the end of the page) for at most six swipes.
+	/// </summary>
+	public void ScrollTo(string name, int n = 0, string swipeOn = null)
+	{
+		Host.Run(0.3);
+		int height = Android.Views.WindowManagerStandIn.HeightPixels;
+		for (int i = 0; i < 6 && (Y(name, n) >= height * 3 / 4 || Y(name, n) < height / 8); i++)
+		{
+			Assert.True(Host.Swipe(swipeOn, Y(name, n) < height / 8 ? "down" : "up"), Host.Show());
+			Host.Run(0.3);
+		}
+		Assert.True(Host.OnScreen(Host.Find(name, n)), Host.Show());
+	}
+
+	/// <summary>The height of the middle of the widget's place on the screen.</summary>
+	int Y(string name, int n)
+	{
+		var view = (Android.Views.View)Host.Find(name, n).NativeControl;
+		int[] at = new int[2];
+		view.GetLocationInWindow(at);
+		return at[1] + view.Height / 2;
+	}
+
 	public void Dispose()
 	{
 		Server.Stop();

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Android.OS;
 using Android.Views;
 using com.torverio.mobile;
 using com.zalvono.ui.Widgets;
@@ -84,32 +83,27 @@ public abstract class Jobs24To33Base
 		WaitFor(() => Pet("Mia") == null && Client.WorkSpace.SelectedPetRenronix?.Name == "Rex", 30);
 	}
 
+	/// <summary>Pulls the dashboard's top panel down, with a tap on its handle, when its button is not on the screen.</summary>
+	protected void OpenTopPanel(string button)
+	{
+		// Once the panel has finished sliding after the pet switch.
+		app.Host.Run(1);
+		if (!app.Host.OnScreen(app.Host.Find(button)))
+			Assert.True(app.Host.Tap("panelMover"), app.Host.Show());
+		WaitFor(() => app.Host.OnScreen(app.Host.Find(button)));
+	}
+
 	/// <summary>Runs the queue so the host's layout pass gives widgets their size and place.</summary>
 	protected void LayOut()
 	{
 		app.Host.Run(0.3);
 	}
 
-	/// <summary>A finger dragged across the widget, right to left to go forward (after a layout pass).</summary>
+	/// <summary>A finger drawn across the widget, right to left to go forward (after a layout pass).</summary>
 	protected void Swipe(string name, bool forward = true)
 	{
 		LayOut();
-		View view = (View)app.Host.Find(name).NativeControl;
-		long now = SystemClock.UptimeMillis();
-		float y = view.Height / 2f, from = view.Width * (forward ? 0.9f : 0.1f), to = view.Width * (forward ? 0.1f : 0.9f);
-		view.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, from, y, MetaKeyStates.None));
-		view.DispatchTouchEvent(MotionEvent.Obtain(now, now + 20, MotionEventActions.Move, (from + to) / 2, y, MetaKeyStates.None));
-		view.DispatchTouchEvent(MotionEvent.Obtain(now, now + 40, MotionEventActions.Up, to, y, MetaKeyStates.None));
-	}
-
-	/// <summary>A tap on the list row that holds the named widget (the list's item click).</summary>
-	protected bool TapRow(string name)
-	{
-		View row = app.Host.Find(name)?.NativeControl as View;
-		while (row != null && !(row.Parent is Android.Widget.AdapterView))
-			row = row.Parent as View;
-		var list = row?.Parent as Android.Widget.AdapterView;
-		return list != null && list.PerformItemClick(row, Enumerable.Range(0, list.ChildCount).First(i => list.GetChildAt(i) == row), 0);
+		Assert.True(app.Host.Swipe(name, forward ? "left" : "right"), app.Host.Show());
 	}
 
 	protected static T FindView<T>(View view) where T : View
@@ -318,10 +312,17 @@ public class Jobs24To33Tracker : Jobs24To33Base
 	public void Job27_TheTrackerFlashesItsLightForTheChosenTime()
 	{
 		StartWithRexReady();
+		OpenTopPanel("btnLight");
 		Assert.True(app.Host.Tap("btnLight"));
 		WaitFor(() => Shows("tvDuration (TextView): 0h 1m"));
+		// The dial's handle starts at the right of its ring (0 degrees); drawn round to the lower left (135 degrees) it chooses 2h 35m.
+		var dial = (View)app.Host.Find("durationSelector").NativeControl;
+		WaitFor(() => dial.Width > 0);
+		float r = Math.Min(dial.Width, dial.Height) / 2f * 0.85f;
+		Assert.True(app.Host.Drag("durationSelector", -r * 1.7071f, r * 0.7071f, dial.Width / 2f + r, dial.Height / 2f));
+		WaitFor(() => Shows("tvDuration (TextView): 2h 35m"));
 		Assert.True(app.Host.Tap("btnConfirm"));
-		WaitFor(() => RexTracker.LightDur == 1 && Pet("Rex").State.FlashLightStatus == enumFlashLightStatus.flsOn && app.Host.Find("ivFlashLight") != null, 40);
+		WaitFor(() => RexTracker.LightDur == 155 && Pet("Rex").State.FlashLightStatus == enumFlashLightStatus.flsOn && app.Host.Find("ivFlashLight") != null, 40);
 	}
 
 	[Fact]
@@ -332,6 +333,7 @@ public class Jobs24To33Tracker : Jobs24To33Base
 		{
 			Swipe("fvPets");
 			WaitFor(() => Client.WorkSpace.SelectedPetRenronix.Name == "Mia" && Pet("Mia").State.OperatingStatus == enumOperatingStatus.osNormal, 30);
+			OpenTopPanel("btnSound");
 			Assert.True(app.Host.Tap("btnSound"));
 			WaitFor(() => Shows("tvDuration (TextView): 5s"));
 			Assert.True(app.Host.Tap("btnConfirm"));
@@ -432,15 +434,21 @@ public class Jobs24To33Activity : Jobs24To33Base
 	public void Job31_TimeOfDayShowsTheWalkInItsHour()
 	{
 		RexTracker.Ble.Add(Walk(10, 20, 900));
+		// A paid tracker: an unpaid one has the service alert over the activity list.
+		Store.SetSubscription("EVO0000001", -365);
 		try
 		{
 			OpenActivity();
-			Assert.True(app.Host.Tap("btnTimeFocus"));
+			WaitFor(() => !Pet("Rex").BlockNewActionForSubscription && app.Host.Find("panelViewStateAlert") == null);
+			// The first of that name: the activity list's own row.
+			app.ScrollTo("btnTimeFocus", 1);
+			Assert.True(app.Host.Tap("btnTimeFocus", 1));
 			Assert.True(app.WaitForPage("vcActivityTimeFocus"), app.Host.Show());
 			WaitFor(() => app.Host.Widgets().OfType<ProgressBar>().Any(p => p.InstanceName == "pbWalkValue" && p.BarCaption == " 20min"));
 		}
 		finally
 		{
+			Store.SetSubscription("EVO0000001", null);
 			RexTracker.Ble.Clear();
 		}
 	}
@@ -449,16 +457,22 @@ public class Jobs24To33Activity : Jobs24To33Base
 	public void Job31_SimilarPetsSetsTheDayAgainstTheAverage()
 	{
 		RexTracker.Ble.Add(Walk(10, 20, 900));
+		// A paid tracker: an unpaid one has the service alert over the activity list.
+		Store.SetSubscription("EVO0000001", -365);
 		try
 		{
 			OpenActivity();
-			Assert.True(app.Host.Tap("btnSimilarPets"));
+			WaitFor(() => !Pet("Rex").BlockNewActionForSubscription && app.Host.Find("panelViewStateAlert") == null);
+			// The first of that name: the activity list's own row.
+			app.ScrollTo("btnSimilarPets", 1);
+			Assert.True(app.Host.Tap("btnSimilarPets", 1));
 			Assert.True(app.WaitForPage("vcActivitySimilarPet"), app.Host.Show());
 			// Today's minutes against the week's daily average (20 min over 7 days: 2).
 			WaitFor(() => Shows("tvLegend0 (TextView): walk_activity: 20 / 2"));
 		}
 		finally
 		{
+			Store.SetSubscription("EVO0000001", null);
 			RexTracker.Ble.Clear();
 		}
 	}
@@ -516,12 +530,8 @@ public class Jobs24To33Social : Jobs24To33Base
 			Assert.True(app.Host.Tap("ivPetStoryAdd"));
 			Assert.True(app.WaitForPage("vcMakeStory"), app.Host.Show());
 			app.Host.Run(1);
-			// A finger held on the shutter for two seconds.
-			View shutter = (View)app.Host.Find("ivStart").NativeControl;
-			long now = SystemClock.UptimeMillis();
-			shutter.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, shutter.Width / 2f, shutter.Height / 2f, MetaKeyStates.None));
-			app.Host.Run(2);
-			shutter.DispatchTouchEvent(MotionEvent.Obtain(now, now + 2000, MotionEventActions.Up, shutter.Width / 2f, shutter.Height / 2f, MetaKeyStates.None));
+			// A finger held on the shutter.
+			Assert.True(app.Host.LongPress("ivStart"));
 			Assert.True(app.WaitForPage("vcDashboard"), app.Host.Show());
 			WaitFor(() => Store.Stories.Count == before.Count + 2 && !Client.KMSession.SocialUser.UserStories.IsUploadingStory);
 			Assert.Equal("video", Store.Stories.Except(before).Last().Type);

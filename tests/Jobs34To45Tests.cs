@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using Android.Views;
-using Android.Widget;
 using com.torverio.mobile;
 using Server;
 using Xunit;
@@ -16,31 +14,12 @@ public abstract class Jobs34To45Base
 
 	protected Jobs34To45Base(AppFixture app) { this.app = app; }
 
-	/// <summary>A tap on the list (or scroller) row that shows the widget with that name (and text): the row's item click, raised as the list raises it on a tap.</summary>
+	/// <summary>A tap on the shown widget with that name (and text), the innermost where they repeat: the touch goes on to the list (or scroller) row around it.</summary>
 	protected bool TapRow(string name, string text = null)
 	{
-		View row = app.Host.Widgets().LastOrDefault(w => w.InstanceName == name && (text == null || w.GetType().GetProperty("Text", typeof(string))?.GetValue(w) as string == text))?.NativeControl as View;
-		while (row != null && !(row.Parent is AdapterView) && !(row.Parent is AndroidX.RecyclerView.Widget.RecyclerView))
-			row = row.Parent as View;
-		var list = row?.Parent as AdapterView;
-		if (list != null)
-			list.PerformItemClick(row, Enumerable.Range(0, list.ChildCount).First(i => list.GetChildAt(i) == row), 0);
-		return row != null && (list != null || row.PerformClick());
-	}
-
-	/// <summary>Puts the focus in the widget's text field, as a touch on it does (the host taps the middle of the field's outer view, which has no size).</summary>
-	protected bool Focus(string name)
-	{
-		var field = TextField(app.Host.Find(name)?.NativeControl as View);
-		return field != null && field.RequestFocus();
-	}
-
-	static Android.Widget.EditText TextField(View view)
-	{
-		var field = view as Android.Widget.EditText;
-		for (int i = 0; field == null && view is ViewGroup && i < ((ViewGroup)view).ChildCount; i++)
-			field = TextField(((ViewGroup)view).GetChildAt(i));
-		return field;
+		var named = app.Host.Widgets().Where(w => w.InstanceName == name).ToList();
+		int n = named.FindLastIndex(w => text == null || w.GetType().GetProperty("Text", typeof(string))?.GetValue(w) as string == text);
+		return n >= 0 && app.Host.Tap(name, n + 1);
 	}
 
 	protected bool Shows(string text) { return app.Host.Show().Contains(text); }
@@ -158,7 +137,9 @@ public class Jobs34To45Community : Jobs34To45Base, IDisposable
 	{
 		var story = AddStory(Me);
 		OpenStoriesOf(Me);
+		WaitFor(() => app.Host.OnScreen(app.Host.Find("ivOptions")));
 		Assert.True(app.Host.Tap("ivOptions"));
+		WaitFor(() => app.Host.OnScreen(app.Host.Find("btnDelete")));
 		Assert.True(app.Host.Tap("btnDelete"));
 		WaitFor(() => app.Host.Find("btnConfirm") != null);
 		Assert.True(app.Host.Tap("btnConfirm"));
@@ -174,7 +155,7 @@ public class Jobs34To45Community : Jobs34To45Base, IDisposable
 		{
 			OpenStoriesOf(Me);
 			Assert.True(app.Host.Tap("ivOptions"));
-			Assert.True(app.Host.Tap("btnDownload"));
+			WaitFor(() => app.Host.Tap("btnDownload"));
 			// The system's save dialog: the user names the file.
 			WaitFor(() => app.Host.Pick(saved));
 			Assert.True(new System.IO.FileInfo(saved).Length > 0);
@@ -222,7 +203,8 @@ public class Jobs34To45Community : Jobs34To45Base, IDisposable
 		Store.AddPost(Store.Pets.First(p => p.Id == 10), "IMAGE_CHANGED", "Rex has a new picture", "");
 		OpenVita();
 		WaitFor(() => Shows("Rex has a new picture") && app.Host.Find("elberoShare") != null);
-		var started = Started(() => { Assert.True(app.Host.Tap("elberoShare")); app.Host.Run(2); });
+		app.ScrollTo("elberoShare", 1);
+		var started = Started(() => { Assert.True(app.Host.Tap("elberoShare", 1)); app.Host.Run(2); });
 		Assert.Contains(started, l => l.StartsWith(Android.Content.Intent.ActionChooser + " "));
 	}
 
@@ -233,7 +215,7 @@ public class Jobs34To45Community : Jobs34To45Base, IDisposable
 		try
 		{
 			OpenStoriesOf(Anna);
-			Assert.True(Focus("tbMessage"));
+			Assert.True(app.Host.Tap("tbMessage"));
 			WaitFor(() => app.Host.Find("btnSendMessage") != null);
 			Assert.True(app.Host.Type("tbMessage", "Lovely!"));
 			Assert.True(app.Host.Tap("btnSendMessage"));
@@ -380,6 +362,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 			WaitFor(() => Shows("tbName (TextBox): Test"));
 			Assert.True(app.Host.Type("tbName", "Mario"));
 			Assert.True(app.Host.Type("tbAddress", "Via Po 3"));
+			app.ScrollTo("btnSave");
 			Assert.True(app.Host.Tap("btnSave"));
 			WaitFor(() => Me.Name == "Mario" && Me.Address == "Via Po 3");
 			Confirm("evo_user_profile_edit_success");
@@ -412,6 +395,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 		Open("btnProfile", "vcUserProfileEdit");
 		WaitFor(() => Shows("tbName (TextBox): Test"));
 		Assert.True(app.Host.Type("tbNickname", Anna.Nickname));
+		app.ScrollTo("btnSave");
 		Assert.True(app.Host.Tap("btnSave"));
 		Confirm("nickname_rules_exists");
 		Assert.Equal("tester", Me.Nickname);
