@@ -60,11 +60,12 @@ namespace com.torverio.mobile
 		}
 
 		/// <summary>
-		/// Every pet's pin follows its own position, not only the selected pet's.
+		/// Every pet's pin follows its own position, not only the selected pet's. The pet list is
+		/// merged on the loop's thread, so a copy of it is walked.
 		/// </summary>
 		private void WatchPets(bool watch)
 		{
-			foreach (PetRenronix pet in pKMClient.KMPetRenronix.PetRenronixColl)
+			foreach (PetRenronix pet in pKMClient.KMPetRenronix.PetRenronixColl.ToArray())
 			{
 				pet.State.PropertyChanged -= PetState_PropertyChanged;
 				if (watch)
