@@ -218,12 +218,13 @@ namespace Server
         {
             var p = c.Store.PetOf(c.User, c.I("petID"));
             if (p == null) return Ret(4);
+            string remoteLog = TrackerOf(c, p)?.RemoteLog;
             var d = new JObject
             {
                 ["Name"] = p.Name, ["ImageID"] = p.ImageId, ["ImageCloudURL"] = p.ImageId != null ? c.FileUrl(p.ImageId.Value) : null, ["BirthDate"] = p.BirthDate,
                 ["KindID"] = p.Kind, ["BreedtypeID"] = p.BreedType, ["BreedID"] = p.Breed, ["PreciseWeight"] = p.Weight, ["PreciseLength"] = p.Length,
                 ["Gender"] = p.Gender, ["Sterilized"] = p.Sterilized, ["ActivityProfile"] = p.Activity, ["ColourID"] = p.Colour,
-                ["LivingEnvironment"] = p.Living, ["RemoteLogEnabled"] = TrackerOf(c, p)?.RemoteLog != null ? 1 : 0, ["RemoteLogCommands"] = TrackerOf(c, p)?.RemoteLog ?? ""
+                ["LivingEnvironment"] = p.Living, ["RemoteLogEnabled"] = remoteLog != null ? 1 : 0, ["RemoteLogCommands"] = remoteLog ?? ""
             };
             if (p.Tracker != null) d["RenronixID"] = p.Tracker;
             var r = Ret(0);

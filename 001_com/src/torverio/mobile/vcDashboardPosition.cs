@@ -78,9 +78,12 @@ namespace com.torverio.mobile
 			RunOnUIThread(() => { WatchPets(true); UpdateUI(false); });
 		}
 
+		/// <summary>
+		/// The selected pet's changes already redraw through SelectedPetStatePropertyChanged.
+		/// </summary>
 		private void PetState_PropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
-			if (e.PropertyName == "Latitude")
+			if (e.PropertyName == "Latitude" && sender != pKMClient.WorkSpace.SelectedPetRenronix?.State)
 				RunOnUIThread(() => UpdateUI(false));
 		}
 
