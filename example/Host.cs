@@ -144,8 +144,9 @@ namespace Example
 			int width = WindowManagerStandIn.WidthPixels, height = WindowManagerStandIn.HeightPixels;
 			if (root == null || (!root.IsLayoutRequested && root.Width == width))
 				return;
-			// Twice, as the device's next frames do: views sized by the first pass measure their children by that size.
-			for (int pass = 0; pass < 2; pass++)
+			// Three times, as the device's next frames do: a page shown inside another (a layer) is sized by the first pass,
+			// sizes its widgets in the second, and they measure their children by that size in the third.
+			for (int pass = 0; pass < 3; pass++)
 			{
 				root.Measure(View.MeasureSpec.MakeMeasureSpec(width, MeasureSpecMode.Exactly), View.MeasureSpec.MakeMeasureSpec(height, MeasureSpecMode.Exactly));
 				root.Layout(0, 0, width, height);

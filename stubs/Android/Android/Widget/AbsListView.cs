@@ -109,8 +109,20 @@ namespace Android.Widget
 
 		int ColumnWidth(int width) { return Math.Max(0, (width - PaddingLeft - PaddingRight) / Columns); }
 
+		bool sizedByRows;
+
+		/// <summary>A list with no room yet (laid out empty) builds its rows once a layout gives it room, as the device's list fills only the room it has.</summary>
+		internal override bool WaitsForRoom { get { return !sizedByRows && (Width <= 0 || Height <= 0); } }
+
 		protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
 		{
+			// A list as tall as its rows measures them to know its height.
+			if (RowsPending && MeasureSpec.GetMode(heightMeasureSpec) != MeasureSpecMode.Exactly)
+			{
+				sizedByRows = true;
+				Populate();
+				sizedByRows = false;
+			}
 			int width = MeasureSpec.GetSize(widthMeasureSpec), total = 0, rowHeight = 0;
 			int childWidth = MeasureSpec.MakeMeasureSpec(ColumnWidth(width), MeasureSpecMode.Exactly);
 			for (int i = 0; i < ChildCount; i++)
@@ -129,6 +141,11 @@ namespace Android.Widget
 
 		protected override void OnLayout(bool changed, int l, int t, int r, int b)
 		{
+			if (RowsPending && !WaitsForRoom)
+			{
+				Populate();
+				Measure(MeasureSpec.MakeMeasureSpec(r - l, MeasureSpecMode.Exactly), MeasureSpec.MakeMeasureSpec(b - t, MeasureSpecMode.Exactly));
+			}
 			int colWidth = ColumnWidth(r - l), y = PaddingTop, rowHeight = 0;
 			for (int i = 0; i < ChildCount; i++)
 			{

@@ -38,9 +38,21 @@ namespace Android.Widget
 			}
 		}
 
+		/// <summary>Set while the view waits for room to build its rows in.</summary>
+		internal bool RowsPending;
+
+		/// <summary>Whether the rows wait for a layout that gives the view room.</summary>
+		internal virtual bool WaitsForRoom { get { return false; } }
+
 		/// <summary>The rows shown before are handed back to the adapter to reuse (convertView), as a list recycles its rows.</summary>
 		internal void Populate()
 		{
+			RowsPending = WaitsForRoom;
+			if (RowsPending)
+			{
+				RequestLayout();
+				return;
+			}
 			View[] old = new View[ChildCount];
 			for (int i = 0; i < old.Length; i++)
 				old[i] = GetChildAt(i);
