@@ -73,14 +73,13 @@ namespace Android.Widget
 			base.ScrollTo(0, Math.Max(0, Math.Min(y, max)));
 		}
 
-		float downY, lastY;
-		bool scrolling;
+		readonly VerticalDrag drag = new VerticalDrag();
 
 		/// <summary>Takes over a touch that moves up or down by more than the touch slop, to scroll.</summary>
 		public override bool OnInterceptTouchEvent(MotionEvent ev)
 		{
-			Track(ev);
-			return scrolling;
+			drag.Track(Context, ev);
+			return drag.Scrolling;
 		}
 
 		/// <summary>A vertical drag scrolls the rows with the finger; a touch lifted without one is a tap on the row under it.</summary>
@@ -88,41 +87,23 @@ namespace Android.Widget
 		{
 			if (!Enabled)
 				return false;
-			Track(e);
-			if (!scrolling)
+			drag.Track(Context, e);
+			if (!drag.Scrolling)
 				return base.OnTouchEvent(e);
-			ScrollTo(0, ScrollY + (int)(lastY - e.GetY()));
-			lastY = e.GetY();
+			ScrollTo(0, ScrollY + drag.Step(e));
 			return true;
-		}
-
-		void Track(MotionEvent e)
-		{
-			if (e.ActionMasked == MotionEventActions.Down)
-			{
-				downY = lastY = e.GetY();
-				scrolling = false;
-			}
-			else if (e.ActionMasked == MotionEventActions.Move && !scrolling && Math.Abs(e.GetY() - downY) > ViewConfiguration.Get(Context).ScaledTouchSlop)
-				scrolling = true;
 		}
 
 		int ColumnWidth(int width) { return Math.Max(0, (width - PaddingLeft - PaddingRight) / Columns); }
 
-		bool sizedByRows;
-
 		/// <summary>A list with no room yet (laid out empty) builds its rows once a layout gives it room, as the device's list fills only the room it has.</summary>
-		internal override bool WaitsForRoom { get { return !sizedByRows && (Width <= 0 || Height <= 0); } }
+		internal override bool WaitsForRoom { get { return Width <= 0 || Height <= 0; } }
 
 		protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
 		{
 			// A list as tall as its rows measures them to know its height.
 			if (RowsPending && MeasureSpec.GetMode(heightMeasureSpec) != MeasureSpecMode.Exactly)
-			{
-				sizedByRows = true;
-				Populate();
-				sizedByRows = false;
-			}
+				BuildRows();
 			int width = MeasureSpec.GetSize(widthMeasureSpec), total = 0, rowHeight = 0;
 			int childWidth = MeasureSpec.MakeMeasureSpec(ColumnWidth(width), MeasureSpecMode.Exactly);
 			for (int i = 0; i < ChildCount; i++)
@@ -143,7 +124,7 @@ namespace Android.Widget
 		{
 			if (RowsPending && !WaitsForRoom)
 			{
-				Populate();
+				BuildRows();
 				Measure(MeasureSpec.MakeMeasureSpec(r - l, MeasureSpecMode.Exactly), MeasureSpec.MakeMeasureSpec(b - t, MeasureSpecMode.Exactly));
 			}
 			int colWidth = ColumnWidth(r - l), y = PaddingTop, rowHeight = 0;

@@ -44,15 +44,20 @@ namespace Android.Widget
 		/// <summary>Whether the rows wait for a layout that gives the view room.</summary>
 		internal virtual bool WaitsForRoom { get { return false; } }
 
-		/// <summary>The rows shown before are handed back to the adapter to reuse (convertView), as a list recycles its rows.</summary>
+		/// <summary>Builds the rows now, or, while the view waits for room, in a later layout.</summary>
 		internal void Populate()
 		{
 			RowsPending = WaitsForRoom;
 			if (RowsPending)
-			{
 				RequestLayout();
-				return;
-			}
+			else
+				BuildRows();
+		}
+
+		/// <summary>The rows shown before are handed back to the adapter to reuse (convertView), as a list recycles its rows.</summary>
+		internal void BuildRows()
+		{
+			RowsPending = false;
 			View[] old = new View[ChildCount];
 			for (int i = 0; i < old.Length; i++)
 				old[i] = GetChildAt(i);

@@ -32,37 +32,22 @@ namespace Android.Widget
 			ScrollTo(ScrollX, ScrollY);
 		}
 
-		float downY, lastY;
-		bool scrolling;
+		readonly VerticalDrag drag = new VerticalDrag();
 
 		/// <summary>Takes over a touch that moves up or down by more than the touch slop, to scroll.</summary>
 		public override bool OnInterceptTouchEvent(MotionEvent ev)
 		{
-			Track(ev);
-			return scrolling;
+			drag.Track(Context, ev);
+			return drag.Scrolling;
 		}
 
 		/// <summary>A vertical drag scrolls the child with the finger.</summary>
 		public override bool OnTouchEvent(MotionEvent e)
 		{
-			Track(e);
-			if (scrolling)
-			{
-				ScrollTo(ScrollX, ScrollY + (int)(lastY - e.GetY()));
-				lastY = e.GetY();
-			}
+			drag.Track(Context, e);
+			if (drag.Scrolling)
+				ScrollTo(ScrollX, ScrollY + drag.Step(e));
 			return true;
-		}
-
-		void Track(MotionEvent e)
-		{
-			if (e.ActionMasked == MotionEventActions.Down)
-			{
-				downY = lastY = e.GetY();
-				scrolling = false;
-			}
-			else if (e.ActionMasked == MotionEventActions.Move && !scrolling && Math.Abs(e.GetY() - downY) > ViewConfiguration.Get(Context).ScaledTouchSlop)
-				scrolling = true;
 		}
 
 		/// <summary>Kept within the child: 0 up to the child's height less the visible height.</summary>
