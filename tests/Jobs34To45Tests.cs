@@ -295,6 +295,24 @@ public class Jobs34To45Menu : Jobs34To45Base
 		finally { Store.Popup = null; }
 	}
 
+	[Fact]
+	public void Job39CalledDestinationOpensThePageItAnswers()
+	{
+		Store.Popup = Popup("P3", "see_plans", "/site/plan", "from=popup");
+		Store.Popup["action_type"] = "CALL_DESTINATION";
+		try
+		{
+			Client.KMSession.LastServicePopupCheck = DateTime.MinValue;
+			OpenMenu();
+			WaitFor(() => Shows("tvText (TextView): see_plans"));
+			int before = app.Host.HandedOut.Count;
+			Assert.True(app.Host.Tap("btnAction"));
+			WaitFor(() => app.Host.HandedOut.Count > before);
+			Assert.Equal(Android.Content.Intent.ActionView + " " + app.Api + "/site/plan?from=popup", app.Host.HandedOut.Last());
+		}
+		finally { Store.Popup = null; Client.KMSession.ShowServicePopup = false; }
+	}
+
 	/// <summary>Opens the menu with a paid tracker (the review is asked only then) and the last ask the given days ago.</summary>
 	void OpenMenuForReview(int daysSinceLastAsk)
 	{

@@ -45,6 +45,7 @@ namespace Server
             s.Map(ServiceUrl.GetKipppyServiceURL("/app/service_popup"), ServicePopup, 0);
             s.Map(ServiceUrl.GetKipppyServiceURL("/site/login"), PaymentPage, 0);
             s.Map(ServiceUrl.GetKipppyServiceURL("/site/transaction-success"), c => c.Html("Payment complete", ""), 0);
+            s.Map(ServiceUrl.GetKipppyServiceURL("/site/{0}"), PopupPage, 0);
             s.Map("/mobile/paid.php", c => c.Html("Payment complete", ""), 0);
         }
 
@@ -454,6 +455,19 @@ namespace Server
             var r = new JObject { ["show"] = c.Store.Popup != null };
             if (c.Store.Popup != null) r.Merge(c.Store.Popup);
             return r;
+        }
+
+        /// <summary>
+        /// The page the store's popup names: a plain page. The app's own call of a CALL_DESTINATION
+        /// (sent with no Accept header, unlike a browser's) is told to open that page.
+        /// </summary>
+        private static JObject PopupPage(Call c)
+        {
+            var p = c.Store.Popup;
+            if (p == null || !string.Equals(c.Path, BackendServer.ApiPath(ServiceUrl.GetKipppyServiceURL((string)p["destination_url"])), StringComparison.OrdinalIgnoreCase)) return c.NotFound();
+            if ((string)p["action_type"] == "CALL_DESTINATION" && !c.Browser)
+                return new JObject { ["action_type"] = "OPEN_DESTINATION", ["destination_url"] = p["destination_url"], ["destination_url_params"] = p["destination_url_params"] };
+            return c.Html(c.Route.Groups[1].Value, "");
         }
 
         /// <summary>

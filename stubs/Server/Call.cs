@@ -29,6 +29,8 @@ namespace Server
         public byte[] Out;
         public string OutType, Location;
         public int Status = 200;
+        /// <summary>True when the caller names what it accepts, as a browser or curl does (the app's HttpClient calls do not).</summary>
+        public bool Browser;
 
         public Call(HttpListenerRequest r, Store store)
         {
@@ -37,6 +39,7 @@ namespace Server
             Path = r.Url.AbsolutePath;
             BaseUrl = "http://" + r.Url.Authority;
             Sid = r.Cookies["PHPSESSID"]?.Value;
+            Browser = r.AcceptTypes != null;
             byte[] raw;
             using (var ms = new MemoryStream()) { r.InputStream.CopyTo(ms); raw = ms.ToArray(); }
             string type = r.ContentType ?? "";
