@@ -515,7 +515,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 	}
 
 	[Fact]
-	public void Job43UnconfirmedEmailCanHaveTheConfirmationSentAgain()
+	public void Job43UnconfirmedEmailCanHaveTheConfirmationSentAgainAndItsLinkConfirmsIt()
 	{
 		Me.EmailConfirm = 0;
 		try
@@ -525,6 +525,11 @@ public class Jobs34To45Menu : Jobs34To45Base
 			WaitFor(() => Shows("tvNote (TextView): email_management_not_confirmed") && app.Host.Find("tvResendEmail") != null);
 			Assert.True(app.Host.Tap("tvResendEmail"));
 			Confirm("register_success_desc");
+			// The user opens the mail's link; the app's next start shows the address confirmed.
+			using (var http = new System.Net.Http.HttpClient()) Assert.True(http.GetAsync(Store.LastCode).Result.IsSuccessStatusCode);
+			OpenUserProfile();
+			Open("btnEmailManagement", "vcUserProfileEmailSettings");
+			WaitFor(() => Shows("tvNote (TextView): email_management_confirmed"));
 		}
 		finally { Me.EmailConfirm = 1; }
 	}

@@ -45,6 +45,7 @@ namespace Server
             s.Map(ServiceUrl.GetKipppyServiceURL("/app/service_popup"), ServicePopup, 0);
             s.Map(ServiceUrl.GetKipppyServiceURL("/site/login"), PaymentPage, 0);
             s.Map(ServiceUrl.GetKipppyServiceURL("/site/transaction-success"), c => c.Html("Payment complete", ""), 0);
+            s.Map(ServiceUrl.GetKipppyServiceURL("/site/confirm-email"), ConfirmEmail, 0);
             s.Map(ServiceUrl.GetKipppyServiceURL("/site/{0}"), PopupPage, 0);
             s.Map("/mobile/paid.php", c => c.Html("Payment complete", ""), 0);
         }
@@ -179,8 +180,20 @@ namespace Server
         private static JObject ResendConfirmMail(Call c)
         {
             if (c.User.EmailConfirm == 1) return Ret(340);
-            c.Store.Send(c.User.Email, "Please confirm your e-mail address.", null);
+            c.User.ConfirmToken = Store.RandomHex(16);
+            string link = c.BaseUrl + BackendServer.ApiPath(ServiceUrl.GetKipppyServiceURL("/site/confirm-email")) + "?token=" + c.User.ConfirmToken;
+            c.Store.Send(c.User.Email, "Please confirm your e-mail address: " + link, link);
             return Ret(0);
+        }
+
+        /// <summary>The link of the confirmation mail: its token confirms that account's e-mail.</summary>
+        private static JObject ConfirmEmail(Call c)
+        {
+            var u = c.Has("token") ? c.Store.Users.FirstOrDefault(x => x.ConfirmToken == c.S("token")) : null;
+            if (u == null) return c.Html("Link not valid", "");
+            u.EmailConfirm = 1;
+            u.ConfirmToken = null;
+            return c.Html("E-mail confirmed", "");
         }
 
         private static JObject ChangePassword(Call c)

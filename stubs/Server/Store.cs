@@ -17,7 +17,7 @@ namespace Server
             public int Id;
             public string Email = "", Password, Sha256, Md5, PhoneCountry = "", Phone = "", Name = "", Surname = "", Nickname = "";
             public string CountryId = "1", LanguageId = "1", StateId = "", City = "", Address = "", Zip = "", Gender = "M", BirthDate = "0000-00-00";
-            public string RegistrationRequirements = "", Token;
+            public string RegistrationRequirements = "", Token, ConfirmToken;
             public int EmailConfirm = 1, PhoneValidated = 1, ImageId;
             public bool HasReadCatSafety, ForceChangePwd, ForcePasswordReset, EldarixAccepted;
             public DateTime NicknameChanged, ResetSent;
