@@ -295,6 +295,24 @@ public class Jobs34To45Menu : Jobs34To45Base
 		finally { Store.Popup = null; }
 	}
 
+	[Fact]
+	public void Job39CalledDestinationOpensThePageItAnswers()
+	{
+		Store.Popup = Popup("P3", "see_plans", "/site/plan", "from=popup");
+		Store.Popup["action_type"] = "CALL_DESTINATION";
+		try
+		{
+			Client.KMSession.LastServicePopupCheck = DateTime.MinValue;
+			OpenMenu();
+			WaitFor(() => Shows("tvText (TextView): see_plans"));
+			int before = app.Host.HandedOut.Count;
+			Assert.True(app.Host.Tap("btnAction"));
+			WaitFor(() => app.Host.HandedOut.Count > before);
+			Assert.Equal(Android.Content.Intent.ActionView + " " + app.Api + "/site/plan?from=popup", app.Host.HandedOut.Last());
+		}
+		finally { Store.Popup = null; Client.KMSession.ShowServicePopup = false; }
+	}
+
 	/// <summary>Opens the menu with a paid tracker (the review is asked only then) and the last ask the given days ago.</summary>
 	void OpenMenuForReview(int daysSinceLastAsk)
 	{
@@ -497,7 +515,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 	}
 
 	[Fact]
-	public void Job43UnconfirmedEmailCanHaveTheConfirmationSentAgain()
+	public void Job43UnconfirmedEmailCanHaveTheConfirmationSentAgainAndItsLinkConfirmsIt()
 	{
 		Me.EmailConfirm = 0;
 		try
@@ -507,6 +525,11 @@ public class Jobs34To45Menu : Jobs34To45Base
 			WaitFor(() => Shows("tvNote (TextView): email_management_not_confirmed") && app.Host.Find("tvResendEmail") != null);
 			Assert.True(app.Host.Tap("tvResendEmail"));
 			Confirm("register_success_desc");
+			// The user opens the mail's link; the app's next start shows the address confirmed.
+			using (var http = new System.Net.Http.HttpClient()) Assert.True(http.GetAsync(Store.LastCode).Result.IsSuccessStatusCode);
+			OpenUserProfile();
+			Open("btnEmailManagement", "vcUserProfileEmailSettings");
+			WaitFor(() => Shows("tvNote (TextView): email_management_confirmed"));
 		}
 		finally { Me.EmailConfirm = 1; }
 	}
