@@ -65,4 +65,25 @@ public class StartProgramTests
 			server.Stop();
 		}
 	}
+
+	[Fact]
+	public void PushAfterARestartIsShownOnTheChannelsTheInstallCreated()
+	{
+		var server = new Server.BackendServer(AppFixture.FreePort());
+		server.Start();
+		try
+		{
+			string api = "http://127.0.0.1:" + server.Port, data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "app-start-" + System.Guid.NewGuid().ToString("N"));
+			// The first start logs in and goes through the walkthrough to the dashboard, which creates the channels.
+			string first = RunExample(api, data, "wait 8\ntype tbUsername test@example.com\ntype tbPassword test1234\ntap btnLogin\nwait 10\n" + string.Concat(System.Linq.Enumerable.Repeat("tap btnNext\nwait 0.5\n", 12)) + "wait 5\nquit\n");
+			Assert.Contains("device token received", first);
+			// The next start, with the server out of reach, does not log in and creates none; the push names its channel.
+			string second = RunExample("http://127.0.0.1:" + AppFixture.FreePort(), data, "wait 5\npush {\"title\":\"Rex\",\"text\":\"Rex left home\",\"android_channel_id\":\"renronix.evo.vita\"}\nnotification\nquit\n");
+			Assert.Contains("Rex: Rex left home", second);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
 }

@@ -1,5 +1,9 @@
-// Stand-in for Android.App.NotificationManager: keeps the channels and the posted notifications.
+// Stand-in for Android.App.NotificationManager: keeps the channels (with the install, as JSON in <data folder>/notification_channels.json) and the posted notifications.
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.Json;
+using Android.Media;
 
 namespace Android.App
 {
@@ -9,7 +13,15 @@ namespace Android.App
 		readonly Dictionary<int, Notification> posted = new Dictionary<int, Notification>();
 		int lastId;
 
-		internal NotificationManager() { }
+		static string ChannelsFile { get { return Path.Combine(HostBridge.DataDirectory, "notification_channels.json"); } }
+
+		/// <summary>The channels the install created before, as the system keeps them across restarts.</summary>
+		internal NotificationManager()
+		{
+			if (File.Exists(ChannelsFile))
+				foreach (Saved s in JsonSerializer.Deserialize<List<Saved>>(File.ReadAllText(ChannelsFile)))
+					channels[s.Id] = s.Channel();
+		}
 
 		/// <summary>Stand-in only: the notifications on show, by id.</summary>
 		public IReadOnlyDictionary<int, Notification> Posted { get { lock (posted) return new Dictionary<int, Notification>(posted); } }
@@ -18,7 +30,12 @@ namespace Android.App
 		public void CreateNotificationChannel(NotificationChannel channel)
 		{
 			lock (channels)
-				channels.TryAdd(channel.Id, channel);
+			{
+				if (!channels.TryAdd(channel.Id, channel))
+					return;
+				Directory.CreateDirectory(HostBridge.DataDirectory);
+				File.WriteAllText(ChannelsFile, JsonSerializer.Serialize(channels.Values.Select(c => new Saved(c.Id, c.Name, c.Importance, c.Description, c.ShouldShowLights(), c.ShouldVibrate(), c.CanShowBadge(), c.VibrationPattern, c.Sound?.ToString(), c.AudioAttributes?.ContentType, c.AudioAttributes?.Usage)).ToList()));
+			}
 		}
 
 		public NotificationChannel GetNotificationChannel(string channelId)
@@ -54,6 +71,22 @@ namespace Android.App
 			}
 			n.ContentIntent?.Send();
 			return n;
+		}
+
+		/// <summary>A channel's settings as the file keeps them.</summary>
+		sealed record Saved(string Id, string Name, NotificationImportance Importance, string Description, bool Lights, bool Vibration, bool ShowBadge, long[] VibrationPattern, string Sound, AudioContentType? ContentType, AudioUsageKind? Usage)
+		{
+			public NotificationChannel Channel()
+			{
+				var channel = new NotificationChannel(Id, Name, Importance) { Description = Description };
+				channel.SetVibrationPattern(VibrationPattern);
+				channel.EnableVibration(Vibration);
+				channel.EnableLights(Lights);
+				channel.SetShowBadge(ShowBadge);
+				if (Sound != null)
+					channel.SetSound(Android.Net.Uri.Parse(Sound), ContentType == null ? null : new AudioAttributes.Builder().SetContentType(ContentType.Value).SetUsage(Usage.Value).Build());
+				return channel;
+			}
 		}
 	}
 }
