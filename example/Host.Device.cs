@@ -84,6 +84,27 @@ namespace Example
 			return ": " + string.Join(", ", map.Annotations.Cast<MapViewerAnnotation>().Select(a => a is MapViewerPushpinAnnotation pin ? a.Name + " " + pin.Latitude.ToString("0.####", culture) + "," + pin.Longitude.ToString("0.####", culture) : a.Name));
 		}
 
+		/// <summary>The user goes to the phone's home screen: the front activity pauses and stops, and the app is in the background; false when the home screen shows already.</summary>
+		public bool Home()
+		{
+			Activity front = Front;
+			if (front == null)
+				return false;
+			front.PerformPause();
+			front.PerformStop();
+			away = true;
+			return true;
+		}
+
+		/// <summary>The user taps the app's icon on the home screen: the system sends the app the launcher intent (a running app's task comes back to the front); false while the app is in front.</summary>
+		public bool Open()
+		{
+			if (Front != null)
+				return false;
+			Launch(null, Application.PackageManager.GetLaunchIntentForPackage(Application.PackageName).AddFlags(ActivityFlags.NewTask | ActivityFlags.ResetTaskIfNeeded), -1);
+			return true;
+		}
+
 		/// <summary>A push message arrives with that data (the JSON the backend sends, under "default"), delivered as the push service does to the app's messaging service.</summary>
 		public void Push(string json)
 		{

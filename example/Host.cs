@@ -21,11 +21,13 @@ namespace Example
 	{
 		readonly List<Activity> stack = new List<Activity>();
 		int task;
+		bool away;
 		readonly Dictionary<Activity, KeyValuePair<Activity, int>> results = new Dictionary<Activity, KeyValuePair<Activity, int>>();
 
 		public Application Application { get; private set; }
 
-		public Activity Front { get { return stack.Count > 0 ? stack[stack.Count - 1] : null; } }
+		/// <summary>The activity on the screen; none while the app is behind the home screen.</summary>
+		public Activity Front { get { return stack.Count > 0 && !away ? stack[stack.Count - 1] : null; } }
 
 		/// <summary>Creates the application, points the app at the backend and starts the launcher activity.</summary>
 		public void Start(string apiUrl)
@@ -57,8 +59,8 @@ namespace Example
 		public void CloseAll()
 		{
 			task++;
-			while (Front != null)
-				Close(Front, false);
+			while (stack.Count > 0)
+				Close(stack[stack.Count - 1], false);
 		}
 
 		/// <summary>Closes every activity and starts the launcher again, as when the user reopens the app.</summary>
@@ -78,6 +80,12 @@ namespace Example
 				return;
 			}
 			Activity previous = Front;
+			// An activity of its own task (no affinity) shows without the app's task; the launcher intent to the app's task
+			// in the background brings the task to the front and starts the (single-task) launcher in it, marked so.
+			bool ownTask = type.GetCustomAttribute<ActivityAttribute>()?.TaskAffinity == "";
+			if (away && !ownTask && intent.Categories?.Contains(Intent.CategoryLauncher) == true && stack.Any(a => !a.IsFinishing))
+				intent.AddFlags(ActivityFlags.BroughtToFront);
+			away &= ownTask;
 			if (previous != null)
 				previous.PerformPause();
 			Activity activity = (Activity)Activator.CreateInstance(type);
@@ -103,7 +111,7 @@ namespace Example
 			int index = stack.IndexOf(activity);
 			if (index < 0)
 				return;
-			bool wasFront = index == stack.Count - 1;
+			bool wasFront = index == stack.Count - 1 && !away;
 			stack.RemoveAt(index);
 			if (wasFront)
 			{

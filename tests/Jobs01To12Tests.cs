@@ -101,6 +101,20 @@ public class Jobs01To12Tests
 	}
 
 	[Fact]
+	public void Job03_NotificationTappedInTheBackgroundBringsTheRunningAppBack()
+	{
+		StartRegistered();
+		BaseView page = app.Host.Page;
+		Assert.True(app.Host.Home());
+		Assert.Equal(enumApplicationState.asBackground, ZALVONOApplication.GetInstance().CurrentApplicationState);
+		app.Host.Push("{\"title\":\"Rex\",\"text\":\"Rex is home\",\"notification_type\":\"MAP_ENTER\"}");
+		Assert.Equal("Rex: Rex is home", app.Host.TapNotification());
+		app.Host.Run(1);
+		Assert.Same(page, app.Host.Page);
+		Assert.Equal(enumApplicationState.asForeground, ZALVONOApplication.GetInstance().CurrentApplicationState);
+	}
+
+	[Fact]
 	public void Job04_PushTokenIsRegisteredOnlyWhileLoggedIn()
 	{
 		app.StartLoggedOut();
