@@ -1,4 +1,4 @@
-// The start, its part for the phone and the world outside the app: push messages, the notification shade, the Bluetooth and Wi-Fi switches, the phone's position, the system's prompts and file picker, and what the app hands to other apps.
+// The start, its part for the phone and the world outside the app: the home screen and the app's icon, push messages, the notification shade, the Bluetooth and Wi-Fi switches, the phone's position, the system's prompts, date picker and file picker, and what the app hands to other apps.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -121,6 +121,16 @@ namespace Example
 			return n == null ? null : n.Extras.GetString(Notification.ExtraTitle) + ": " + n.Extras.GetString(Notification.ExtraText);
 		}
 
+		/// <summary>The user sets the date on the platform's date picker the app opened (tap positive then confirms it); false when none shows.</summary>
+		public bool SetDate(DateTime date)
+		{
+			var picker = Dialog as DatePickerDialog;
+			if (picker == null)
+				return false;
+			picker.UpdateDate(date.Year, date.Month - 1, date.Day);
+			return true;
+		}
+
 		/// <summary>The user switches Bluetooth on or off in the phone's settings.</summary>
 		public void SwitchBluetooth(bool on)
 		{
@@ -153,11 +163,16 @@ namespace Example
 		/// <summary>The phone is carried to that place.</summary>
 		public void MovePhone(double lat, double lng) { Android.Locations.LocationManager.MoveTo(lat, lng); }
 
-		/// <summary>The user picks that file in the system's file picker the app opened, or names the file to save to, which the picker makes (null: backs out of it); false when no picker shows.</summary>
+		/// <summary>The user picks that file in the system's file picker the app opened, or names the file to save to, which the picker makes (null: backs out of it); false when no picker shows. A file to open that is not there cannot be picked: the picker stays.</summary>
 		public bool Pick(string path)
 		{
 			if (picking == null)
 				return false;
+			if (path != null && !pickingCreates && !File.Exists(path))
+			{
+				Out.WriteLine("no file " + path);
+				return true;
+			}
 			Activity from = picking;
 			picking = null;
 			if (path == null)

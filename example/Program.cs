@@ -1,6 +1,7 @@
 // The start: runs the app as the Android host would, with standard input as the touch screen.
 using System;
 using System.Collections.Concurrent;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 
@@ -29,23 +30,29 @@ namespace Example
 				string[] part = line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
 				if (part.Length == 0)
 					continue;
+				string given = line.Trim().Substring(part[0].Length).Trim(), rest, name = Name(given, out rest);
 				switch (part[0])
 				{
 					case "tap":
-						if (part.Length < 2 || !host.Tap(part[1], part.Length > 2 ? int.Parse(part[2]) : 0)) Console.WriteLine("no widget " + (part.Length > 1 ? part[1] : "") + " on the screen");
+						int n = 0;
+						if (rest != "" && !int.TryParse(rest, out n)) Console.WriteLine("tap NAME [N]: N is a number, not " + rest);
+						else if (name == "" || !host.Tap(name, n)) Console.WriteLine("no widget " + name + " on the screen");
 						break;
 					case "swipe":
-						if (part.Length < 2 || !host.Swipe(part.Length > 2 ? part[1] : null, part[part.Length - 1])) Console.WriteLine("no widget " + (part.Length > 2 ? part[1] : "") + " on the screen, or no direction left|right|up|down");
+						int cut = given.LastIndexOf(' ');
+						name = cut < 0 ? null : Name(given.Substring(0, cut).Trim(), out rest);
+						if (given == "" || !host.Swipe(name, given.Substring(cut + 1))) Console.WriteLine("no widget " + name + " on the screen, or no direction left|right|up|down");
 						break;
 					case "longpress":
-						if (part.Length < 2 || !host.LongPress(part[1])) Console.WriteLine("no widget " + (part.Length > 1 ? part[1] : "") + " on the screen");
+						if (name == "" || !host.LongPress(name)) Console.WriteLine("no widget " + name + " on the screen");
 						break;
 					case "drag":
-						float[] move = part.Length > 2 ? part[2].Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(v => float.Parse(v, System.Globalization.CultureInfo.InvariantCulture)).ToArray() : new float[0];
-						if (move.Length < 2 || !host.Drag(part[1], move[0], move[1], move.Length > 3 ? move[2] : float.NaN, move.Length > 3 ? move[3] : float.NaN)) Console.WriteLine("no widget " + (part.Length > 1 ? part[1] : "") + " on the screen");
+						float[] move = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(v => float.TryParse(v, NumberStyles.Float, CultureInfo.InvariantCulture, out float f) ? f : float.NaN).ToArray();
+						if (move.Length < 2 || move.Any(float.IsNaN)) Console.WriteLine("drag NAME DX DY [X Y]: DX, DY, X and Y are numbers");
+						else if (!host.Drag(name, move[0], move[1], move.Length > 3 ? move[2] : float.NaN, move.Length > 3 ? move[3] : float.NaN)) Console.WriteLine("no widget " + name + " on the screen");
 						break;
 					case "type":
-						if (part.Length < 2 || !host.Type(part[1], part.Length > 2 ? part[2] : "")) Console.WriteLine("no text field " + (part.Length > 1 ? part[1] : ""));
+						if (name == "" || !host.Type(name, rest)) Console.WriteLine("no text field " + name);
 						break;
 					case "back":
 						host.Back();
@@ -55,7 +62,9 @@ namespace Example
 						Console.Write(host.Show());
 						break;
 					case "wait":
-						host.Run(part.Length > 1 ? double.Parse(part[1], System.Globalization.CultureInfo.InvariantCulture) : 1);
+						double seconds = 1;
+						if (given != "" && !double.TryParse(given, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) Console.WriteLine("wait SECONDS: a number");
+						else host.Run(seconds);
 						break;
 					case "push":
 						if (part.Length < 2) Console.WriteLine("push JSON");
@@ -63,6 +72,17 @@ namespace Example
 						break;
 					case "notification":
 						Console.WriteLine(host.TapNotification() ?? "no notification");
+						break;
+					case "home":
+						if (!host.Home()) Console.WriteLine("the home screen shows already");
+						break;
+					case "open":
+						if (!host.Open()) Console.WriteLine("the app is in front already");
+						break;
+					case "date":
+						DateTime date;
+						if (!DateTime.TryParseExact(given, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out date)) Console.WriteLine("date YYYY-MM-DD");
+						else if (!host.SetDate(date)) Console.WriteLine("no date picker open");
 						break;
 					case "bluetooth":
 						if (part.Length > 1 && (part[1] == "on" || part[1] == "off")) host.SwitchBluetooth(part[1] == "on");
@@ -74,8 +94,9 @@ namespace Example
 						else Console.WriteLine("wifi join SSID [BSSID], wifi leave");
 						break;
 					case "position":
-						string[] at = part.Length > 2 ? (part[1] + " " + part[2]).Split(' ') : new string[0];
-						if (at.Length == 2) host.MovePhone(double.Parse(at[0], System.Globalization.CultureInfo.InvariantCulture), double.Parse(at[1], System.Globalization.CultureInfo.InvariantCulture));
+						string[] at = given.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+						double lat, lng;
+						if (at.Length == 2 && double.TryParse(at[0], NumberStyles.Float, CultureInfo.InvariantCulture, out lat) && double.TryParse(at[1], NumberStyles.Float, CultureInfo.InvariantCulture, out lng)) host.MovePhone(lat, lng);
 						else Console.WriteLine("position LAT LNG");
 						break;
 					case "pick":
@@ -90,10 +111,21 @@ namespace Example
 						Environment.Exit(0);
 						break;
 					default:
-						Console.WriteLine("commands: tap NAME [N], swipe [NAME] left|right|up|down, longpress NAME, drag NAME DX DY [X Y], type NAME TEXT, back, show, wait SECONDS, push JSON, notification, bluetooth on|off|allow|deny, wifi join SSID [BSSID], wifi leave, position LAT LNG, pick [PATH], tracker SERIAL [away], quit");
+						Console.WriteLine("commands: tap NAME [N], swipe [NAME] left|right|up|down, longpress NAME, drag NAME DX DY [X Y], type NAME TEXT, back, show, wait SECONDS, push JSON, notification, home, open, date YYYY-MM-DD, bluetooth on|off|allow|deny, wifi join SSID [BSSID], wifi leave, position LAT LNG, pick [PATH], tracker SERIAL [away], quit");
 						break;
 				}
 			}
+		}
+
+		/// <summary>The widget's name at the start of a command's arguments (a word, or a text in quotes as show prints it), and the rest after it.</summary>
+		static string Name(string given, out string rest)
+		{
+			bool quoted = given.StartsWith("\"");
+			int end = quoted ? given.IndexOf('"', 1) : given.IndexOf(' ');
+			if (end < 0)
+				end = given.Length;
+			rest = end < given.Length ? given.Substring(end + 1).Trim() : "";
+			return quoted ? given.Substring(1, end - 1) : given.Substring(0, end);
 		}
 	}
 }

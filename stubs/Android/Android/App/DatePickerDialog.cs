@@ -18,12 +18,13 @@ namespace Android.App
 			UpdateDate(year, month, dayOfMonth);
 		}
 
-		/// <summary>Sets the date shown (month is 0-based).</summary>
+		/// <summary>Sets the date shown (month is 0-based), which the dialog's header shows.</summary>
 		public void UpdateDate(int year, int month, int dayOfMonth)
 		{
 			this.year = year;
 			this.month = month;
 			this.dayOfMonth = dayOfMonth;
+			SetTitle(new System.DateTime(year, month + 1, dayOfMonth).ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture));
 		}
 
 		public override void Click(int which)
