@@ -13,33 +13,69 @@ namespace Example
 		/// The N-th shown widget of that name (from 1, in the order Show lists them), or where no widget has that name,
 		/// of those without a name that show that text; with N 0 the innermost one.
 		/// </summary>
-		public iWidget Find(string name, int n)
+		public iWidget Find(string name, int n) { return Named(Widgets(true), name, n); }
+
+		static iWidget Named(List<iWidget> shown, string name, int n)
 		{
-			List<iWidget> shown = Widgets(true), found = shown.Where(w => w.InstanceName == name).ToList();
+			List<iWidget> found = shown.Where(w => w.InstanceName == name).ToList();
 			if (found.Count == 0)
 				found = shown.Where(w => string.IsNullOrEmpty(w.InstanceName) && TextOf(w) == name).ToList();
 			return n <= 0 ? found.LastOrDefault() : found.ElementAtOrDefault(n - 1);
 		}
 
-		/// <summary>The middle of the widget's place on the screen (as last laid out), or null when it shows nothing.</summary>
-		static float[] Middle(iWidget widget)
+		/// <summary>As Find, counting only the widgets on the screen: the one a touch can reach.</summary>
+		iWidget FindOnScreen(string name, int n) { return Named(Widgets(true).Where(OnScreen).ToList(), name, n); }
+
+		/// <summary>
+		/// The part of the widget's place that shows on the screen (left, top, right, bottom, in pixels): its place, clipped by
+		/// the place of every view around it (moved by their scrolling) and by the screen's edges; null when no part shows or
+		/// a page opened over it covers it.
+		/// </summary>
+		int[] Visible(iWidget widget)
 		{
 			View view = widget?.NativeControl as View;
-			if (view == null)
+			if (view == null || UnderAPage(view, PageViews()))
 				return null;
 			int[] at = new int[2];
 			view.GetLocationInWindow(at);
-			return new[] { at[0] + view.Width / 2f, at[1] + view.Height / 2f };
+			int[] box = { at[0], at[1], at[0] + view.Width, at[1] + view.Height };
+			for (View v = view.Parent as View; v != null; v = v.Parent as View)
+			{
+				v.GetLocationInWindow(at);
+				Clip(box, at[0], at[1], at[0] + v.Width, at[1] + v.Height);
+			}
+			Clip(box, 0, 0, WindowManagerStandIn.WidthPixels, WindowManagerStandIn.HeightPixels);
+			return box[0] < box[2] && box[1] < box[3] ? box : null;
+		}
+
+		static void Clip(int[] box, int left, int top, int right, int bottom)
+		{
+			box[0] = System.Math.Max(box[0], left);
+			box[1] = System.Math.Max(box[1], top);
+			box[2] = System.Math.Min(box[2], right);
+			box[3] = System.Math.Min(box[3], bottom);
+		}
+
+		/// <summary>Whether the view, or a view around it, lies under a page opened over it in the same frame.</summary>
+		static bool UnderAPage(View view, HashSet<View> pages)
+		{
+			for (View v = view; v != null && v.Parent is ViewGroup; v = (View)v.Parent)
+				if (UnderAPage((ViewGroup)v.Parent, ((ViewGroup)v.Parent).IndexOfChild(v), pages))
+					return true;
+			return false;
+		}
+
+		/// <summary>The middle of the part of the widget's place that is on the screen (as last laid out), or null when none is.</summary>
+		float[] Middle(iWidget widget)
+		{
+			int[] box = Visible(widget);
+			return box == null ? null : new[] { (box[0] + box[2]) / 2f, (box[1] + box[3]) / 2f };
 		}
 
 		static bool OnScreen(float x, float y) { return x >= 0 && y >= 0 && x < WindowManagerStandIn.WidthPixels && y < WindowManagerStandIn.HeightPixels; }
 
-		/// <summary>Whether the middle of the widget's place is on the screen (not scrolled away or beyond an edge).</summary>
-		public bool OnScreen(iWidget widget)
-		{
-			float[] middle = Middle(widget);
-			return middle != null && OnScreen(middle[0], middle[1]);
-		}
+		/// <summary>Whether a part of the widget's place is on the screen: not scrolled away, beyond an edge, cut off by the view around it or under another page.</summary>
+		public bool OnScreen(iWidget widget) { return Visible(widget) != null; }
 
 		/// <summary>
 		/// A finger put on the middle of the widget (with no name, of the screen) and drawn towards "left", "right", "up"
@@ -49,7 +85,7 @@ namespace Example
 		{
 			LayOut();
 			float w = WindowManagerStandIn.WidthPixels, h = WindowManagerStandIn.HeightPixels;
-			float[] from = name == null ? new[] { w / 2, h / 2 } : Middle(Find(name, n));
+			float[] from = name == null ? new[] { w / 2, h / 2 } : Middle(FindOnScreen(name, n));
 			if (from == null || !new[] { "left", "right", "up", "down" }.Contains(direction))
 				return false;
 			float x = direction == "left" ? w / 10 : direction == "right" ? w * 9 / 10 : from[0];
@@ -61,7 +97,7 @@ namespace Example
 		bool Press(string name, int n, long held)
 		{
 			LayOut();
-			float[] at = Middle(Find(name, n));
+			float[] at = Middle(FindOnScreen(name, n));
 			return at != null && Touch(at[0], at[1], 0, 0, 1, held);
 		}
 
@@ -75,12 +111,14 @@ namespace Example
 		public bool Drag(string name, float dx, float dy, float x = float.NaN, float y = float.NaN)
 		{
 			LayOut();
-			View view = Find(name, 0)?.NativeControl as View;
+			iWidget widget = FindOnScreen(name, 0);
+			View view = widget?.NativeControl as View;
 			if (view == null)
 				return false;
 			int[] at = new int[2];
 			view.GetLocationInWindow(at);
-			return Touch(at[0] + (float.IsNaN(x) ? view.Width / 2f : x), at[1] + (float.IsNaN(y) ? view.Height / 2f : y), dx, dy, 10, 20);
+			float[] middle = Middle(widget);
+			return Touch(float.IsNaN(x) ? middle[0] : at[0] + x, float.IsNaN(y) ? middle[1] : at[1] + y, dx, dy, 10, 20);
 		}
 
 		/// <summary>

@@ -189,29 +189,61 @@ namespace Example
 			}
 		}
 
-		/// <summary>The named widgets the front activity shows, in drawing order (innermost last); with unnamed, also those without a name that show a text.</summary>
+		/// <summary>
+		/// The named widgets the front activity shows, in drawing order (innermost last), those scrolled away included; with
+		/// unnamed, also those without a name that show a text. Widgets of a page under another page are not shown.
+		/// </summary>
 		public List<iWidget> Widgets(bool unnamed = false)
 		{
 			var found = new List<iWidget>();
 			if (Front != null)
-				Walk(Front.ContentView, found, unnamed);
+				Walk(Front.ContentView, found, unnamed, PageViews());
 			return found;
 		}
 
-		static string TextOf(iWidget widget) { return widget.GetType().GetProperty("Text", typeof(string))?.GetValue(widget) as string; }
+		/// <summary>What a text widget shows as the user reads it: a label's drawn text (translated and cased), a field's text.</summary>
+		static string TextOf(iWidget widget)
+		{
+			var label = widget?.NativeControl as ETextView;
+			return label != null ? label.Text : widget?.GetType().GetProperty("Text", typeof(string))?.GetValue(widget) as string;
+		}
 
-		static void Walk(View view, List<iWidget> found, bool unnamed)
+		static void Walk(View view, List<iWidget> found, bool unnamed, HashSet<View> pages)
 		{
 			if (view == null || view.Visibility != ViewStates.Visible)
 				return;
 			BaseWidget widget = (view as IViewBase)?.AttachedWidget;
+			// A custom widget (a switch, a row) is drawn by its root panel, and shows there by its own name.
+			if (widget?.ParentIView is CustomWidget custom && custom.NativeControl == view)
+				widget = custom;
 			if (widget != null && widget.Layout != null && widget.Layout.Visibility != Visibility.Visible)
 				return;
 			if (widget != null && (!string.IsNullOrEmpty(widget.InstanceName) || unnamed && !string.IsNullOrEmpty(TextOf(widget))) && !found.Contains(widget))
 				found.Add(widget);
 			var group = view as ViewGroup;
 			for (int i = 0; group != null && i < group.ChildCount; i++)
-				Walk(group.GetChildAt(i), found, unnamed);
+				if (!UnderAPage(group, i, pages))
+					Walk(group.GetChildAt(i), found, unnamed, pages);
+		}
+
+		/// <summary>The views of the front activity's pages (its fragments).</summary>
+		HashSet<View> PageViews()
+		{
+			var window = Front as AndroidX.Fragment.App.FragmentActivity;
+			return new HashSet<View>(window == null ? new View[0] : window.SupportFragmentManager.Fragments.Select(f => f.View).Where(v => v != null));
+		}
+
+		/// <summary>Whether a page drawn later in the group (one opened over the others in its frame) covers the whole place of the child at index i.</summary>
+		static bool UnderAPage(ViewGroup group, int i, HashSet<View> pages)
+		{
+			View c = group.GetChildAt(i);
+			for (int j = i + 1; j < group.ChildCount; j++)
+			{
+				View p = group.GetChildAt(j);
+				if (pages.Contains(p) && p.Visibility == ViewStates.Visible && p.GetX() <= c.GetX() && p.GetY() <= c.GetY() && p.GetX() + p.Width >= c.GetX() + c.Width && p.GetY() + p.Height >= c.GetY() + c.Height)
+					return true;
+			}
+			return false;
 		}
 
 		/// <summary>The shown widget with that name (the innermost one where names repeat).</summary>
@@ -221,10 +253,10 @@ namespace Example
 		public AlertDialog Dialog { get { lock (Android.App.Dialog.Showing) return Android.App.Dialog.Showing.OfType<AlertDialog>().LastOrDefault(); } }
 
 		/// <summary>
-		/// A touch down and up in the middle of the widget's place on the screen (the N-th shown of that name, from 1; with N 0
-		/// the innermost), dispatched from the front activity's root view, so a touch the widget does not take goes on to the
-		/// row and list around it; false when it is not on the screen. On a showing alert dialog, "positive", "negative" or
-		/// "itemN" press its buttons or list items.
+		/// A touch down and up in the middle of the part of the widget's place that is on the screen (the N-th of that name on
+		/// the screen, from 1; with N 0 the innermost one there), dispatched from the front activity's root view, so a touch the
+		/// widget does not take goes on to the row and list around it; false when none is on the screen. On a showing alert
+		/// dialog, "positive", "negative" or "itemN" press its buttons or list items (false for an item it does not have).
 		/// </summary>
 		public bool Tap(string name, int n = 0)
 		{
@@ -234,7 +266,7 @@ namespace Example
 				int item;
 				if (name == "positive" || name == "negative")
 					dialog.Click(name == "positive" ? AlertDialog.ButtonPositive : AlertDialog.ButtonNegative);
-				else if (name.StartsWith("item") && int.TryParse(name.Substring(4), out item))
+				else if (name.StartsWith("item") && int.TryParse(name.Substring(4), out item) && item >= 0 && item < (dialog.Adapter?.Count ?? 0))
 					dialog.Click(item);
 				else
 					return false;
@@ -246,20 +278,21 @@ namespace Example
 		/// <summary>Types into the widget's native text field.</summary>
 		public bool Type(string name, string text)
 		{
-			var field = TextField(Find(name)?.NativeControl as View);
+			var field = Inner<Android.Widget.TextView>(Find(name)?.NativeControl as View);
 			if (field == null)
 				return false;
 			field.Text = text;
 			return true;
 		}
 
-		static Android.Widget.TextView TextField(View view)
+		/// <summary>The view itself or the first view of that kind inside it.</summary>
+		static T Inner<T>(View view) where T : View
 		{
-			var field = view as Android.Widget.TextView;
+			var found = view as T;
 			var group = view as ViewGroup;
-			for (int i = 0; field == null && group != null && i < group.ChildCount; i++)
-				field = TextField(group.GetChildAt(i));
-			return field;
+			for (int i = 0; found == null && group != null && i < group.ChildCount; i++)
+				found = Inner<T>(group.GetChildAt(i));
+			return found;
 		}
 
 		public void Back()
@@ -268,22 +301,57 @@ namespace Example
 				Front.OnBackPressed();
 		}
 
-		/// <summary>The front page's class and its visible widgets with their names and texts.</summary>
+		/// <summary>The front page's class and its visible widgets with their names and what they show.</summary>
 		public string Show()
 		{
 			var sb = new StringBuilder();
-			List<BaseView> pages = Pages;
+			HashSet<View> pageViews = PageViews();
+			List<BaseView> pages = Pages.Where(p => !UnderAPage(p.RootView?.NativeControl as View, pageViews)).ToList();
 			sb.AppendLine((Front == null ? "(no activity)" : Front.GetType().Name) + " / " + (Page == null ? "(no page)" : Page.GetType().Name) + string.Concat(pages.Skip(1).Where(p => p != Page).Select(p => " + " + p.GetType().Name)));
 			AlertDialog dialog = Dialog;
 			if (dialog != null)
-				sb.AppendLine("  dialog: " + dialog.Title + ": " + dialog.Message + (dialog.PositiveText == null ? "" : " [positive: " + dialog.PositiveText + "]") + (dialog.NegativeText == null ? "" : " [negative: " + dialog.NegativeText + "]") + (dialog.Adapter == null ? "" : " [item0-item" + (dialog.Adapter.Count - 1) + "]"));
+				sb.AppendLine("  dialog: " + dialog.Title + ": " + dialog.Message + (dialog.PositiveText == null ? "" : " [positive: " + dialog.PositiveText + "]") + (dialog.NegativeText == null ? "" : " [negative: " + dialog.NegativeText + "]") + string.Concat(Enumerable.Range(0, dialog.Adapter?.Count ?? 0).Select(i => " [item" + i + ": " + ItemText(dialog.Adapter, i) + "]")));
 			foreach (iWidget widget in Widgets(true))
 			{
-				PropertyInfo text = widget.GetType().GetProperty("Text", typeof(string));
-				string name = string.IsNullOrEmpty(widget.InstanceName) ? "\"" + TextOf(widget) + "\"" : widget.InstanceName;
-				sb.AppendLine("  " + name + " (" + widget.GetType().Name + ")" + (name[0] == '"' ? "" : text == null ? Drawn(widget) : ": " + text.GetValue(widget)) + (OnScreen(widget) ? "" : " [off the screen]"));
+				string name = string.IsNullOrEmpty(widget.InstanceName) ? "\"" + TextOf(widget) + "\"" : widget.InstanceName, shown = Reading(widget);
+				sb.AppendLine("  " + name + " (" + widget.GetType().Name + ")" + (name[0] == '"' || shown == null ? "" : ": " + shown) + (OnScreen(widget) ? "" : " [off the screen]"));
 			}
 			return sb.ToString();
 		}
+
+		/// <summary>The text a list dialog's row shows for that item.</summary>
+		static string ItemText(Android.Widget.IListAdapter adapter, int item)
+		{
+			return Inner<Android.Widget.TextView>(adapter.GetView(item, null, null))?.Text ?? adapter.GetItem(item)?.ToString();
+		}
+
+		/// <summary>
+		/// What the widget shows as the user reads it, or null: a text, a caption (of a formatted text, of a progress bar), the
+		/// state of a switch, a check box (an empty bordered square, filled when checked) or a selected button, the address of a
+		/// web view, a map's pins.
+		/// </summary>
+		static string Reading(iWidget widget)
+		{
+			var panel = widget as Panel;
+			View view = widget.NativeControl as View;
+			if (widget.GetType().GetProperty("Text", typeof(string)) != null)
+				return TextOf(widget) ?? "";
+			if (widget is FormattedTextView formatted)
+				return formatted.FormattedText?.ToString() ?? "";
+			if (widget is ProgressBar bar)
+				return bar.CaptionStyle == enumProgressCaptionStyle.csNone || string.IsNullOrWhiteSpace(bar.BarCaption) ? null : bar.BarCaption.Trim();
+			if (widget is operationButton toggle)
+				return toggle.LiveState == enumLiveState.lsOn ? "on" : toggle.LiveState == enumLiveState.lsOff ? "off" : "searching";
+			if (widget is Button button)
+				return button.State == enumCurrentState.csSelected ? "selected" : null;
+			if (panel != null && panel.Children.Count == 0 && view != null && view.Width > 0 && view.Width == view.Height && panel.Style?.BorderColor != null && panel.Style.BorderWidth?.Top > 0)
+				return SameColour(panel.Style.BackColor, panel.Style.BorderColor) ? "checked" : "unchecked";
+			if (Inner<Android.Webkit.WebView>(view) is Android.Webkit.WebView web)
+				return web.Url ?? "";
+			string pins = Drawn(widget);
+			return pins == "" ? null : pins.Substring(2);
+		}
+
+		static bool SameColour(ARGBColor a, ARGBColor b) { return a != null && b != null && a.A == b.A && a.R == b.R && a.G == b.G && a.B == b.B; }
 	}
 }

@@ -375,11 +375,11 @@ public class Jobs13To23Tests : IDisposable
 	void OnboardToDashboard()
 	{
 		Assert.True(app.WaitForPage("vcOnBoarding"), app.Host.Show());
-		Assert.True(Shows("tvTitle (TextView): onboarding_intro_title"), app.Host.Show());
+		Assert.True(Shows("tvTitle (TextView): Onboarding_intro_title"), app.Host.Show());
 		foreach (string section in new[] { "last_update", "live", "esa_in", "esa_out", "geo_in", "geo_out", "history", "activity", "battery" })
 		{
 			app.Host.Tap("btnNext");
-			Assert.True(Shows("tvTitle (TextView): onboarding_" + section + "_title", 5), app.Host.Show());
+			Assert.True(Shows("tvTitle (TextView): Onboarding_" + section + "_title", 5), app.Host.Show());
 		}
 		app.Host.Tap("btnNext");
 		Assert.True(app.WaitForPage("vcDashboard"), app.Host.Show());
@@ -403,7 +403,7 @@ public class Jobs13To23Tests : IDisposable
 		app.Host.Tap("btnCatNext");
 		app.Host.Tap("btnCatNext");
 		app.Host.Tap("btnCatNext");
-		Assert.True(Shows("tvTitle (TextView): onboarding_intro_title"), app.Host.Show());
+		Assert.True(Shows("tvTitle (TextView): Onboarding_intro_title"), app.Host.Show());
 	}
 
 	[Fact]
@@ -523,9 +523,9 @@ public class Jobs13To23Tests : IDisposable
 		OnboardToDashboard();
 		app.Host.Tap("btnMenu");
 		app.Host.Run(1);
-		// The logout row, near the end of the menu, is scrolled up to and tapped by its text.
-		app.ScrollTo("evo_logout");
-		Assert.True(app.Host.Tap("evo_logout"));
+		// The logout row, near the end of the menu, is scrolled up to and tapped by its text (drawn in capitals).
+		app.ScrollTo("EVO_LOGOUT");
+		Assert.True(app.Host.Tap("EVO_LOGOUT"));
 		Assert.True(Shows("tvText (TextView): logout_text_confirm"), app.Host.Show());
 		app.Host.Tap("btnConfirm");
 		Assert.True(app.WaitForPage("vcLogin"), app.Host.Show());

@@ -165,9 +165,9 @@ public class Jobs24To33Dashboard : Jobs24To33Base
 		try
 		{
 			cat = AddCat();
-			WaitFor(() => ShowsText("evo_view_state_kvsFirmwareUpdating_title") && !Shows("evo_service_alert_no_subscription_title"), 30);
+			WaitFor(() => ShowsText("evo_view_state_kvsFirmwareUpdating_title") && !Shows("Evo_service_alert_no_subscription_title"), 30);
 			Swipe("fvPets");
-			WaitFor(() => Shows("evo_service_alert_no_subscription_title") && !ShowsText("evo_view_state_kvsFirmwareUpdating_title"));
+			WaitFor(() => Shows("Evo_service_alert_no_subscription_title") && !ShowsText("evo_view_state_kvsFirmwareUpdating_title"));
 		}
 		finally
 		{
@@ -263,7 +263,7 @@ public class Jobs24To33Tracker : Jobs24To33Base
 	{
 		StartOnTheMap();
 		WaitFor(() => Pet("Rex").BlockNewActionForSubscription && Pet("Rex").State.OperatingStatus == enumOperatingStatus.osNormal, 30);
-		Assert.True(Shows("evo_service_alert_no_subscription_title"));
+		Assert.True(Shows("Evo_service_alert_no_subscription_title"));
 		Assert.True(app.Host.Tap("tvFunction"));
 		WaitFor(() => Shows("tvText (TextView): renew_subscription"));
 		Assert.True(app.Host.Tap("btnConfirm"));
@@ -386,7 +386,7 @@ public class Jobs24To33Activity : Jobs24To33Base
 		// Back to today if an earlier day is selected.
 		WaitFor(() =>
 		{
-			if (Shows("tvDay (TextView): today_upcase"))
+			if (Shows("tvDay (TextView): TODAY_UPCASE"))
 				return true;
 			app.Host.Tap("btnDayAfter");
 			return false;
@@ -402,7 +402,7 @@ public class Jobs24To33Activity : Jobs24To33Base
 		{
 			OpenActivity();
 			Assert.Equal("10 min", Value("run_activity"));
-			Assert.True(Shows("today_upcase"));
+			Assert.True(Shows("TODAY_UPCASE"));
 			Assert.Equal("900 STEPS", app.Host.Widgets().OfType<FormattedTextView>().Last(w => w.InstanceName == "ftvValue").FormattedText.ToString());
 		}
 		finally
@@ -422,7 +422,7 @@ public class Jobs24To33Activity : Jobs24To33Base
 			Assert.True(app.Host.Tap("btnActivity"));
 			WaitFor(() => Shows("tvInfo (TextView): what_is_health_rate") && Value("walk_activity") != null);
 			var monday = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
-			Assert.True(Shows("tvDay (TextView): " + monday.ToString("MMM d", System.Globalization.CultureInfo.InvariantCulture)));
+			Assert.True(Shows("tvDay (TextView): " + monday.ToString("MMM d", System.Globalization.CultureInfo.InvariantCulture).ToUpperInvariant()));
 		}
 		finally
 		{

@@ -17,7 +17,7 @@ public abstract class Jobs34To45Base
 	/// <summary>A tap on the shown widget with that name (and text), the innermost where they repeat: the touch goes on to the list (or scroller) row around it.</summary>
 	protected bool TapRow(string name, string text = null)
 	{
-		var named = app.Host.Widgets().Where(w => w.InstanceName == name).ToList();
+		var named = app.Host.Widgets().Where(w => w.InstanceName == name && app.Host.OnScreen(w)).ToList();
 		int n = named.FindLastIndex(w => text == null || w.GetType().GetProperty("Text", typeof(string))?.GetValue(w) as string == text);
 		return n >= 0 && app.Host.Tap(name, n + 1);
 	}
@@ -229,7 +229,7 @@ public class Jobs34To45Community : Jobs34To45Base, IDisposable
 	{
 		OpenVita();
 		Open("btnConversations", "vcConversations");
-		WaitFor(() => Shows("tvNoConversations (TextView): no_conversations"));
+		WaitFor(() => Shows("tvNoConversations (TextView): NO_CONVERSATIONS"));
 	}
 
 	[Fact]

@@ -14,10 +14,10 @@ public class Jobs46To60Tests
 
 	public Jobs46To60Tests(AppFixture app) { this.app = app; }
 
-	/// <summary>A tap on the widget of that name in the given row (by default the first) shown after the named list, the touch going on to its row and the list.</summary>
+	/// <summary>A tap on the widget of that name in the given row (by default the first) on the screen after the named list, the touch going on to its row and the list.</summary>
 	bool TapRow(string list, string name, int row = 0)
 	{
-		var items = app.Host.Widgets();
+		var items = app.Host.Widgets().Where(app.Host.OnScreen).ToList();
 		int after = items.FindLastIndex(w => w.InstanceName == list);
 		int n = after < 0 ? 0 : items.Take(after).Count(w => w.InstanceName == name) + 1 + row;
 		return n > 0 && n <= items.Count(w => w.InstanceName == name) && app.Host.Tap(name, n);
@@ -112,6 +112,40 @@ public class Jobs46To60Tests
 		Assert.Equal("Rex", Rex.Name);
 	}
 
+	/// <summary>
+	/// On the edit page the profile under it is not on the screen; the weight dialog's lists (200 pixels high, rows of 50)
+	/// show four rows each, the rest off the screen, and a tap counts only the rows shown.
+	/// </summary>
+	[Fact]
+	public void Job47_TheEditPageCoversTheProfileAndTheWeightListsShowOnlyTheRowsTheyHold()
+	{
+		OpenPetProfile();
+		Assert.True(app.Host.Tap("btnProfileClick"));
+		Assert.True(WaitFor("tbPetName (TextBox): Rex"), Shown);
+		Assert.DoesNotContain("tvGPSSerial", Shown);
+		Assert.True(app.Host.Tap("tvWeight"));
+		Assert.True(WaitFor("tvValue (TextView): 5 [off the screen]"), Shown);
+		Assert.True(Shown.Contains("tvValue (TextView): 4" + Environment.NewLine), Shown);
+		Assert.False(app.Host.Tap("tvValue", 9));
+		Assert.True(app.Host.Tap("tvValue", 8));
+		app.Host.Run(1);
+		Assert.NotNull(app.Host.Find("lvValuesLeft"));
+	}
+
+	/// <summary>A list dialog shows its items' texts; a tap on an item it does not have is refused and leaves it open.</summary>
+	[Fact]
+	public void Job47_TheKindDialogShowsItsItemsAndRefusesAnItemItHasNot()
+	{
+		OpenPetProfile();
+		Assert.True(app.Host.Tap("btnProfileClick"));
+		Assert.True(WaitFor("tbPetName (TextBox): Rex"), Shown);
+		Assert.True(app.Host.Tap("tbKind"));
+		Assert.True(WaitFor("[item1: Dog]"), Shown);
+		Assert.False(app.Host.Tap("item5"));
+		Assert.True(app.Host.Tap("item1"));
+		Assert.True(WaitFor("tbKind (TextBox): Dog"), Shown);
+	}
+
 	[Fact]
 	public void Job47_ADeviceWithoutAPetGetsANewProfileAtLogin()
 	{
@@ -162,6 +196,16 @@ public class Jobs46To60Tests
 		{
 			Rex.Activity = "NORMAL";
 		}
+	}
+
+	/// <summary>Show prints the labels as drawn (the keys in capitals, with no dictionary loaded) and the activity profile selected.</summary>
+	[Fact]
+	public void Job48_ShowPrintsTheLabelsAsDrawnAndTheSelectedProfile()
+	{
+		OpenPetProfile();
+		Assert.Contains("\"EVO_ACTIVITY_PROFILE\" (TextView)", Shown);
+		Assert.True(app.Host.Tap("btnActivityProfileClick"));
+		Assert.True(WaitFor("btnNormal (Button): selected"), Shown);
 	}
 
 	void OpenProductGPS()

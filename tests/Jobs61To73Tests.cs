@@ -26,7 +26,7 @@ public class Jobs61To73Tests
 	/// <summary>A tap on the widget that shows that text (the innermost where texts repeat); the touch goes on to its list row.</summary>
 	bool TapRow(string text)
 	{
-		var items = app.Host.Widgets();
+		var items = app.Host.Widgets().Where(app.Host.OnScreen).ToList();
 		iWidget w = items.LastOrDefault(x => TextOf(x) == text);
 		return w != null && app.Host.Tap(w.InstanceName, items.Where(x => x.InstanceName == w.InstanceName).ToList().IndexOf(w) + 1);
 	}
@@ -34,7 +34,7 @@ public class Jobs61To73Tests
 	/// <summary>A tap on the first widget of that name shown after the text (widgets whose parts share names, as the toggles under their labels).</summary>
 	void TapAfter(string text, string part)
 	{
-		var items = app.Host.Widgets(true);
+		var items = app.Host.Widgets(true).Where(app.Host.OnScreen).ToList();
 		int at = items.FindIndex(w => TextOf(w) == text);
 		Assert.True(at >= 0 && app.Host.Tap(part, items.Take(at).Count(w => w.InstanceName == part) + 1), app.Host.Show());
 	}
