@@ -33,7 +33,9 @@ namespace Example
 		{
 			Intent target = intent.Action == Intent.ActionChooser ? intent.Extras?.Get(Intent.ExtraIntent) as Intent : null;
 			string action = (target ?? intent).Action;
-			if (action == BluetoothAdapter.ActionRequestEnable)
+			if (action == Android.Content.PM.PackageManager.ActionRequestPermissions && from != null)
+				AskPermissions(from, intent, requestCode);
+			else if (action == BluetoothAdapter.ActionRequestEnable)
 			{
 				bluetoothAsked = true;
 				Out.WriteLine("system asks: turn Bluetooth on? (bluetooth allow / bluetooth deny)");

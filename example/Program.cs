@@ -68,6 +68,11 @@ namespace Example
 						if (part.Length > 1 && (part[1] == "on" || part[1] == "off")) host.SwitchBluetooth(part[1] == "on");
 						else if (part.Length < 2 || (part[1] != "allow" && part[1] != "deny") || !host.AnswerBluetoothPrompt(part[1] == "allow")) Console.WriteLine("bluetooth on|off, or allow|deny the system's prompt");
 						break;
+					case "permission":
+						if (part.Length > 1 && part[1] == "revoke") host.RevokePermissions();
+						else if (part.Length < 2 || (part[1] != "allow" && part[1] != "deny")) Console.WriteLine("permission allow|deny (the system's prompt), permission revoke");
+						else if (!host.AnswerPermissionPrompt(part[1] == "allow")) Console.WriteLine("no permission prompt shows");
+						break;
 					case "wifi":
 						if (part.Length > 2 && part[1] == "join") { string[] net = part[2].Split(' '); host.Wifi(net[0], net.Length > 1 ? net[1] : null); }
 						else if (part.Length == 2 && part[1] == "leave") host.Wifi(null, null);
@@ -90,7 +95,7 @@ namespace Example
 						Environment.Exit(0);
 						break;
 					default:
-						Console.WriteLine("commands: tap NAME [N], swipe [NAME] left|right|up|down, longpress NAME, drag NAME DX DY [X Y], type NAME TEXT, back, show, wait SECONDS, push JSON, notification, bluetooth on|off|allow|deny, wifi join SSID [BSSID], wifi leave, position LAT LNG, pick [PATH], tracker SERIAL [away], quit");
+						Console.WriteLine("commands: tap NAME [N], swipe [NAME] left|right|up|down, longpress NAME, drag NAME DX DY [X Y], type NAME TEXT, back, show, wait SECONDS, push JSON, notification, bluetooth on|off|allow|deny, permission allow|deny|revoke, wifi join SSID [BSSID], wifi leave, position LAT LNG, pick [PATH], tracker SERIAL [away], quit");
 						break;
 				}
 			}

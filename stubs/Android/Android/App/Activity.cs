@@ -91,6 +91,15 @@ namespace Android.App
 			StartActivity(intent);
 		}
 
+		/// <summary>Asks the user, in the system's prompt, for the runtime permissions the app does not hold; the answer comes to OnRequestPermissionsResult (at once when none is to be asked).</summary>
+		public void RequestPermissions(string[] permissions, int requestCode)
+		{
+			if (Array.Exists(permissions, p => PackageManager.CheckPermission(p, PackageName) != Permission.Granted))
+				StartActivityForResult(new Intent(Android.Content.PM.PackageManager.ActionRequestPermissions).PutExtra(Android.Content.PM.PackageManager.ExtraRequestPermissionsNames, permissions), requestCode);
+			else
+				new Handler(Looper.MainLooper).Post(() => OnRequestPermissionsResult(requestCode, permissions, Array.ConvertAll(permissions, p => Permission.Granted)));
+		}
+
 		public void RunOnUiThread(Action action)
 		{
 			if (Looper.MainLooper.IsCurrentThread)

@@ -1,5 +1,7 @@
-// Stand-in for Android.Content.PM.PackageManager: knows only the app itself (no other apps are installed).
+// Stand-in for Android.Content.PM.PackageManager: knows only the app itself (no other apps are installed) and the runtime permissions the user granted it.
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Android.App;
 
@@ -7,6 +9,10 @@ namespace Android.Content.PM
 {
 	public class PackageManager : Java.Lang.Object
 	{
+		/// <summary>The system's permission prompt, started for the app's request; the names asked for are its extra.</summary>
+		public const string ActionRequestPermissions = "android.content.pm.action.REQUEST_PERMISSIONS";
+		public const string ExtraRequestPermissionsNames = "android.content.pm.extra.REQUEST_PERMISSIONS_NAMES";
+
 		/// <summary>The intent that starts the app's launcher activity ([Activity(MainLauncher = true)]); null for any other package.</summary>
 		public virtual Intent GetLaunchIntentForPackage(string packageName)
 		{
@@ -32,6 +38,42 @@ namespace Android.Content.PM
 
 		/// <summary>The stand-in phone has Bluetooth LE, Wi-Fi, location and a camera.</summary>
 		public virtual bool HasSystemFeature(string name) { return true; }
+
+		// The permissions the app uses that the phone grants at install; every other one is a runtime permission the user is asked for.
+		static readonly string[] normal = { Android.Manifest.Permission.Bluetooth, Android.Manifest.Permission.BluetoothAdmin, Android.Manifest.Permission.ReceiveBootCompleted };
+
+		// The runtime permissions granted, one a line, in the app's data folder: they last with the install.
+		static string GrantsFile { get { return Path.Combine(HostBridge.DataDirectory, "runtime_permissions.txt"); } }
+
+		static List<string> Grants() { return File.Exists(GrantsFile) ? File.ReadAllLines(GrantsFile).ToList() : new List<string>(); }
+
+		public virtual Permission CheckPermission(string permName, string packageName)
+		{
+			lock (normal)
+				return packageName == HostBridge.PackageName && (normal.Contains(permName) || Grants().Contains(permName)) ? Permission.Granted : Permission.Denied;
+		}
+
+		/// <summary>Stand-in only (a system call on the phone): the user allowed the runtime permission in the system's prompt.</summary>
+		public virtual void GrantRuntimePermission(string packageName, string permName)
+		{
+			lock (normal)
+			{
+				List<string> grants = Grants();
+				if (packageName != HostBridge.PackageName || grants.Contains(permName))
+					return;
+				grants.Add(permName);
+				Directory.CreateDirectory(HostBridge.DataDirectory);
+				File.WriteAllLines(GrantsFile, grants);
+			}
+		}
+
+		/// <summary>Stand-in only: the user takes back every runtime permission the app was granted, in the phone's settings.</summary>
+		public virtual void RevokeRuntimePermissions(string packageName)
+		{
+			lock (normal)
+				if (packageName == HostBridge.PackageName)
+					File.Delete(GrantsFile);
+		}
 
 		public class NameNotFoundException : Java.Lang.Exception
 		{

@@ -1,4 +1,4 @@
-// Stand-in for AndroidX.Core.Content.ContextCompat: permission checks; the stand-in's app holds every permission it asks for.
+// Stand-in for AndroidX.Core.Content.ContextCompat: permission checks, answered by the phone's package manager.
 using Android.Content;
 using Android.Content.PM;
 
@@ -6,6 +6,6 @@ namespace AndroidX.Core.Content
 {
 	public class ContextCompat : Java.Lang.Object
 	{
-		public static Permission CheckSelfPermission(Context context, string permission) { return Permission.Granted; }
+		public static Permission CheckSelfPermission(Context context, string permission) { return context.PackageManager.CheckPermission(permission, context.PackageName); }
 	}
 }
