@@ -60,6 +60,20 @@ public sealed class AppFixture : IDisposable
 			}
 			Assert.True(WaitForPage("vcDashboard"), Host.Show());
 		}
+		AllowPermissions();
+	}
+
+	/// <summary>
+	/// As the user does once per install (or after taking the app's permissions back): allows each permission the app asks
+	/// for in the system's prompt, and says yes to the app's own questions before them (location, Bluetooth), until none comes.
+	/// </summary>
+	public void AllowPermissions()
+	{
+		while (Host.RunUntil(() => Host.PermissionPrompt != null || Host.Show().Contains("evo_permission_gps_required_text") || Host.Show().Contains("evo_ble_permission_denied"), 0.5))
+		{
+			if (!Host.AnswerPermissionPrompt(true))
+				Assert.True(Host.Tap("btnConfirm"), Host.Show());
+		}
 	}
 
 	/// <summary>Logs out and reopens the app on the login page.</summary>

@@ -134,12 +134,10 @@ public class Jobs13To23Tests : IDisposable
 		Assert.True(Next(3), app.Host.Show());
 	}
 
-	[Fact]
-	public void Job13_SignUpWithATrackerPaysAndFillsInThePet()
+	/// <summary>On through the e-mail and password pages: the account is created and the wizard asks for the permissions.</summary>
+	void RegisterUpToPermissions(string serial)
 	{
-		var tracker = FreeTracker(1);
-		RegisterUpToTimeZone(tracker.Serial, phone);
-		// E-mail and password: the account is created and the wizard asks for the permissions.
+		RegisterUpToTimeZone(serial, phone);
 		Assert.True(Next(4), app.Host.Show());
 		app.Host.Type("tbName", "Anna");
 		app.Host.Type("tbSurname", "Rossi");
@@ -148,10 +146,20 @@ public class Jobs13To23Tests : IDisposable
 		Assert.True(Next(5), app.Host.Show());
 		app.Host.Type("tbPassword", "Secret123");
 		Assert.True(Next(6), app.Host.Show());
+	}
+
+	[Fact]
+	public void Job13_SignUpWithATrackerPaysAndFillsInThePet()
+	{
+		var tracker = FreeTracker(1);
+		RegisterUpToPermissions(tracker.Serial);
 		// The service is paid (the stand-in takes no payments; the test marks it paid).
 		lock (Store) Store.SetSubscription(tracker.Serial, -365);
-		app.Host.Tap("panelGPSPermission");
-		app.Host.Tap("panelBLEEnabled");
+		// The switches at the left of the two rows: location, then Bluetooth.
+		Assert.True(app.Host.Tap("panelButton", 1));
+		app.AllowPermissions();
+		Assert.True(app.Host.Tap("panelButton", 2));
+		app.AllowPermissions();
 		Assert.True(Next(7), app.Host.Show());
 		// The service site sees the subscription paid and sends the web view on to its success page.
 		Assert.True(app.Host.RunUntil(() => app.Host.Find("btnConfirm") != null, 10), app.Host.Show());
@@ -166,6 +174,19 @@ public class Jobs13To23Tests : IDisposable
 		Assert.Equal(1, user.PhoneValidated);
 		Assert.Equal(tracker.Id, pet.Tracker);
 		Assert.Equal("Fido", pet.Name);
+	}
+
+	[Fact]
+	public void Job13_ARefusedLocationBringsTheWarningOnThePermissionsPage()
+	{
+		app.Host.RevokePermissions();
+		RegisterUpToPermissions(FreeTracker(1).Serial);
+		Assert.True(app.Host.Tap("panelButton", 1));
+		Assert.True(app.Host.RunUntil(() => app.Host.PermissionPrompt?.Contains("ACCESS_FINE_LOCATION") == true, 5), app.Host.Show());
+		Assert.True(app.Host.AnswerPermissionPrompt(false));
+		app.Host.Tap("btnConfirm");
+		Assert.True(Shows("tvText (TextView): nrp_permissions_continue"), app.Host.Show());
+		Assert.Equal(6, WizardPage);
 	}
 
 	[Fact]
@@ -316,20 +337,60 @@ public class Jobs13To23Tests : IDisposable
 			app.Host.Type("tbEmail", "demo@example.com");
 			// The location permission is asked; once granted the demo starts and its pet is loaded.
 			app.Host.Tap("btnStartDemo");
+			app.AllowPermissions();
 			OnboardToDashboard();
+			app.AllowPermissions();
 			Assert.True(Shows("tvPetName (TextView): Buddy"), app.Host.Show());
+			// The top panel, closed again when the dashboard came back from a prompt, is pulled down once it has settled.
+			app.Host.Run(1);
+			if (!app.Host.OnScreen(app.Host.Find("btnLight")))
+				Assert.True(app.Host.Tap("panelMover"), app.Host.Show());
+			Assert.True(app.Host.RunUntil(() => app.Host.OnScreen(app.Host.Find("btnLight")), 5), app.Host.Show());
 			app.Host.Tap("btnLight");
 			Assert.True(Shows("tvText (TextView): demo_lock_text"), app.Host.Show());
 		}
 		finally
 		{
-			lock (Store)
-			{
-				var demo = Store.Trackers.Where(t => t.Serial == Store.DemoTracker.Serial).Select(t => t.Owner).ToList();
-				Store.Users.RemoveAll(u => demo.Contains(u.Id));
-				Store.Pets.RemoveAll(p => demo.Contains(p.Owner));
-				Store.Trackers.RemoveAll(t => demo.Contains(t.Owner));
-			}
+			RemoveDemos();
+		}
+	}
+
+	[Fact]
+	public void Job16_WithLocationRefusedTheDemoPetStartsInMilan()
+	{
+		try
+		{
+			app.Host.RevokePermissions();
+			app.StartLoggedOut();
+			Assert.True(app.Host.Tap("tvDemo"));
+			Assert.True(app.WaitForPage("vcDemoActivation"), app.Host.Show());
+			app.Host.Type("tbEmail", "demo@example.com");
+			app.Host.Tap("btnStartDemo");
+			Assert.True(app.Host.RunUntil(() => app.Host.PermissionPrompt?.Contains("ACCESS_FINE_LOCATION") == true, 5), app.Host.Show());
+			Assert.True(app.Host.AnswerPermissionPrompt(false));
+			// Refused, the next tap starts the demo all the same; the dashboard asks again, and at a no the demo pet starts in Milan.
+			app.Host.Tap("btnStartDemo");
+			OnboardToDashboard();
+			Assert.True(app.Host.RunUntil(() => app.Host.AnswerPermissionPrompt(true), 5), app.Host.Show());
+			Assert.True(Shows("tvText (TextView): evo_permission_gps_required_text"), app.Host.Show());
+			app.Host.Tap("btnCancel");
+			Assert.True(Shows(" 45.4555,9.1822"), app.Host.Show());
+		}
+		finally
+		{
+			RemoveDemos();
+		}
+	}
+
+	/// <summary>The accounts the demos made.</summary>
+	void RemoveDemos()
+	{
+		lock (Store)
+		{
+			var demo = Store.Trackers.Where(t => t.Serial == Store.DemoTracker.Serial).Select(t => t.Owner).ToList();
+			Store.Users.RemoveAll(u => demo.Contains(u.Id));
+			Store.Pets.RemoveAll(p => demo.Contains(p.Owner));
+			Store.Trackers.RemoveAll(t => demo.Contains(t.Owner));
 		}
 	}
 
@@ -413,6 +474,7 @@ public class Jobs13To23Tests : IDisposable
 		PetOf(u, "Bobby", 4, "3");
 		LoginAs(u.Email);
 		OnboardToDashboard();
+		app.AllowPermissions();
 		PetOf(u, "Micio", 3, "4");
 		// The next main loop brings the cat; the dashboard then opens the terms on their own.
 		Assert.True(app.Host.RunUntil(() => Page == "vcOnBoarding", 40), app.Host.Show());
@@ -521,6 +583,7 @@ public class Jobs13To23Tests : IDisposable
 		PetOf(u, "Bobby", 4, "3");
 		LoginAs(u.Email);
 		OnboardToDashboard();
+		app.AllowPermissions();
 		app.Host.Tap("btnMenu");
 		app.Host.Run(1);
 		// The logout row, near the end of the menu, is scrolled up to and tapped by its text.

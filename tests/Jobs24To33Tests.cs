@@ -93,6 +93,17 @@ public abstract class Jobs24To33Base
 		WaitFor(() => app.Host.OnScreen(app.Host.Find(button)));
 	}
 
+	/// <summary>Taps the dashboard's story button until the story page opens, allowing the camera and then the storage the app asks for first, one a tap.</summary>
+	protected void OpenMakeStory()
+	{
+		for (int i = 0; i < 3 && !(app.Host.Page is vcMakeStory); i++)
+		{
+			Assert.True(app.Host.Tap("ivPetStoryAdd"), app.Host.Show());
+			app.Host.RunUntil(() => app.Host.Page is vcMakeStory || app.Host.AnswerPermissionPrompt(true), 5);
+		}
+		Assert.True(app.WaitForPage("vcMakeStory"), app.Host.Show());
+	}
+
 	/// <summary>Runs the queue so the host's layout pass gives widgets their size and place.</summary>
 	protected void LayOut()
 	{
@@ -198,6 +209,28 @@ public class Jobs24To33Dashboard : Jobs24To33Base
 	}
 
 	[Fact]
+	public void Job25_WithLocationRefusedTheDashboardAsksAgain()
+	{
+		app.StartLoggedIn();
+		try
+		{
+			app.Host.RevokePermissions();
+			Assert.True(app.WaitForPage("vcDashboard", 20), app.Host.Show());
+			// Notifications first (allowed), then the app's own question before the system's location prompt.
+			WaitFor(() => app.Host.AnswerPermissionPrompt(true));
+			WaitFor(() => Shows("tvText (TextView): evo_permission_gps_required_text"));
+			Assert.True(app.Host.Tap("btnConfirm"));
+			WaitFor(() => app.Host.PermissionPrompt?.Contains("ACCESS_FINE_LOCATION") == true && !Shows("evo_permission_gps_required_text"));
+			Assert.True(app.Host.AnswerPermissionPrompt(false));
+			WaitFor(() => Shows("tvText (TextView): evo_permission_gps_required_text"));
+		}
+		finally
+		{
+			app.StartLoggedIn();
+		}
+	}
+
+	[Fact]
 	public void Job25_AfterARefusalTheDashboardDoesNotAskAgainWhenItComesBack()
 	{
 		app.StartLoggedIn();
@@ -206,8 +239,7 @@ public class Jobs24To33Dashboard : Jobs24To33Base
 			app.Host.SwitchBluetooth(false);
 			WaitFor(() => Shows("tvTitle (TextView): evo_ble_radio_off_title"));
 			Assert.True(app.Host.Tap("btnCancel"));
-			Assert.True(app.Host.Tap("ivPetStoryAdd"));
-			Assert.True(app.WaitForPage("vcMakeStory"), app.Host.Show());
+			OpenMakeStory();
 			app.Host.Back();
 			Assert.True(app.WaitForPage("vcDashboard"), app.Host.Show());
 			app.Host.Run(2);
@@ -353,6 +385,7 @@ public class Jobs24To33Tracker : Jobs24To33Base
 		try
 		{
 			StartWithRexReady();
+			OpenTopPanel("btnGeofence");
 			// The chooser loads the pet's fences before it opens; the first one is chosen.
 			Assert.True(app.Host.Tap("btnGeofence"));
 			WaitFor(() => Shows("tvName (TextView): Park"));
@@ -490,8 +523,7 @@ public class Jobs24To33Social : Jobs24To33Base
 		var before = Store.Stories.ToList();
 		try
 		{
-			Assert.True(app.Host.Tap("ivPetStoryAdd"));
-			Assert.True(app.WaitForPage("vcMakeStory"), app.Host.Show());
+			OpenMakeStory();
 			Assert.True(app.Host.Tap("btnGallery"));
 			// The user picks a photo in the system's file picker.
 			string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "picked-" + Guid.NewGuid().ToString("N") + ".jpg");
@@ -518,8 +550,7 @@ public class Jobs24To33Social : Jobs24To33Base
 		var before = Store.Stories.ToList();
 		try
 		{
-			Assert.True(app.Host.Tap("ivPetStoryAdd"));
-			Assert.True(app.WaitForPage("vcMakeStory"), app.Host.Show());
+			OpenMakeStory();
 			app.Host.Run(1);
 			Assert.True(app.Host.Tap("btnFlash"));
 			Assert.True(app.Host.Tap("ivStart"));
@@ -527,8 +558,7 @@ public class Jobs24To33Social : Jobs24To33Base
 			WaitFor(() => Store.Stories.Count == before.Count + 1 && !Client.KMSession.SocialUser.UserStories.IsUploadingStory);
 			Assert.Equal("image", Store.Stories.Except(before).Single().Type);
 
-			Assert.True(app.Host.Tap("ivPetStoryAdd"));
-			Assert.True(app.WaitForPage("vcMakeStory"), app.Host.Show());
+			OpenMakeStory();
 			app.Host.Run(1);
 			// A finger held on the shutter.
 			Assert.True(app.Host.LongPress("ivStart"));
@@ -539,6 +569,34 @@ public class Jobs24To33Social : Jobs24To33Base
 		finally
 		{
 			Store.Stories.RemoveAll(s => !before.Contains(s));
+		}
+	}
+
+	[Fact]
+	public void Job32_WithTheCameraOrStorageRefusedTheStoryPageDoesNotOpen()
+	{
+		StartOnTheMap();
+		try
+		{
+			// Taken back, the dashboard's own permissions are allowed again, not the camera and storage.
+			app.Host.RevokePermissions();
+			Assert.True(app.WaitForPage("vcDashboard", 20), app.Host.Show());
+			app.AllowPermissions();
+			Assert.True(app.Host.Tap("ivPetStoryAdd"));
+			WaitFor(() => app.Host.PermissionPrompt?.Contains("CAMERA") == true);
+			Assert.True(app.Host.AnswerPermissionPrompt(false));
+			// Asked again at the next tap: the camera is allowed, then the storage asked for is refused.
+			Assert.True(app.Host.Tap("ivPetStoryAdd"));
+			WaitFor(() => app.Host.AnswerPermissionPrompt(true));
+			Assert.True(app.Host.Tap("ivPetStoryAdd"));
+			WaitFor(() => app.Host.PermissionPrompt?.Contains("READ_MEDIA_IMAGES") == true);
+			Assert.True(app.Host.AnswerPermissionPrompt(false));
+			app.Host.Run(1);
+			Assert.IsType<vcDashboard>(app.Host.Page);
+		}
+		finally
+		{
+			app.StartLoggedIn();
 		}
 	}
 

@@ -81,11 +81,11 @@ public abstract class Jobs34To45Base
 		Open("btnSearchNear", "vcSearchNear");
 	}
 
-	/// <summary>Taps the owner's bubble in the stories strip until the viewer opens (the first tap may only ask for storage access).</summary>
+	/// <summary>Taps the owner's bubble in the stories strip until the viewer opens (the first tap may only ask for storage access, which the user allows).</summary>
 	protected void OpenStoriesOf(Store.User owner)
 	{
 		OpenVita();
-		WaitFor(() => app.Host.Page is vcViewStories || TapRow("tvPetName", owner.Nickname) && app.WaitForPage("vcViewStories", 2));
+		WaitFor(() => app.Host.Page is vcViewStories || !app.Host.AnswerPermissionPrompt(true) && TapRow("tvPetName", owner.Nickname) && app.WaitForPage("vcViewStories", 2));
 	}
 
 	protected void OpenVita()
