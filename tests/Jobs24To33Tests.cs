@@ -614,3 +614,33 @@ public class Jobs24To33Social : Jobs24To33Base
 		}
 	}
 }
+
+/// <summary>Job 33 over starts of the start program, each a process of its own, on one backend stand-in.</summary>
+public class Jobs24To33LaterStart
+{
+	[Fact]
+	public void Job33_OnALaterStartTheVoteOnAPostFromANotificationReachesTheServer()
+	{
+		var server = new Server.BackendServer(AppFixture.FreePort());
+		server.Start();
+		try
+		{
+			string api = "http://127.0.0.1:" + server.Port, data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "app-start-" + Guid.NewGuid().ToString("N"));
+			var post = server.Store.Posts.First(p => p.Owner == 1);
+			var user = server.Store.Users.First(u => u.Id == 1);
+			StartProgramTests.RunExample(api, data, "wait 8\ntype tbUsername test@example.com\ntype tbPassword test1234\ntap btnLogin\nwait 10\nquit\n");
+			string push = new JObject { ["title"] = "Rex", ["text"] = post.Title, ["notification_type"] = "POST_NEW", ["post_id"] = post.Id.ToString() }.ToString(Newtonsoft.Json.Formatting.None);
+			StartProgramTests.RunExample(api, data, "wait 5\npush " + push + "\nnotification\nwait 2\nquit\n");
+			user.Token = null;
+			string later = StartProgramTests.RunExample(api, data, "wait 8\nshow\ntap elberoAgreeOff\nwait 3\ntap btnClose\nwait 10\nquit\n");
+			Assert.Contains("ZALVONOWindowActivity / vcVitaPostPopup", later);
+			Assert.Equal(1, post.Agree);
+			// The push token is registered again on that start's session.
+			Assert.NotNull(user.Token);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+}

@@ -111,6 +111,8 @@ namespace Server
             foreach (var p in s.Pets.Where(p => p.Owner == u.Id).OrderBy(p => p.ViewOrder)) data.Add(PetItem(c, p, TrackerOf(c, p)));
             foreach (var t in s.Trackers.Where(t => t.Owner == u.Id && s.PetOfTracker(t) == null)) data.Add(PetItem(c, null, t));
             bool login = c.B("get_login_success_data");
+            // The login data opens a session, as a login does; the app keeps its cookie for the calls without codes.
+            if (login) s.Cookies[c.NewSid = Store.RandomHex(13)] = u.Id;
             var r = Ret(data.Count == 0 ? 302 : 0);
             r["get_login_success_data"] = login;
             r["login_success_data"] = login ? AccountApi.LoginData(c, u, null) : new JObject();

@@ -57,14 +57,18 @@ namespace com.torverio.mobile
         }
 
         /// <summary>
-        /// Read from the settings manager on first use.
+        /// Read from the settings manager on first use; the codes the install saved are the
+        /// session's until a login or the main loop gives others.
         /// </summary>
         public AppSettings AppSettings
         {
             get
             {
                 if (pAppSettings == null)
+                {
                     pAppSettings = SharedFunctions.LoadSettings(ZALVONOApplication.GetInstance().SettingsManager);
+                    SetAppCodes(pAppSettings.AppCode, pAppSettings.AppVerificationCode);
+                }
                 return pAppSettings;
             }
         }
