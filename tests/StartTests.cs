@@ -65,4 +65,24 @@ public class StartProgramTests
 			server.Stop();
 		}
 	}
+
+	[Fact]
+	public void TheMenuOpensOnALaterStartWithTheServerOutOfReach()
+	{
+		var server = new Server.BackendServer(AppFixture.FreePort());
+		server.Start();
+		string data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "app-start-" + System.Guid.NewGuid().ToString("N"));
+		try
+		{
+			RunExample("http://127.0.0.1:" + server.Port, data, "wait 8\ntype tbUsername test@example.com\ntype tbPassword test1234\ntap btnLogin\nwait 10\nquit\n");
+		}
+		finally
+		{
+			server.Stop();
+		}
+		// Nothing listens on the port: the cached dashboard shows, with its network alert.
+		string offline = RunExample("http://127.0.0.1:" + AppFixture.FreePort(), data, "wait 8\ntap btnErrorUndo\nwait 1\ntap btnMenu\nwait 3\nshow\nquit\n");
+		Assert.Contains(" + vcDashboardMenu", offline);
+		Assert.Contains("tvFullname (TextView): Test User", offline);
+	}
 }

@@ -32,6 +32,7 @@ namespace com.torverio.mobile
         {
             pKMClient = KMClient;
             UserData = new User();
+            SocialUser = new SocialUserItem();
             PetsToReview = new MergeableList<PetToReviewItem>();
             PetsToUnify = new MergeableList<PetToUnifyItem>();
             RegistrationRequirements = "";
