@@ -28,7 +28,7 @@ public class StartTests
 public class StartProgramTests
 {
 	/// <summary>Runs the start program as the README does, with its touch commands on standard input.</summary>
-	static string RunExample(string api, string dataDir, string commands)
+	internal static string RunExample(string api, string dataDir, string commands)
 	{
 		var info = new System.Diagnostics.ProcessStartInfo("dotnet", System.IO.Path.Combine(System.AppContext.BaseDirectory, "Example.dll"))
 		{ RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
@@ -67,23 +67,26 @@ public class StartProgramTests
 	}
 
 	[Fact]
-	public void PushAfterARestartIsShownOnTheChannelsTheInstallCreated()
+	public void ALaterStartWithTheServerOutOfReachOpensTheMenuAndShowsAPush()
 	{
 		var server = new Server.BackendServer(AppFixture.FreePort());
 		server.Start();
+		string data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "app-start-" + System.Guid.NewGuid().ToString("N"));
 		try
 		{
-			string api = "http://127.0.0.1:" + server.Port, data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "app-start-" + System.Guid.NewGuid().ToString("N"));
-			// The first start logs in and goes through the walkthrough to the dashboard, which creates the channels.
-			string first = RunExample(api, data, "wait 8\ntype tbUsername test@example.com\ntype tbPassword test1234\ntap btnLogin\nwait 10\n" + string.Concat(System.Linq.Enumerable.Repeat("tap btnNext\nwait 0.5\n", 12)) + "wait 5\nquit\n");
+			// The first start logs in and goes through the walkthrough to the dashboard, which creates the notification channels.
+			string first = RunExample("http://127.0.0.1:" + server.Port, data, "wait 8\ntype tbUsername test@example.com\ntype tbPassword test1234\ntap btnLogin\nwait 10\n" + string.Concat(System.Linq.Enumerable.Repeat("tap btnNext\nwait 0.5\n", 12)) + "wait 5\nquit\n");
 			Assert.Contains("device token received", first);
-			// The next start, with the server out of reach, does not log in and creates none; the push names its channel.
-			string second = RunExample("http://127.0.0.1:" + AppFixture.FreePort(), data, "wait 5\npush {\"title\":\"Rex\",\"text\":\"Rex left home\",\"android_channel_id\":\"renronix.evo.vita\"}\nnotification\nquit\n");
-			Assert.Contains("Rex: Rex left home", second);
 		}
 		finally
 		{
 			server.Stop();
 		}
+		// Nothing listens on the port: the cached dashboard shows with its network alert, and the menu opens; the app creates
+		// no channels on this start, and a push naming the one the install created is shown.
+		string offline = RunExample("http://127.0.0.1:" + AppFixture.FreePort(), data, "wait 8\ntap btnErrorUndo\nwait 1\ntap btnMenu\nwait 3\nshow\npush {\"title\":\"Rex\",\"text\":\"Rex left home\",\"android_channel_id\":\"renronix.evo.vita\"}\nnotification\nquit\n");
+		Assert.Contains(" + vcDashboardMenu", offline);
+		Assert.Contains("tvFullname (TextView): Test User", offline);
+		Assert.Contains("Rex: Rex left home", offline);
 	}
 }
