@@ -91,6 +91,8 @@ public abstract class Jobs24To33Base
 		if (!app.Host.OnScreen(app.Host.Find(button)))
 			Assert.True(app.Host.Tap("panelMover"), app.Host.Show());
 		WaitFor(() => app.Host.OnScreen(app.Host.Find(button)));
+		// Once it has finished sliding down.
+		app.Host.Run(1);
 	}
 
 	/// <summary>Taps the dashboard's story button until the story page opens, allowing the camera and then the storage the app asks for first, one a tap.</summary>
