@@ -142,6 +142,25 @@ public class Jobs24To33Dashboard : Jobs24To33Base
 		}
 	}
 
+	/// <summary>A later start of the start program finds the pet it selects by itself on the map (its own backend and data folder).</summary>
+	[Fact]
+	public void Job24_OnALaterStartTheSelectedPetIsOnTheMap()
+	{
+		var server = new Server.BackendServer(AppFixture.FreePort());
+		server.Start();
+		try
+		{
+			string api = "http://127.0.0.1:" + server.Port, data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "app-start-" + Guid.NewGuid().ToString("N"));
+			StartProgramTests.RunExample(api, data, "wait 8\ntype tbUsername test@example.com\ntype tbPassword test1234\ntap btnLogin\nwait 10\nquit\n");
+			string shown = StartProgramTests.RunExample(api, data, "wait 10\nshow\nwait 10\nshow\nquit\n");
+			Assert.True(shown.Contains("mapMain (MapViewer): pet_10 "), string.Join("\n", shown.Split('\n').Where(l => l.Contains(" / vc") || l.Contains("mapMain"))));
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
 	/// <summary>Whether a shown text view holds the text (the firmware alert's texts have no widget names, so show leaves them out).</summary>
 	bool ShowsText(string text) { return Texts(app.Host.Front.ContentView).Contains(text); }
 

@@ -28,7 +28,7 @@ public class StartTests
 public class StartProgramTests
 {
 	/// <summary>Runs the start program as the README does, with its touch commands on standard input.</summary>
-	static string RunExample(string api, string dataDir, string commands)
+	internal static string RunExample(string api, string dataDir, string commands)
 	{
 		var info = new System.Diagnostics.ProcessStartInfo("dotnet", System.IO.Path.Combine(System.AppContext.BaseDirectory, "Example.dll"))
 		{ RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };

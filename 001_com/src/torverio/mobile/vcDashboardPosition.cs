@@ -41,7 +41,6 @@ namespace com.torverio.mobile
 		public override void OnResume()
 		{
 			pKMClient.WorkSpace.SelectedPetRenronixChanged += WorkSpace_SelectedPetRenronixChanged;
-			pKMClient.WorkSpace.SelectedPetStatePropertyChanged += WorkSpace_SelectedPetStatePropertyChanged;
 			pKMClient.UserLocationChanged += PKMClient_UserLocationChanged;
 			pKMClient.HeadingChanged += PKMClient_HeadingChanged;
 			pKMClient.KMPetRenronix.PetRenronixCollElementsChanged += KMPetRenronix_PetRenronixCollElementsChanged;
@@ -52,7 +51,6 @@ namespace com.torverio.mobile
 		public override void OnPause()
 		{
 			pKMClient.WorkSpace.SelectedPetRenronixChanged -= WorkSpace_SelectedPetRenronixChanged;
-			pKMClient.WorkSpace.SelectedPetStatePropertyChanged -= WorkSpace_SelectedPetStatePropertyChanged;
 			pKMClient.UserLocationChanged -= PKMClient_UserLocationChanged;
 			pKMClient.HeadingChanged -= PKMClient_HeadingChanged;
 			pKMClient.KMPetRenronix.PetRenronixCollElementsChanged -= KMPetRenronix_PetRenronixCollElementsChanged;
@@ -79,11 +77,12 @@ namespace com.torverio.mobile
 		}
 
 		/// <summary>
-		/// The selected pet's changes already redraw through SelectedPetStatePropertyChanged.
+		/// Any pet's move redraws, and any change of the selected pet's state (WorkSpace relays the
+		/// selected pet's changes only once it is set, not when it picks the first pet itself).
 		/// </summary>
 		private void PetState_PropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
-			if (e.PropertyName == "Latitude" && sender != pKMClient.WorkSpace.SelectedPetRenronix?.State)
+			if (e.PropertyName == "Latitude" || sender == pKMClient.WorkSpace.SelectedPetRenronix?.State)
 				RunOnUIThread(() => UpdateUI(false));
 		}
 
@@ -96,11 +95,6 @@ namespace com.torverio.mobile
 		private void WorkSpace_SelectedPetRenronixChanged(object sender, EventArgs e)
 		{
 			RunOnUIThread(() => UpdateUI(true));
-		}
-
-		private void WorkSpace_SelectedPetStatePropertyChanged(object sender, PropertyChangedEventArgs e)
-		{
-			RunOnUIThread(() => UpdateUI(false));
 		}
 
 		private void PKMClient_HeadingChanged(object sender, EventArgs e)
