@@ -172,6 +172,24 @@ public class Jobs01To12Tests
 	}
 
 	[Fact]
+	public void Job06_ATrackerHeardCloseByPutsThePetAtThePhone()
+	{
+		app.StartLoggedIn();
+		Assert.True(app.Host.Tap("btnPosition"));
+		app.Host.PutTrackerInRange("EVO0000001");
+		try
+		{
+			PetRenronixState rex = Client.KMPetRenronix.PetRenronixColl.First().State;
+			Assert.True(app.Host.RunUntil(() => rex.Latitude == Client.UserLocationLatitude && rex.Longitude == Client.UserLocationLongitude, 40), app.Host.Show());
+			Assert.True(Shows("tvDistance (TextView): < 5m"), app.Host.Show());
+		}
+		finally
+		{
+			app.Host.TakeTrackerAway("EVO0000001");
+		}
+	}
+
+	[Fact]
 	public void Job07_SplashLogsInWithTheSavedLoginWhenNothingIsCached()
 	{
 		app.StartLoggedIn();

@@ -259,6 +259,7 @@ namespace com.torverio.mobile
                         // reachable before trying to connect.
                         pkippy.BLEState.LastAdvertiseDateTime = DateTime.Now;
                         pkippy.State.PredictedState = enumPredictedState.pdOk;
+                        pKMClient.UpdatePetRenronixBLEWithUserLocation(pkippy, rssi);
                         EvaluateConnection();
 
                     }
