@@ -32,27 +32,29 @@ namespace Laerdal.Dfu.Bindings.Android
 
 		/// <summary>
 		/// With the device in range and the file there, the update starts, goes on in ten parts
-		/// of the file and completes; otherwise nothing is reported.
+		/// of the file, half a second each, and completes; otherwise nothing is reported. It stops
+		/// when the device leaves.
 		/// </summary>
 		public DfuServiceController Start(Context context, Java.Lang.Class service)
 		{
 			var controller = new DfuServiceController();
-			if (RemoteTracker.AdvertisingAt(deviceAddress) == null || zip == null || !File.Exists(zip))
+			RemoteTracker tracker = RemoteTracker.AdvertisingAt(deviceAddress);
+			if (tracker == null || zip == null || !File.Exists(zip))
 				return controller;
 			long size = new FileInfo(zip).Length;
 			RemoteTracker.Post(200, () => DfuServiceListenerHelper.Raise(l => l.OnDfuProcessStarted(deviceAddress)));
 			for (int part = 1; part <= 10; part++)
 			{
 				int percent = part * 10;
-				RemoteTracker.Post(200 + part * 100, () =>
+				RemoteTracker.Post(200 + part * 500, () =>
 				{
-					if (!controller.IsAborted)
+					if (!controller.IsAborted && tracker.IsAdvertising)
 						DfuServiceListenerHelper.Raise(l => l.OnProgressChanged(deviceAddress, percent, size / 10f / 100, size / 10f / 100, 1, 1));
 				});
 			}
-			RemoteTracker.Post(1400, () =>
+			RemoteTracker.Post(5400, () =>
 			{
-				if (!controller.IsAborted)
+				if (!controller.IsAborted && tracker.IsAdvertising)
 					DfuServiceListenerHelper.Raise(l => l.OnDfuCompleted(deviceAddress));
 			});
 			return controller;
