@@ -164,7 +164,7 @@ public class Jobs24To33Dashboard : Jobs24To33Base
 		try
 		{
 			string api = "http://127.0.0.1:" + server.Port, data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "app-start-" + Guid.NewGuid().ToString("N"));
-			StartProgramTests.RunExample(api, data, "wait 8\ntype tbUsername test@example.com\ntype tbPassword test1234\ntap btnLogin\nwait 10\nquit\n");
+			StartProgramTests.RunExample(api, data, StartProgramTests.FirstStart);
 			string shown = StartProgramTests.RunExample(api, data, "wait 10\nshow\nwait 10\nshow\nquit\n");
 			Assert.True(shown.Contains("mapMain (MapViewer): pet_10 "), string.Join("\n", shown.Split('\n').Where(l => l.Contains(" / vc") || l.Contains("mapMain"))));
 		}
@@ -707,7 +707,7 @@ public class Jobs24To33LaterStart
 			string api = "http://127.0.0.1:" + server.Port, data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "app-start-" + Guid.NewGuid().ToString("N"));
 			var post = server.Store.Posts.First(p => p.Owner == 1);
 			var user = server.Store.Users.First(u => u.Id == 1);
-			StartProgramTests.RunExample(api, data, "wait 8\ntype tbUsername test@example.com\ntype tbPassword test1234\ntap btnLogin\nwait 10\nquit\n");
+			StartProgramTests.RunExample(api, data, StartProgramTests.FirstStart);
 			string push = new JObject { ["title"] = "Rex", ["text"] = post.Title, ["notification_type"] = "POST_NEW", ["post_id"] = post.Id.ToString() }.ToString(Newtonsoft.Json.Formatting.None);
 			StartProgramTests.RunExample(api, data, "wait 5\npush " + push + "\nnotification\nwait 2\nquit\n");
 			user.Token = null;

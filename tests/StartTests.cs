@@ -45,6 +45,13 @@ public class StartProgramTests
 		}
 	}
 
+	/// <summary>
+	/// A first start's commands: log in, go through the walkthrough to the dashboard, and allow what the app asks for there
+	/// (notifications, then location and Bluetooth after the app's own questions), so that a later start asks nothing.
+	/// </summary>
+	internal static readonly string FirstStart = "wait 8\ntype tbUsername test@example.com\ntype tbPassword test1234\ntap btnLogin\nwait 10\n" + string.Concat(System.Linq.Enumerable.Repeat("tap btnNext\nwait 0.5\n", 12))
+		+ "wait 3\npermission allow\nwait 2\ntap btnConfirm\nwait 2\npermission allow\nwait 2\ntap btnConfirm\nwait 2\npermission allow\nwait 2\nquit\n";
+
 	[Fact]
 	public void SecondStartGoesStraightToTheDashboard()
 	{
@@ -74,10 +81,8 @@ public class StartProgramTests
 		string data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "app-start-" + System.Guid.NewGuid().ToString("N"));
 		try
 		{
-			// The first start logs in and goes through the walkthrough to the dashboard, which creates the notification channels,
-			// and allows what the app asks for there (notifications, then location and Bluetooth after the app's own questions).
-			string first = RunExample("http://127.0.0.1:" + server.Port, data, "wait 8\ntype tbUsername test@example.com\ntype tbPassword test1234\ntap btnLogin\nwait 10\n" + string.Concat(System.Linq.Enumerable.Repeat("tap btnNext\nwait 0.5\n", 12))
-				+ "wait 3\npermission allow\nwait 2\ntap btnConfirm\nwait 2\npermission allow\nwait 2\ntap btnConfirm\nwait 2\npermission allow\nwait 2\nquit\n");
+			// The first start creates the notification channels on the dashboard.
+			string first = RunExample("http://127.0.0.1:" + server.Port, data, FirstStart);
 			Assert.Contains("device token received", first);
 		}
 		finally
