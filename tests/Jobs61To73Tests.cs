@@ -262,11 +262,24 @@ public class Jobs61To73Tests
 	[Fact]
 	public void HistoryShowsTheDaysPositions()
 	{
-		OpenFromMenu("history", "vcHistory");
-		Assert.True(app.Host.RunUntil(() => TextOf(app.Host.Find("tvHoursMax")) != "--:--", 10), app.Host.Show());
-		Assert.True(app.Host.Tap("btnDayBefore"));
-		Confirm("not_available_position");
-		Assert.Equal("--:--", TextOf(app.Host.Find("tvHoursMax")));
+		// The seed's positions are up to 35 minutes old: they are moved to now, so the day before today (in the pet's time
+		// zone) has none, even just after midnight.
+		var tracker = app.Server.Store.Trackers.First(t => t.Serial == "EVO0000001");
+		Dictionary<Store.Position, long> seeded;
+		lock (app.Server.Store)
+		{
+			seeded = tracker.Positions.ToDictionary(p => p, p => p.Time);
+			tracker.Positions.ForEach(p => p.Time = DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+		}
+		try
+		{
+			OpenFromMenu("history", "vcHistory");
+			Assert.True(app.Host.RunUntil(() => TextOf(app.Host.Find("tvHoursMax")) != "--:--", 10), app.Host.Show());
+			Assert.True(app.Host.Tap("btnDayBefore"));
+			Confirm("not_available_position");
+			Assert.Equal("--:--", TextOf(app.Host.Find("tvHoursMax")));
+		}
+		finally { lock (app.Server.Store) foreach (var p in seeded) p.Key.Time = p.Value; }
 	}
 
 	// Job 65: the notification history lists the server's notifications; an empty one says so.
