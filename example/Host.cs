@@ -316,6 +316,11 @@ namespace Example
 			HashSet<View> pageViews = PageViews();
 			List<BaseView> pages = Pages.Where(p => !UnderAPage(p.RootView?.NativeControl as View, pageViews)).ToList();
 			sb.AppendLine((Front == null ? "(no activity)" : Front.GetType().Name) + " / " + (Page == null ? "(no page)" : Page.GetType().Name) + string.Concat(pages.Skip(1).Where(p => p != Page).Select(p => " + " + p.GetType().Name)));
+			// The system's prompts show over the app.
+			if (PermissionPrompt != null)
+				sb.AppendLine("  system asks: allow " + string.Join(", ", PermissionPrompt) + "?");
+			if (bluetoothAsked)
+				sb.AppendLine("  system asks: turn Bluetooth on?");
 			AlertDialog dialog = Dialog;
 			if (dialog != null)
 				sb.AppendLine("  dialog: " + dialog.Title + ": " + dialog.Message + (dialog.PositiveText == null ? "" : " [positive: " + dialog.PositiveText + "]") + (dialog.NegativeText == null ? "" : " [negative: " + dialog.NegativeText + "]") + string.Concat(Enumerable.Range(0, dialog.Adapter?.Count ?? 0).Select(i => " [item" + i + ": " + ItemText(dialog.Adapter, i) + "]")));

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using Android.App;
@@ -65,11 +66,14 @@ public sealed class AppFixture : IDisposable
 
 	/// <summary>
 	/// As the user does once per install (or after taking the app's permissions back): allows each permission the app asks
-	/// for in the system's prompt, and says yes to the app's own questions before them (location, Bluetooth), until none comes.
+	/// for in the system's prompt, and says yes to the app's own questions before them (location, Bluetooth), until none comes
+	/// (waiting longer while the app does not yet hold what the dashboard asks for, as the next question may take a while).
 	/// </summary>
 	public void AllowPermissions()
 	{
-		while (Host.RunUntil(() => Host.PermissionPrompt != null || Host.Show().Contains("evo_permission_gps_required_text") || Host.Show().Contains("evo_ble_permission_denied"), 0.5))
+		string[] dashboard = { "android.permission.POST_NOTIFICATIONS", "android.permission.ACCESS_FINE_LOCATION", "android.permission.BLUETOOTH_SCAN" };
+		Func<bool> allHeld = () => dashboard.All(p => Host.Application.PackageManager.CheckPermission(p, Host.Application.PackageName) == Android.Content.PM.Permission.Granted);
+		while (Host.RunUntil(() => Host.PermissionPrompt != null || Host.Show().Contains("evo_permission_gps_required_text") || Host.Show().Contains("evo_ble_permission_denied"), allHeld() ? 0.5 : 5))
 		{
 			if (!Host.AnswerPermissionPrompt(true))
 				Assert.True(Host.Tap("btnConfirm"), Host.Show());
