@@ -76,14 +76,14 @@ namespace Example
 			return string.Join(" ", parts);
 		}
 
-		/// <summary>What a map shows once its service has it ready: its pins (with their place) and shapes, by name.</summary>
+		/// <summary>What a map shows once its service has it ready: its pins (with their place) and shapes, by name; null for no map or an empty one.</summary>
 		static string Drawn(iWidget widget)
 		{
 			var map = widget as MapViewer;
 			if (map == null || map.Annotations.Count == 0)
-				return "";
+				return null;
 			var culture = System.Globalization.CultureInfo.InvariantCulture;
-			return ": " + string.Join(", ", map.Annotations.Cast<MapViewerAnnotation>().Select(a => a is MapViewerPushpinAnnotation pin ? a.Name + " " + pin.Latitude.ToString("0.####", culture) + "," + pin.Longitude.ToString("0.####", culture) : a.Name));
+			return string.Join(", ", map.Annotations.Cast<MapViewerAnnotation>().Select(a => a is MapViewerPushpinAnnotation pin ? a.Name + " " + pin.Latitude.ToString("0.####", culture) + "," + pin.Longitude.ToString("0.####", culture) : a.Name));
 		}
 
 		/// <summary>The user goes to the phone's home screen: the front activity pauses and stops, and the app is in the background; false when the home screen shows already.</summary>

@@ -361,8 +361,7 @@ namespace Example
 				return SameColour(panel.Style.BackColor, panel.Style.BorderColor) ? "checked" : "unchecked";
 			if (Inner<Android.Webkit.WebView>(view) is Android.Webkit.WebView web)
 				return web.Url ?? "";
-			string pins = Drawn(widget);
-			return pins == "" ? null : pins.Substring(2);
+			return Drawn(widget);
 		}
 
 		static bool SameColour(ARGBColor a, ARGBColor b) { return a != null && b != null && a.A == b.A && a.R == b.R && a.G == b.G && a.B == b.B; }

@@ -105,6 +105,18 @@ public sealed class AppFixture : IDisposable
 		Assert.True(Host.OnScreen(Host.Find(name, n)), Host.Show());
 	}
 
+	/// <summary>Pulls the dashboard's top panel down, with a tap on its handle, when its button is not on the screen.</summary>
+	public void OpenTopPanel(string button)
+	{
+		// Once the panel has finished sliding (after a pet switch, or back from a prompt).
+		Host.Run(1);
+		if (!Host.OnScreen(Host.Find(button)))
+			Assert.True(Host.Tap("panelMover"), Host.Show());
+		Assert.True(Host.RunUntil(() => Host.OnScreen(Host.Find(button)), 15), Host.Show());
+		// Once it has finished sliding down.
+		Host.Run(1);
+	}
+
 	/// <summary>The height of the middle of the widget's place on the screen.</summary>
 	int Y(string name, int n)
 	{

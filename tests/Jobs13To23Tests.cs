@@ -341,11 +341,8 @@ public class Jobs13To23Tests : IDisposable
 			OnboardToDashboard();
 			app.AllowPermissions();
 			Assert.True(Shows("tvPetName (TextView): Buddy"), app.Host.Show());
-			// The top panel, closed again when the dashboard came back from a prompt, is pulled down once it has settled.
-			app.Host.Run(1);
-			if (!app.Host.OnScreen(app.Host.Find("btnLight")))
-				Assert.True(app.Host.Tap("panelMover"), app.Host.Show());
-			Assert.True(app.Host.RunUntil(() => app.Host.OnScreen(app.Host.Find("btnLight")), 5), app.Host.Show());
+			// The top panel, closed again when the dashboard came back from a prompt, is pulled down.
+			app.OpenTopPanel("btnLight");
 			app.Host.Tap("btnLight");
 			Assert.True(Shows("tvText (TextView): demo_lock_text"), app.Host.Show());
 		}

@@ -83,18 +83,6 @@ public abstract class Jobs24To33Base
 		WaitFor(() => Pet("Mia") == null && Client.WorkSpace.SelectedPetRenronix?.Name == "Rex", 30);
 	}
 
-	/// <summary>Pulls the dashboard's top panel down, with a tap on its handle, when its button is not on the screen.</summary>
-	protected void OpenTopPanel(string button)
-	{
-		// Once the panel has finished sliding after the pet switch.
-		app.Host.Run(1);
-		if (!app.Host.OnScreen(app.Host.Find(button)))
-			Assert.True(app.Host.Tap("panelMover"), app.Host.Show());
-		WaitFor(() => app.Host.OnScreen(app.Host.Find(button)));
-		// Once it has finished sliding down.
-		app.Host.Run(1);
-	}
-
 	/// <summary>Taps the dashboard's story button until the story page opens, allowing the camera and then the storage the app asks for first, one a tap.</summary>
 	protected void OpenMakeStory()
 	{
@@ -365,7 +353,7 @@ public class Jobs24To33Tracker : Jobs24To33Base
 	public void Job27_TheTrackerFlashesItsLightForTheChosenTime()
 	{
 		StartWithRexReady();
-		OpenTopPanel("btnLight");
+		app.OpenTopPanel("btnLight");
 		Assert.True(app.Host.Tap("btnLight"));
 		WaitFor(() => Shows("tvDuration (TextView): 0h 1m"));
 		// The dial's handle starts at the right of its ring (0 degrees); drawn round to the lower left (135 degrees) it chooses 2h 35m.
@@ -386,7 +374,7 @@ public class Jobs24To33Tracker : Jobs24To33Base
 		{
 			Swipe("fvPets");
 			WaitFor(() => Client.WorkSpace.SelectedPetRenronix.Name == "Mia" && Pet("Mia").State.OperatingStatus == enumOperatingStatus.osNormal, 30);
-			OpenTopPanel("btnSound");
+			app.OpenTopPanel("btnSound");
 			Assert.True(app.Host.Tap("btnSound"));
 			WaitFor(() => Shows("tvDuration (TextView): 5s"));
 			Assert.True(app.Host.Tap("btnConfirm"));
@@ -406,7 +394,7 @@ public class Jobs24To33Tracker : Jobs24To33Base
 		try
 		{
 			StartWithRexReady();
-			OpenTopPanel("btnGeofence");
+			app.OpenTopPanel("btnGeofence");
 			// The chooser loads the pet's fences before it opens; the first one is chosen.
 			Assert.True(app.Host.Tap("btnGeofence"));
 			WaitFor(() => Shows("tvName (TextView): Park"));

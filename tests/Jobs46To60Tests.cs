@@ -292,61 +292,57 @@ public class Jobs46To60Tests
 		}
 	}
 
-	/// <summary>Puts Rex's tracker in range and starts the firmware update from its page.</summary>
-	void StartUpdateOnTheTrackerInRange()
+	/// <summary>
+	/// Offers Rex's tracker a firmware file (bytes 1-4), puts the tracker in range, starts the update from its page and
+	/// goes on with the test; then takes the tracker away and withdraws the offer.
+	/// </summary>
+	void UpdateOnTheTrackerInRange(Action then)
 	{
-		app.Host.PutTrackerInRange("EVO0000001");
-		OpenPetProfile();
-		Assert.True(app.Host.RunUntil(() => AppRex.FWUpdateAvailable, 20), Shown);
-		Assert.True(app.Host.Tap("panelGPSClick"));
-		Assert.True(app.WaitForPage("vcProductGPS"), Shown);
-		Assert.True(app.Host.Tap("btnDeviceFWUpdateClick"), Shown);
-		Assert.True(app.WaitForPage("vcDeviceFWUpdate"), Shown);
-		app.Host.Run(1);
-		Assert.True(app.Host.Tap("btnStart"));
+		int file = app.Server.Store.NextId();
+		app.Server.Store.Files[file] = new Store.FileItem { Data = new byte[] { 1, 2, 3, 4 }, Type = "application/zip" };
+		Tracker1.FwUpdate = file;
+		try
+		{
+			app.Host.PutTrackerInRange("EVO0000001");
+			OpenPetProfile();
+			Assert.True(app.Host.RunUntil(() => AppRex.FWUpdateAvailable, 20), Shown);
+			Assert.True(app.Host.Tap("panelGPSClick"));
+			Assert.True(app.WaitForPage("vcProductGPS"), Shown);
+			Assert.True(app.Host.Tap("btnDeviceFWUpdateClick"), Shown);
+			Assert.True(app.WaitForPage("vcDeviceFWUpdate"), Shown);
+			app.Host.Run(1);
+			Assert.True(app.Host.Tap("btnStart"));
+			then();
+		}
+		finally
+		{
+			app.Host.TakeTrackerAway("EVO0000001");
+			Tracker1.FwUpdate = null;
+			Assert.True(app.Host.RunUntil(() => !AppRex.FWUpdateAvailable, 20));
+		}
 	}
 
 	[Fact]
 	public void Job53_FirmwareUpdateDownloadsTheFileAndSendsItToTheTrackerInRange()
 	{
-		int file = app.Server.Store.NextId();
-		app.Server.Store.Files[file] = new Store.FileItem { Data = new byte[] { 1, 2, 3, 4 }, Type = "application/zip" };
-		Tracker1.FwUpdate = file;
-		try
+		UpdateOnTheTrackerInRange(() =>
 		{
-			StartUpdateOnTheTrackerInRange();
 			Assert.True(app.Host.RunUntil(() => Directory.GetFiles(vcDeviceFWUpdate.DOWNLOAD_FOLDER).Any(f => File.ReadAllBytes(f).SequenceEqual(new byte[] { 1, 2, 3, 4 })), 10), Shown);
 			Assert.True(WaitFor("tvText (TextView): renronix_fw_update_success", 40), Shown);
 			Assert.True(app.Host.Tap("btnConfirm"));
 			Assert.True(app.WaitForPage("vcProductGPS"), Shown);
-		}
-		finally
-		{
-			app.Host.TakeTrackerAway("EVO0000001");
-			Tracker1.FwUpdate = null;
-			Assert.True(app.Host.RunUntil(() => !AppRex.FWUpdateAvailable, 20));
-		}
+		});
 	}
 
 	[Fact]
 	public void Job53_AnUpdateStopsWhenTheTrackerLeaves()
 	{
-		int file = app.Server.Store.NextId();
-		app.Server.Store.Files[file] = new Store.FileItem { Data = new byte[] { 1, 2, 3, 4 }, Type = "application/zip" };
-		Tracker1.FwUpdate = file;
-		try
+		UpdateOnTheTrackerInRange(() =>
 		{
-			StartUpdateOnTheTrackerInRange();
 			Assert.True(app.Host.RunUntil(() => System.Text.RegularExpressions.Regex.IsMatch(Shown, @"tvProgress \(TextView\): [1-5]0%"), 40), Shown);
 			app.Host.TakeTrackerAway("EVO0000001");
 			Assert.False(WaitFor("renronix_fw_update_success", 8), Shown);
-		}
-		finally
-		{
-			app.Host.TakeTrackerAway("EVO0000001");
-			Tracker1.FwUpdate = null;
-			Assert.True(app.Host.RunUntil(() => !AppRex.FWUpdateAvailable, 20));
-		}
+		});
 	}
 
 	[Fact]
