@@ -33,10 +33,10 @@ public abstract class Jobs24To33Base
 		Assert.True(app.Host.Tap("btnPosition"));
 	}
 
-	/// <summary>One hour of the tracker's activity (editBLEData records, minutes and counts), ten minutes ago.</summary>
+	/// <summary>One hour of the tracker's activity (editBLEData records, minutes and counts), ten minutes ago, or at midnight if that was yesterday.</summary>
 	protected static JObject Walk(int run, int walk, int steps)
 	{
-		return new JObject { ["timestamp"] = DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 600, ["play"] = 5, ["run"] = run, ["walk"] = walk, ["sleep"] = 15, ["rest"] = 10, ["jumps"] = 3, ["steps"] = steps, ["grooming"] = 4, ["climb"] = 2, ["eat"] = 1, ["drink"] = 1 };
+		return new JObject { ["timestamp"] = Math.Max(DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 600, new DateTimeOffset(DateTime.Today).ToUnixTimeSeconds()), ["play"] = 5, ["run"] = run, ["walk"] = walk, ["sleep"] = 15, ["rest"] = 10, ["jumps"] = 3, ["steps"] = steps, ["grooming"] = 4, ["climb"] = 2, ["eat"] = 1, ["drink"] = 1 };
 	}
 
 	/// <summary>
