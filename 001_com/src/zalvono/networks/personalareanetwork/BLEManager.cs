@@ -327,6 +327,9 @@ namespace com.zalvono.networks.personalareanetwork
             while (this.pScanTask == l_TaskID)
             {
                 await Task.Delay(this.pScanPeriodMS);
+                // A newer timer started during the scan period owns the scan now: this one must not pause it.
+                if (this.pScanTask != l_TaskID)
+                    return;
                 if (this.pScanCouninuously)
                 {
                     this.PauseScan();
