@@ -479,3 +479,28 @@ public class Jobs01To12Tests
 		}
 	}
 }
+
+/// <summary>Job 3 over starts of the start program, each a process of its own, on one backend stand-in.</summary>
+public class Jobs01To12LaterStart
+{
+	[Fact]
+	public void Job03_OnALaterStartAServiceNotificationOpensTheTrackersSubscriptionPage()
+	{
+		var server = new Server.BackendServer(AppFixture.FreePort());
+		server.Start();
+		try
+		{
+			string api = "http://127.0.0.1:" + server.Port, data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "app-start-" + System.Guid.NewGuid().ToString("N"));
+			StartProgramTests.RunExample(api, data, StartProgramTests.FirstStart);
+			StartProgramTests.RunExample(api, data, "wait 5\npush {\"title\":\"EVO0000001\",\"text\":\"renew\",\"notification_type\":\"SERVICE_EXPIRING\",\"renronix_serial\":\"EVO0000001\",\"service_action\":\"renew\"}\nnotification\nwait 2\nquit\n");
+			string later = StartProgramTests.RunExample(api, data, "wait 8\nquit\n");
+			string page = later.Split('\n').Select(l => l.Trim()).Single(l => l.StartsWith("to another app: " + Intent.ActionView + " " + api + "/site/login?")).Split(' ')[4];
+			using (var client = new System.Net.Http.HttpClient())
+				Assert.Contains("Device EVO0000001: not paid.", client.GetStringAsync(page).Result);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+}

@@ -307,13 +307,14 @@ namespace com.torverio.mobile
         }
 
         /// <summary>
-        /// Opens the service site for a device: it logs the user in with the saved login and shows
-        /// the device's subscription, or the page named by Action.
+        /// Opens the service site for a device: it logs the user in with the login, token and
+        /// password the install saved (a fast launch opens it before the session has the user's
+        /// data) and shows the device's subscription, or the page named by Action.
         /// </summary>
         public void OpenRenronixServicePage(iZALVONOApplicationWindow Window, string RenronixSerial, enumServiceProvider ServiceProvider, string Action = null)
         {
-            string page = "/site/login?a=" + Convert.ToBase64String(Encoding.UTF8.GetBytes(UserData.EMail ?? ""))
-                + "&b=&c=" + TokenDevice
+            string page = "/site/login?a=" + Convert.ToBase64String(Encoding.UTF8.GetBytes(AppSettings.Username ?? ""))
+                + "&b=&c=" + GetTokenProc().Result.Token
                 + "&d=" + Convert.ToBase64String(Encoding.UTF8.GetBytes(AppSettings.PasswordHash ?? ""))
                 + "&kippyserial=" + RenronixSerial.Trim().ToUpper()
                 + "&provider=" + ServiceProvider.ToString();
