@@ -41,13 +41,13 @@ public abstract class Jobs24To33Base
 
 	/// <summary>
 	/// Gives the account a second pet, the cat Mia with a CAT tracker that has a position and an
-	/// hour of activity, and reopens the app on the dashboard with both pets (reading the cat
+	/// hour of activity (and a subscription when expiredDays is given), and reopens the app on the dashboard with both pets (reading the cat
 	/// safety terms when the app asks for them).
 	/// </summary>
-	protected Server.Store.Tracker AddCat()
+	protected Server.Store.Tracker AddCat(int? expiredDays = null)
 	{
 		app.StartLoggedIn();
-		var cat = new Server.Store.Tracker { Id = 22, Owner = 1, Serial = "CAT0000003", Type = "4" };
+		var cat = new Server.Store.Tracker { Id = 22, Owner = 1, Serial = "CAT0000003", Type = "4", ExpiredDays = expiredDays };
 		cat.Positions.Add(new Server.Store.Position { Time = DateTimeOffset.UtcNow.ToUnixTimeSeconds(), Lat = 45.47, Lng = 9.2 });
 		cat.Ble.Add(Walk(10, 20, 900));
 		Store.Trackers.Add(cat);
@@ -267,10 +267,12 @@ public class Jobs24To33Tracker : Jobs24To33Base
 {
 	public Jobs24To33Tracker(AppFixture app) : base(app) { }
 
-	void StartWithRexReady()
+	/// <summary>Opens the map once Rex's tracker, paid or (as in the seed) not, is ready for a new action; the caller's finally sets it unpaid again.</summary>
+	void StartWithRexReady(bool paid = true)
 	{
+		Store.SetSubscription("EVO0000001", paid ? -365 : (int?)null);
 		StartOnTheMap();
-		WaitFor(() => Pet("Rex")?.State.OperatingStatus == enumOperatingStatus.osNormal, 30);
+		WaitFor(() => Pet("Rex")?.State.OperatingStatus == enumOperatingStatus.osNormal && Pet("Rex").BlockNewActionForSubscription != paid, 30);
 	}
 
 	[Fact]
@@ -352,28 +354,64 @@ public class Jobs24To33Tracker : Jobs24To33Base
 	[Fact]
 	public void Job27_TheTrackerFlashesItsLightForTheChosenTime()
 	{
-		StartWithRexReady();
+		try
+		{
+			StartWithRexReady();
+			app.OpenTopPanel("btnLight");
+			Assert.True(app.Host.Tap("btnLight"));
+			WaitFor(() => Shows("tvDuration (TextView): 0h 1m"));
+			// The dial's handle starts at the right of its ring (0 degrees); drawn round to the lower left (135 degrees) it chooses 2h 35m.
+			var dial = (View)app.Host.Find("durationSelector").NativeControl;
+			WaitFor(() => dial.Width > 0);
+			float r = Math.Min(dial.Width, dial.Height) / 2f * 0.85f;
+			Assert.True(app.Host.Drag("durationSelector", -r * 1.7071f, r * 0.7071f, dial.Width / 2f + r, dial.Height / 2f));
+			WaitFor(() => Shows("tvDuration (TextView): 2h 35m"));
+			Assert.True(app.Host.Tap("btnConfirm"));
+			WaitFor(() => RexTracker.LightDur == 155 && Pet("Rex").State.FlashLightStatus == enumFlashLightStatus.flsOn && app.Host.Find("ivFlashLight") != null, 40);
+		}
+		finally
+		{
+			Store.SetSubscription("EVO0000001", null);
+		}
+	}
+
+	/// <summary>The panel of Rex's EVO tracker, which has no sound, shows the light and geofence rows and no part of the sound row.</summary>
+	[Fact]
+	public void Job27_AnEVOTrackersPanelHasNoSoundRow()
+	{
+		StartWithRexReady(false);
 		app.OpenTopPanel("btnLight");
-		Assert.True(app.Host.Tap("btnLight"));
-		WaitFor(() => Shows("tvDuration (TextView): 0h 1m"));
-		// The dial's handle starts at the right of its ring (0 degrees); drawn round to the lower left (135 degrees) it chooses 2h 35m.
-		var dial = (View)app.Host.Find("durationSelector").NativeControl;
-		WaitFor(() => dial.Width > 0);
-		float r = Math.Min(dial.Width, dial.Height) / 2f * 0.85f;
-		Assert.True(app.Host.Drag("durationSelector", -r * 1.7071f, r * 0.7071f, dial.Width / 2f + r, dial.Height / 2f));
-		WaitFor(() => Shows("tvDuration (TextView): 2h 35m"));
-		Assert.True(app.Host.Tap("btnConfirm"));
-		WaitFor(() => RexTracker.LightDur == 155 && Pet("Rex").State.FlashLightStatus == enumFlashLightStatus.flsOn && app.Host.Find("ivFlashLight") != null, 40);
+		Assert.True(app.Host.OnScreen(app.Host.Find("btnGeofence")));
+		Assert.False(app.Host.OnScreen(app.Host.Find("btnSound")), app.Host.Show());
+	}
+
+	[Fact]
+	public void Job27And28_TheLightAndAGeofenceOfAnUnpaidTrackerAskToRenewTheSubscription()
+	{
+		int light = RexTracker.LightDur;
+		StartWithRexReady(false);
+		app.OpenTopPanel("btnGeofence");
+		foreach (string button in new[] { "btnLight", "btnGeofence" })
+		{
+			Assert.True(app.Host.Tap(button));
+			WaitFor(() => Shows("tvText (TextView): renew_subscription"));
+			Assert.True(app.Host.Tap("btnConfirm"));
+			WaitFor(() => !Shows("renew_subscription"));
+		}
+		app.Host.Run(2);
+		Assert.False(Shows("tvDuration") || Shows("lvGeofences"), app.Host.Show());
+		Assert.Equal(light, RexTracker.LightDur);
+		Assert.True(RexTracker.Markers.All(m => m == "0"));
 	}
 
 	[Fact]
 	public void Job27_ACatTrackerPlaysASound()
 	{
-		var cat = AddCat();
+		var cat = AddCat(-365);
 		try
 		{
 			Swipe("fvPets");
-			WaitFor(() => Client.WorkSpace.SelectedPetRenronix.Name == "Mia" && Pet("Mia").State.OperatingStatus == enumOperatingStatus.osNormal, 30);
+			WaitFor(() => Client.WorkSpace.SelectedPetRenronix.Name == "Mia" && Pet("Mia").State.OperatingStatus == enumOperatingStatus.osNormal && !Pet("Mia").BlockNewActionForSubscription, 30);
 			app.OpenTopPanel("btnSound");
 			Assert.True(app.Host.Tap("btnSound"));
 			WaitFor(() => Shows("tvDuration (TextView): 5s"));
@@ -403,6 +441,7 @@ public class Jobs24To33Tracker : Jobs24To33Base
 		}
 		finally
 		{
+			Store.SetSubscription("EVO0000001", null);
 			Store.Geofences.RemoveAll(g => g.Id == 900);
 			RexTracker.Markers = Enumerable.Repeat("0", 12).ToArray();
 		}

@@ -99,23 +99,43 @@ namespace com.torverio.mobile
 			MoverClicked?.Invoke(this, EventArgs.Empty);
 		}
 
+		/// <summary>
+		/// The blocks viewPetRenronix applies before a new tracker action, first one wins, each
+		/// with its alert; true when one applies and the action does not run.
+		/// </summary>
+		private bool BlockNewAction(PetRenronix pet)
+		{
+			if (pet.BlockNewActionForSubscription)
+				DialogManager.Instance.ShowDialog_Standard_Alert(ParentView, CommonGetTText("warning"), CommonGetTText("renew_subscription"));
+			else if (pet.BlockNewActionForPredictedState)
+				DialogManager.Instance.ShowDialog_Standard_Alert(ParentView, CommonGetTText("predicted_state_action_lock_title"), CommonGetTText("predicted_state_action_lock_text", pet.Name));
+			else if (pet.BlockNewActionForSimState)
+			{
+				new httpUpdateSIMState { RenronixSerial = pet.RenronixSerial }.Start();
+				DialogManager.Instance.ShowDialog_Standard_Alert(ParentView, CommonGetTText("warning"), CommonGetTText("evo_new_action_failed_sim_inactive"));
+			}
+			else
+				return false;
+			return true;
+		}
+
 		private void BtnSound_Click(object sender, EventArgs e)
 		{
-			if (ViewHelper.IsDemoOrMaintenance(ParentView, true)) return;
+			if (ViewHelper.IsDemoOrMaintenance(ParentView, true) || BlockNewAction(pKMClient.WorkSpace.SelectedPetRenronix)) return;
 			PetRenronix pet = pKMClient.WorkSpace.SelectedPetRenronix;
 			DialogManager.Instance.ShowDialogSoundDurationChoser(ParentView, () => pet.DataLoader.StartRenronixSoundFunction(), null, new DialogOptions());
 		}
 
 		private void BtnLight_Click(object sender, EventArgs e)
 		{
-			if (ViewHelper.IsDemoOrMaintenance(ParentView, true)) return;
+			if (ViewHelper.IsDemoOrMaintenance(ParentView, true) || BlockNewAction(pKMClient.WorkSpace.SelectedPetRenronix)) return;
 			PetRenronix pet = pKMClient.WorkSpace.SelectedPetRenronix;
 			DialogManager.Instance.ShowDialogFlashLightDurationChoser(ParentView, pet.DataLoader.StartRenronixLightFunction, null, new DialogOptions());
 		}
 
 		private void BtnGeofence_Click(object sender, EventArgs e)
 		{
-			if (ViewHelper.IsDemoOrMaintenance(ParentView, true)) return;
+			if (ViewHelper.IsDemoOrMaintenance(ParentView, true) || BlockNewAction(pKMClient.WorkSpace.SelectedPetRenronix)) return;
 			if (HTTPLoadGeofences == null)
 			{
 				HTTPLoadGeofences = new httpLoadGeofences();
@@ -168,7 +188,11 @@ namespace com.torverio.mobile
 			button.ButtonStyle = enumButtonStyle.bsText;
 			button.InstanceName = instanceName;
 			button.Layout.Row = row;
+			// A stretched child is centred in its row, then moved down by Top less Bottom: a top
+			// margin alone would push the button 2.5 units past its row, on the screen when the panel's
+			// scroll-down offset hides that row.
 			button.Layout.Margin.Top = 5;
+			button.Layout.Margin.Bottom = 5;
 			button.Layout.Margin.Right = 40;
 			button.Layout.Margin.Left = 40;
 			button.ResumeLayout(true);
