@@ -164,6 +164,23 @@ public class Jobs34To45Community : Jobs34To45Base, IDisposable
 	}
 
 	[Fact]
+	public void Job35AVideoStoryPlaysToItsEndAndTheViewerGoesOnToTheNextStory()
+	{
+		var video = AddStory(Anna);
+		// An MPEG-4 clip whose movie header says 1000 units of 1/1000 s: one second.
+		video.Type = "video";
+		Store.Files[video.File] = new Store.FileItem { Data = Convert.FromBase64String("AAAAEGZ0eXBtcDQyAAAAAAAAAHRtb292AAAAbG12aGQAAAAAAAAAAAAAAAAAAAPoAAAD6AABAAABAAAAAAAAAAAAAAAAAQAAAAAAAAAAAAAAAAAAAAEAAAAAAAAAAAAAAAAAAEAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAB"), Type = "video/mp4" };
+		var photo = AddStory(Anna);
+		try
+		{
+			OpenStoriesOf(Anna);
+			WaitFor(() => video.Views.ContainsKey(Me.Id));
+			WaitFor(() => photo.Views.ContainsKey(Me.Id));
+		}
+		finally { Store.Stories.Remove(video); Store.Stories.Remove(photo); }
+	}
+
+	[Fact]
 	public void Job36ChatShowsTheOtherOwnersMessageAndSendsTheReply()
 	{
 		var conv = new Store.Conversation { Id = Store.NextId(), A = Anna.Id, B = Me.Id };
