@@ -21,8 +21,17 @@ namespace Example
 				PromptPermissions();
 		}
 
+		/// <summary>Shows the system's prompt for the first request; one for what the app holds by now (asked while another prompt showed) gets its granted result at once instead.</summary>
 		void PromptPermissions()
 		{
+			while (PermissionPrompt?.Length == 0)
+			{
+				var held = permissionAsks[0];
+				permissionAsks.RemoveAt(0);
+				held.Activity.OnRequestPermissionsResult(held.Code, held.Names, held.Names.Select(p => Permission.Granted).ToArray());
+			}
+			if (PermissionPrompt == null)
+				return;
 			if (permissionAsks[0].Activity == Front)
 				Front.PerformPause();
 			Out.WriteLine("system asks: allow " + string.Join(", ", PermissionPrompt) + "? (permission allow / permission deny)");
@@ -52,16 +61,18 @@ namespace Example
 			ask.Activity.OnRequestPermissionsResult(ask.Code, ask.Names, ask.Names.Select(p => Holds(p) ? Permission.Granted : Permission.Denied).ToArray());
 			if (ask.Activity == Front)
 				Front.PerformResume();
-			if (PermissionPrompt != null)
-				PromptPermissions();
+			PromptPermissions();
 			return true;
 		}
 
-		/// <summary>The user takes back, in the phone's settings, every runtime permission the app was granted; as on a phone, that stops the app, and it is opened again.</summary>
+		/// <summary>
+		/// The user takes back, in the phone's settings, every runtime permission the app was granted; as on a phone, that ends
+		/// the app's process: its activities close (the start program ends there), and a later start holds no grants.
+		/// </summary>
 		public void RevokePermissions()
 		{
 			Application.PackageManager.RevokeRuntimePermissions(Application.PackageName);
-			Relaunch();
+			CloseAll();
 		}
 	}
 }

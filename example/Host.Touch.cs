@@ -124,12 +124,12 @@ namespace Example
 		/// <summary>
 		/// Puts a finger down at x, y on the screen, moves it by dx, dy in the given steps, each the given milliseconds
 		/// later, and lifts it there; every event goes into the front activity's root view, as the window hands it on. A place
-		/// off the screen cannot be touched.
+		/// off the screen cannot be touched, nor the app while the system's permission prompt is in front.
 		/// </summary>
 		bool Touch(float x, float y, float dx, float dy, int steps, long stepMs)
 		{
 			View root = Front?.ContentView;
-			if (root == null || !OnScreen(x, y))
+			if (root == null || !OnScreen(x, y) || PermissionPrompt != null)
 				return false;
 			long down = SystemClock.UptimeMillis();
 			root.DispatchTouchEvent(MotionEvent.Obtain(down, down, MotionEventActions.Down, x, y, MetaKeyStates.None));

@@ -269,7 +269,7 @@ namespace Example
 		public bool Tap(string name, int n = 0)
 		{
 			AlertDialog dialog = Dialog;
-			if (dialog != null)
+			if (dialog != null && PermissionPrompt == null)
 			{
 				int item;
 				if (name == "positive" || name == "negative")
@@ -287,7 +287,7 @@ namespace Example
 		public bool Type(string name, string text)
 		{
 			var field = Inner<Android.Widget.TextView>(Find(name)?.NativeControl as View);
-			if (field == null)
+			if (field == null || PermissionPrompt != null)
 				return false;
 			field.Text = text;
 			return true;
@@ -305,7 +305,7 @@ namespace Example
 
 		public void Back()
 		{
-			if (Front != null)
+			if (Front != null && PermissionPrompt == null)
 				Front.OnBackPressed();
 		}
 

@@ -31,6 +31,12 @@ namespace Example
 				if (part.Length == 0)
 					continue;
 				string given = line.Trim().Substring(part[0].Length).Trim(), rest, name = Name(given, out rest);
+				// The system's prompt is in front of the app: it takes the touches and keys.
+				if (host.PermissionPrompt != null && new[] { "tap", "type", "swipe", "longpress", "drag", "back" }.Contains(part[0]))
+				{
+					Console.WriteLine("the system's prompt is waiting for permission allow or permission deny; nothing behind it was touched");
+					continue;
+				}
 				switch (part[0])
 				{
 					case "tap":
@@ -89,7 +95,13 @@ namespace Example
 						else if (part.Length < 2 || (part[1] != "allow" && part[1] != "deny") || !host.AnswerBluetoothPrompt(part[1] == "allow")) Console.WriteLine("bluetooth on|off, or allow|deny the system's prompt");
 						break;
 					case "permission":
-						if (part.Length > 1 && part[1] == "revoke") host.RevokePermissions();
+						if (part.Length > 1 && part[1] == "revoke")
+						{
+							// As on a phone, taking a grant back ends the app's process: the program ends with it.
+							host.RevokePermissions();
+							Console.WriteLine("the app's process ended, as a phone ends it when a grant is taken back; start the program again (it holds no grants)");
+							Environment.Exit(0);
+						}
 						else if (part.Length < 2 || (part[1] != "allow" && part[1] != "deny")) Console.WriteLine("permission allow|deny (the system's prompt), permission revoke");
 						else if (!host.AnswerPermissionPrompt(part[1] == "allow")) Console.WriteLine("no permission prompt shows");
 						break;

@@ -223,7 +223,9 @@ public class Jobs24To33Dashboard : Jobs24To33Base
 		app.StartLoggedIn();
 		try
 		{
+			// Taking them back ends the app's process; the user starts it again.
 			app.Host.RevokePermissions();
+			app.Host.Relaunch();
 			Assert.True(app.WaitForPage("vcDashboard", 20), app.Host.Show());
 			// Notifications first (allowed), then the app's own question before the system's location prompt.
 			WaitFor(() => app.Host.AnswerPermissionPrompt(true));
@@ -587,8 +589,10 @@ public class Jobs24To33Social : Jobs24To33Base
 		StartOnTheMap();
 		try
 		{
-			// Taken back, the dashboard's own permissions are allowed again, not the camera and storage.
+			// Taken back (which ends the app's process; the user starts it again), the dashboard's own permissions are allowed
+			// again, not the camera and storage.
 			app.Host.RevokePermissions();
+			app.Host.Relaunch();
 			Assert.True(app.WaitForPage("vcDashboard", 20), app.Host.Show());
 			app.AllowPermissions();
 			Assert.True(app.Host.Tap("ivPetStoryAdd"));

@@ -97,3 +97,54 @@ public class StartProgramTests
 		Assert.Contains("Rex: Rex left home", offline);
 	}
 }
+
+/// <summary>The system's permission prompt in front of the app, the requests it answers, and grants taken back (issue 26).</summary>
+[Collection("app")]
+public class SystemPromptTests
+{
+	readonly AppFixture app;
+
+	public SystemPromptTests(AppFixture app) { this.app = app; }
+
+	/// <summary>Takes every grant back and starts the app again, logged in, until the dashboard's first system prompt shows.</summary>
+	void StartWithNoGrants()
+	{
+		app.StartLoggedIn();
+		app.Host.RevokePermissions();
+		app.Host.Relaunch();
+		Assert.True(app.Host.RunUntil(() => app.Host.PermissionPrompt != null, 20), app.Host.Show());
+	}
+
+	[Fact]
+	public void WhileTheSystemPromptShowsTheAppBehindItGetsNoTouch()
+	{
+		StartWithNoGrants();
+		Assert.False(app.Host.Tap("btnMenu"));
+		app.Host.Run(1);
+		Assert.DoesNotContain("vcDashboardMenu", app.Host.Show());
+		app.AllowPermissions();
+	}
+
+	[Fact]
+	public void ARequestForWhatTheAppHoldsByThenGetsItsResultWithNoPrompt()
+	{
+		StartWithNoGrants();
+		app.AllowPermissions();
+		// Two taps before the prompt shows: two requests for the camera; the one allowed grants the other.
+		Assert.True(app.Host.Tap("ivPetStoryAdd"));
+		Assert.True(app.Host.Tap("ivPetStoryAdd"));
+		Assert.True(app.Host.RunUntil(() => System.Array.IndexOf(app.Host.PermissionPrompt ?? new string[0], "CAMERA") >= 0, 5), app.Host.Show());
+		Assert.True(app.Host.AnswerPermissionPrompt(true));
+		app.Host.Run(1);
+		Assert.Null(app.Host.PermissionPrompt);
+	}
+
+	[Fact]
+	public void TakingTheGrantsBackEndsTheProgram()
+	{
+		string data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "app-start-" + System.Guid.NewGuid().ToString("N"));
+		string output = StartProgramTests.RunExample(app.Api, data, "wait 8\npermission revoke\nwait 8\nshow\nquit\n");
+		Assert.Contains("the app's process ended", output);
+		Assert.DoesNotContain("wndLogin / vcLogin", output);
+	}
+}
