@@ -4,6 +4,7 @@ using System.Linq;
 using Android.OS;
 using Android.Views;
 using com.zalvono.ui;
+using com.zalvono.ui.Widgets;
 
 namespace Example
 {
@@ -70,6 +71,55 @@ namespace Example
 		{
 			int[] box = Visible(widget);
 			return box == null ? null : new[] { (box[0] + box[2]) / 2f, (box[1] + box[3]) / 2f };
+		}
+
+		/// <summary>
+		/// The view drawn over the widget's middle that takes a touch put there, or null: the touch is handed down from the
+		/// root as the dispatch does, to the visible children under it, the one drawn last first, and a view reached before
+		/// the widget's own branch that takes touches (enabled, clickable) keeps it.
+		/// </summary>
+		View Over(iWidget widget)
+		{
+			float[] at = Middle(widget);
+			return at == null ? null : Over(Front.ContentView, at[0], at[1], widget.NativeControl as View);
+		}
+
+		static View Over(View view, float x, float y, View widget)
+		{
+			var group = view as ViewGroup;
+			for (int i = group == null || view == widget ? -1 : group.ChildCount - 1; i >= 0; i--)
+			{
+				View c = group.GetChildAt(i);
+				float cx = x + group.ScrollX - c.TranslationX, cy = y + group.ScrollY - c.TranslationY;
+				if (c.Visibility != ViewStates.Visible || cx < c.Left || cx >= c.Right || cy < c.Top || cy >= c.Bottom)
+					continue;
+				View taker = Over(c, cx - c.Left, cy - c.Top, widget);
+				if (taker != null)
+					return taker;
+				// The touch reaches the widget's own branch: nothing drawn over the widget took it.
+				for (View v = widget; v != null; v = v.Parent as View)
+					if (v == c)
+						return null;
+			}
+			return view != widget && view.Enabled && (view.Clickable || view.LongClickable) ? view : null;
+		}
+
+		/// <summary>
+		/// How show names a view: by the widget it draws or the nearest one around it that show lists; else by the kind of the
+		/// custom widget (a dialog, a row) around it, or of the widget inside it.
+		/// </summary>
+		static string NameOf(View view)
+		{
+			string kind = null;
+			for (View v = view; v != null; v = v.Parent as View)
+			{
+				if (NameOf(WidgetOf(v)) is string name)
+					return name;
+				kind = kind ?? (WidgetOf(v) as CustomWidget)?.GetType().Name;
+			}
+			for (View v = view; kind == null && v != null; v = (v as ViewGroup)?.ChildCount > 0 ? ((ViewGroup)v).GetChildAt(0) : null)
+				kind = WidgetOf(v)?.GetType().Name;
+			return kind ?? view.GetType().Name;
 		}
 
 		static bool OnScreen(float x, float y) { return x >= 0 && y >= 0 && x < WindowManagerStandIn.WidthPixels && y < WindowManagerStandIn.HeightPixels; }

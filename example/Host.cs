@@ -220,10 +220,7 @@ namespace Example
 		{
 			if (view == null || view.Visibility != ViewStates.Visible)
 				return;
-			BaseWidget widget = (view as IViewBase)?.AttachedWidget;
-			// A custom widget (a switch, a row) is drawn by its root panel, and shows there by its own name.
-			if (widget?.ParentIView is CustomWidget custom && custom.NativeControl == view)
-				widget = custom;
+			BaseWidget widget = WidgetOf(view);
 			if (widget != null && widget.Layout != null && widget.Layout.Visibility != Visibility.Visible)
 				return;
 			if (widget != null && (!string.IsNullOrEmpty(widget.InstanceName) || unnamed && !string.IsNullOrEmpty(TextOf(widget))) && !found.Contains(widget))
@@ -232,6 +229,13 @@ namespace Example
 			for (int i = 0; group != null && i < group.ChildCount; i++)
 				if (!UnderAPage(group, i, pages))
 					Walk(group.GetChildAt(i), found, unnamed, pages);
+		}
+
+		/// <summary>The widget the view draws; a custom widget (a switch, a row) is drawn by its root panel, and shows there by its own name.</summary>
+		static BaseWidget WidgetOf(View view)
+		{
+			BaseWidget widget = (view as IViewBase)?.AttachedWidget;
+			return widget?.ParentIView is CustomWidget custom && custom.NativeControl == view ? custom : widget;
 		}
 
 		/// <summary>The views of the front activity's pages (its fragments).</summary>
@@ -293,13 +297,13 @@ namespace Example
 			return true;
 		}
 
-		/// <summary>The view itself or the first view of that kind inside it.</summary>
-		static T Inner<T>(View view) where T : View
+		/// <summary>The view itself or the first view of that kind inside it (with last, the last one: the one drawn on top).</summary>
+		static T Inner<T>(View view, bool last = false) where T : View
 		{
 			var found = view as T;
 			var group = view as ViewGroup;
 			for (int i = 0; found == null && group != null && i < group.ChildCount; i++)
-				found = Inner<T>(group.GetChildAt(i));
+				found = Inner<T>(group.GetChildAt(last ? group.ChildCount - 1 - i : i), last);
 			return found;
 		}
 
@@ -324,12 +328,20 @@ namespace Example
 			AlertDialog dialog = Dialog;
 			if (dialog != null)
 				sb.AppendLine("  dialog: " + dialog.Title + ": " + dialog.Message + (dialog.PositiveText == null ? "" : " [positive: " + dialog.PositiveText + "]") + (dialog.NegativeText == null ? "" : " [negative: " + dialog.NegativeText + "]") + string.Concat(Enumerable.Range(0, dialog.Adapter?.Count ?? 0).Select(i => " [item" + i + ": " + ItemText(dialog.Adapter, i) + "]")));
-			foreach (iWidget widget in Widgets(true))
+			List<iWidget> widgets = Widgets(true);
+			foreach (iWidget widget in widgets)
 			{
-				string name = string.IsNullOrEmpty(widget.InstanceName) ? "\"" + TextOf(widget) + "\"" : widget.InstanceName, shown = Reading(widget);
-				sb.AppendLine("  " + name + " (" + widget.GetType().Name + ")" + (name[0] == '"' || shown == null ? "" : ": " + shown) + (OnScreen(widget) ? "" : " [off the screen]"));
+				string name = NameOf(widget), shown = Reading(widget, widgets);
+				View over = Over(widget);
+				sb.AppendLine("  " + name + " (" + widget.GetType().Name + ")" + (name[0] == '"' || shown == null ? "" : ": " + shown) + (OnScreen(widget) ? "" : " [off the screen]") + (over == null ? "" : " [under " + NameOf(over) + "]"));
 			}
 			return sb.ToString();
+		}
+
+		/// <summary>How show names a widget: by its name, or by the text it shows in quotes; null for neither.</summary>
+		static string NameOf(iWidget widget)
+		{
+			return !string.IsNullOrEmpty(widget?.InstanceName) ? widget.InstanceName : string.IsNullOrEmpty(TextOf(widget)) ? null : "\"" + TextOf(widget) + "\"";
 		}
 
 		/// <summary>The text a list dialog's row shows for that item.</summary>
@@ -340,10 +352,10 @@ namespace Example
 
 		/// <summary>
 		/// What the widget shows as the user reads it, or null: a text, a caption (of a formatted text, of a progress bar), the
-		/// state of a switch, a check box (an empty bordered square, filled when checked) or a selected button, the address of a
-		/// web view, a map's pins.
+		/// state of a switch, a check box (an empty bordered square, filled when checked), a selected button or the chosen circle
+		/// of a group (a disc among rings of its size), the address of the web view on top, a map's pins.
 		/// </summary>
-		static string Reading(iWidget widget)
+		static string Reading(iWidget widget, List<iWidget> shown)
 		{
 			var panel = widget as Panel;
 			View view = widget.NativeControl as View;
@@ -357,9 +369,12 @@ namespace Example
 				return toggle.LiveState == enumLiveState.lsOn ? "on" : toggle.LiveState == enumLiveState.lsOff ? "off" : "searching";
 			if (widget is Button button)
 				return button.State == enumCurrentState.csSelected ? "selected" : null;
+			if (widget is Circle circle)
+				return circle.InnerRay == 0 && shown.Any(c => c is Circle ring && ring.InnerRay > 0 && ring.OuterRay == circle.OuterRay && (ring.NativeControl as View)?.Width == view?.Width) ? "selected" : null;
 			if (panel != null && panel.Children.Count == 0 && view != null && view.Width > 0 && view.Width == view.Height && panel.Style?.BorderColor != null && panel.Style.BorderWidth?.Top > 0)
 				return SameColour(panel.Style.BackColor, panel.Style.BorderColor) ? "checked" : "unchecked";
-			if (Inner<Android.Webkit.WebView>(view) is Android.Webkit.WebView web)
+			// The app's browser adds a web view each time it is given a context: the last one lies on top.
+			if (widget is WebBrowser && Inner<Android.Webkit.WebView>(view, true) is Android.Webkit.WebView web)
 				return web.Url ?? "";
 			return Drawn(widget);
 		}

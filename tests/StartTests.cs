@@ -97,3 +97,60 @@ public class StartProgramTests
 		Assert.Contains("Rex: Rex left home", offline);
 	}
 }
+
+/// <summary>What show prints: the chosen circle of a group, the payment page's address, a widget under a view that takes its touch.</summary>
+[Collection("app")]
+public class ShowTests
+{
+	readonly AppFixture app;
+
+	public ShowTests(AppFixture app) { this.app = app; }
+
+	[Fact]
+	public void TheChosenCircleOfAGroupIsSelected()
+	{
+		app.StartLoggedOut();
+		Assert.True(app.Host.Tap("tvForgotPassword"));
+		Assert.True(app.WaitForPage("vcForgotPassword"), app.Host.Show());
+		Assert.Contains("circleEmail (Circle): selected", app.Host.Show());
+		Assert.True(app.Host.Tap("circleSMS"));
+		Assert.True(app.Host.RunUntil(() => app.Host.Show().Contains("circleSMS (Circle): selected") && !app.Host.Show().Contains("circleEmail (Circle): selected"), 5), app.Host.Show());
+	}
+
+	[Fact]
+	public void ThePaymentPageShowsTheAddressItLoaded()
+	{
+		var user = System.Linq.Enumerable.First(app.Server.Store.Users, u => u.Email == "test@example.com");
+		try
+		{
+			lock (app.Server.Store) user.RegistrationRequirements = "PAYMENT";
+			app.StartLoggedOut();
+			app.Host.Type("tbUsername", "test@example.com");
+			app.Host.Type("tbPassword", "test1234");
+			Assert.True(app.Host.Tap("btnLogin"));
+			Assert.True(app.Host.RunUntil(() => app.Host.Show().Contains("wbWebBuyNewPackage (WebBrowser): " + app.Api + "/site/login?"), 20), app.Host.Show());
+		}
+		finally
+		{
+			lock (app.Server.Store) user.RegistrationRequirements = "";
+			com.torverio.mobile.RenronixDataStoreManager.SetBlockFastLaunchForRegistration(com.zalvono.ui.ZALVONOApplication.GetInstance().SettingsManager, false);
+			app.StartLoggedOut();
+		}
+	}
+
+	[Fact]
+	public void AWidgetUnderTheAppsDialogIsMarked()
+	{
+		app.StartLoggedIn();
+		try
+		{
+			app.Host.SwitchBluetooth(false);
+			Assert.True(app.Host.RunUntil(() => app.Host.Show().Contains("btnVita (Button) [under dialogDoubleButton]"), 15), app.Host.Show());
+			Assert.True(app.Host.Tap("btnCancel"));
+		}
+		finally
+		{
+			app.Host.SwitchBluetooth(true);
+		}
+	}
+}
