@@ -421,10 +421,15 @@ public class Jobs24To33Activity : Jobs24To33Base
 		return i < 0 ? null : widgets.Skip(i).OfType<FormattedTextView>().First().FormattedText.ToString();
 	}
 
-	void OpenActivity()
+	void OpenActivity(string walk = "20 min")
 	{
 		app.StartLoggedIn();
 		Assert.True(app.Host.Tap("btnActivity"));
+		BackToToday(walk);
+	}
+
+	void BackToToday(string walk)
+	{
 		// Back to today if an earlier day is selected.
 		WaitFor(() =>
 		{
@@ -433,7 +438,7 @@ public class Jobs24To33Activity : Jobs24To33Base
 			app.Host.Tap("btnDayAfter");
 			return false;
 		});
-		WaitFor(() => Value("walk_activity") == "20 min");
+		WaitFor(() => Value("walk_activity") == walk);
 	}
 
 	[Fact]
@@ -515,6 +520,52 @@ public class Jobs24To33Activity : Jobs24To33Base
 		finally
 		{
 			Store.SetSubscription("EVO0000001", null);
+			RexTracker.Ble.Clear();
+		}
+	}
+
+	// ---- Jobs 30, 31: today's totals in the tracker's state, and the goal (backend stand-in) ----
+
+	[Fact]
+	public void Job30_PagingBackToTodayShowsTheDaysTotalsNotTheLastRecord()
+	{
+		RexTracker.Ble.Add(Walk(10, 20, 900));
+		RexTracker.Ble.Add(Walk(5, 13, 1500));
+		// A paid tracker: an unpaid one has the service alert over the activity list.
+		Store.SetSubscription("EVO0000001", -365);
+		try
+		{
+			OpenActivity("33 min");
+			WaitFor(() => !Pet("Rex").BlockNewActionForSubscription && app.Host.Find("panelViewStateAlert") == null);
+			// Once today's activity comes from the tracker's state, as it does when the state comes after the day's records
+			// (not for records of midnight itself, in the ten minutes after it).
+			app.Host.RunUntil(() => Pet("Rex").State.ActivityTecnology == enumActivityTecnology.atBLE, 45);
+			Assert.True(app.Host.Tap("btnDayBefore"));
+			WaitFor(() => !Shows("tvDay (TextView): TODAY_UPCASE"));
+			BackToToday("33 min");
+			app.Host.Run(3);
+			Assert.Equal("15 min", Value("run_activity"));
+			Assert.Equal("33 min", Value("walk_activity"));
+			Assert.Equal("2400 STEPS", app.Host.Widgets().OfType<FormattedTextView>().Last(w => w.InstanceName == "ftvValue").FormattedText.ToString());
+		}
+		finally
+		{
+			Store.SetSubscription("EVO0000001", null);
+			RexTracker.Ble.Clear();
+		}
+	}
+
+	[Fact]
+	public void Job30_TheDaysActiveMinutesCountTowardsThePetsGoal()
+	{
+		RexTracker.Ble.Add(Walk(10, 20, 900));
+		try
+		{
+			OpenActivity();
+			WaitFor(() => Client.WorkSpace.SelectedActivityDay.DailyTargetPercentage > 0);
+		}
+		finally
+		{
 			RexTracker.Ble.Clear();
 		}
 	}

@@ -344,12 +344,15 @@ namespace Server
                 ["predicted_state"] = t.Battery == 0 ? 3 : 0, ["operating_status"] = t.Status,
                 ["flash_light_status"] = t.Light, ["flash_light_duration"] = t.LightDur, ["sound_status"] = t.Sound, ["sound_duration"] = t.SoundDur
             });
+            // The activity the app reads as today's totals: today's records (UTC, as get_activities' default day) added up, as of the last record.
             var ble = t.Ble.LastOrDefault();
             r["ble_last_update"] = ble?["timestamp"];
             if (ble != null)
             {
+                var today = Sum(Records(t, DateTime.UtcNow.Date, DateTime.UtcNow.Date.AddDays(1)), new JObject());
                 r["ble_battery"] = t.Battery;
-                foreach (var p in ble.Properties()) r["ble_" + p.Name] = p.Value;
+                r["ble_timestamp"] = ble["timestamp"];
+                foreach (var k in BleKeys) r["ble_" + k] = today[k];
             }
             return r;
         }
@@ -427,9 +430,13 @@ namespace Server
         /// <summary>The tracker's activity records (editBLEData) from from_date to to_date, UTC.</summary>
         private static List<JObject> Records(Call c, out DateTime from, out DateTime to)
         {
-            var t = TrackerOf(c, c.Store.PetOf(c.User, c.I("pet_id")));
             from = c.Date("from_date") ?? DateTime.UtcNow.Date;
             to = c.Date("to_date") ?? from.AddDays(1);
+            return Records(TrackerOf(c, c.Store.PetOf(c.User, c.I("pet_id"))), from, to);
+        }
+
+        private static List<JObject> Records(Store.Tracker t, DateTime from, DateTime to)
+        {
             long a = Unix(from), b = Unix(to);
             return t == null ? new List<JObject>() : t.Ble.Where(x => (long)x["timestamp"] >= a && (long)x["timestamp"] < b).ToList();
         }
@@ -458,7 +465,7 @@ namespace Server
             r["hours"] = new JArray(recs.GroupBy(x => TimeOf(x).ToString("yyyy-MM-dd HH:00:00", Inv)).OrderBy(g => g.Key).Select(g => Sum(g, new JObject { ["datetime"] = g.Key })));
             var avg = new JObject();
             foreach (var k in ActivityKeys) avg["avg" + char.ToUpperInvariant(k[0]) + k.Substring(1)] = (long)(recs.Sum(x => (long?)x[k] ?? 0) / days);
-            double active = recs.Sum(x => ((long?)x["run"] ?? 0) + ((long?)x["play"] ?? 0) + ((long?)x["walk"] ?? 0)) / days / 60000;
+            double active = recs.Sum(x => ((long?)x["run"] ?? 0) + ((long?)x["play"] ?? 0) + ((long?)x["walk"] ?? 0)) / days;
             avg["targetPercentage"] = (int)(100 * active / (p?.Activity == "SPORTS" ? 90 : p?.Activity == "QUIET" ? 30 : 60));
             r["averages"] = avg;
             if (TrackerOf(c, p)?.Type == "4") r["health_weeks"] = HealthWeeks(from, to);
