@@ -114,8 +114,17 @@ public class Jobs34To45Community : Jobs34To45Base, IDisposable
 		var post = Store.Posts.Last();
 		OpenVita();
 		WaitFor(() => Shows("tvTitle (TextView): Rex walked 3 km"));
+		// The newest post comes in below the ones the feed holds (the seed's weekly report among them).
+		app.ScrollTo("elberoAgreeOff");
 		Assert.True(app.Host.Tap("elberoAgreeOff"));
 		WaitFor(() => post.Agree == 1);
+	}
+
+	[Fact]
+	public void Job34TheSeedsWeeklyReportShowsItsWeekAndChart()
+	{
+		OpenVita();
+		WaitFor(() => Shows("tvTitle (TextView): evo_weekly_report 49") && app.Host.Find("chartSummaryBottom") != null);
 	}
 
 	[Fact]
@@ -264,7 +273,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 	[Fact]
 	public void Job39ServicePopupShowsInTheMenuAndOpensItsPage()
 	{
-		Store.Popup = Popup("P1", "renew_now", "/site/login", "from=popup");
+		Me.Popup = Popup("P1", "renew_now", "/site/login", "from=popup");
 		try
 		{
 			// The popup is asked for every 10 minutes: this is the next time.
@@ -275,13 +284,13 @@ public class Jobs34To45Menu : Jobs34To45Base
 			Assert.Contains(Android.Content.Intent.ActionView + " " + app.Api + "/site/login?from=popup", started);
 			WaitFor(() => !Shows("renew_now"));
 		}
-		finally { Store.Popup = null; Client.KMSession.ShowServicePopup = false; }
+		finally { Me.Popup = null; Client.KMSession.ShowServicePopup = false; }
 	}
 
 	[Fact]
 	public void Job39DismissingTheServicePopupHidesIt()
 	{
-		Store.Popup = Popup("P2", "new_offer", "/site/login", "");
+		Me.Popup = Popup("P2", "new_offer", "/site/login", "");
 		try
 		{
 			Client.KMSession.LastServicePopupCheck = DateTime.MinValue;
@@ -292,14 +301,14 @@ public class Jobs34To45Menu : Jobs34To45Base
 			Assert.False(Client.KMSession.ShowServicePopup);
 			WaitFor(() => !Shows("new_offer"));
 		}
-		finally { Store.Popup = null; }
+		finally { Me.Popup = null; }
 	}
 
 	[Fact]
 	public void Job39CalledDestinationOpensThePageItAnswers()
 	{
-		Store.Popup = Popup("P3", "see_plans", "/site/plan", "from=popup");
-		Store.Popup["action_type"] = "CALL_DESTINATION";
+		Me.Popup = Popup("P3", "see_plans", "/site/plan", "from=popup");
+		Me.Popup["action_type"] = "CALL_DESTINATION";
 		try
 		{
 			Client.KMSession.LastServicePopupCheck = DateTime.MinValue;
@@ -310,7 +319,26 @@ public class Jobs34To45Menu : Jobs34To45Base
 			WaitFor(() => app.Host.HandedOut.Count > before);
 			Assert.Equal(Android.Content.Intent.ActionView + " " + app.Api + "/site/plan?from=popup", app.Host.HandedOut.Last());
 		}
-		finally { Store.Popup = null; Client.KMSession.ShowServicePopup = false; }
+		finally { Me.Popup = null; Client.KMSession.ShowServicePopup = false; }
+	}
+
+	[Fact]
+	public void Job39CalledDestinationShowsTheDialogThePopupNames()
+	{
+		Me.Popup = Popup("P4", "see_news", "/site/news", "");
+		Me.Popup["action_type"] = "CALL_DESTINATION";
+		Me.Popup["dialog_text"] = "news_text";
+		Me.Popup["dialog_btn_text"] = "news_ok";
+		try
+		{
+			Client.KMSession.LastServicePopupCheck = DateTime.MinValue;
+			OpenMenu();
+			WaitFor(() => Shows("tvText (TextView): see_news"));
+			var started = Started(() => { Assert.True(app.Host.Tap("btnAction")); WaitFor(() => Shows("news_text") && app.Host.Find("btnConfirm") != null); });
+			Assert.Empty(started);
+			Assert.True(app.Host.Tap("btnConfirm"));
+		}
+		finally { Me.Popup = null; Client.KMSession.ShowServicePopup = false; }
 	}
 
 	/// <summary>Opens the menu with a paid tracker (the review is asked only then) and the last ask the given days ago.</summary>

@@ -104,7 +104,7 @@ namespace Server
 
         /// <summary>
         /// A demo session (the cookie) for the e-mail given, if any: an account without a login
-        /// that holds a copy of the seed's demo pet and its tracker, on no subscription.
+        /// that holds a copy of the seed's demo pet and its tracker, on no subscription, and of its popup.
         /// </summary>
         private static JObject DemoStart(Call c)
         {
@@ -114,6 +114,7 @@ namespace Server
             var p = JObject.FromObject(s.DemoPet).ToObject<Store.Pet>();
             t.Id = s.NextId();
             t.Owner = p.Owner = u.Id;
+            u.Popup = (JObject)s.DemoPopup?.DeepClone();
             p.Id = s.NextId();
             p.Tracker = t.Id;
             s.Users.Add(u);
@@ -462,24 +463,27 @@ namespace Server
             return r;
         }
 
-        /// <summary>Shows the store's popup (null = none; a test may set one).</summary>
+        /// <summary>Shows the popup of the user the app names (none when the user has none).</summary>
         private static JObject ServicePopup(Call c)
         {
-            var r = new JObject { ["show"] = c.Store.Popup != null };
-            if (c.Store.Popup != null) r.Merge(c.Store.Popup);
+            var p = c.Store.GetUser(c.I("userid"))?.Popup;
+            var r = new JObject { ["show"] = p != null };
+            if (p != null) r.Merge(p);
             return r;
         }
 
         /// <summary>
-        /// The page the store's popup names: a plain page. The app's own call of a CALL_DESTINATION
-        /// (sent with no Accept header, unlike a browser's) is told to open that page.
+        /// The page a user's popup names: a plain page. The app's own call of a CALL_DESTINATION
+        /// (sent with no Accept header, unlike a browser's) is answered from the popup: with the
+        /// dialog it names, else told to open that page.
         /// </summary>
         private static JObject PopupPage(Call c)
         {
-            var p = c.Store.Popup;
-            if (p == null || !string.Equals(c.Path, BackendServer.ApiPath(ServiceUrl.GetKipppyServiceURL((string)p["destination_url"])), StringComparison.OrdinalIgnoreCase)) return c.NotFound();
+            var p = c.Store.Users.Select(u => u.Popup).FirstOrDefault(x => x != null && string.Equals(c.Path, BackendServer.ApiPath(ServiceUrl.GetKipppyServiceURL((string)x["destination_url"])), StringComparison.OrdinalIgnoreCase));
+            if (p == null) return c.NotFound();
             if ((string)p["action_type"] == "CALL_DESTINATION" && !c.Browser)
-                return new JObject { ["action_type"] = "OPEN_DESTINATION", ["destination_url"] = p["destination_url"], ["destination_url_params"] = p["destination_url_params"] };
+                return p["dialog_text"] != null ? new JObject { ["action_type"] = "SHOW_DIALOG", ["dialog_text"] = p["dialog_text"], ["dialog_btn_text"] = p["dialog_btn_text"] }
+                    : new JObject { ["action_type"] = "OPEN_DESTINATION", ["destination_url"] = p["destination_url"], ["destination_url_params"] = p["destination_url_params"] };
             return c.Html(c.Route.Groups[1].Value, "");
         }
 

@@ -109,7 +109,7 @@ namespace Server
             {
                 ["postRead"] = p.Read, ["id"] = p.Id, ["categoryid"] = 1, ["data"] = Iso(p.Time), ["title"] = p.Title, ["info"] = p.Info, ["comment"] = "",
                 ["imageID"] = image, ["imageCloudURL"] = image != 0 ? c.FileUrl(image) : "", ["petID"] = p.Pet, ["filePreview"] = "",
-                ["parentid"] = p.Id, ["priorityid"] = 1, ["viewLayout"] = p.Layout, ["postExtra"] = "",
+                ["parentid"] = p.Id, ["priorityid"] = 1, ["viewLayout"] = p.Layout, ["postExtra"] = p.Extra?.ToString(Newtonsoft.Json.Formatting.None) ?? "",
                 ["agreeVotes"] = 0, ["desagreeVotes"] = 0, ["agree"] = p.Agree, ["desagree"] = p.Desagree
             });
             return o;

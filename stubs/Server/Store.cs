@@ -26,6 +26,8 @@ namespace Server
             /// <summary>What an account merge left to confirm: the user's data and the pets to review or unify (keys as the app reads them).</summary>
             public JObject UserToReview;
             public JArray PetsToReview = new JArray(), PetsToUnify = new JArray();
+            /// <summary>The service popup shown to the user (null: none); its "dialog_text" and "dialog_btn_text", if any, answer its CALL_DESTINATION with that dialog.</summary>
+            public JObject Popup;
         }
 
         public class Pet
@@ -64,7 +66,7 @@ namespace Server
         public class Geofence { public int Id, Owner; public string Guid, Name; public DateTime Created; public string[] Points; }
         public class SafePlace { public int Id, Owner; public string Name, Ssid, Bssid, Icon; public double Lat, Lng; public DateTime Created; }
         public class Notification { public int Id, Owner, Tracker, Code; public string Text; public DateTime Time; }
-        public class Post { public int Id, Owner, Pet, Agree, Desagree, Read; public string Layout, Title, Info, Key; public DateTime Time; }
+        public class Post { public int Id, Owner, Pet, Agree, Desagree, Read; public string Layout, Title, Info, Key; public DateTime Time; public JObject Extra; }
         public class Story { public int Id, Owner, Pet, File; public string Type; public DateTime Time; public Dictionary<int, DateTime> Views = new Dictionary<int, DateTime>(); public HashSet<int> Likes = new HashSet<int>(), NotInterested = new HashSet<int>(); }
         public class Message { public string Id, Text; public int Sender; public bool Read; public long? ReplyStory; public DateTime Time; }
         public class Conversation { public int Id, A, B; public List<Message> Messages = new List<Message>(); }
@@ -72,7 +74,7 @@ namespace Server
         public class FileItem { public byte[] Data; public string Type; }
         public class Validation { public string Country, Phone, Code; public bool Done; public DateTime Sent; }
 
-        public JObject BaseApp = new JObject(), BaseData = new JObject(), Popup;
+        public JObject BaseApp = new JObject(), BaseData = new JObject();
         /// <summary>The tutorials of the base data (items "key", "view_type", "url", "content_url"); none unless a test adds some.</summary>
         public JArray Tutorials = new JArray();
         public List<User> Users = new List<User>();
@@ -85,9 +87,10 @@ namespace Server
         public List<Story> Stories = new List<Story>();
         public List<Conversation> Conversations = new List<Conversation>();
         public List<LostReport> LostReports = new List<LostReport>();
-        /// <summary>The pet and tracker each demo session gets a copy of.</summary>
+        /// <summary>The pet, tracker and service popup each demo session gets a copy of.</summary>
         public Pet DemoPet;
         public Tracker DemoTracker;
+        public JObject DemoPopup;
         public Dictionary<int, FileItem> Files = new Dictionary<int, FileItem>();
         public Dictionary<string, Validation> Validations = new Dictionary<string, Validation>();
         public Dictionary<string, int> Sessions = new Dictionary<string, int>(), Cookies = new Dictionary<string, int>();
@@ -112,10 +115,14 @@ namespace Server
                 t.Positions.ForEach(p => p.Time = now - p.Ago * 60);
                 t.Positions.Sort((a, b) => a.Time.CompareTo(b.Time));
             }
+            var seeded = Posts.ToList();
+            Posts.Clear();
             foreach (var p in Pets)
             {
                 AddPost(p, "PET_REGISTERED", p.Name + " is registered", "Welcome " + p.Name);
             }
+            // The seed's own posts (layout, title, info and extra data of a pet) come after the registrations.
+            seeded.ForEach(x => AddPost(Pets.First(p => p.Id == x.Pet), x.Layout, x.Title, x.Info, x.Extra));
         }
 
         public int NextId() { return ++pNextId; }
@@ -181,9 +188,9 @@ namespace Server
             Notifications.Add(new Notification { Id = NextId(), Owner = t.Owner ?? 0, Tracker = t.Id, Code = code, Text = text, Time = DateTime.UtcNow });
         }
 
-        public void AddPost(Pet p, string layout, string title, string info)
+        public void AddPost(Pet p, string layout, string title, string info, JObject extra = null)
         {
-            Posts.Add(new Post { Id = NextId(), Owner = p.Owner, Pet = p.Id, Layout = layout, Title = title, Info = info, Key = RandomHex(8), Time = DateTime.UtcNow });
+            Posts.Add(new Post { Id = NextId(), Owner = p.Owner, Pet = p.Id, Layout = layout, Title = title, Info = info, Key = RandomHex(8), Time = DateTime.UtcNow, Extra = extra });
         }
 
         /// <summary>Prints what the real server would send by SMS or mail; a code in it is kept in LastCode.</summary>
