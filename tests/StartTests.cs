@@ -171,21 +171,18 @@ public class ShowTests
 	[Fact]
 	public void ThePaymentPageShowsTheAddressItLoaded()
 	{
-		var user = System.Linq.Enumerable.First(app.Server.Store.Users, u => u.Email == "test@example.com");
+		var server = new Server.BackendServer(AppFixture.FreePort());
+		server.Start();
 		try
 		{
-			lock (app.Server.Store) user.RegistrationRequirements = "PAYMENT";
-			app.StartLoggedOut();
-			app.Host.Type("tbUsername", "test@example.com");
-			app.Host.Type("tbPassword", "test1234");
-			Assert.True(app.Host.Tap("btnLogin"));
-			Assert.True(app.Host.RunUntil(() => app.Host.Show().Contains("wbWebBuyNewPackage (WebBrowser): " + app.Api + "/site/login?"), 20), app.Host.Show());
+			System.Linq.Enumerable.First(server.Store.Users, u => u.Email == "test@example.com").RegistrationRequirements = "PAYMENT";
+			string api = "http://127.0.0.1:" + server.Port, data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "app-start-" + System.Guid.NewGuid().ToString("N"));
+			string output = StartProgramTests.RunExample(api, data, "wait 8\ntype tbUsername test@example.com\ntype tbPassword test1234\ntap btnLogin\nwait 10\nshow\nquit\n");
+			Assert.Contains("wbWebBuyNewPackage (WebBrowser): " + api + "/site/login?", output);
 		}
 		finally
 		{
-			lock (app.Server.Store) user.RegistrationRequirements = "";
-			com.torverio.mobile.RenronixDataStoreManager.SetBlockFastLaunchForRegistration(com.zalvono.ui.ZALVONOApplication.GetInstance().SettingsManager, false);
-			app.StartLoggedOut();
+			server.Stop();
 		}
 	}
 
