@@ -327,6 +327,16 @@ public class Jobs61To73Tests
 		Assert.True(Shows("tutorial_geofence_subtitle") && Shows("tutorial_geofence_text"), app.Host.Show());
 	}
 
+	// Job 67: a topic with a video loses its loader once the server's clip is ready to play.
+	[Fact]
+	public void TutorialVideoHidesItsLoader()
+	{
+		OpenFromMenu("tutorials", "vcTutorials");
+		Assert.True(TapRow("tutorial_geofence"));
+		Assert.True(app.WaitForPage("vcTutorial"), app.Host.Show());
+		Assert.True(app.Host.RunUntil(() => app.Host.Find("aiLoader") == null, 10), app.Host.Show());
+	}
+
 	// Job 67: a tutorial of the base data is shown before its page, until the user asks not to see it again.
 	[Fact]
 	public void TutorialIsShownBeforeItsPageUntilDismissed()
