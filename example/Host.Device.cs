@@ -165,14 +165,14 @@ namespace Example
 		/// <summary>The phone is carried to that place.</summary>
 		public void MovePhone(double lat, double lng) { Android.Locations.LocationManager.MoveTo(lat, lng); }
 
-		/// <summary>The user picks that file in the system's file picker the app opened, or names the file to save to, which the picker makes (null: backs out of it); false when no picker shows. A file to open that is not there cannot be picked: the picker stays.</summary>
+		/// <summary>The user picks that file in the system's file picker the app opened, or names the file to save to, which the picker makes (null: backs out of it); false when no picker shows. A file to open that is not there, or a folder, cannot be picked: the picker stays.</summary>
 		public bool Pick(string path)
 		{
 			if (picking == null)
 				return false;
-			if (path != null && !pickingCreates && !File.Exists(path))
+			if (path != null && (!pickingCreates && !File.Exists(path) || Directory.Exists(path)))
 			{
-				Out.WriteLine("no file " + path);
+				Out.WriteLine((Directory.Exists(path) ? "a folder, not a file: " : "no file ") + path);
 				return true;
 			}
 			Activity from = picking;
