@@ -480,7 +480,7 @@ public class Jobs01To12Tests
 	}
 }
 
-/// <summary>Job 3 over starts of the start program, each a process of its own, on one backend stand-in.</summary>
+/// <summary>Jobs 3 and 4 over starts of the start program, each a process of its own, on one backend stand-in.</summary>
 public class Jobs01To12LaterStart
 {
 	[Fact]
@@ -497,6 +497,33 @@ public class Jobs01To12LaterStart
 			string page = later.Split('\n').Select(l => l.Trim()).Single(l => l.StartsWith("to another app: " + Intent.ActionView + " " + api + "/site/login?")).Split(' ')[4];
 			using (var client = new System.Net.Http.HttpClient())
 				Assert.Contains("Device EVO0000001: not paid.", client.GetStringAsync(page).Result);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void Job04_WithNotificationsRefusedTheMenuAsksUntilTheUserSaysNo()
+	{
+		var server = new Server.BackendServer(AppFixture.FreePort());
+		server.Start();
+		try
+		{
+			string api = "http://127.0.0.1:" + server.Port, data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "app-start-" + System.Guid.NewGuid().ToString("N"));
+			const string menu = "tap btnMenu\nwait 3\nshow\n";
+			// The first dashboard's system prompt refused: the menu asks, "yes" hands the app's notification settings to the system, and a push is not shown.
+			string first = StartProgramTests.RunExample(api, data, StartProgramTests.FirstStart.Replace("wait 3\npermission allow", "wait 3\npermission deny")
+				.Replace("quit\n", menu + "tap btnConfirm\nwait 1\npush {\"title\":\"Rex\",\"text\":\"Rex left home\",\"notification_type\":\"MAP_EXIT\"}\nnotification\nquit\n"));
+			Assert.Contains("tvTitle (TextView): alert_notif_titolo_menu", first);
+			Assert.Contains("to another app: android.settings.APP_NOTIFICATION_SETTINGS", first);
+			Assert.Contains("no notification", first);
+			// Asked again on a later start; "no" is kept, and the start after it does not ask.
+			Assert.Contains("tvTitle (TextView): alert_notif_titolo_menu", StartProgramTests.RunExample(api, data, "wait 8\npermission deny\nwait 2\n" + menu + "tap btnCancel\nwait 1\nquit\n"));
+			string later = StartProgramTests.RunExample(api, data, "wait 8\npermission deny\nwait 2\n" + menu + "quit\n");
+			Assert.Contains(" + vcDashboardMenu", later);
+			Assert.DoesNotContain("alert_notif_titolo_menu", later);
 		}
 		finally
 		{

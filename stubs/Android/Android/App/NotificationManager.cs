@@ -1,4 +1,4 @@
-// Stand-in for Android.App.NotificationManager: keeps the channels (with the install, as JSON in <data folder>/notification_channels.json) and the posted notifications.
+// Stand-in for Android.App.NotificationManager: keeps the channels (with the install, as JSON in <data folder>/notification_channels.json) and the posted notifications; as on Android 13 and later, notifications are on only while the install holds POST_NOTIFICATIONS.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -44,12 +44,12 @@ namespace Android.App
 				return channels.TryGetValue(channelId, out NotificationChannel c) ? c : null;
 		}
 
-		public bool AreNotificationsEnabled() { return true; }
+		public bool AreNotificationsEnabled() { return Application.Context.PackageManager.CheckPermission(Android.Manifest.Permission.PostNotifications, HostBridge.PackageName) == Android.Content.PM.Permission.Granted; }
 
-		/// <summary>Shows the notification under id, replacing one with the same id; one whose channel was never created is not shown.</summary>
+		/// <summary>Shows the notification under id, replacing one with the same id; one whose channel was never created, or posted while notifications are off, is not shown.</summary>
 		public void Notify(int id, Notification notification)
 		{
-			if (notification.ChannelId == null || GetNotificationChannel(notification.ChannelId) == null)
+			if (!AreNotificationsEnabled() || notification.ChannelId == null || GetNotificationChannel(notification.ChannelId) == null)
 				return;
 			lock (posted)
 			{
