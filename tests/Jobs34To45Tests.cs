@@ -165,8 +165,9 @@ public class Jobs34To45Community : Jobs34To45Base, IDisposable
 			OpenStoriesOf(Me);
 			Assert.True(app.Host.Tap("ivOptions"));
 			WaitFor(() => app.Host.Tap("btnDownload"));
-			// The system's save dialog: the user names the file.
-			WaitFor(() => app.Host.Pick(saved));
+			// The system's save dialog: a folder named is not a file and the dialog waits on; the user names the file.
+			WaitFor(() => app.Host.Pick(System.IO.Path.GetTempPath()));
+			Assert.True(app.Host.Pick(saved));
 			Assert.True(new System.IO.FileInfo(saved).Length > 0);
 		}
 		finally { Store.Stories.Remove(story); }

@@ -317,7 +317,7 @@ public class Jobs61To73Tests
 		Assert.Contains("RenronixSerial%3DEVO0000001", url);
 	}
 
-	// Job 67: a tutorial topic of the list opens with its texts.
+	// Job 67: a tutorial topic of the list opens with its texts, and its video's loader goes once the server's clip is ready to play.
 	[Fact]
 	public void TutorialTopicOpensFromTheList()
 	{
@@ -325,15 +325,6 @@ public class Jobs61To73Tests
 		Assert.True(TapRow("tutorial_geofence"));
 		Assert.True(app.WaitForPage("vcTutorial"), app.Host.Show());
 		Assert.True(Shows("tutorial_geofence_subtitle") && Shows("tutorial_geofence_text"), app.Host.Show());
-	}
-
-	// Job 67: a topic with a video loses its loader once the server's clip is ready to play.
-	[Fact]
-	public void TutorialVideoHidesItsLoader()
-	{
-		OpenFromMenu("tutorials", "vcTutorials");
-		Assert.True(TapRow("tutorial_geofence"));
-		Assert.True(app.WaitForPage("vcTutorial"), app.Host.Show());
 		Assert.True(app.Host.RunUntil(() => app.Host.Find("aiLoader") == null, 10), app.Host.Show());
 	}
 

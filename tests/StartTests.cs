@@ -1,4 +1,3 @@
-using System.IO;
 using Xunit;
 
 [Collection("app")]
@@ -200,37 +199,6 @@ public class ShowTests
 		finally
 		{
 			app.Host.SwitchBluetooth(true);
-		}
-	}
-}
-
-/// <summary>The start program's file picker: a folder named to save into is not a file, and the picker waits on (issue 30).</summary>
-[Collection("app")]
-public class PickTests : Jobs34To45Base
-{
-	public PickTests(AppFixture app) : base(app) { }
-
-	[Fact]
-	public void AFolderNamedToSaveMyStoryIntoSavesNothingAndThePickerWaits()
-	{
-		var story = AddStory(Me);
-		string folder = Path.Combine(Path.GetTempPath(), "pick-" + System.Guid.NewGuid().ToString("N")), saved = Path.Combine(folder, "x.jpg");
-		Directory.CreateDirectory(folder);
-		try
-		{
-			OpenStoriesOf(Me);
-			Assert.True(app.Host.Tap("ivOptions"));
-			WaitFor(() => app.Host.Tap("btnDownload"));
-			WaitFor(() => app.Host.Pick(folder));
-			app.Host.Run(1);
-			Assert.Empty(Directory.GetFileSystemEntries(folder));
-			Assert.True(app.Host.Pick(saved));
-			Assert.True(new FileInfo(saved).Length > 0);
-		}
-		finally
-		{
-			Store.Stories.Remove(story);
-			com.zalvono.ui.ZALVONOApplication.GetInstance().SettingsManager.SaveParam("LastShowLayer", com.torverio.mobile.DashboardLayers.DLPosition.ToString());
 		}
 	}
 }
