@@ -177,9 +177,9 @@ public class Jobs34To45Community : Jobs34To45Base, IDisposable
 	public void Job35AVideoStoryPlaysToItsEndAndTheViewerGoesOnToTheNextStory()
 	{
 		var video = AddStory(Anna);
-		// An MPEG-4 clip whose movie header says 1000 units of 1/1000 s: one second.
+		// The backend stand-in's blank clip, whose movie header says one second.
 		video.Type = "video";
-		Store.Files[video.File] = new Store.FileItem { Data = Convert.FromBase64String("AAAAEGZ0eXBtcDQyAAAAAAAAAHRtb292AAAAbG12aGQAAAAAAAAAAAAAAAAAAAPoAAAD6AABAAABAAAAAAAAAAAAAAAAAQAAAAAAAAAAAAAAAAAAAAEAAAAAAAAAAAAAAAAAAEAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAB"), Type = "video/mp4" };
+		Store.Files[video.File] = new Store.FileItem { Data = AccountApi.BlankClip, Type = "video/mp4" };
 		var photo = AddStory(Anna);
 		try
 		{

@@ -64,10 +64,10 @@ namespace Server
         }
 
         /// <summary>
-        /// A blank MPEG-4 clip of 3 seconds, as the MediaRecorder stand-in writes one: the file type box (brand "mp42") and the
+        /// A blank MPEG-4 clip of one second, as the MediaRecorder stand-in writes one: the file type box (brand "mp42") and the
         /// movie box, whose header gives the time scale (1000 a second), the length, rate and volume 1.0, the identity matrix and the next track id; no tracks.
         /// </summary>
-        private static readonly byte[] BlankClip = Convert.FromHexString("00000010667479706d70343200000000" + "000000746d6f6f760000006c6d766864" + new string('0', 24) + "000003e800000bb8" + "000100000100"
+        public static readonly byte[] BlankClip = Convert.FromHexString("00000010667479706d70343200000000" + "000000746d6f6f760000006c6d766864" + new string('0', 24) + "000003e8000003e8" + "000100000100"
             + new string('0', 20) + "00010000" + new string('0', 24) + "00010000" + new string('0', 24) + "40000000" + new string('0', 48) + "00000001");
 
         /// <summary>A tutorial's video (TUTORIAL_V_ keys) is the blank clip; any other key, a page naming it.</summary>
