@@ -17,10 +17,13 @@ public class FrameworkRuleTests
 
 	static KMClient Client { get { return KMCore.GetClient(); } }
 
-	static httpLogin Login(string password)
+	/// <summary>Runs the app until the task has ended: a task started on the main thread ends there.</summary>
+	bool Completes(System.Threading.Tasks.Task task) { return app.Host.RunUntil(() => task.IsCompleted, 20); }
+
+	httpLogin Login(string password)
 	{
 		var login = new httpLogin { Username = "test@example.com", PasswordHash = Server.Store.Sha256(password), PasswordHashMD5 = Server.Store.Md5(password) };
-		Assert.True(login.Start().Wait(20000));
+		Assert.True(Completes(login.Start()));
 		return login;
 	}
 
@@ -74,14 +77,14 @@ public class FrameworkRuleTests
 				relogin.DecodeResponse(v.HTTPData);
 			};
 			var loop = new httpMainLoop();
-			Assert.True(loop.Start().Wait(20000));
+			Assert.True(Completes(loop.Start()));
 			Assert.Equal(EXAHTTPResultState.Success, loop.Result.State);
 			Assert.True(loop.Result.Data);
 			Assert.Equal(1, logins);
 
 			lock (app.Server.Store) app.Server.Store.ExpireSessions();
 			EXAHTTPTask2Manager.AuthenticationRequestAction = null;
-			Assert.True(loop.Start().Wait(20000));
+			Assert.True(Completes(loop.Start()));
 			Assert.Equal(EXAHTTPResultState.AuthenticationError, loop.Result.State);
 			Assert.Same(EXAHTTPTask2Manager.PUMAGenericError, loop.LastException);
 		}
@@ -111,7 +114,7 @@ public class FrameworkRuleTests
 			Assert.False(Client.CanMakeFastLaunch());
 
 			var loader = new httpFirstDataLoader();
-			Assert.True(loader.Start().Wait(20000));
+			Assert.True(Completes(loader.Start()));
 			Assert.True(loader.Result.Data);
 			RenronixDataStoreManager.StorePetRenronixData(settingsManager, loader.ServerResponse);
 			Assert.True(Client.CanMakeFastLaunch());

@@ -6,7 +6,8 @@ namespace com.zalvono.ui
 {
     /// <summary>
     /// A task in stages: PreAsync on the caller's thread, Async on a worker thread, then
-    /// AfterAsync. Every event is raised on the main thread. Each run ends with OnBeforeComplete
+    /// AfterAsync, back on the main thread when the task was started there (as an await begun on
+    /// the device's main thread resumes there). Every event is raised on the main thread. Each run ends with OnBeforeComplete
     /// and OnComplete, and State tells how it ended: InComplete, InTaskError or InTaskTimeout.
     /// </summary>
     public class ZALVONOTask2
@@ -65,6 +66,7 @@ namespace com.zalvono.ui
         public async Task Start()
         {
             LastException = null;
+            bool fromMain = Looper.MainLooper.IsCurrentThread;
             try
             {
                 State = TaskState.InPreAsync;
@@ -93,7 +95,10 @@ namespace com.zalvono.ui
                     if (State != TaskState.InTaskError)
                     {
                         State = TaskState.InAfterAsync;
-                        AfterAsync();
+                        if (fromMain)
+                            await OnMainThread(AfterAsync);
+                        else
+                            AfterAsync();
                         Post(() => OnAfterAsync?.Invoke(this));
                         State = TaskState.InComplete;
                     }
@@ -123,6 +128,27 @@ namespace com.zalvono.ui
         private static void Post(Action a)
         {
             pMainHandler.Post(a);
+        }
+
+        /// <summary>
+        /// Runs the action on the main thread; the task ends when it has run, with its exception.
+        /// </summary>
+        private static Task OnMainThread(Action a)
+        {
+            var done = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
+            Post(() =>
+            {
+                try
+                {
+                    a();
+                    done.SetResult(true);
+                }
+                catch (Exception ex)
+                {
+                    done.SetException(ex);
+                }
+            });
+            return done.Task;
         }
     }
 }
