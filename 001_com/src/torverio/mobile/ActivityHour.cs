@@ -108,8 +108,8 @@ namespace com.torverio.mobile
         /// </summary>
         public static ActivityHour FromDR(System.Data.DataRow dr, bool forceHour, int forcedHour)
         {
-            // Takes the two characters at index 5 of the dayHourKey text.
-            int h = int.Parse(dr["dayHourKey"].ToString().Substring(5, 2));
+            // Takes the two characters at index 8 of the dayHourKey text.
+            int h = int.Parse(dr["dayHourKey"].ToString().Substring(8, 2));
             if (forceHour) h = forcedHour;
 
             // A NULL column yields no Activity entry rather than a 0 value.
