@@ -349,8 +349,8 @@ namespace com.torverio.mobile
                     {
                         string result = await response.Content.ReadAsStringAsync();
                         JObject jR = JObject.Parse(result);
-                        // Only a return code of 0 is a success here; any other code returns false
-                        // without raising an error.
+                        // Only a return code of 0 is a success here; any other code raises an
+                        // error and returns false.
                         if ((int)jR["return"] == 0)
                         {
                             pRequestWatermarkCreation = (bool)jR["request"];
@@ -358,7 +358,10 @@ namespace com.torverio.mobile
                             return true;
                         }
                         else
+                        {
+                            RaiseOnError(this, new System.Exception("Share URL return : " + jR["return"]?.ToString()));
                             return false;
+                        }
                     }
                     else
                     {
