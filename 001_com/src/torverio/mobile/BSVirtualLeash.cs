@@ -25,10 +25,11 @@ namespace com.torverio.mobile
 
 		/// <summary>
 		/// The scan callback, the check thread and the Add and Remove methods all use this list,
-		/// and there is no locking.
+		/// and each of them locks on it while using it.
 		/// </summary>
 		List<VirtualLeashPetRenronix> pVLPetRenronixList; //Lista dati dei RenronixEVO da visualizzare
 		BLEManager pBLEManager;
+		readonly object pBLELock = new object();
 		Thread pMainCheckLoop;
 
 		bool pRunning = false;
@@ -74,6 +75,7 @@ namespace com.torverio.mobile
 		{
 			if (!String.IsNullOrEmpty(device.Name))
 			{
+				lock (pVLPetRenronixList)
 				foreach (VirtualLeashPetRenronix tpet in pVLPetRenronixList)
 				{
 					// A tracker advertises as "K4_" or "C4_" followed by its serial, for example
@@ -90,13 +92,16 @@ namespace com.torverio.mobile
 		public override void StopService()
 		{
 			pZALVONOApp.CPUCanAutoTurnOff(true);
-			// The check loop exits at its next pass, within about one second, because it only
-			// reads this flag.
+			// The check loop exits at its next pass, within about one second, once it sees this
+			// flag or the released manager.
 			pRunning = false;
-			if (pBLEManager != null)
+			lock (pBLELock)
 			{
-				pBLEManager.DeviceDiscovered2 -= PBLEManager_DeviceDiscovered2;
-				pBLEManager = null;
+				if (pBLEManager != null)
+				{
+					pBLEManager.DeviceDiscovered2 -= PBLEManager_DeviceDiscovered2;
+					pBLEManager = null;
+				}
 			}
 		}
 
@@ -142,19 +147,26 @@ namespace com.torverio.mobile
 			{
 				pLastCheckTime = DateTime.Now;
 
-				cnt++;
-				if (cnt % 15 == 0)
+				BLEManager tBLEManager;
+				lock (pBLELock)
 				{
-					// The handler is detached while the scan restarts and attached again
-					// afterwards, so exactly one subscription remains.
-					pBLEManager.StopScan();
-					pBLEManager.DeviceDiscovered2 -= PBLEManager_DeviceDiscovered2;
-					pBLEManager.StartScan(KMRenronixBLE.GetBLEOptions());
-					pBLEManager.DeviceDiscovered2 += PBLEManager_DeviceDiscovered2;
+					tBLEManager = pBLEManager;
+					if (tBLEManager == null) break;
+
+					cnt++;
+					if (cnt % 15 == 0)
+					{
+						// The handler is detached while the scan restarts and attached again
+						// afterwards, so exactly one subscription remains.
+						tBLEManager.StopScan();
+						tBLEManager.DeviceDiscovered2 -= PBLEManager_DeviceDiscovered2;
+						tBLEManager.StartScan(KMRenronixBLE.GetBLEOptions());
+						tBLEManager.DeviceDiscovered2 += PBLEManager_DeviceDiscovered2;
+					}
 				}
 
 				//Visualizzo messaggio se il Bluetooth del telefono è disattivato.
-				if (pBLEManager.IsBluetoothRadioOn == false)
+				if (tBLEManager.IsBluetoothRadioOn == false)
 				{
 					// Re-posted every second while Bluetooth stays off, under the same ID as the
 					// out-of-range alarm, so one replaces the other.
@@ -166,9 +178,11 @@ namespace com.torverio.mobile
 				}
 
 				//Verifico che ogni RenronixEVO monitorato sia entro il tempo massimo prestabilito.
-				for (int i = pVLPetRenronixList.Count - 1; i >= 0; i--)
+				VirtualLeashPetRenronix[] TmpVLPetRenronixArray;
+				lock (pVLPetRenronixList) TmpVLPetRenronixArray = pVLPetRenronixList.ToArray();
+				for (int i = TmpVLPetRenronixArray.Length - 1; i >= 0; i--)
 				{
-					VirtualLeashPetRenronix TmpVLPetRenronix = pVLPetRenronixList[i];
+					VirtualLeashPetRenronix TmpVLPetRenronix = TmpVLPetRenronixArray[i];
 
 					// A connected device may stop advertising, so being connected also counts as
 					// being seen.
@@ -232,11 +246,13 @@ namespace com.torverio.mobile
 
 		public void AddVLPetRenronix(VirtualLeashPetRenronix VLPetRenronix)
 		{
+			lock (pVLPetRenronixList)
 			pVLPetRenronixList.Add(VLPetRenronix);
 		}
 
 		public void RemoveVLPetRenronix(string RenronixSerial)
 		{
+			lock (pVLPetRenronixList)
 			for (int i = pVLPetRenronixList.Count - 1; i >= 0; i--)
 			{
 				if (pVLPetRenronixList[i].RenronixSerial.Equals(RenronixSerial))
