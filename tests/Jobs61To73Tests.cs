@@ -258,6 +258,27 @@ public class Jobs61To73Tests
 		finally { lock (store) store.Geofences.Clear(); }
 	}
 
+	// Job 63: a fence whose corners run the other way round (clockwise) is renamed and saved as well.
+	[Fact]
+	public void ClockwiseGeofenceIsEditedAndSaved()
+	{
+		var store = app.Server.Store;
+		string[] park = { "45.46", "9.18", "45.47", "9.18", "45.47", "9.19", "45.465", "9.195", "45.46", "9.19", "45.458", "9.185" };
+		lock (store) store.Geofences.Add(new Store.Geofence { Id = 901, Owner = 1, Guid = "g-901", Name = "Park", Created = DateTime.UtcNow, Points = park });
+		try
+		{
+			OpenFromMenu("evo_geofences", "vcGeofences");
+			Assert.True(app.Host.RunUntil(() => Shows("Park"), 10), app.Host.Show());
+			Assert.True(app.Host.Tap("btnEdit"));
+			Assert.True(app.WaitForPage("vcGeofenceEdit"), app.Host.Show());
+			Assert.True(app.Host.Type("tbName", "Big park"));
+			Assert.True(app.Host.Tap("btnSave"));
+			Assert.True(app.WaitForPage("vcGeofences"), app.Host.Show());
+			Assert.Equal("Big park", store.Geofences.Single().Name);
+		}
+		finally { lock (store) store.Geofences.Clear(); }
+	}
+
 	// Job 64: the day's positions are shown on the history map; a day without any says so.
 	[Fact]
 	public void HistoryShowsTheDaysPositions()

@@ -155,9 +155,9 @@ namespace com.torverio.mobile
 			}
 			MapPoint A = points[0];
 			MapPoint B = points[1];
-			// This tests edge A-B against every later edge C-D. The first pass (C = B) shares an
-			// endpoint with A-B, which the strict CCW comparisons usually treat as no crossing.
-			for (int i = 2; i < points.Count; i++)
+			// This tests edge A-B against every later edge C-D. The edge starting at B shares an
+			// endpoint with A-B and is skipped, as such a pair cannot truly cross.
+			for (int i = 3; i < points.Count; i++)
 			{
 				MapPoint C = points[i - 1];
 				MapPoint D = points[i];
@@ -168,8 +168,9 @@ namespace com.torverio.mobile
 				}
 			}
 
-			// This is the closing edge from the last point back to A.
-			bool res2 = Intersect(A, B, points[points.Count - 1], A);
+			// This tests the closing edge from the last point back to A against the edge after B,
+			// since it shares A with A-B.
+			bool res2 = points.Count > 3 && Intersect(points[1], points[2], points[points.Count - 1], A);
 			if (res2)
 			{
 				return true;
