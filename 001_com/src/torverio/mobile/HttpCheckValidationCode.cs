@@ -34,9 +34,19 @@ namespace com.torverio.mobile
 		{
 			base.ValidateResponse(sender, validator);
 
-			// Unlike most tasks here, there is no empty-body guard, so an empty or non-JSON body
-			// makes Parse throw instead of retrying.
-			var jsonResult = JObject.Parse(validator.HTTPData);
+			// As in most tasks here, an empty or non-JSON body leads to a retry.
+			if (string.IsNullOrEmpty(validator.HTTPData)) {
+				validator.RetryCall = true;
+				return;
+			}
+
+			JObject jsonResult;
+			try {
+				jsonResult = JObject.Parse(validator.HTTPData);
+			} catch (JsonReaderException) {
+				validator.RetryCall = true;
+				return;
+			}
 			if (jsonResult["return"] != null) {
 				validator.IsValid = true;
 				return;
