@@ -39,14 +39,14 @@ public class KCDHealthRate : RenronixChartData {
         valAxes = new C2NumericAxes() {
             Alignment = AxesAlignment.Near,
             Size = 0,
-            MaxValue = 110,
-            MaxVisibleValue = 110,
+            MaxValue = 4.4f,
+            MaxVisibleValue = 4.4f,
             MinValue = 0,
             MinVisibleValue = 0,
             InternalLinesMarkers = true,
             MarkersLength = 0,
             SpaceForTextValues = 0.1f,
-            MarkersFrequencyPerUnit = 25,
+            MarkersFrequencyPerUnit = 1,
             MarkersSize = 0.1f,
             MarkersTextSize = 5f,
             VerticalTextMarkersMarginInYAxes = 15,
@@ -55,8 +55,7 @@ public class KCDHealthRate : RenronixChartData {
             MarkersTextColor = ARGBColor.Gray,
             MarkerTextHorizonalAlignment = MarkerTextHorizonalAlignment.LeftSide
         };
-        // The labels sit on the values 0 to 4, so HealthLevel is read on a 0-4 scale shown as
-        // 0-100.
+        // The labels sit on the values 0 to 4, so HealthLevel (0-100) is drawn divided by 25.
         valAxes.Items.Add(4, "100");
         valAxes.Items.Add(3, "75");
         valAxes.Items.Add(2, "50");
@@ -86,7 +85,7 @@ public class KCDHealthRate : RenronixChartData {
         dataSerie.YValues.Clear();
         dataSerie.YValues.Add(0);
         foreach(CatActivityHealthWeek healtWeek in healtWeeks) {
-            dataSerie.YValues.Add(healtWeek.HealthLevel);
+            dataSerie.YValues.Add(healtWeek.HealthLevel / 25f);
         }
         RefreshChartViewer();
     }
@@ -113,7 +112,7 @@ public class KCDHealthRate : RenronixChartData {
                     }
                 }
             }
-            dataSerie.YValues.Add(max == -1 ? 0 : max);
+            dataSerie.YValues.Add(max == -1 ? 0 : max / 25f);
         }
         RefreshChartViewer();
     }
