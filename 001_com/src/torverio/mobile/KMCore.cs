@@ -557,7 +557,8 @@ namespace com.torverio.mobile
 			// the base data request at once.
 			pMainLoopLastUpdate = DateTime.MinValue;
 			pKMEnviroments.BaseAppDataLastUpdate = DateTime.MinValue;
-            while (!pCancellationTokenSource.Token.IsCancellationRequested)
+            CancellationToken loopToken = pCancellationTokenSource.Token;
+            while (!loopToken.IsCancellationRequested)
             {
                 try
                 {
