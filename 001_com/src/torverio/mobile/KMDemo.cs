@@ -170,7 +170,8 @@ namespace com.torverio.mobile
             // LoopProc is async void, so the thread returns at the first await and the rest runs
             // on the thread pool; Join in StartLoop and StopLoop therefore does not wait for the
             // loop to finish.
-            while (!pCancellationTokenSource.Token.IsCancellationRequested)
+            CancellationToken token = pCancellationTokenSource.Token;
+            while (!token.IsCancellationRequested)
             {
                 if (pInit)
                 {
