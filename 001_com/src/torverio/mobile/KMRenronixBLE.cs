@@ -385,12 +385,18 @@ namespace com.torverio.mobile
                         return;
                     }
                 }
-                else if (pCommandsQueue.TryPeek(out cmd))
+                else
                 {
-                    pCommandToSend = cmd;
-                    // TryPeek followed by Dequeue removes the same item, since only one thread
-                    // takes from the queue here, inside the lock.
-                    pCommandsQueue.Dequeue();
+                    lock (_EnqueueLockObject)
+                    {
+                        if (pCommandsQueue.TryPeek(out cmd))
+                        {
+                            pCommandToSend = cmd;
+                            // TryPeek followed by Dequeue removes the same item, since the queue
+                            // is only changed while holding the enqueue lock.
+                            pCommandsQueue.Dequeue();
+                        }
+                    }
                 }
 
                 // A pending command decides which pet to connect to; with no command, the
@@ -587,7 +593,7 @@ namespace com.torverio.mobile
                     if (pCommandToSend.SendAttemps < 3)
                     {
                         // insert in the queue to retry
-                        this.pCommandsQueue.Enqueue(pCommandToSend);
+                        lock (_EnqueueLockObject) this.pCommandsQueue.Enqueue(pCommandToSend);
                     }
                     else
                     {
@@ -879,6 +885,7 @@ namespace com.torverio.mobile
         {
             // Matching uses BLECommand.Equals, so pet ID and command type decide; the appended
             // text is not compared.
+            lock (_EnqueueLockObject)
             return this.pCommandsQueue.Contains(new BLECommand(petID, commandType)) || (this.pCommandToSend != null && this.pCommandToSend.Equals(new BLECommand(petID, commandType)));
         }
 
