@@ -86,8 +86,8 @@ namespace com.torverio.mobile
 
         #region Variabili Pubbliche
         /// <summary>
-        /// The distance is in meters and the average speed in km/h. Both are reset whenever the
-        /// operating status changes.
+        /// The distance is in meters and the average speed in km/h. The distance is reset whenever
+        /// the operating status changes to one other than fast tracking loading or on.
         /// </summary>
         public double FastTrackingTraveledMeters { get; private set; } = 0;
         public double FastTrackingTravelAverageSpeed { get; private set; } = 0;
@@ -432,10 +432,10 @@ namespace com.torverio.mobile
                     return;
                 }
 
-                FastTrackingPathPoints.Insert(0, new MapPoint((double)latitude, (double)longitude, 0, this.pFixTimeDateTime, ""));
                 // The current date comes from the radio reading when the displayed source is the
                 // radio, and from the server fix otherwise.
                 DateTime vCurrentDateTime = this.pLocalizationTecnology == enumLocalizationTecnology.ltBLE ? this.pBLELocationDateTime.Value : this.pFixTimeDateTime;
+                FastTrackingPathPoints.Insert(0, new MapPoint((double)latitude, (double)longitude, 0, vCurrentDateTime, ""));
                 if (vLastPoint != null)
                 {
                     FastTrackingLastPointDate = vCurrentDateTime;
@@ -1200,8 +1200,9 @@ namespace com.torverio.mobile
             }
         }
         /// <summary>
-        /// Every real change clears the fast tracking path, the distance and the activation flags
-        /// before the new status is examined. Setting the same value does nothing.
+        /// Every real change to a status other than fast tracking loading or on clears the fast
+        /// tracking path, the distance and the activation flags before the new status is
+        /// examined. Setting the same value does nothing.
         /// </summary>
         public enumOperatingStatus OperatingStatus
         {
@@ -1213,7 +1214,7 @@ namespace com.torverio.mobile
                 this.pOperatingStatus = value;
 
                 //Clear e e reset
-                if (pOperatingStatus != enumOperatingStatus.osFastTrackingLoading || pOperatingStatus != enumOperatingStatus.osFastTrackingON)
+                if (pOperatingStatus != enumOperatingStatus.osFastTrackingLoading && pOperatingStatus != enumOperatingStatus.osFastTrackingON)
                 {
                     FastTrackingPathPoints.Clear();
                     FastTrackingTraveledMeters = 0;
@@ -1517,39 +1518,39 @@ namespace com.torverio.mobile
             // The six marker coordinates go through ToString and are parsed with the invariant
             // culture. Whether the JSON holds a number or a string, the decimal point is always
             // read as '.', whatever the phone locale. A missing key throws.
-            vTmpStrLat = ((object)JPetRenronixState["marker1_lat"]).ToString();
-            vTmpStrLng = ((object)JPetRenronixState["marker1_lng"]).ToString();
+            vTmpStrLat = ((JValue)JPetRenronixState["marker1_lat"]).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            vTmpStrLng = ((JValue)JPetRenronixState["marker1_lng"]).ToString(System.Globalization.CultureInfo.InvariantCulture);
             vTmpDblLat = double.Parse(vTmpStrLat, System.Globalization.CultureInfo.InvariantCulture);
             vTmpDblLng = double.Parse(vTmpStrLng, System.Globalization.CultureInfo.InvariantCulture);
             SelectedGeofencePoints.Point01 = new MapPoint(vTmpDblLat, vTmpDblLng);
 
 
-            vTmpStrLat = ((object)JPetRenronixState["marker2_lat"]).ToString();
-            vTmpStrLng = ((object)JPetRenronixState["marker2_lng"]).ToString();
+            vTmpStrLat = ((JValue)JPetRenronixState["marker2_lat"]).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            vTmpStrLng = ((JValue)JPetRenronixState["marker2_lng"]).ToString(System.Globalization.CultureInfo.InvariantCulture);
             vTmpDblLat = double.Parse(vTmpStrLat, System.Globalization.CultureInfo.InvariantCulture);
             vTmpDblLng = double.Parse(vTmpStrLng, System.Globalization.CultureInfo.InvariantCulture);
             SelectedGeofencePoints.Point02 = new MapPoint(vTmpDblLat, vTmpDblLng);
 
-            vTmpStrLat = ((object)JPetRenronixState["marker3_lat"]).ToString();
-            vTmpStrLng = ((object)JPetRenronixState["marker3_lng"]).ToString();
+            vTmpStrLat = ((JValue)JPetRenronixState["marker3_lat"]).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            vTmpStrLng = ((JValue)JPetRenronixState["marker3_lng"]).ToString(System.Globalization.CultureInfo.InvariantCulture);
             vTmpDblLat = double.Parse(vTmpStrLat, System.Globalization.CultureInfo.InvariantCulture);
             vTmpDblLng = double.Parse(vTmpStrLng, System.Globalization.CultureInfo.InvariantCulture);
             SelectedGeofencePoints.Point03 = new MapPoint(vTmpDblLat, vTmpDblLng);
 
-            vTmpStrLat = ((object)JPetRenronixState["marker4_lat"]).ToString();
-            vTmpStrLng = ((object)JPetRenronixState["marker4_lng"]).ToString();
+            vTmpStrLat = ((JValue)JPetRenronixState["marker4_lat"]).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            vTmpStrLng = ((JValue)JPetRenronixState["marker4_lng"]).ToString(System.Globalization.CultureInfo.InvariantCulture);
             vTmpDblLat = double.Parse(vTmpStrLat, System.Globalization.CultureInfo.InvariantCulture);
             vTmpDblLng = double.Parse(vTmpStrLng, System.Globalization.CultureInfo.InvariantCulture);
             SelectedGeofencePoints.Point04 = new MapPoint(vTmpDblLat, vTmpDblLng);
 
-            vTmpStrLat = ((object)JPetRenronixState["marker5_lat"]).ToString();
-            vTmpStrLng = ((object)JPetRenronixState["marker5_lng"]).ToString();
+            vTmpStrLat = ((JValue)JPetRenronixState["marker5_lat"]).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            vTmpStrLng = ((JValue)JPetRenronixState["marker5_lng"]).ToString(System.Globalization.CultureInfo.InvariantCulture);
             vTmpDblLat = double.Parse(vTmpStrLat, System.Globalization.CultureInfo.InvariantCulture);
             vTmpDblLng = double.Parse(vTmpStrLng, System.Globalization.CultureInfo.InvariantCulture);
             SelectedGeofencePoints.Point05 = new MapPoint(vTmpDblLat, vTmpDblLng);
 
-            vTmpStrLat = ((object)JPetRenronixState["marker6_lat"]).ToString();
-            vTmpStrLng = ((object)JPetRenronixState["marker6_lng"]).ToString();
+            vTmpStrLat = ((JValue)JPetRenronixState["marker6_lat"]).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            vTmpStrLng = ((JValue)JPetRenronixState["marker6_lng"]).ToString(System.Globalization.CultureInfo.InvariantCulture);
             vTmpDblLat = double.Parse(vTmpStrLat, System.Globalization.CultureInfo.InvariantCulture);
             vTmpDblLng = double.Parse(vTmpStrLng, System.Globalization.CultureInfo.InvariantCulture);
             SelectedGeofencePoints.Point06 = new MapPoint(vTmpDblLat, vTmpDblLng);
