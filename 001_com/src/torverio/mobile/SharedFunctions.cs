@@ -40,15 +40,13 @@ namespace com.torverio.mobile
             bool.TryParse(SettingManager.LoadParam("NotifyVLBackgroundProblemDisabled"), out boolValue);
             settings.NotifyVLBackgroundProblemDisabled = boolValue;
 
-            // This preset is overwritten by TryParse, which sets false on failure. A missing value
-            // therefore gives false, not true.
+            // TryParse sets false on failure, so the parse result is checked and a missing value
+            // falls back to true.
             boolValue = true;
-            bool.TryParse(SettingManager.LoadParam("History_Show_GPS"), out boolValue);
-            settings.HistoryShowGPS = boolValue;
+            settings.HistoryShowGPS = bool.TryParse(SettingManager.LoadParam("History_Show_GPS"), out boolValue) ? boolValue : true;
 
             boolValue = true;
-            bool.TryParse(SettingManager.LoadParam("History_Show_WIFI"), out boolValue);
-            settings.HistoryShowWIFI = boolValue;
+            settings.HistoryShowWIFI = bool.TryParse(SettingManager.LoadParam("History_Show_WIFI"), out boolValue) ? boolValue : true;
 
             boolValue = false;
             bool.TryParse(SettingManager.LoadParam("History_Show_LBS"), out boolValue);
@@ -75,7 +73,7 @@ namespace com.torverio.mobile
             }
 
             // The parsed result is checked here, so a missing value really does default to true,
-            // unlike the History flags above.
+            // as with the GPS and WiFi History flags above.
             bool parsed = bool.TryParse(SettingManager.LoadParam("Map_Show_Live_Track"), out boolValue);
             settings.MapShowLiveTrack = parsed ? boolValue : true;
 
@@ -102,6 +100,7 @@ namespace com.torverio.mobile
                 settings.PasswordHashMD5 = ViewHelper.ComputeMD5Hash(settings.Password);
                 settings.Password = "";
                 SaveSettings(SettingManager, settings);
+                SettingManager.SaveParamEnc("V2Password", settings.Password);
             }
 
             return settings;
