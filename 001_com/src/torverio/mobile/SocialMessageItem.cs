@@ -79,7 +79,7 @@ namespace com.torverio.mobile
 
         /// <summary>
         /// The message is in MongoDB extended JSON. The ID sits under "_id.$oid", and the send date
-        /// is milliseconds since 1970 under "$date.$numberLong", kept as UTC.
+        /// is milliseconds since 1970 under "$date.$numberLong", converted to local time.
         /// </summary>
         public static SocialMessageItem FromServerResponse(JObject message, int actualUserID)
         {
@@ -87,7 +87,7 @@ namespace com.torverio.mobile
 
             NewMsg.ID = message["_id"]["$oid"].ToString();
             NewMsg.Text = message["text"].ToString();
-            NewMsg.Date = DateTimeOffset.FromUnixTimeMilliseconds((Int64)message["send_date"]["$date"]["$numberLong"]).UtcDateTime;
+            NewMsg.Date = DateTimeOffset.FromUnixTimeMilliseconds((Int64)message["send_date"]["$date"]["$numberLong"]).LocalDateTime;
             NewMsg.Read = (bool)message["read"];
             // is_reply_story is optional. When it is absent the message is not a reply and
             // ReplyStoryID stays null.
