@@ -77,6 +77,7 @@ namespace com.torverio.mobile
                 this.ImageID = NewUserItem.ImageID;
                 this.ImageCloudURL = NewUserItem.ImageCloudURL;
                 this.DistanceMeters = NewUserItem.DistanceMeters;
+                this.PetsNames = NewUserItem.PetsNames;
                 this.PetImageID = NewUserItem.PetImageID;
                 this.PetImageCloudURL = NewUserItem.PetImageCloudURL;
 
