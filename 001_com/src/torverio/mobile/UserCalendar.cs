@@ -248,9 +248,9 @@ namespace com.torverio.mobile
         {
             get
             {
-                // The key is the week number alone, without the year, so the same week in
-                // different years produces the same key and the two merge.
-                return WeekNumber.ToString();
+                // The key is the date of the Monday, so the same week number in
+                // different years produces different keys.
+                return Monday.ToString("yyyyMMdd");
             }
         }
 
