@@ -179,13 +179,13 @@ namespace com.torverio.mobile
         public int CompareTo(object obj)
         {
             var cmpUserStory = (UserStories)obj;
-            if (this.IsActualUser) return -1;
+            if (this.IsActualUser != cmpUserStory.IsActualUser) return this.IsActualUser ? -1 : 1;
             if (!this.ViewedAllStories && cmpUserStory.ViewedAllStories) return -1;
             if (this.ViewedAllStories && !cmpUserStory.ViewedAllStories) return 1;
             if (Stories != null && Stories.Count > 0 && cmpUserStory.Stories != null && cmpUserStory.Stories.Count > 0)
             {
                 if (Stories[0].Date < cmpUserStory.Stories[0].Date) return -1;
-                else return 1;
+                if (Stories[0].Date > cmpUserStory.Stories[0].Date) return 1;
             }
             return 0;
         }
