@@ -367,7 +367,7 @@ namespace com.torverio.mobile
 
         public static double toRadians( double degree)
         {
-            return (degree);
+            return (degree * Math.PI / 180.0);
         }
 
         /// <summary>
