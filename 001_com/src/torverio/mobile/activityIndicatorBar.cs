@@ -65,9 +65,9 @@ namespace com.torverio.mobile
 		//ritorna TRUE se il valore ha superato la avg
 		public bool SetValue(int? Value, bool HaveAVG, int AVG)
 		{
-			bool avgReached = false;
-			// This is set outside RunOnUIThread, and avgReached is only set inside it, so the
-			// return value is true only if that block ran before the return.
+			bool avgReached = HaveAVG && Value != null && Value.Value >= AVG;
+			// This is set outside RunOnUIThread, and avgReached is worked out before it, so the
+			// return value does not depend on when that block runs.
 			ivGoalReached.Layout.Visibility = Visibility.Invisible;
 
 			RunOnUIThread(() => {
