@@ -194,6 +194,7 @@ namespace com.torverio.mobile
 			loadingPanel.Children.Add(loaderBox);
 
 			loadingPanel.InstanceName = "panelLoading";
+			loadingPanel.Layout.Visibility = Visibility.Invisible;
 			loadingPanel.Style.ForeColor2 = null;
 			loadingPanel.Style.HintColor = null;
 			loadingPanel.Style.BackColor = new ARGBColor(30, 57, 65, 55);
