@@ -96,7 +96,7 @@ namespace com.torverio.mobile{
         /// </summary>
         private void UpdateUI(enumState State, enumOperatingStatus OperatingStatus, bool IsBLE)
         {
-            if(pOperatingStatus != OperatingStatus)
+            if(pOperatingStatus != OperatingStatus || pState != State)
             {
                 pOperatingStatus = OperatingStatus;
                 switch (pOperatingStatus)
