@@ -278,7 +278,7 @@ public class cwBuyProduct : CustomWidget
         actionButton.LoadingPerc = 0d;
         actionButton.InstanceName = "btnAction";
         actionButton.Layout.Row = 1;
-        actionButton.Layout.Col = 2;
+        actionButton.Layout.Col = 0;
         actionButton.Layout.Height = 40;
         actionButton.Layout.Margin.Right = 10d;
         actionButton.Layout.Margin.Left = 10d;
