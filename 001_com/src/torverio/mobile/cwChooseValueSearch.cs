@@ -88,11 +88,11 @@ namespace com.torverio.mobile
         }
         /// <summary>
         /// Passes the underlying Value, not the ValueDT wrapper. If no value was picked and none
-        /// was preselected, SelectedValueDT is null and this dereference throws.
+        /// was preselected, SelectedValueDT is null and nothing is confirmed.
         /// </summary>
         private void BtnPositive_Click(object sender, EventArgs e)
         {
-            if (OnConfirmClicked != null)
+            if (OnConfirmClicked != null && pItem?.SelectedValueDT != null)
             {
                 OnConfirmClicked(this, pItem.SelectedValueDT.Value);
             }
