@@ -158,6 +158,10 @@ namespace com.torverio.mobile {
 					});
 				}
 				else {
+					RunOnUIThread(() => {
+						ivUserImageDefault.Layout.Visibility =  com.zalvono.ui.Visibility.Visible;
+						ivUserImage.Layout.Visibility =  com.zalvono.ui.Visibility.Invisible;
+					});
 					// Handlers are attached before Start so a download finishing quickly still
 					// raises into this row.
 					pILResult.OnCompletationEvent +=  pILResult_OnCompletationEvent;
@@ -193,8 +197,8 @@ namespace com.torverio.mobile {
 			if (ParentView != null) {
 				pILResultPet = com.zalvono.ui.ImageLoaderManager.GetInstance(ParentView).GetILResult(ViewHelper.ImageUrl(pItem.PetImageID, pItem.PetImageCloudURL, "small"));
 				
-				// Same pattern as the user image: a Ready result is drawn at once, otherwise
-				// events are wired and the download started.
+				// Same pattern as the user image: a Ready result is drawn at once, otherwise the
+				// default picture is shown, events are wired and the download started.
 				if (pILResultPet.State == com.zalvono.ui.CurrentState.Ready) {
 					RunOnUIThread(() => {
 						ivPetImage.SetBitmap(pILResultPet.Resource);
@@ -203,6 +207,10 @@ namespace com.torverio.mobile {
 					});
 				}
 				else {
+					RunOnUIThread(() => {
+						ivPetImageDefault.Layout.Visibility =  com.zalvono.ui.Visibility.Visible;
+						ivPetImage.Layout.Visibility =  com.zalvono.ui.Visibility.Invisible;
+					});
 					pILResultPet.OnCompletationEvent +=  pILResultPet_OnCompletationEvent;
 					pILResultPet.OnDownloadError +=  pILResultPet_OnDownloadError;
 					pILResultPet.Start();
