@@ -87,8 +87,7 @@ namespace com.torverio.mobile
             {
                 // Only one row keeps IsSelected at a time: the previously marked row is cleared
                 // before the new one is set. The check for -1 is the only guard on the index.
-                // LastSelectedIndex starts at 0 as an int field, and UpdateUI may set it, so the
-                // index must stay within renderList.
+                // UpdateUI resets LastSelectedIndex to -1 and then sets it within renderList.
                 if (LastSelectedIndex != -1)
                 {
                     renderList[LastSelectedIndex].IsSelected = false;
@@ -101,8 +100,8 @@ namespace com.torverio.mobile
 
                 // A tap on the extra row with ID -1 opens the screen that creates a new safe zone
                 // and closes this dialog without confirming. SelectedGeofence and
-                // LastSelectedIndex are still updated first, so they point at that placeholder row
-                // if the dialog is reused.
+                // LastSelectedIndex are still updated first; UpdateUI clears them when the dialog
+                // is reused.
                 if (lCurrentItem.GeofenceItem.ID == -1)  //Si es Nuevo -> Abrir ventana de creación de ubicación segura
                 {
                     this.ParentView.OpenPageInNewWindow(typeof(vcGeofences));
@@ -184,6 +183,8 @@ namespace com.torverio.mobile
             this.RunOnUIThread(() =>
             {
                 this.renderList = new List<RowGeofenceSmall_Item>();
+                this.SelectedGeofence = null;
+                LastSelectedIndex = -1;
                 
                 for (int i = 0; i < KMGeo.Geofences.Count; i++)
                 {                                       
