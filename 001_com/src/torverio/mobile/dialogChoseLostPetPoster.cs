@@ -106,7 +106,7 @@ namespace com.torverio.mobile
                 {
                     // If several PHPSESSID entries appear, the last one wins; if none, an empty
                     // session id is sent.
-                    if (cookies[i].StartsWith("PHPSESSID="))
+                    if (cookies[i].Trim().StartsWith("PHPSESSID="))
                     {
                         // Everything after the first '=' is kept, so a value that itself holds '='
                         // stays whole.
