@@ -146,11 +146,10 @@ namespace com.torverio.mobile
             set
             {
 
-                pItem = (DoubleValueSelectorDT)value;
-
-                if (pItem != null)
+                if (value != null)
                 {
 
+                    pItem = (DoubleValueSelectorDT)value;
                     UpdateUI();
 
                 }
