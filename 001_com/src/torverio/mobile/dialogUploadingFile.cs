@@ -39,6 +39,16 @@ namespace com.torverio.mobile
             }
         }
 
+        public override void OnDestroy()
+        {
+            if (pKMedia != null)
+            {
+                pKMedia.KMMediaDataTransfer -= PKMedia_KMMediaDataTransfer;
+                pKMedia = null;
+            }
+            base.OnDestroy();
+        }
+
         void PKMedia_KMMediaDataTransfer(long sentbytes, long totalbytes)
         {
             // Integer percentage of bytes sent, guarded against a zero total. Multiplying before
