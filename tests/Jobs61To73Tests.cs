@@ -303,6 +303,34 @@ public class Jobs61To73Tests
 		finally { lock (app.Server.Store) foreach (var p in seeded) p.Key.Time = p.Value; }
 	}
 
+	// Job 64: the GPS and WIFI points hidden (the cell points shown) are both still hidden when the history opens again.
+	[Fact]
+	public void HistoryKeepsTwoFiltersOff()
+	{
+		var settings = KMCore.GetClient().KMSession.AppSettings;
+		bool[] stored = { settings.HistoryShowGPS, settings.HistoryShowWIFI, settings.HistoryShowLBS };
+		try
+		{
+			OpenFromMenu("history", "vcHistory");
+			Assert.True(app.Host.Tap("txtMover"));
+			Assert.True(app.Host.RunUntil(() => app.Host.OnScreen(app.Host.Find("obPointLBS")), 5), app.Host.Show());
+			app.Host.Run(1);
+			foreach (string filter in new[] { "obPointLBS", "obPointGPS", "obPointWIFI" })
+				Assert.True(app.Host.Tap(filter), app.Host.Show());
+			Assert.Contains("obPointWIFI (operationButton): off", app.Host.Show());
+			OpenFromMenu("history", "vcHistory");
+			Assert.Contains("obPointGPS (operationButton): off", app.Host.Show());
+			Assert.Contains("obPointWIFI (operationButton): off", app.Host.Show());
+		}
+		finally
+		{
+			settings.HistoryShowGPS = stored[0];
+			settings.HistoryShowWIFI = stored[1];
+			settings.HistoryShowLBS = stored[2];
+			settings.SaveChanges();
+		}
+	}
+
 	// Job 65: the notification history lists the server's notifications; an empty one says so.
 	[Fact]
 	public void NotificationHistoryListsTheNotifications()

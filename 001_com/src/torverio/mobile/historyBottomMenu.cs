@@ -207,6 +207,11 @@ namespace com.torverio.mobile
 		public override void OnCreate()
 		{
 			pKMClient = KMCore.GetClient();
+			// The stored filters are taken before SetSelectedDayAndTimeZone's UpdateUI saves the
+			// properties over them.
+			pShowGPSPoints = pKMClient.KMSession.AppSettings.HistoryShowGPS;
+			pShowWIFIPoints = pKMClient.KMSession.AppSettings.HistoryShowWIFI;
+			pShowLBSPoints = pKMClient.KMSession.AppSettings.HistoryShowLBS;
 
 			AttachEvents();
 		}
@@ -292,12 +297,16 @@ namespace com.torverio.mobile
 			}
 
 			// These setters only raise OnPointsToShowChanged and call UpdateUI when the stored
-			// value differs from the current one. The fields default to true, so only a stored
-			// false has any effect here. Because UpdateUI reads pTimeZoneItem,
-			// SetSelectedDayAndTimeZone must already have run.
-			ShowGPSPoints = ss.HistoryShowGPS;
-			ShowWIFIPoints = ss.HistoryShowWIFI;
-			ShowLBSPoints = ss.HistoryShowLBS;
+			// value differs from the current one. The fields are taken from the settings in
+			// OnCreate, so only a reset of all three has any effect here. Because UpdateUI reads
+			// pTimeZoneItem, SetSelectedDayAndTimeZone must already have run. The stored values are
+			// read first, because the first setter's UpdateUI saves the properties over them.
+			bool showGPS = ss.HistoryShowGPS;
+			bool showWIFI = ss.HistoryShowWIFI;
+			bool showLBS = ss.HistoryShowLBS;
+			ShowGPSPoints = showGPS;
+			ShowWIFIPoints = showWIFI;
+			ShowLBSPoints = showLBS;
 		}
 
 		public override void OnResume()
