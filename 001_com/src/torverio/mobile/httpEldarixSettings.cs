@@ -40,7 +40,10 @@ namespace com.torverio.mobile
 
             base.ValidateResponse(sender, validator);
 
-            if (JObject.Parse(validator.HTTPData)["return"] != null)
+            JToken ret = null;
+            try { ret = JObject.Parse(validator.HTTPData)["return"]; }
+            catch (System.Exception) { }
+            if (ret != null)
             {
                 validator.IsValid = true;
             }
