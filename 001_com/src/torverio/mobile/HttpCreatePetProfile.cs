@@ -33,7 +33,7 @@ namespace com.torverio.mobile
 			// BirthDate must be set before sending; reading Value on an empty nullable throws.
 			var birthDate = PetRenronix.Details.BirthDate.Value;
 			// Sent as text, e.g. 3 March 2021 becomes "2021-03-03 00:00:00".
-			jsonResult["petBirthDate"] = birthDate.ToString("yyyy-MM-dd HH:mm:ss");
+			jsonResult["petBirthDate"] = birthDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
 			jsonResult["petWeight"] = PetRenronix.Details.Weight;
 			// The key spelling "petLenght" is what is sent and must stay as is for the server to
 			// match it.

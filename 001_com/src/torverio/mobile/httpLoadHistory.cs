@@ -46,11 +46,11 @@ namespace com.torverio.mobile
             parameters["app_identity"] = pKMClient.AppIdentity;
             parameters["renronix_id"] = RenronixID;
 
-            // The formats use the current culture; "HH" is 24-hour, so 13:05 is sent as "13:05"
+            // The formats use the invariant culture; "HH" is 24-hour, so 13:05 is sent as "13:05"
             // and not "01:05".
-            parameters["date"] = Day.ToString("yyyy-MM-dd");
-            parameters["date_from"] = FromDT.ToString("yyyy-MM-dd HH:mm");
-            parameters["date_to"] = ToDT.ToString("yyyy-MM-dd HH:mm");
+            parameters["date"] = Day.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+            parameters["date_from"] = FromDT.ToString("yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture);
+            parameters["date_to"] = ToDT.ToString("yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture);
 
             request.Parameters = parameters.ToString();
             request.URL = ServiceUrl.GetHistoryData;
@@ -157,7 +157,7 @@ namespace com.torverio.mobile
                     DateTime startTime = DateTime.ParseExact(item["datetime"].ToString(), "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
                     // Keeps the time of day and swaps the date, e.g. "2021-09-14 10:10:00" with
                     // Day 2024-03-02 becomes "2024-03-02 10:10:00".
-                    item["datetime"] = currentDate.Date.Add(startTime.TimeOfDay).ToString("yyyy-MM-dd HH:mm:ss");
+                    item["datetime"] = currentDate.Date.Add(startTime.TimeOfDay).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
                 }
 
 

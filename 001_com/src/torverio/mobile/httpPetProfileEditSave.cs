@@ -33,7 +33,7 @@ namespace com.torverio.mobile
             jo["petName"] = PetRenronix.Name;
             jo["imageID"] = PetRenronix.ImageID;
             // BirthDate must have a value here, or reading Value throws before anything is sent.
-            jo["petBirthDate"] = this.PetRenronix.Details.BirthDate.Value.ToString("yyyy-MM-dd HH:mm:ss");
+            jo["petBirthDate"] = this.PetRenronix.Details.BirthDate.Value.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             jo["petWeight"] = PetRenronix.Details.Weight;
             jo["petLenght"] = PetRenronix.Details.Lenght;
             // The precise fields repeat the same Weight and Lenght values sent just above.

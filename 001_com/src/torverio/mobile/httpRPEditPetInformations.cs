@@ -45,7 +45,7 @@ namespace com.torverio.mobile
             reqparams["petName"] = PetName;
             // Birth date is sent as text in a fixed 24-hour format, so a date-only value goes out
             // with a 00:00:00 time.
-            reqparams["petBirthDate"] = PetBirthDate.ToString("yyyy-MM-dd HH:mm:ss");
+            reqparams["petBirthDate"] = PetBirthDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             reqparams["petKindID"] = PetKind.ID;
             reqparams["petBreedtypeID"] = PetBreedtype.ID;
             reqparams["petBreedID"] = PetBreed.ID;

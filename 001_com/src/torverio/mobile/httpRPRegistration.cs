@@ -112,7 +112,7 @@ namespace com.torverio.mobile
             if (ProductType != enumProductTypes.GPS)
             {
                 reqparams["petName"] = PetName;
-                reqparams["petBirthDate"] = PetBirthDate.ToString("yyyy-MM-dd HH:mm:ss");
+                reqparams["petBirthDate"] = PetBirthDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
                 reqparams["petKindID"] = PetKind.ID;
                 reqparams["petBreedtypeID"] = PetBreedtype.ID;
                 reqparams["petBreedID"] = PetBreed.ID;

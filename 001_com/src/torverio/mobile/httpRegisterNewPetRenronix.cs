@@ -60,7 +60,7 @@ namespace com.torverio.mobile
                 obj["petName"] = PetName;
                 // Example: 5 March 2020 noon becomes "2020-03-05 12:00:00"; HH is the 24-hour
                 // clock.
-                obj["petBirthDate"] = PetBirthDate.ToString("yyyy-MM-dd HH:mm:ss");
+                obj["petBirthDate"] = PetBirthDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
                 obj["kindID"] = KindID;
                 obj["petBreedtypeID"] = BreedtypeID;
                 obj["breedID"] = BreedID;

@@ -37,7 +37,7 @@ namespace com.torverio.mobile
             jo["user_gender"] = pKMClient.KMSession.UserData.Gender;
             // Birth date is left out when unset, rather than sent as null.
             if (pKMClient.KMSession.UserData.BirthDate.HasValue)
-                jo["user_birth_date"] = pKMClient.KMSession.UserData.BirthDate.Value.ToString("yyyy-MM-dd HH:mm:ss");
+                jo["user_birth_date"] = pKMClient.KMSession.UserData.BirthDate.Value.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             // Nickname is sent only when a new one is given, so null or empty keeps the one the
             // server already has.
             if (!string.IsNullOrEmpty(NewNickname))
