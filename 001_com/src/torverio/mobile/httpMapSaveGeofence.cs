@@ -54,18 +54,27 @@ namespace com.torverio.mobile
         public override void ValidateResponse(object sender, EXAHTTPResponseValidator validator)
         {
             base.ValidateResponse(sender, validator);
-            // A reply that is empty or has no "return" makes this parse or cast throw instead of
-            // setting RetryCall.
-            JObject serverReply = JObject.Parse(validator.HTTPData);
-            int returnValue = (int)serverReply["return"];
+            // A reply that is empty or has no "return" is retried.
+            JObject serverReply;
+            int returnValue;
+            try
+            {
+                serverReply = JObject.Parse(validator.HTTPData);
+                returnValue = (int)serverReply["return"];
+            }
+            catch (Exception)
+            {
+                validator.RetryCall = true;
+                return;
+            }
 
             if (returnValue == 0)
             {
                 validator.IsValid = true;
             } else
             {
-                // Any non-zero code, including a deliberate refusal from the server, is retried.
-                validator.RetryCall = true;
+                // Any non-zero code, including a deliberate refusal from the server, is passed on to DecodeResponse.
+                validator.IsValid = true;
             }
         }
 
