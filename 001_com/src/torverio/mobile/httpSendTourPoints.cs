@@ -48,9 +48,17 @@ namespace com.torverio.mobile
         {
             base.ValidateResponse(sender, validator);
 
-            // An unparsable or empty body throws inside JObject.Parse rather than requesting a
-            // retry.
-            if (JObject.Parse(validator.HTTPData)["return"] != null)
+            // An unparsable or empty body requests a retry.
+            JObject parsed = null;
+            try
+            {
+                parsed = JObject.Parse(validator.HTTPData);
+            }
+            catch (System.Exception)
+            {
+            }
+
+            if (parsed != null && parsed["return"] != null)
             {
                 validator.IsValid = true;
             }
