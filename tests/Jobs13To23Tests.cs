@@ -571,6 +571,30 @@ public class Jobs13To23Tests : IDisposable
 		Assert.True(app.WaitForPage("vcOnBoarding"), app.Host.Show());
 	}
 
+	[Fact]
+	public void Job21_AReviewedPetKeepsItsBreedAndIsSavedWithoutBreedTypeOrColour()
+	{
+		var u = Account(phone);
+		var pet = PetOf(u, "Bobby", 4, "3");
+		lock (Store) u.PetsToReview.Add(new Newtonsoft.Json.Linq.JObject { ["PetID"] = pet.Id, ["Name"] = "Bobby", ["BirthDate"] = "2020-03-05", ["KindID"] = 4, ["BreedtypeID"] = null, ["BreedID"] = 1, ["ColourID"] = null, ["Gender"] = "M", ["ImageURL"] = null, ["Microchip"] = null });
+		LoginAs(u.Email);
+		Assert.True(app.WaitForPage("vcMergePetDetails"), app.Host.Show());
+		Assert.True(app.Host.Tap("tvPetName", 1));
+		Assert.True(Shows("tbKind (TextBox): Dog"), app.Host.Show());
+		string breed = ((TextBox)app.Host.Find("tbBreed")).Text;
+		Assert.False(string.IsNullOrEmpty(breed));
+		// The same kind picked again (dog, the second) leaves the breed as it was.
+		app.Host.Run(0.2);
+		Assert.True(app.Host.Tap("tbKind"));
+		Assert.True(app.Host.RunUntil(() => app.Host.Dialog != null, 5), app.Host.Show());
+		app.Host.Tap("item1");
+		app.Host.Run(0.2);
+		Assert.Equal(breed, ((TextBox)app.Host.Find("tbBreed")).Text);
+		app.Host.Tap("btnPositive");
+		Assert.True(Shows("tvText (TextView): evo_pet_profile_edit_success"), app.Host.Show());
+		Assert.Empty(u.PetsToReview);
+	}
+
 	// ---- Job 22: log out ----
 
 	[Fact]

@@ -191,7 +191,7 @@ namespace com.torverio.mobile
             // Changing the kind clears breed, breed type and colour and rebuilds their lists,
             // because those lists are filtered by kind ID and an old choice would belong to a
             // different kind. Picking the same kind again leaves the current choices alone.
-            if (pSelectedKind != (Kind)item)
+            if (pSelectedKind == null || pSelectedKind.ID != ((Kind)item).ID)
             {
                 pSelectedKind = (Kind)item;
                 tbBreed.Text = "";
@@ -349,7 +349,7 @@ namespace com.torverio.mobile
 
         /// <summary>
         /// Fills the selections from the stored record. A birth date equal to DateTime.MinValue is
-        /// taken to mean "not set" and is not copied, so the birth date stays as it was.
+        /// taken to mean "not set" and is not copied, so the birth date is cleared instead.
         /// </summary>
         private void SetPetRenronix()
         {
@@ -359,6 +359,10 @@ namespace com.torverio.mobile
                 if (SelectedPetRenronix.Details.BirthDate != DateTime.MinValue)
                 {
                     pSelectedBirthDate = SelectedPetRenronix.Details.BirthDate;
+                }
+                else
+                {
+                    pSelectedBirthDate = null;
                 }
                 pSelectedKind = pKMClient.KMEnviroments.GetKindById(SelectedPetRenronix.Details.KindID);
                 pSelectedBreedtype = pKMClient.KMEnviroments.GetBreedtypeById(SelectedPetRenronix.Details.BreedtypeID);
@@ -526,13 +530,6 @@ namespace com.torverio.mobile
                 return false;
             }
             
-            if (pSelectedBreedtype == null)
-            {
-                DialogManager.Instance.ShowDialogSingleButton(ParentView, @"Resources\Dialogs\Error.png",
-                                                              CommonGetTText("warning"),
-                                                              CommonGetTText("select_pet_breedtype"), "OK", null);
-                return false;
-            }
             if (pSelectedBreed == null)
             {
                 DialogManager.Instance.ShowDialogSingleButton(ParentView, @"Resources\Dialogs\Error.png",
@@ -553,14 +550,6 @@ namespace com.torverio.mobile
                 DialogManager.Instance.ShowDialogSingleButton(ParentView, @"Resources\Dialogs\Error.png",
                                                               CommonGetTText("warning"),
                                                               CommonGetTText("evo_new_pet_error_living_environment"), "OK", null);
-                return false;
-            }
-
-            if (pSelectedColour == null)
-            {
-                DialogManager.Instance.ShowDialogSingleButton(ParentView, @"Resources\Dialogs\Error.png",
-                                                              CommonGetTText("warning"),
-                                                              CommonGetTText("select_pet_colour"), "OK", null);
                 return false;
             }
 
