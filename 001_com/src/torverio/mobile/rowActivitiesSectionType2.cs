@@ -307,12 +307,19 @@ namespace com.torverio.mobile
 
           group3.SetActivityIDs(enumActivityID.Jumps, enumActivityID.Calorie, enumActivityID.All);
 
-          // The indexer throws when no health week exists for this date's key. That lands in the
-          // catch below, and the steps and groups are then left as they were.
-          week = pKMClient.WorkSpace.SelectedPetRenronix.ActivityInfo.CatHealthWeeks[CatActivityHealthWeek.MergeableKeyFromDate(pLastActivityDay.Day)];
+          // The indexer throws when no health week exists for this date's key. The day is then
+          // drawn without targets.
+          try
+          {
+            week = pKMClient.WorkSpace.SelectedPetRenronix.ActivityInfo.CatHealthWeeks[CatActivityHealthWeek.MergeableKeyFromDate(pLastActivityDay.Day)];
+          }
+          catch (Exception)
+          {
+            week = null;
+          }
           // With targets, each value is drawn against that day's target. Without them, null is
           // passed, so the values show alone.
-          if (week.HaveTargets)
+          if (week != null && week.HaveTargets)
           {
             // Targets are looked up by the date part only, so the time of the day record does not
             // affect the lookup.
