@@ -95,6 +95,7 @@ namespace com.torverio.mobile
 		{
 			this.RunOnUIThread(delegate ()
 			{
+				if (pItem == null) return;
 				// TimeSpan.Hours is the 0–23 hour part with no zero padding. For example, 8h gives
 				// "8:00" and 1.14:00:00 gives "14:00".
 				tvTime.Text = pItem.ID.Hours.ToString() + ":00";
@@ -119,9 +120,14 @@ namespace com.torverio.mobile
 					pbRestValue.Animated = !pItem.AlreadyAnimated;
 					pbSleepValue.Animated = !pItem.AlreadyAnimated;
 					// Bars always appear in the order fixed by lvBars (run, play, walk, rest,
-					// sleep), whatever order the list has. A bar whose activity is absent from the
-					// list keeps the state from its last update. If an ID repeats, the later entry
-					// wins.
+					// sleep), whatever order the list has. Every bar is hidden first, so a bar
+					// whose activity is absent from the list stays hidden on a recycled row. If an
+					// ID repeats, the later entry wins.
+					gvWalk.IsVisible = false;
+					gvRun.IsVisible = false;
+					gvPlay.IsVisible = false;
+					gvRest.IsVisible = false;
+					gvSleep.IsVisible = false;
 					for (int i = 0; i < pItem.Item.Activities.Count; i++)
 					{
 						Activity activity = pItem.Item.Activities[i];
