@@ -113,6 +113,8 @@ namespace com.torverio.mobile
             {
                 RunOnUIThread(() =>
                 {
+                    if (pItem == null) return;
+
                     // Only the hour part of ID is shown, with no zero padding: 8 hours displays as
                     // "8:00", even though the designer placeholder is "08:00".
                     tvTime.Text = pItem.ID.Hours.ToString() + ":00";
@@ -143,9 +145,14 @@ namespace com.torverio.mobile
                         pbFeedValue.Animated = !pItem.AlreadyAnimated;
                     #endregion
 
-                    // Only the kinds listed in the switch change a bar. A kind missing from
-                    // Activities leaves its bar exactly as the previous UpdateUI call left it, so
-                    // a recycled row can keep showing an old value for that kind.
+                    // Only the kinds listed in the switch change a bar. Every bar is hidden first,
+                    // so a kind missing from Activities stays hidden on a recycled row.
+                    gvHighMovement.IsVisible = false;
+                    gvWalk.IsVisible = false;
+                    gvRest.IsVisible = false;
+                    gvGrooming.IsVisible = false;
+                    gvSleep.IsVisible = false;
+                    gvFeed.IsVisible = false;
                     for (int i = 0; i < pItem.Item.Activities.Count; i++)
                     {
                         var it = pItem.Item.Activities[i];
