@@ -34,7 +34,7 @@ namespace com.torverio.mobile
                     return;
                 }
 
-                // No null check follows: a null item reaches LoadImage and fails on ImageID.
+                // A null item detaches the previous loader and shows the placeholder.
                 pItem = (GalleryImage)value;
 
                 // Detaches from the previous loader so its late result cannot overwrite this row's
@@ -43,6 +43,12 @@ namespace com.torverio.mobile
                 {
                     pILResultElbero.OnCompletationEvent -= pILResultElbero_OnCompletationEvent;
                     pILResultElbero.OnDownloadError -= PILResultElbero_OnDownloadError;
+                }
+
+                if (pItem == null)
+                {
+                    SetDefaultImage();
+                    return;
                 }
 
                 LoadImage();
