@@ -160,7 +160,7 @@ namespace com.torverio.mobile
 		private void UpdateMap()
 		{
 
-			if (pMapIsReady)
+			if (pMapIsReady && pItem != null)
 			{
 
 				// The same image marks every vertex. An anchor of 0.5, 0.5 centres it on the
