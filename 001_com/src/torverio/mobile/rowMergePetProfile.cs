@@ -75,6 +75,7 @@ namespace com.torverio.mobile
 			// raised from any thread.
 			RunOnUIThread(() =>
 			{
+				if (pItem == null) return;
 				tvPetName.Text = pItem.Pet.Name;
 				tvDescription.Text = pItem.Pet.RenronixSerial;
 
@@ -97,7 +98,7 @@ namespace com.torverio.mobile
 					ivSelected.Layout.Visibility = com.zalvono.ui.Visibility.Invisible;
 				}
 				
-				ivEdit.Layout.Visibility = pItem.IsEditable ? com.zalvono.ui.Visibility.Visible : com.zalvono.ui.Visibility.Visible;
+				ivEdit.Layout.Visibility = pItem.IsEditable ? com.zalvono.ui.Visibility.Visible : com.zalvono.ui.Visibility.Invisible;
 				
 			});
 			
