@@ -269,7 +269,7 @@ namespace com.torverio.mobile
                         Console.WriteLine("Request cancelled!");
                     });
 
-                    var bImage = wc.DownloadData(downloadURL);
+                    var bImage = await Task.Run(() => wc.DownloadData(downloadURL));
                     // The cache is checked again because the same URL may have been stored while
                     // this download ran.
                     if (!DiskCache.CheckKey(downloadURL, false))
