@@ -170,6 +170,7 @@ namespace com.torverio.mobile
 			{
 				// During an upload, ring state is left to the upload handlers; only the name is
 				// refreshed.
+				if (pItem == null) return;
 				if (!pItem.IsUploadingStory)
 				{
 					arcViewState.Angle = 359;
@@ -184,10 +185,14 @@ namespace com.torverio.mobile
 					else
 					{
 						// The pet image loads only if an image ID or a cloud URL exists; otherwise
-						// the bundled default pet picture stays.
+						// the bundled default pet picture is shown.
 						if (pItem.ParentSocialUser.PetImageID != null || !string.IsNullOrEmpty(pItem.ParentSocialUser.PetImageCloudURL))
 						{
 							LoadPetImage();
+						}
+						else
+						{
+							ivPetImage.Source.Path = "Resources/Default/default_pet.png";
 						}
 
 						arcViewState.Style.ForeColor = ColorsUtils.Secondary;
@@ -213,14 +218,20 @@ namespace com.torverio.mobile
 			// Without a parent view there is no image loader, so the default picture stays.
 			if (ParentView != null)
 			{
+				if (pILResult != null)
+				{
+					pILResult.OnCompletationEvent -= pILResult_OnCompletationEvent;
+					pILResult.OnDownloadError -= pILResult_OnDownloadError;
+				}
 				pILResult = ImageLoaderManager.GetInstance(ParentView).GetILResult(ViewHelper.ImageUrl(pItem.ParentSocialUser.ImageID, pItem.ParentSocialUser.ImageCloudURL, "small"));
 				// An already cached result is drawn straight away; otherwise the handlers are
 				// attached before Start so a quick completion is not missed.
 				if (pILResult.State == CurrentState.Ready)
 				{
+					ILResult readyResult = pILResult;
 					RunOnUIThread(() =>
 					{
-						ivUserImage.SetBitmap(pILResult.Resource);
+						ivUserImage.SetBitmap(readyResult.Resource);
 						ivUserImage.Layout.Visibility = Visibility.Visible;
 					});
 				}
@@ -261,12 +272,18 @@ namespace com.torverio.mobile
 			{
 				// Same flow as LoadUserImage, kept in a separate result so the two loads do not
 				// cancel each other's handlers.
+				if (pILResultPet != null)
+				{
+					pILResultPet.OnCompletationEvent -= pILResultPet_OnCompletationEvent;
+					pILResultPet.OnDownloadError -= pILResultPet_OnDownloadError;
+				}
 				pILResultPet = ImageLoaderManager.GetInstance(ParentView).GetILResult(ViewHelper.ImageUrl(pItem.ParentSocialUser.PetImageID, pItem.ParentSocialUser.PetImageCloudURL, "small"));
 
 				if (pILResultPet.State == CurrentState.Ready)
 				{
+					ILResult readyResult = pILResultPet;
 					RunOnUIThread(() => {
-						ivPetImage.SetBitmap(pILResultPet.Resource);
+						ivPetImage.SetBitmap(readyResult.Resource);
 						ivPetImage.Layout.Visibility = Visibility.Visible;
 					});
 				}
