@@ -389,7 +389,7 @@ namespace com.torverio.mobile
                     // a row that has been rebound.
                     CToken.Register(() => { wc.CancelAsync(); Console.WriteLine("Request cancelled!"); });
 
-                    byte[] bytes = wc.DownloadData(downloadURL);
+                    byte[] bytes = await Task.Run(() => wc.DownloadData(downloadURL));
 
                     // The key is checked again because another row may have cached the same URL
                     // while this download ran.
