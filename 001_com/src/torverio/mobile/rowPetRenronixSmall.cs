@@ -66,6 +66,8 @@ namespace com.torverio.mobile
         /// </summary>
         private void UpdateUI()
         {
+            if (pItem == null)
+                return;
             tvName.Text = pItem.PetRenronixItem.RenronixSerial + " (" + pItem.PetRenronixItem.Name +  ")";
             if (pItem.IsSelected)
             {
