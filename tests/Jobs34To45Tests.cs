@@ -416,6 +416,23 @@ public class Jobs34To45Menu : Jobs34To45Base
 	}
 
 	[Fact]
+	public void Job40NotNowAfterNotLikingTheAppDismissesTheRow()
+	{
+		try
+		{
+			OpenMenuForReview(21);
+			WaitFor(() => Shows("tvTitle (TextView): pre_review_request_title"));
+			Assert.True(app.Host.Tap("btnCancel"));
+			WaitFor(() => Shows("tvTitle (TextView): pre_review_request_negative_title"));
+			Assert.True(app.Host.Tap("btnCancel"));
+			WaitFor(() => !Shows("pre_review_request_negative_title"));
+			app.Host.Run(1);
+			Assert.Equal("vcDashboard", app.Host.Page.GetType().Name);
+		}
+		finally { EndReview(); }
+	}
+
+	[Fact]
 	public void Job41EditingMyProfileSavesNameAndAddress()
 	{
 		try

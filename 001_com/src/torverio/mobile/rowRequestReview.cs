@@ -178,11 +178,11 @@ namespace com.torverio.mobile
                         break;
                     }
 
-                // In this step both buttons open the help page, even though cancel is labelled not
-                // now.
+                // In this step cancel, labelled not now, dismisses the row by asking the parent
+                // list to rebuild; the no answer was already saved.
                 case ReviewSteps.SecondNegative:
                     {
-                        ParentView.OpenPageInNewWindow(typeof(vcSettingsHelp));
+                        DoActionOnParent(null, "POPULATE_LIST");
                         break;
                     }
             }
