@@ -92,9 +92,9 @@ namespace com.torverio.mobile
             // off.
             mapSafePlace.DisableInteraction();
 
-            // The pin is not drawn while the item reports IsLoading here. The next DataContext
-            // assignment calls UpdateMap again.
-            if (pItem.IsLoading)
+            // The pin is not drawn while no item is bound or the item reports IsLoading here. The
+            // next DataContext assignment calls UpdateMap again.
+            if (pItem == null || pItem.IsLoading)
                 return;
 
             UpdateMap();
