@@ -10,6 +10,7 @@ namespace com.torverio.mobile
 	public class rowStoriesNotice : CustomWidget
 	{
         int pItem;
+        bool pItemSet;
 
         protected TextView tvNotice; //Auto generated (don't change)
 
@@ -38,12 +39,12 @@ namespace com.torverio.mobile
                 if (value == null)
                     return;
 
-                // The field starts at 0, so a first value of 0 returns here and the text keeps its
-                // design-time value until a different number arrives.
-                if (pItem == (int)value)
+                // A repeated value returns here once the first value has been shown.
+                if (pItemSet && pItem == (int)value)
 					return;
 				
 				pItem = (int)value;
+                pItemSet = true;
                 UpdateUI();
             }
 		}
