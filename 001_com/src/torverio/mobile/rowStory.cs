@@ -110,6 +110,7 @@ namespace com.torverio.mobile
         {
             RunOnUIThread(()=>
             {
+                if (pItem == null) return;
                 if (pItem.ViewedAllStories)
                 {
                     circleViewState.Style.ForeColor = ColorsUtils.Platinum;
@@ -153,15 +154,21 @@ namespace com.torverio.mobile
             // starts and the visibility stays as it was.
             if (this.ParentView != null)
             {
+                if (pILResult != null)
+                {
+                    pILResult.OnCompletationEvent -= pILResult_OnCompletationEvent;
+                    pILResult.OnDownloadError -= pILResult_OnDownloadError;
+                }
                 pILResult = ImageLoaderManager.GetInstance(this.ParentView).GetILResult(ViewHelper.ImageUrl(pItem.ParentSocialUser.ImageID, pItem.ParentSocialUser.ImageCloudURL, "small"));
 
                 // A result that is already cached is drawn at once. Otherwise handlers are
                 // attached before Start, so a quick completion is not missed.
                 if (pILResult.State == CurrentState.Ready)
                 {
+                    ILResult readyResult = pILResult;
                     RunOnUIThread(()=>
                     {
-                        ivUserImage.SetBitmap(pILResult.Resource);
+                        ivUserImage.SetBitmap(readyResult.Resource);
                         ivUserImageDefault.Layout.Visibility = com.zalvono.ui.Visibility.Invisible;
                         ivUserImage.Layout.Visibility = com.zalvono.ui.Visibility.Visible;
                     });
@@ -209,6 +216,11 @@ namespace com.torverio.mobile
             {
                 // Same flow as the user photo, with a separate loader, so both downloads can run
                 // at once.
+                if (pILResultPet != null)
+                {
+                    pILResultPet.OnCompletationEvent -= pILResultPet_OnCompletationEvent;
+                    pILResultPet.OnDownloadError -= pILResultPet_OnDownloadError;
+                }
                 pILResultPet = ImageLoaderManager.GetInstance(this.ParentView).GetILResult(ViewHelper.ImageUrl(pItem.ParentSocialUser.PetImageID, pItem.ParentSocialUser.PetImageCloudURL, "small"));
 
                 if (pILResultPet.State == CurrentState.Ready)
