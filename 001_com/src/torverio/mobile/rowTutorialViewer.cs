@@ -59,6 +59,8 @@ public class rowTutorialViewer : CustomWidget
             else if (value is TutorialDataItem)
             {
                 pDataItem = (TutorialDataItem)value;
+                if (ilResult != null)
+                    ilResult.ReleaseMemory();
                 // The result is kept in a field so it can be released when the row is cleared.
                 ilResult = ImageLoaderManager.GetInstance(ParentView).GetILResult(pDataItem.Url);
                 // The bitmap is set only if the loader reports Ready at bind time. Otherwise the
