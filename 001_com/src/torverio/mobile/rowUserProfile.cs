@@ -45,10 +45,12 @@ namespace com.torverio.mobile
 
         /// <summary>
         /// UpdateUI reads pItem, so a SocialUser change that arrives before any DataContext is
-        /// bound fails on the null item.
+        /// bound is ignored.
         /// </summary>
         private void SocialUser_PropertyChanged(object? sender, PropertyChangedEventArgs e)
         {
+            if (pItem == null)
+                return;
             UpdateUI();            
         }
 
