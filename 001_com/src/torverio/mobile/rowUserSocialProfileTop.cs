@@ -101,6 +101,7 @@ namespace com.torverio.mobile
         {
             RunOnUIThread(() =>
             {
+                if (pItem == null) return;
                 // Until Details arrives, name and counters keep their previous text, a single
                 // space on a new row.
                 if (pItem.Details != null)
@@ -135,15 +136,21 @@ namespace com.torverio.mobile
         {
             if (ParentView != null)
             {
-                // pILResult is overwritten without detaching the previous request's handlers when
-                // UpdateUI runs again for the same user.
+                // The previous request's handlers are detached before pILResult is overwritten
+                // when UpdateUI runs again for the same user.
+                if (pILResult != null)
+                {
+                    pILResult.OnCompletationEvent -= PILResult_OnCompletationEvent;
+                    pILResult.OnDownloadError -= PILResult_OnDownloadError;
+                }
                 pILResult = ImageLoaderManager.GetInstance(ParentView).GetILResult(ViewHelper.ImageUrl(pItem.ImageID, pItem.ImageCloudURL, "small"));
 
                 if (pILResult.State == CurrentState.Ready)
                 {
+                    ILResult readyResult = pILResult;
                     RunOnUIThread(() =>
                     {
-                        ivUserImage.SetBitmap(pILResult.Resource);
+                        ivUserImage.SetBitmap(readyResult.Resource);
                     });
                 }
                 else
