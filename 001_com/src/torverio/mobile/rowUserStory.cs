@@ -33,12 +33,18 @@ namespace com.torverio.mobile
 
         void UpdateUI()
         {
+            UserStories item = pItem;
             this.RunOnUIThread(() =>
             {
+                if (item == null)
+                {
+                    tvUserID.Text = string.Empty;
+                    return;
+                }
                 // Example: a user with 3 stories shows "<user> - 3 stories", and " |ALL VIEWED|"
                 // is added when every story has been viewed.
-                string sTitle = pItem.ToString() + " - " + pItem.Stories.Count.ToString() + " stories";
-                if(pItem.ViewedAllStories)
+                string sTitle = item.ToString() + " - " + item.Stories.Count.ToString() + " stories";
+                if(item.ViewedAllStories)
                     sTitle += " |ALL VIEWED|";
 
                 tvUserID.Text = sTitle; 
