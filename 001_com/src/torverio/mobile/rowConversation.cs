@@ -147,8 +147,9 @@ namespace com.torverio.mobile {
             // A result that is already Ready is used at once with no handlers attached; otherwise
             // the handlers are attached before Start, so a fast finish is not missed.
             if (pILResult.State == com.zalvono.ui.CurrentState.Ready) {
+                com.zalvono.ui.ILResult readyResult = pILResult;
                 RunOnUIThread(() => {
-                    ivUserImage.SetBitmap(pILResult.Resource);
+                    ivUserImage.SetBitmap(readyResult.Resource);
                     ivUserImageDefault.Layout.Visibility = com.zalvono.ui.Visibility.Invisible;
                     ivUserImage.Layout.Visibility = com.zalvono.ui.Visibility.Visible;
                 });
@@ -188,8 +189,9 @@ namespace com.torverio.mobile {
             if (ParentView == null) return;
             pILResultPet = com.zalvono.ui.ImageLoaderManager.GetInstance(this.ParentView).GetILResult(ViewHelper.ImageUrl(pItem.User.PetImageID, pItem.User.PetImageCloudURL, "small"));
             if (pILResultPet.State == com.zalvono.ui.CurrentState.Ready) {
+                com.zalvono.ui.ILResult readyResult = pILResultPet;
                 RunOnUIThread(() => {
-                    ivPetImage.SetBitmap(pILResultPet.Resource);
+                    ivPetImage.SetBitmap(readyResult.Resource);
                     ivPetImageDefault.Layout.Visibility = com.zalvono.ui.Visibility.Invisible;
                     ivPetImage.Layout.Visibility = com.zalvono.ui.Visibility.Visible;
                 });

@@ -137,9 +137,10 @@ namespace com.torverio.mobile
                     // pending ones are started.
                     if (pILResult.State == CurrentState.Ready)
                     {                               
+                        ILResult readyResult = pILResult;
                         RunOnUIThread(() =>
                         {
-                            ivPetImage.SetBitmap(pILResult.Resource);
+                            ivPetImage.SetBitmap(readyResult.Resource);
                         });
                     }
                     else

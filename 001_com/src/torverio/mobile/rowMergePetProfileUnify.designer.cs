@@ -134,7 +134,8 @@ namespace com.torverio.mobile
 
 					if (pILResult.State == CurrentState.Ready)
 					{
-						RunOnUIThread(()=> { ivPetImage.SetBitmap(pILResult.Resource); });
+						ILResult readyResult = pILResult;
+						RunOnUIThread(()=> { ivPetImage.SetBitmap(readyResult.Resource); });
 					}
 					else
 					{

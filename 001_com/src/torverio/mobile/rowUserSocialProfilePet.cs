@@ -105,9 +105,10 @@ namespace com.torverio.mobile
                 // download start.
                 if (pILResult.State == CurrentState.Ready)
                 {
+                    ILResult readyResult = pILResult;
                     RunOnUIThread(() =>
                     {
-                        ivPetImage.SetBitmap(pILResult.Resource);
+                        ivPetImage.SetBitmap(readyResult.Resource);
                         // Both images occupy the same panel, so the placeholder is hidden, not
                         // removed, to let the error path show it again.
                         ivPetImageDefault.Layout.Visibility = Visibility.Invisible;

@@ -238,9 +238,10 @@ namespace com.torverio.mobile
         {
             // Text and like icon are queued to the UI thread, while image loading below starts
             // right away on the calling thread.
+            StoryViewLikeItem item = pItem;
             RunOnUIThread(() =>
             {
-                if (pItem.Liked)
+                if (item.Liked)
                 {
                     ivLiked.Source.Path = "Resources\\Stories\\like_yes.png";
                 }
@@ -252,9 +253,9 @@ namespace com.torverio.mobile
                 // Parts[0..2] are the three runs added in OnCreate, in the order userName, normal,
                 // petName. The indexes depend on that order and on OnCreate having run first.
                 // "Bob" with pets "Fido, Rex" gives "Bob\nPadrone di Fido, Rex\n" over two lines.
-                measureText.Parts[0].Text = pItem.SocialUser.Nickname + "\n";
+                measureText.Parts[0].Text = item.SocialUser.Nickname + "\n";
                 measureText.Parts[1].Text = "Padrone di ";
-                measureText.Parts[2].Text = pItem.SocialUser.PetsNames + "\n";
+                measureText.Parts[2].Text = item.SocialUser.PetsNames + "\n";
 
                 ftvInfo.FormattedText = measureText;
                 ftvInfo.NotifyLayoutChanges();
@@ -296,9 +297,10 @@ namespace com.torverio.mobile
                 // setter has nothing to detach for it.
                 if (pILResult.State == CurrentState.Ready)
                 {
+                    ILResult readyResult = pILResult;
                     RunOnUIThread(() =>
                     {
-                        ivUserImage.SetBitmap(pILResult.Resource);
+                        ivUserImage.SetBitmap(readyResult.Resource);
                         ivUserImageDefault.Layout.Visibility = Visibility.Invisible;
                         ivUserImage.Layout.Visibility = Visibility.Visible;
                     });
@@ -348,9 +350,10 @@ namespace com.torverio.mobile
 
                 if (pILResultPet.State == CurrentState.Ready)
                 {
+                    ILResult readyResult = pILResultPet;
                     RunOnUIThread(() =>
                     {
-                        ivPetImage.SetBitmap(pILResultPet.Resource);
+                        ivPetImage.SetBitmap(readyResult.Resource);
                         ivPetImageDefault.Layout.Visibility = Visibility.Invisible;
                         ivPetImage.Layout.Visibility = Visibility.Visible;
                     });

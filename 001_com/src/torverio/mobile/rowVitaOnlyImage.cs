@@ -130,10 +130,11 @@ namespace com.torverio.mobile
                 {
                     // The bitmap is set through RunOnUIThread, since LoadPostImage may be reached
                     // from a PropertyChanged raised off the UI thread.
+                    ILResult readyResult = pILResultPostElbero;
                     RunOnUIThread(new Action(() =>
                     {
                         aiLoadingImage.Layout.Visibility = Visibility.Invisible;
-                        ivImage.SetBitmap(pILResultPostElbero.Resource);
+                        ivImage.SetBitmap(readyResult.Resource);
                     }));
                     return;
                 }
