@@ -207,6 +207,7 @@ namespace com.torverio.mobile
         {
             RunOnUIThread(() =>
             {
+                if (pItem == null) return;
                 tvTitle.Text = pItem.Title;
                 tvDate.Text =  ViewHelper.ElapsedTimeString(this, pItem.Date);
                 UpdateVote(false);
@@ -217,6 +218,11 @@ namespace com.torverio.mobile
             // A cached image that is already Ready is shown at once, with no events attached.
             // Otherwise the placeholder shows and the handlers are attached before Start, so a
             // quick completion is not missed.
+            if (pILResultPostElbero != null)
+            {
+                pILResultPostElbero.OnCompletationEvent -= pILResultPostElbero_OnCompletationEvent;
+                pILResultPostElbero.OnDownloadError -= PILResultPostElbero_OnDownloadError;
+            }
             pILResultPostElbero = ImageLoaderManager.GetInstance(this.ParentView).GetILResult(ViewHelper.PostImageUrl(pItem, "square"));
             
             if (pILResultPostElbero != null)
@@ -248,6 +254,7 @@ namespace com.torverio.mobile
                 // 200-character comment shows its first 120 characters, then "... ", then the
                 // "more" label in the bold style. The text at exactly 120 characters shows in
                 // full.
+                if (pItem == null) return;
                 if (pItem.Comment.Length > 120 && !pVisibleFullText)
                 {
                     // Parts[0] and Parts[1] are the two parts added in OnCreate, in that order.
