@@ -226,7 +226,7 @@ namespace com.torverio.mobile
         }
         /// <summary>
         /// This runs again on every property change of the item. It reloads the image each time and
-        /// replaces pILResultPostElbero without unhooking the handlers on the previous result.
+        /// replaces pILResultPostElbero after unhooking the handlers on the previous result.
         /// </summary>
         private void UpdateUI()
         {
@@ -235,6 +235,7 @@ namespace com.torverio.mobile
             // PropertyChanged may be raised from any thread.
             RunOnUIThread(() =>
             {
+                if (pItem == null) return;
                 tvTitle.Text = pItem.Title;
 
                 if (!string.IsNullOrEmpty(pItem.Info))
@@ -265,15 +266,21 @@ namespace com.torverio.mobile
         /// </summary>
         private void LoadPostImage()
         {
+            if (pILResultPostElbero != null)
+            {
+                pILResultPostElbero.OnCompletationEvent -= pILResultPostElbero_OnCompletationEvent;
+                pILResultPostElbero.OnDownloadError -= PILResultPostElbero_OnDownloadError;
+            }
             pILResultPostElbero = ImageLoaderManager.GetInstance(ParentView).GetILResult(ViewHelper.PostImageUrl(pItem, "square"));
             if (pILResultPostElbero != null)
             {
                 if (pILResultPostElbero.State == CurrentState.Ready)
                 {
+                    ILResult readyResult = pILResultPostElbero;
                     RunOnUIThread(() =>
                     {
                         aiLoadingImage.Layout.Visibility = Visibility.Invisible;
-                        ivImage.SetBitmap(pILResultPostElbero.Resource);
+                        ivImage.SetBitmap(readyResult.Resource);
                     });
                 }
                 else
@@ -298,6 +305,7 @@ namespace com.torverio.mobile
         {
             RunOnUIThread(() =>
             {
+                if (pItem == null) return;
                 if (!pItem.ForceVisibleFullText)
                 {
                     if (pItem.Comment.Length > 120)
@@ -396,6 +404,7 @@ namespace com.torverio.mobile
         {
             RunOnUIThread(() =>
             {
+                if (pItem == null) return;
                 aiLoadingImage.Layout.Visibility = Visibility.Visible;
                 ILResult ilr = ImageLoaderManager.GetInstance(ParentView).GetILResult(KMVita.BASE_PREVIEW_URL + pItem.ImageID.ToString());
                 if (ilr != null)
