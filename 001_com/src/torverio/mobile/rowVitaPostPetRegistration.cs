@@ -44,9 +44,9 @@ namespace com.torverio.mobile
         {
             get
             {
-                // The getter returns base.DataContext, not pItem. The setter stores only into
+                // The getter returns pItem. The setter stores only into
                 // pItem and never forwards to base.
-                return base.DataContext;
+                return pItem;
             }
             set
             {
