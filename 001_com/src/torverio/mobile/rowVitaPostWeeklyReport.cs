@@ -185,8 +185,8 @@ namespace com.torverio.mobile
 				valAxes.MarkersTextColor = ARGBColor.Gray;
 				valAxes.MarkerTextHorizonalAlignment = MarkerTextHorizonalAlignment.LeftSide;
 
-				// The label keys 0..4 are on the same scale as the plotted heights before the
-				// shift of +1 is added.
+				// The label keys 0..4 are on the same scale as the plotted heights, apart from
+				// the small offset of 0.03.
 				valAxes.Items.Add(4, " " + CommonGetTText("VS_VERY_ACTIVE"));
 				valAxes.Items.Add(3, " " + CommonGetTText("VS_ACTIVE"));
 				valAxes.Items.Add(2, " " + CommonGetTText("VS_NORMAL"));
@@ -235,10 +235,10 @@ namespace com.torverio.mobile
 			{
 				JObject png = (JObject)pValues[i];
 
-				// Each y value is shifted up by 1 plus 0.03, so a report value of 0 is drawn as a
-				// column of height 1.03. The value axis labels 0 to 4 and tops out at 4.3, so a
-				// report value of 3 lands at 4.03, just below the top.
-				dataSerie.YValues.Add((float)(double)(double)png["value"] + 1 + 0.03f);
+				// Each y value is shifted up by 0.03, so a report value of 0 is drawn as a
+				// column of height 0.03. The value axis labels 0 to 4 and tops out at 4.3, so a
+				// report value of 4 lands at 4.03, just below the top.
+				dataSerie.YValues.Add((float)(double)(double)png["value"] + 0.03f);
 			}
 
 			RunOnUIThread(() =>
@@ -247,17 +247,28 @@ namespace com.torverio.mobile
 				// The title, pet name and chart redraw happen on the UI thread. pItem is read
 				// inside the callback, so a rebind that lands before the callback runs will show
 				// the newer item's title.
+				if (pItem == null) return;
 				string sWeek = (string)JReport["week_number"];
 				tvTitle.Text = CommonGetTText("evo_weekly_report") + " " + sWeek;
 				tvPetName.Text = pItem.Title;
 			});
 
 			// The photo is loaded only when the pet is in the client's collection, because
-			// LoadPetImage indexes that collection by PetID. Otherwise the previous image stays on
-			// the row.
+			// LoadPetImage indexes that collection by PetID. Otherwise the previous load is
+			// unhooked and the default image is shown.
 			if (pKMClient.KMPetRenronix.PetRenronixColl.ContainsKey(pItem.PetID))
 			{
 				LoadPetImage();
+			}
+			else
+			{
+				if (pILResult != null)
+				{
+					pILResult.OnCompletationEvent -= pILResult_OnCompletationEvent;
+					pILResult.OnDownloadError -= pILResult_OnDownloadError;
+				}
+
+				ivPetImage.SourceID = VariablesUtils.DefaultPetImageID;
 			}
 		}
 
