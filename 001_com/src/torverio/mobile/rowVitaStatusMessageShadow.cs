@@ -95,6 +95,9 @@ namespace com.torverio.mobile {
                 // sender name comes from _pet.
                 RunOnUIThread (() => {
 
+                    if (pItem == null)
+                        return;
+
                     // Visibility is set again because a recycled row may have been made Invisible
                     // by the unknown-pet branch.
                     this.tvSender.Layout.Visibility = Visibility.Visible;
@@ -121,7 +124,15 @@ namespace com.torverio.mobile {
 
             } else {
 
+                DetachPetImageEvents ();
+
                 RunOnUIThread (() => {
+
+                    if (pItem == null)
+                        return;
+
+                    ivPetImage.SourceID = "";
+                    ivPetImage.SourceID = VariablesUtils.DefaultPetImageID;
 
                     // Invisible, not Gone, keeps the name's space, so the message and date stay at
                     // the same height as in rows with a known pet.
@@ -187,6 +198,8 @@ namespace com.torverio.mobile {
         /// </summary>
         void LoadPetImage (PetRenronix _pet) {
 
+            DetachPetImageEvents ();
+
             pILResultPetImage = com.zalvono.ui.ImageLoaderManager.GetInstance (this.ParentView).GetILResult (ViewHelper.PetImageUrl2 (_pet.ImageID, _pet.ImageCloudURL, "small"));
 
             if (pILResultPetImage != null) {
@@ -213,6 +226,15 @@ namespace com.torverio.mobile {
 
             }
         }
+        void DetachPetImageEvents () {
+
+            if (pILResultPetImage != null) {
+
+                pILResultPetImage.OnCompletationEvent -= Result_OnCompletationEvent;
+                pILResultPetImage.OnDownloadError -= Result_OnDownloadError;
+
+            }
+        }
         void Result_OnDownloadError (ILResult result, Exception ex) {
 
             RunOnUIThread (() => {
@@ -233,6 +255,9 @@ namespace com.torverio.mobile {
 
                 // The result passed in is used, not the pILResultPetImage field, so each
                 // completion shows the bitmap it loaded.
+                if (result != pILResultPetImage)
+                    return;
+
                 ivPetImage.SetBitmap (result.Resource);
 
             });
