@@ -48,6 +48,9 @@ namespace com.torverio.mobile
         public void SetProductType(enumProductTypes productType)
         {
             ProductType = productType;
+            cwCodeGPS.Layout.Visibility = Visibility.Invisible;
+            cwCodeMicrochip.Layout.Visibility = Visibility.Invisible;
+            cwCodeQRTag.Layout.Visibility = Visibility.Invisible;
             switch (ProductType)
             {
                 case enumProductTypes.Unknown:
