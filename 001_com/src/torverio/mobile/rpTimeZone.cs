@@ -106,7 +106,7 @@ namespace com.torverio.mobile
 
         private void TbState_OnItemSelected(object sender, object item)
         {
-            // The picked state is kept even if the country changes later.
+            // The picked state is kept until a different country is picked from the list.
             pSelectedState = (KMState)item;
         }
 
@@ -175,6 +175,11 @@ namespace com.torverio.mobile
                 {
                     this.pSelectedCountryDC = dc;
                     pSelectedCountryDC.IsSelected = true;
+                    if ((pSelectedCountry == null) || (pSelectedCountry.Id != pSelectedCountryDC.Country.Id))
+                    {
+                        pSelectedState = null;
+                        tbState.Text = string.Empty;
+                    }
                     pSelectedCountry = pSelectedCountryDC.Country;
                     this.UpdateUI();
                 }
