@@ -50,12 +50,13 @@ namespace com.torverio.mobile {
                         // Titles and the list source are set on the UI thread because DataContext
                         // may be assigned from another thread. The subscription below runs right
                         // away and does not wait for this block.
+                        StoryItem item = pItem;
                         this.RunOnUIThread(() =>
                         {
                             
-                            btnViews.NormalState.Title = pItem.TotalViews.ToString();
-                            btnLikes.NormalState.Title = pItem.TotalLikes.ToString();
-                            lvViewsLikes.ItemsSource = pItem.ViewsLikesList;
+                            btnViews.NormalState.Title = item.TotalViews.ToString();
+                            btnLikes.NormalState.Title = item.TotalLikes.ToString();
+                            lvViewsLikes.ItemsSource = item.ViewsLikesList;
                         });
                         
                         // Subscribed after the new story is stored, so edits to its list refresh
