@@ -126,7 +126,7 @@ namespace com.torverio.mobile
 				{
 					if (actDay.Activities.ContainsKey(ActivityHour.MergeableKeyFromHour(h)))
 					{
-						RenderMergeableList.AddOrMerge(new com.torverio.mobile.DataContext_rowActivityTimeFocus(actDay.Activities[h].Hour, (actDay.Activities[h])));
+						RenderMergeableList.AddOrMerge(new com.torverio.mobile.DataContext_rowActivityTimeFocus(actDay.Activities[ActivityHour.MergeableKeyFromHour(h)].Hour, (actDay.Activities[ActivityHour.MergeableKeyFromHour(h)])));
 					}
 					else
 					{
@@ -231,10 +231,16 @@ namespace com.torverio.mobile
 		
 		private void StartActivityLoadTask(bool ShowLoader, int WeekNumber, DateTime fromDate, DateTime toDate)
 		{
-			// The loader object and its handlers are bound only once, to the pet selected at that
-			// moment. Later calls only change the week and date range before starting it again.
-			if ((HTTPLoadActivities == null))
+			// The loader object and its handlers are bound to the pet selected at that moment,
+			// and bound again when the selected pet changes. Calls for the same pet only change
+			// the week and date range before starting it again.
+			if ((HTTPLoadActivities == null) || (HTTPLoadActivities != pKMClient.WorkSpace.SelectedPetRenronix.DataLoader.HTTPLoadActivities))
 			{
+				if (HTTPLoadActivities != null)
+				{
+					HTTPLoadActivities.OnComplete -= HTTPLoadActivities_OnComplete;
+					HTTPLoadActivities.OnError -= HTTPLoadActivities_OnError;
+				}
 				HTTPLoadActivities = pKMClient.WorkSpace.SelectedPetRenronix.DataLoader.HTTPLoadActivities;
 				HTTPLoadActivities.OnComplete += HTTPLoadActivities_OnComplete;
 				HTTPLoadActivities.OnError += HTTPLoadActivities_OnError;
