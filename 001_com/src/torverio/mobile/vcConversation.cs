@@ -367,6 +367,7 @@ namespace com.torverio.mobile
 			lvChat.Register(typeof(rowMyMessage));
 			lvChat.Register(typeof(rowMyMessageReply));
 			lvChat.Register(typeof(rowOtherMessage));
+			lvChat.Register(typeof(rowOtherMessageReply));
 			lvChat.Register(typeof(rowMessageDateSeparator));
 			lvChat.OnItemTemplateSelection += LvChat_OnItemTemplateSelection;
 			lvChat.OnItemLongPress += LvChat_OnItemLongPress;
