@@ -632,10 +632,13 @@ namespace com.torverio.mobile
 		}
 		
 		/// <summary>
-		/// Finder devices skip the activity tutorial and go straight to the layer.
+		/// Finder devices skip the activity tutorial and go straight to the layer. Without a
+		/// selected pet, as in UpdateUI, nothing happens.
 		/// </summary>
 		private void BtnActivity_Click(object sender, System.EventArgs e)
 		{
+			if(pKMClient.WorkSpace.SelectedPetRenronix == null) return;
+			
 			if(pKMClient.WorkSpace.SelectedPetRenronix.RenronixType != enumRenronixType.ktFinder)
 				TutorialManager.Start(this, "Activity", "btnActivity", this.BtnActivity_Click_Start);
 			else
@@ -658,8 +661,8 @@ namespace com.torverio.mobile
 		}
 
 		/// <summary>
-		/// OnForceLogout is added here and removed only in OnDestroy, so repeated starts add the
-		/// handler again each time.
+		/// OnForceLogout is removed and added again here, so repeated starts keep a single
+		/// handler. OnDestroy removes it.
 		/// </summary>
 		public override void OnStart()
 		{
@@ -668,6 +671,7 @@ namespace com.torverio.mobile
 			
 			RegisterForRemoteNotifications();
 			
+			pKMClient.OnForceLogout -= PKMClient_OnForceLogout;
 			pKMClient.OnForceLogout += PKMClient_OnForceLogout;
 			
 			// StartupAction is static, so it is read on every start and is not cleared here. The
