@@ -355,6 +355,19 @@ public class Jobs34To45Menu : Jobs34To45Base
 			var started = Started(() => { Assert.True(app.Host.Tap("btnAction")); WaitFor(() => Shows("news_text") && app.Host.Find("btnConfirm") != null); });
 			Assert.Empty(started);
 			Assert.True(app.Host.Tap("btnConfirm"));
+			// Once the app has been in the background and back, the next popup's button still gets its answer.
+			WaitFor(() => !Shows("news_text"));
+			Assert.True(app.Host.Home());
+			Me.Popup = Popup("P5", "see_more", "/site/news", "");
+			Me.Popup["action_type"] = "CALL_DESTINATION";
+			Me.Popup["dialog_text"] = "more_text";
+			Me.Popup["dialog_btn_text"] = "more_ok";
+			Client.KMSession.LastServicePopupCheck = DateTime.MinValue;
+			Assert.True(app.Host.Open());
+			WaitFor(() => Shows("tvText (TextView): see_more"), 30);
+			Assert.True(app.Host.Tap("btnAction"));
+			WaitFor(() => Shows("more_text") && app.Host.Find("btnConfirm") != null);
+			Assert.True(app.Host.Tap("btnConfirm"));
 		}
 		finally { Me.Popup = null; Client.KMSession.ShowServicePopup = false; }
 	}

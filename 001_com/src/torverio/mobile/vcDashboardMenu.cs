@@ -504,6 +504,7 @@ namespace com.torverio.mobile
         {
             pKMClient.KMPetRenronix.PetRenronixCollElementsChanged += KMPetRenronix_PetRenronixCollElementsChanged;
             pKMClient.KMSession.OnServicePopupChanged += KMSession_OnServicePopupChanged;
+            if (TaskCheckServicePopupDestination != null) TaskCheckServicePopupDestination.OnComplete += HTTPCheckServicePopupDestination_OnComplete;
         }
 
         public void DetachEventsOnPause()
@@ -516,8 +517,8 @@ namespace com.torverio.mobile
                 if (pKMClient.KMSession != null) pKMClient.KMSession.OnServicePopupChanged -= KMSession_OnServicePopupChanged;
             }
 
-            // The handler is added only when the task is first created, so a task created earlier
-            // keeps this detach meaningful.
+            // The handler is added when the task is first created and again on each resume, so a
+            // task created earlier keeps this detach meaningful.
             if (TaskCheckServicePopupDestination != null) TaskCheckServicePopupDestination.OnComplete -= HTTPCheckServicePopupDestination_OnComplete;
         }
 
@@ -533,8 +534,8 @@ namespace com.torverio.mobile
 
         private void StartHTTPCheckServicePopupDestination()
         {
-            // One task is created and reused; its handler is added only once, at creation, so
-            // repeated clicks never add duplicates.
+            // One task is created and reused; its handler is added at creation and re-added on
+            // resume after each pause, so repeated clicks never add duplicates.
             if (TaskCheckServicePopupDestination == null)
             {
                 TaskCheckServicePopupDestination = new taskCheckServicePopupDestination();
