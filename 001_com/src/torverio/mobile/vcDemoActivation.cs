@@ -47,7 +47,7 @@ namespace com.torverio.mobile
 
 		/// <summary>
 		/// Each subscription is added once per OnCreate. Only the permission subscription is
-		/// removed, in StartDemo.
+		/// removed, in StartDemo or OnDestroy.
 		/// </summary>
 		private void AttachEvents()
 		{
@@ -146,7 +146,7 @@ namespace com.torverio.mobile
 		/// </summary>
 		public override void OnDestroy()
 		{
-
+			Window.PermissionsManager.OnPermissionsResult -= PermissionsManager_OnPermissionsResult;
 		}
 
 		private void StartDemo()
