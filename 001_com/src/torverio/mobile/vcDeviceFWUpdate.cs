@@ -181,8 +181,8 @@ namespace com.torverio.mobile
 
 
 		/// <summary>
-		/// async void, so exceptions here, including the cancellation thrown from the loop, are not
-		/// observed by any caller. The forced 1% resets the display even if an earlier attempt left
+		/// async void, so exceptions here, including the cancellation thrown from the loop, are
+		/// caught below because no caller observes them. The forced 1% resets the display even if an earlier attempt left
 		/// it higher.
 		/// </summary>
 		private async void DownloadNewFirmware(CancellationToken token)
@@ -195,6 +195,8 @@ namespace com.torverio.mobile
 			// overwrites a file left by an earlier attempt with the same name.
 			pLocalFilePath = Path.Combine(DOWNLOAD_FOLDER, Path.GetFileName(selectedPetRenronix.FWUpdateURL));
 
+			try
+			{
 			using (var client = new HttpClient())
             {
 				HttpResponseMessage localResponse = await client.GetAsync(localUrl);
@@ -261,6 +263,27 @@ namespace com.torverio.mobile
 							null);
 					});
 				}
+			}
+			}
+			catch (Exception)
+			{
+				// Nothing to show once the screen has been closed.
+				if (token.IsCancellationRequested)
+					return;
+
+				RunOnUIThread(() =>
+				{
+					panelStart.Layout.Visibility = Visibility.Visible;
+					panelUpdate.Layout.Visibility = Visibility.Invisible;
+
+					DialogManager.Instance.ShowDialogSingleButton(
+						this,
+						"",
+						"",
+						CommonGetTText("renronix_fw_update_download_error"),
+						CommonGetTText("retry"),
+						null);
+				});
 			}
 		}
 
@@ -502,14 +525,14 @@ namespace com.torverio.mobile
 		}
 
 		/// <summary>
-		/// The checks repeat the scan filter. The name match is a case-sensitive Contains on the
-		/// serial as stored, not on its uppercased form. The pBLEDevice null check keeps the first
+		/// The checks repeat the scan filter. The name match ignores case, like the uppercased
+		/// scan filter. The pBLEDevice null check keeps the first
 		/// match even if more results arrive before the scan stops.
 		/// </summary>
 		private void PBLEManager_DeviceDiscovered2(BLEDevice device, int rssi, byte[] scanRecord)
 		{
 			// Take first fond device only
-            if (!string.IsNullOrEmpty(device.Name) && StartWithValidPrefix(device.Name) && device.Name.Contains(selectedPetRenronix.RenronixSerial) && pBLEDevice == null)
+            if (!string.IsNullOrEmpty(device.Name) && StartWithValidPrefix(device.Name) && device.Name.IndexOf(selectedPetRenronix.RenronixSerial, StringComparison.OrdinalIgnoreCase) >= 0 && pBLEDevice == null)
             {
 				pBLEDevice = device;
 				pStep = DeviceFWUpdateSteps.Founded;
