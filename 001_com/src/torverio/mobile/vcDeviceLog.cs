@@ -150,7 +150,7 @@ namespace com.torverio.mobile
                 Window.PermissionsManager.AskPermission(enumZALVONOPermissions.Location);
             else if (Window.PermissionsManager.PermissionStatus(enumZALVONOPermissions.BLE) != enumZALVONOPermissionStatus.Granted)
                 Window.PermissionsManager.AskPermission(enumZALVONOPermissions.BLE);
-            else if (!pBLEManager.IsBluetoothRadioOn)
+            else if (pBLEManager != null && !pBLEManager.IsBluetoothRadioOn)
             {
                 RunOnUIThread(() =>
                     DialogManager.Instance.ShowDialogSingleButton(
@@ -257,9 +257,8 @@ namespace com.torverio.mobile
                 {
                     name = device.Name;
 
-                    // This check uses the serial as stored and is case-sensitive, while the scan
-                    // filter uses the upper-case serial.
-                    if (name.Contains(selectedPetRenronix.RenronixSerial))
+                    // This check uses the upper-case serial, as the scan filter does.
+                    if (name.Contains(selectedPetRenronix.RenronixSerial.ToUpper()))
                     {
                         // Only the first matching device is kept. Later discoveries during the
                         // same scan are ignored.
@@ -340,6 +339,8 @@ namespace com.torverio.mobile
                     // Adds a 500 ms gap after every command, so n commands take at least n × 0.5 s
                     // before logging starts.
                     await System.Threading.Tasks.Task.Delay(500);
+                    if (pBLEDevice == null)
+                        return;
                 }
                 // The MTU is requested only after all commands have gone out. The resulting size
                 // is logged by PBLEDevice_MTUChanged.
