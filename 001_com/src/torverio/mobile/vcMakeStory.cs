@@ -441,6 +441,17 @@ namespace com.torverio.mobile
 
         public override void OnDestroy()
         {
+            bool stopRecording;
+            lock (_touchUpLocker)
+            {
+                stopRecording = pIsVideo && !pTouchUpReceived;
+                pTouchUpReceived = true;
+            }
+            ResetVideoTimer();
+            if (stopRecording)
+            {
+                csCamera.StopRecord();
+            }
             csCamera.StopPreview();
         }
 
