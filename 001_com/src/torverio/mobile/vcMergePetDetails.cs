@@ -50,6 +50,7 @@ namespace com.torverio.mobile
 			  private void CwOverview_OnPetToReviewSelected(object? sender, EventArgs e)
 			  {
 			  	  PetRenronix petRenronix = pKMClient.KMPetRenronix.PetRenronixColl[cwOverview.SelectedPetToReview.PetID, true];
+			  	  FreeMemory();
 			      cwReview.SetPet(mergePetDetailsReview.PetMergeOperation.Review, petRenronix, null, cwOverview.SelectedPetToReview);
 			  	  
 			  	  // Page 2 is the review page; UpdateUI(true) moves there with animation.
@@ -251,11 +252,16 @@ namespace com.torverio.mobile
 			  	  
 			  	  HTTPPetProfileEditSave.PetRenronix = cwReview.SelectedPetRenronix;
 				  // Microchip and registry ID are set only for Unify. The request object is
-				  // reused, so after a Unify save these values stay set on later Review saves.
+				  // reused, so these values are cleared for other saves.
 				  if (cwReview.MergeOperation == mergePetDetailsReview.PetMergeOperation.Unify)
 				  {
 				  	  HTTPPetProfileEditSave.ObvazaMicrochip = cwReview.PetToUnify.Microchip;
 				  	  HTTPPetProfileEditSave.ObvazaId = cwReview.PetToUnify.ObvazaId;
+				  }
+				  else
+				  {
+				  	  HTTPPetProfileEditSave.ObvazaMicrochip = default;
+				  	  HTTPPetProfileEditSave.ObvazaId = default;
 				  }
 			  	  StartTask(HTTPPetProfileEditSave, DialogManager.Instance.UIOption_Internal_Operation(CommonGetTText("saving")));
 			  }
@@ -265,13 +271,20 @@ namespace com.torverio.mobile
 			  	  if (HTTPPetProfileEditSave.Result.State == com.zalvono.ui.EXAHTTPResultState.Success)
 				  {
 				  	  // A result value of 0 is the only case that shows the success dialog and
-				  	  // then reloads data; any other value or a failed state ends here with no
-				  	  // message.
+				  	  // then reloads data; any other value shows an error alert. A failed state
+				  	  // is reported by the loader's error screen.
 				  	  if ((int)HTTPPetProfileEditSave.Result.Data == 0)
 					  {
 					  	  RunOnUIThread(() =>
 						  {
 						  	  DialogManager.Instance.ShowDialogSingleButton(this, IconsHelper.confirm, CommonGetTText("evo_profile_edit"), CommonGetTText("evo_pet_profile_edit_success", cwReview.SelectedPetRenronix.Name), "OK", StartHTTPMainLoop);
+						  });
+					  }
+					  else
+					  {
+					  	  RunOnUIThread(() =>
+						  {
+						  	  ShowDialog("Error saving profile", "", com.zalvono.ui.enumDialogType.dtAlert);
 						  });
 					  }
 				  }
