@@ -350,6 +350,11 @@ public class Jobs61To73Tests
 			OpenFromMenu("notification_upcase", "vcNotifications");
 			Assert.True(app.Host.RunUntil(() => Shows("Battery low") && Shows("Inside the fence"), 10), app.Host.Show());
 			Assert.Null(app.Host.Find("tvNoNotifications"));
+			// Once the server has none left, the list no longer shows the ones it had.
+			app.Host.Back();
+			lock (store) store.Notifications.Clear();
+			OpenFromMenu("notification_upcase", "vcNotifications");
+			Assert.True(app.Host.RunUntil(() => Shows("evo_no_notifications") && !Shows("Battery low"), 10), app.Host.Show());
 		}
 		finally { lock (store) store.Notifications.Clear(); }
 	}

@@ -121,10 +121,10 @@ namespace com.torverio.mobile
         {
             RunOnUIThread(() =>
             {
-                // A successful reply of "no data" only shows the empty message; the list keeps
-                // whatever items it was last given.
+                // A successful reply of "no data" empties the list and shows the empty message.
                 if (HTTPLoadNotifications.Result.State == EXAHTTPResultState.Success && HTTPLoadNotifications.Result.Data == enumGetNotificationsResults.RETURN_NOTIFICATIONS_LIST_NO_DATA)
                 {
+                    lvNotifications.ItemsSource = new List<object>();
                     tvNoNotifications.Layout.Visibility = Visibility.Visible;
                     return;
                 }
