@@ -112,7 +112,7 @@ namespace com.torverio.mobile
             gridButtons.ResumeLayout(true);
             gridMain.Children.Add(gridButtons);
 
-            gridMain.Layout.Visibility = Visibility.Invisible;
+            gridMain.Layout.Visibility = Visibility.Visible;
             gridMain.ResumeLayout(true);
             RootView.Children.Add(gridMain);
             RootView.ResumeLayout(true);
