@@ -180,6 +180,37 @@ public class Jobs46To60Tests
 		}
 	}
 
+	/// <summary>Breed type and colour are not mandatory: a new profile is saved without them.</summary>
+	[Fact]
+	public void Job47_ANewProfileIsSavedWithoutBreedTypeAndColour()
+	{
+		app.StartLoggedIn();
+		var tracker = new Store.Tracker { Id = app.Server.Store.NextId(), Owner = 1, Serial = "NEW0048", Imei = "356000000000048" };
+		app.Server.Store.Trackers.Add(tracker);
+		try
+		{
+			app.StartLoggedOut();
+			app.Host.Type("tbUsername", "test@example.com");
+			app.Host.Type("tbPassword", "test1234");
+			Assert.True(app.Host.Tap("btnLogin"));
+			Assert.True(app.WaitForPage("vcPetProfileEdit", 20), Shown);
+			FillPetForm("Nova", "tbBirthDate", "tbKind", "tbBreed", "tbGender");
+			app.ScrollTo("btnSave");
+			Assert.True(app.Host.Tap("btnSave"));
+			Assert.True(app.Host.RunUntil(() => app.Server.Store.Pets.Any(p => p.Tracker == tracker.Id), 10), Shown);
+			Assert.True(WaitFor("tvText (TextView): evo_pet_profile_edit_success"), Shown);
+			Assert.True(app.Host.Tap("btnConfirm"));
+			app.Host.Run(2);
+		}
+		finally
+		{
+			app.Server.Store.Pets.RemoveAll(p => p.Tracker == tracker.Id);
+			tracker.Owner = null;
+			BackToDashboard();
+			Assert.True(app.Host.RunUntil(() => KMCore.GetClient().KMPetRenronix.PetRenronixColl.Count == 1, 20));
+		}
+	}
+
 	[Fact]
 	public void Job48_ActivityProfileIsSaved()
 	{

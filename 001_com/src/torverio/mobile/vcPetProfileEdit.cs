@@ -672,8 +672,8 @@ namespace com.torverio.mobile
         }
 
         /// <summary>
-        /// The confirmation shows only when the call succeeds and reports true. In every other case
-        /// the screen stays open with no message.
+        /// The confirmation shows only when the call succeeds and reports true. A refusal shows an
+        /// error alert; a failed call is reported by the loader's error screen.
         /// </summary>
         private void HTTPCreatePetProfile_OnComplete(object sender)
         {
@@ -691,6 +691,11 @@ namespace com.torverio.mobile
                             GoBack();
                     });
                     });
+                }
+                else
+                {
+                    RunOnUIThread(() => DialogManager.Instance.ShowDialogSingleButton(this, "Resources\\Dialogs\\Error.png",
+                        CommonGetTText("warning"), CommonGetTText("alert_task_error_text"), "OK", null));
                 }
                 
             }
@@ -710,11 +715,17 @@ namespace com.torverio.mobile
                             });
                     });
             }
+            else if (HTTPPetProfileEditSave.Result.State == EXAHTTPResultState.Success)
+            {
+                // A refused save is reported; a failed call has the loader's error screen.
+                RunOnUIThread(() => DialogManager.Instance.ShowDialogSingleButton(this, "Resources\\Dialogs\\Error.png",
+                    CommonGetTText("warning"), CommonGetTText("alert_task_error_text"), "OK", null));
+            }
         }
         /// <summary>
         /// Checks run in this order and stop at the first failure, so that field is the one
-        /// reported. The name must be valid text, and kind, breed type, breed, birth date, gender
-        /// and colour must be chosen. Weight, length, sterilisation and environment are never
+        /// reported. The name must be valid text, and kind, breed, birth date and gender must be
+        /// chosen. Breed type, colour, weight, length, sterilisation and environment are never
         /// checked.
         /// </summary>
         private int CheckFields()
@@ -726,9 +737,6 @@ namespace com.torverio.mobile
             l_result = FieldsChecker.CheckIsNullObject(pSelectedKind, tbKind);
             if (l_result != 0)
                 return l_result;
-            l_result = FieldsChecker.CheckIsNullObject(pSelectedBreedtype, tbBreedtype);
-            if (l_result != 0)
-                return l_result;
             l_result = FieldsChecker.CheckIsNullObject(pSelectedBreed, tbBreed);
             if (l_result != 0)
                 return l_result;
@@ -736,9 +744,6 @@ namespace com.torverio.mobile
             if (l_result != 0)
                 return l_result;
             l_result = FieldsChecker.CheckIsNullObject(pSelectedGender, tbGender);
-            if (l_result != 0)
-                return l_result;
-            l_result = FieldsChecker.CheckIsNullObject(pSelectedColour, tbColour);
             if (l_result != 0)
                 return l_result;
             return 0;
@@ -817,9 +822,17 @@ namespace com.torverio.mobile
         }
         private void HTTPLoadPetDetails_OnComplete(object sender)
         {
+            // A failed load is left to the loader's error screen, whose retry runs it again.
+            if (HTTPLoadPetDetails.Result.State != EXAHTTPResultState.Success)
+                return;
             // UpdateUI touches widgets, so it runs on the UI thread.
             RunOnUIThread(() =>
             {
+                if (selectedPetRenronix.Details == null)
+                {
+                    GoBack();
+                    return;
+                }
                 UpdateUI();
             });
         }
