@@ -93,10 +93,9 @@ namespace com.torverio.mobile
                 // shows the service as active.
                 if (selectedPetRenronix.MicrochipPaymentState == enumMicrochipPaymentState.Unpaid)
                 {
-                    // This reads the pet name from SelectedPetRenronix, while the title and the
-                    // rest of the screen use the pet stored for the profile; the two can name
-                    // different pets.
-                    tvPay.Text = CommonGetTText("microchip_onetime_pay", pKMClient.WorkSpace.SelectedPetRenronix.Name);
+                    // This reads the pet name from the pet stored for the profile, like the title
+                    // and the rest of the screen.
+                    tvPay.Text = CommonGetTText("microchip_onetime_pay", selectedPetRenronix.Name);
                     // The banner is collapsed in the layout, so it appears only once this branch
                     // runs.
                     gvPay.IsVisible = true;
