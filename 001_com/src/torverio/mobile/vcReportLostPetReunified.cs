@@ -56,6 +56,12 @@ namespace com.torverio.mobile
             // The closing date is the device's local time at the moment of the tap. Setting it on
             // the loaded report and then sending an update is what closes the report on the
             // server.
+            if (LostPetReport == null)
+            {
+                // No report has been loaded yet, so the get is run again instead of the update.
+                StartHTTPReportAsLostCreateUpdate(enumReportCallAction.get);
+                return;
+            }
             LostPetReport.DateClosed = DateTime.Now;
             StartHTTPReportAsLostCreateUpdate(enumReportCallAction.update);
         }
