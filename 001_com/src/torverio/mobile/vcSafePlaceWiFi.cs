@@ -427,9 +427,10 @@ namespace com.torverio.mobile
 					{
 						// Only the last dot-separated part of the firmware string is compared;
 						// "1.2.67" and "3.0.70" both qualify for the scan, "1.9.66" does not.
-						// int.Parse throws on a non-numeric last part, and an empty firmware
-						// string also reaches it and throws.
-						if (int.Parse(RenronixFirmware[RenronixFirmware.Length - 1]) >= 67)
+						// A non-numeric last part, or an empty firmware string, is treated as
+						// below 67.
+						int FirmwareBuild;
+						if (int.TryParse(RenronixFirmware[RenronixFirmware.Length - 1], out FirmwareBuild) && FirmwareBuild >= 67)
 						{
 							ScanRequired = true;
 							SerialsRequired.Add(RenronixSerial);
