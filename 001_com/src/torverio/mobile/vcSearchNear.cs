@@ -155,6 +155,11 @@ namespace com.torverio.mobile
                 pLastSearch = DateTime.Now;
                 StartHTTPSearchNear();
             }
+            else if (llGPSDisable.Layout.Visibility == Visibility.Visible)
+            {
+                llGPSDisable.Layout.Visibility = Visibility.Invisible;
+                Context.Services.LocationService.StartUpdate(pKMClient, true, true, false);
+            }
             if (pIsFirstOnResume)
             {
                 pIsFirstOnResume = false;
