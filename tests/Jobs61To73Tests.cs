@@ -456,6 +456,8 @@ public class Jobs61To73Tests
 			TapAfter("settings_not_safe_zone_wifi", "panelButton");
 			Assert.True(app.Host.RunUntil(() => user.Push != null && (bool)user.Push["safeZoneWiFi"] == false, 10));
 			Assert.True((bool)user.Push["vitaGeneric"]);
+			TapAfter("settings_not_stories_new_comment", "panelButton");
+			Assert.True(app.Host.RunUntil(() => (bool)user.Push["storyComment"] == false, 10));
 			app.Host.Back();
 			Assert.True(app.WaitForPage("vcSettings"), app.Host.Show());
 			Assert.True(app.Host.Tap("btnNotifications"));

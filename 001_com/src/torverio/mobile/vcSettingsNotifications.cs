@@ -138,6 +138,7 @@ namespace com.torverio.mobile
             // listed stay in whatever state CreateSettingSection gave them.
             sectionVita.Layout.Visibility = Visibility.Visible;
             sectionStoriesLike.Layout.Visibility = Visibility.Visible;
+            sectionStoriesComment.Layout.Visibility = Visibility.Visible;
             sectionStoriesReport.Layout.Visibility = Visibility.Visible;
 
             // Each start reloads the settings from the server and replaces any values held from
