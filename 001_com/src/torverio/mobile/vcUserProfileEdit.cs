@@ -230,13 +230,19 @@ namespace com.torverio.mobile
             pLanguageChanged = ViewHelper.ChangeLanguageIfDifferent(pSelectedLanguage.Tag);
         }
         /// <summary>
-        /// Picking a country does not clear pSelectedState, so a state from the previous country
-        /// can still be saved. UpdateUI(false) only shows or hides the state row for the new
-        /// country.
+        /// Picking a different country clears pSelectedState and the state text, so a state from
+        /// the previous country is not saved. UpdateUI(false) only shows or hides the state row
+        /// for the new country.
         /// </summary>
         private void TbCountry_OnItemSelected(object sender, object item)
         {
-            pSelectedCountry = (KMCountry)item;
+            KMCountry newCountry = (KMCountry)item;
+            if (pSelectedCountry == null || newCountry == null || !Equals(pSelectedCountry.Id, newCountry.Id))
+            {
+                pSelectedState = null;
+                tbState.Text = "";
+            }
+            pSelectedCountry = newCountry;
             UpdateUI(false);
         }
         private void TbState_OnItemSelected(object sender, object item)
@@ -588,8 +594,8 @@ namespace com.torverio.mobile
         /// <summary>
         /// Runs only after CheckFields, which ensures pSelectedLanguage is not null. The ID
         /// dereference depends on that. State, country and gender keep their old values when
-        /// nothing is picked, while the birth date is always overwritten. The default value stands
-        /// for no date.
+        /// nothing is picked, except that the state is cleared when the country changes. The birth
+        /// date is always overwritten. The default value stands for no date.
         /// </summary>
         private void UpdateUserDetails()
         {
@@ -603,6 +609,8 @@ namespace com.torverio.mobile
             pUserData.ZIPCode = tbZIP.Text;
             if (pSelectedState != null)
                 pUserData.StateID = pSelectedState.Id;
+            else if (pSelectedCountry != null && !Equals(pUserData.CountryID, pSelectedCountry.Id))
+                pUserData.StateID = "";
             if (pSelectedCountry != null)
                 pUserData.CountryID = pSelectedCountry.Id;
             pUserData.LanguageID = pSelectedLanguage.ID.ToString();
