@@ -119,6 +119,7 @@ namespace com.torverio.mobile
         /// </summary>
         public override void OnStart()
         {
+            pEldarixAccepted = null;
             StartHTTPEldarixSettings();
         }
 
@@ -165,10 +166,12 @@ namespace com.torverio.mobile
                 HTTPEldarixSettings.OnComplete += HTTPEldarixSettings_OnComplete;
             }
 
-            // When the state is null, as on the first start, no value is set. The request then
+            // When the state is null, as on every start, no value is sent. The request then
             // only reads the current choice. Otherwise it sends the user's choice.
             if(pEldarixAccepted != null)
                 HTTPEldarixSettings.EldarixAccepted = pEldarixAccepted;
+            else
+                HTTPEldarixSettings.EldarixAccepted = null;
 
             StartTask(HTTPEldarixSettings, DialogManager.Instance.UIOption_Fullpage_Loader(true));
         }
