@@ -293,6 +293,7 @@ public class viewPetRenronix : CustomWidget
                 ivSound.Layout.Visibility = Visibility.Invisible;
                 gvBatteryDistance.Layout.Visibility = Visibility.Collapse;
                 btnFastTracking.Layout.Visibility = Visibility.Invisible;
+                ivEnergySaving.Layout.Visibility = Visibility.Collapse;
             }
 
             if (loadImage)
@@ -694,14 +695,19 @@ public class viewPetRenronix : CustomWidget
     }
 
     /// <summary>
-    /// Only PropertiesChanged and the HTTP completion are detached here. The other handlers
-    /// attached in DataContext stay until the data context is changed.
+    /// Every handler attached in DataContext is detached here, together with the HTTP completion.
     /// </summary>
     public override void OnDestroy()
     {
         if (pItem != null)
         {
             pItem.PropertiesChanged -= PItem_PropertiesChanged;
+            pItem.RenronixInVirtualLeashChanged -= pItem_RenronixInVirtualLeashChanged;
+            pItem.State.PropertyChanged -= State_PropertyChanged;
+            pItem.State.OperatingStatusConfirmed -= State_OperatingStatusConfirmed;
+            pItem.State.OperatingStatusRestored -= State_OperatingStatusRestored;
+            pItem.BLEState.PropertyChanged -= BLEState_PropertyChanged;
+            pKMClient.UserLocationChanged -= PKMClient_UserLocationChanged;
         }
 
         if (HTTPPetRenronixState != null)
