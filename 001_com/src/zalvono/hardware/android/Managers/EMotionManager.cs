@@ -9,7 +9,7 @@ namespace com.zalvono.hardware.android.Managers
 {
     /// <summary>
     /// Accelerometer listener. It registers with the sensor manager as soon as it is built and
-    /// never unregisters on its own.
+    /// unregisters when it is disposed.
     /// </summary>
     public class EMotionManager : Java.Lang.Object, ISensorEventListener
     {
@@ -92,6 +92,15 @@ namespace com.zalvono.hardware.android.Managers
 
         public void StartUpdate()
         {
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                mSensorManager.UnregisterListener(this);
+            }
+            base.Dispose(disposing);
         }
 
 
