@@ -65,12 +65,12 @@ namespace com.zalvono.networks.personalareanetwork
             var k = this.Key;
 
             this.NotificationHandlerClassName = this.LoadParam(k + "_NOTIFICATION_HANDLER_CLASSNAME", "");
-            // bool.Parse accepts only "True" or "False", so the default "0" throws when nothing
+            // bool.Parse accepts only "True" or "False", so the default "False" is used when nothing
             // has been saved yet; values written by SaveParams round-trip because they come from
             // bool.ToString.
-            this.RemoveRegionOnDidDetermineStateOutside = bool.Parse(this.LoadParam(k + "_RemoveRegionOnDidDetermineStateOutside", "0"));
-            this.RemoveRegionOnDidDetermineStateOutside = bool.Parse(this.LoadParam(k + "_RemoveRegionOnDidDetermineStateOutside", "0"));
-            this.RemoveRegionOnLeft = bool.Parse(this.LoadParam(k + "_RemoveOnLeft", "0"));
+            this.RemoveRegionOnDidDetermineStateOutside = bool.Parse(this.LoadParam(k + "_RemoveRegionOnDidDetermineStateOutside", "False"));
+            this.RemoveRegionOnDidDetermineStateOutside = bool.Parse(this.LoadParam(k + "_RemoveRegionOnDidDetermineStateOutside", "False"));
+            this.RemoveRegionOnLeft = bool.Parse(this.LoadParam(k + "_RemoveOnLeft", "False"));
 
         }
         public string LoadParam(string ParamName, string DefaultValue)
