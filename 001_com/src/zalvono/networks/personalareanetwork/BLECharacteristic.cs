@@ -273,6 +273,7 @@ namespace com.zalvono.networks.personalareanetwork
         public void UnSubscribe()
         {
             pNativeGatt.SetCharacteristicNotification(pNativeCharacteristic, false);
+            pSubscribed = false;
         }
 
         public async System.Threading.Tasks.Task<enumWaitIOState> WaitIOTask(int timeoutSec)
