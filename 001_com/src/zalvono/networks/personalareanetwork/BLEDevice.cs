@@ -23,11 +23,11 @@ namespace com.zalvono.networks.personalareanetwork
         internal Android.Bluetooth.BluetoothDevice pNativePeripheral;
         internal BluetoothGatt pNativePeripheralGatt;
 		    /// <summary>
-		    /// Static, so the subscription queue and its waiting flag are shared by every
-		    /// BLEDevice, and SetNative on any device replaces the queue.
+		    /// Per device, so each BLEDevice has its own subscription queue and waiting flag,
+		    /// and SetNative replaces only its own queue.
 		    /// </summary>
-		    static List<BLECharacteristic> pQueuedCharacteristicsToProcess;
-        static Boolean pSubscriptionWaiting = false;
+		    List<BLECharacteristic> pQueuedCharacteristicsToProcess;
+        Boolean pSubscriptionWaiting = false;
 
         private int pRssi;
         private Boolean pIsConnectable;
@@ -145,7 +145,7 @@ namespace com.zalvono.networks.personalareanetwork
                 return;
 
             pNativePeripheral = NativePeripheral;
-            BLEDevice.pQueuedCharacteristicsToProcess = new List<BLECharacteristic>();
+            this.pQueuedCharacteristicsToProcess = new List<BLECharacteristic>();
             pServices = new BLEServiceCollection();
         }
 
@@ -210,7 +210,7 @@ namespace com.zalvono.networks.personalareanetwork
                 // Rebuilding from scratch drops the old wrappers and any queued subscriptions,
                 // because they point to native objects of an earlier discovery.
                 this.Services.Clear();
-                BLEDevice.pQueuedCharacteristicsToProcess.Clear();
+                this.pQueuedCharacteristicsToProcess.Clear();
                 pSubscriptionWaiting = false;
 
                 pServiceDiscovered = true;
@@ -241,7 +241,7 @@ namespace com.zalvono.networks.personalareanetwork
                     this.Deque();
                 else
                 {
-                    BLEDevice.pQueuedCharacteristicsToProcess.Clear();
+                    this.pQueuedCharacteristicsToProcess.Clear();
                     this.TestAndRaiseServiceReady2();
                 }
             }
@@ -257,7 +257,7 @@ namespace com.zalvono.networks.personalareanetwork
                 return false;
             }
 
-            if (BLEDevice.pQueuedCharacteristicsToProcess.Count > 0)
+            if (this.pQueuedCharacteristicsToProcess.Count > 0)
             {
                 return false;
             }
@@ -284,9 +284,9 @@ namespace com.zalvono.networks.personalareanetwork
         {
             base.OnConnectionStateChange(gatt, status, newState);
 
-			      // Callbacks from a GATT object other than the current one are ignored, so a
-			      // closed earlier connection cannot change this device's state.
-			      if ((this.pNativePeripheralGatt != gatt)) 
+			      // Callbacks from a GATT object other than the current one are ignored (below API 21
+			      // only once one is stored), so a closed earlier connection cannot change this device's state.
+			      if ((this.pNativePeripheralGatt != gatt) && !((int)Build.VERSION.SdkInt < 21 && this.pNativePeripheralGatt == null)) 
 			      {
 				        return;
 			      }
@@ -469,7 +469,7 @@ namespace com.zalvono.networks.personalareanetwork
 
         public void AddToSubscriptionQueue2(BLECharacteristic chara)
 		    {
-			      BLEDevice.pQueuedCharacteristicsToProcess.Add(chara);
+			      this.pQueuedCharacteristicsToProcess.Add(chara);
 			      Console.WriteLine("#####[MULTICHAR]\tDEQUE: ADDED CHARACTERISTIC " + chara.UUID.ToUpper());
 
         }
@@ -482,11 +482,11 @@ namespace com.zalvono.networks.personalareanetwork
         {
             if (!pSubscriptionWaiting)
             {
-                if (BLEDevice.pQueuedCharacteristicsToProcess.Count > 0)
+                if (this.pQueuedCharacteristicsToProcess.Count > 0)
                 {
                     pSubscriptionWaiting = true;
-                    BLECharacteristic currentCharact = BLEDevice.pQueuedCharacteristicsToProcess[0];
-                    Console.WriteLine("#####[MULTICHAR]\tDEQUE: PROCESSING CHARACTERISTIC " + currentCharact.UUID.ToUpper() + " (remaining: " + BLEDevice.pQueuedCharacteristicsToProcess.Count.ToString() + ")");
+                    BLECharacteristic currentCharact = this.pQueuedCharacteristicsToProcess[0];
+                    Console.WriteLine("#####[MULTICHAR]\tDEQUE: PROCESSING CHARACTERISTIC " + currentCharact.UUID.ToUpper() + " (remaining: " + this.pQueuedCharacteristicsToProcess.Count.ToString() + ")");
                     SubscribeOnBLE(currentCharact);
                 }
                 else
@@ -496,13 +496,13 @@ namespace com.zalvono.networks.personalareanetwork
             }
             else
             {
-                Console.WriteLine("#####[MULTICHAR]\tDEQUE: CHARACTERISTIC AWAITING (count: " + BLEDevice.pQueuedCharacteristicsToProcess.Count.ToString() + ")");
+                Console.WriteLine("#####[MULTICHAR]\tDEQUE: CHARACTERISTIC AWAITING (count: " + this.pQueuedCharacteristicsToProcess.Count.ToString() + ")");
             }
         }
 
         private void CharacteristicsQueueNext()
         {
-            BLEDevice.pSubscriptionWaiting = false;
+            this.pSubscriptionWaiting = false;
             this.Deque();
         }
 
@@ -527,12 +527,13 @@ namespace com.zalvono.networks.personalareanetwork
                 {
                     descriptor.SetValue(ToArray(BluetoothGattDescriptor.EnableNotificationValue));
                 }
-                currentCharact.NativeGatt.WriteDescriptor(descriptor);
+                if (!currentCharact.NativeGatt.WriteDescriptor(descriptor))
+                    throw new Exception("Descriptor write not started");
                 Console.WriteLine("#####[MULTICHAR]\tDEQUE: SUBSCRIBED CHARACTERISTIC " + currentCharact.UUID.ToUpper());
             }
             catch (Exception err)
             {
-                BLEDevice.pQueuedCharacteristicsToProcess.Remove(currentCharact);
+                this.pQueuedCharacteristicsToProcess.Remove(currentCharact);
                 Console.WriteLine("#####[MULTICHAR]\tSUBSCRIBE FAILED: " + err.Message);
                 CharacteristicsQueueNext();
             }
@@ -633,7 +634,7 @@ namespace com.zalvono.networks.personalareanetwork
                         if (chara.NativeCharacteristic == descriptor.Characteristic)
                         {
                             chara.pWaitSubscribeTask = enumWaitIOState.success;
-                            BLEDevice.pQueuedCharacteristicsToProcess.Remove(chara);
+                            this.pQueuedCharacteristicsToProcess.Remove(chara);
                             
 
                         }
@@ -666,7 +667,7 @@ namespace com.zalvono.networks.personalareanetwork
 
                     if (chara.NativeCharacteristic == descriptor.Characteristic)
                     {
-                        BLEDevice.pQueuedCharacteristicsToProcess.Remove(chara);
+                        this.pQueuedCharacteristicsToProcess.Remove(chara);
                     }
                 }
             }
