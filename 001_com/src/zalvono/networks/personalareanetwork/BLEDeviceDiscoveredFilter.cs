@@ -39,8 +39,8 @@ namespace com.zalvono.networks.personalareanetwork
                 // 1 ms equals 10000 DateTime ticks; for example 500 ms gives 5000000 ticks.
                 var l_TimeoutFromLastView = MSFromLastValidView * 10000L; //1 msec = 10 000 ticks;
                 var now = DateTime.UtcNow.Ticks;
-                // The stored time is written only on the first sighting and never updated, so
-                // after the first interval has elapsed, every later report passes.
+                // The stored time is written on the first sighting and refreshed whenever a
+                // report passes, so each later report waits a full interval.
                 if (this.pDeviceAddressLastView.ContainsKey(address))
                 {
                     var lastview = this.pDeviceAddressLastView[address];
@@ -50,6 +50,7 @@ namespace com.zalvono.networks.personalareanetwork
                         if ((now - lastview) < l_TimeoutFromLastView)
                             return false;
                     }
+                    this.pDeviceAddressLastView[address] = now;
 
                 }
                 else
