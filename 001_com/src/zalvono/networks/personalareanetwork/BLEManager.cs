@@ -263,7 +263,7 @@ namespace com.zalvono.networks.personalareanetwork
         }
         /// <summary>
         /// The flag is set before the scanner check, so a second call returns early until StopScan
-        /// resets it.
+        /// or a failed start resets it.
         /// </summary>
         public void StartScan(BLEScanOptions options)
         {
@@ -455,15 +455,21 @@ namespace com.zalvono.networks.personalareanetwork
                             this.ScanStarted(this, EventArgs.Empty);
                         }
                     }
-                    else if (this.ScanFailed != null)
+                    else
                     {
-                        this.ScanFailed(this, EventArgs.Empty);
+                        this.pStartScanExecuted = false;
+                        if (this.ScanFailed != null)
+                        {
+                            this.ScanFailed(this, EventArgs.Empty);
+                        }
                     }
 
                 }
                 catch (Exception ex)
                 {
-
+                    this.pStartScanExecuted = false;
+                    this.bluetoothScanner = null;
+                    this.bluetoothScannerCallBack = null;
                     if (this.ScanFailed != null)
                     {
                         this.ScanFailed(this, EventArgs.Empty);
@@ -632,11 +638,12 @@ namespace com.zalvono.networks.personalareanetwork
         }
         public void Disconnect(BLEDevice device)
         {
-            // Always acts on pCurrentDevice, not on the device argument.
-            if ((this.pCurrentDevice != null) && (this.pCurrentDevice.IsConnected))
+            // Acts on the device argument, or on pCurrentDevice when the argument is null.
+            BLEDevice l_Device = device ?? this.pCurrentDevice;
+            if ((l_Device != null) && (l_Device.IsConnected))
             {
-                this.pCurrentDevice.Disconnect();
-                this.pCurrentDevice.IsConnected = false;
+                l_Device.Disconnect();
+                l_Device.IsConnected = false;
             }
         }
 
@@ -694,7 +701,7 @@ namespace com.zalvono.networks.personalareanetwork
             {
                 Intent enableBtIntent = new Intent(Android.Bluetooth.BluetoothAdapter.ActionRequestEnable);
                 enableBtIntent.AddFlags(ActivityFlags.NewTask);
-               ((Android.Content.Context)(Android.App.Application)pContext).StartActivity(enableBtIntent);
+               pContext.StartActivity(enableBtIntent);
             }
         }
         private BLEScanOptions pScanOptions;
