@@ -33,11 +33,11 @@ namespace com.zalvono.networks.personalareanetwork
         }
 
         /// <summary>
-        /// This does not lower-case its key while Add does, so a mixed-case UUID is not found here.
+        /// This lower-cases its key as Add does, so a mixed-case UUID is found here.
         /// </summary>
         public bool Contains(String Name)
         {
-            return this.dicWidgets.ContainsKey(Name);
+            return this.dicWidgets.ContainsKey(Name.ToLower());
         }
 
         public void Clear()
