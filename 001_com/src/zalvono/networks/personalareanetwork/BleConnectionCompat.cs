@@ -57,6 +57,7 @@ namespace com.zalvono.networks.personalareanetwork
 				if (!connectUsingReflection (bluetoothGatt, bluetoothGattCallback, autoConnect)) {
 					Console.WriteLine ("Connection using reflection failed, closing gatt");
 					bluetoothGatt.Close ();
+					return connectGattCompat (bluetoothGattCallback, remoteDevice, autoConnect);
 				}
 
 				bluetoothGatt.DiscoverServices ();
