@@ -110,6 +110,7 @@ namespace com.zalvono.networks.personalareanetwork
 					System.Threading.Tasks.Task.Run (
 						async () =>
 						{
+							try {
 							await tmp.ConnectAsync ();
 							if (tmp.IsConnected)
 							{
@@ -124,6 +125,12 @@ namespace com.zalvono.networks.personalareanetwork
 									} else {
 										RaiseOnError(new System.Exception ("Connection failed")); 
 									}
+								}, null);
+							}
+							} catch (Java.IO.IOException e) {
+								try { tmp.Close (); } catch (Java.IO.IOException) { }
+								currentContext.Post (delegate {
+									RaiseOnError(new System.Exception ("Connection failed - " + e.Message));
 								}, null);
 							}
 						});
@@ -232,6 +239,10 @@ namespace com.zalvono.networks.personalareanetwork
 						//try to synch on main thread
 						this.RaiseEventOnUIThread(OnData, new object[]{this, buffer, bytesRead});
 					}
+				} else {
+					// End of stream: the remote side closed the connection.
+					this.Disconnect ();
+					break;
 				}
 			}
 			pReceivingData = false;
