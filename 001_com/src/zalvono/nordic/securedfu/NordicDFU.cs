@@ -74,9 +74,14 @@ namespace com.zalvono.nordic.securedfu
             starter.SetDisableNotification(true);
 
 
+            if (this.pListener != null)
+            {
+                DfuServiceListenerHelper.UnregisterProgressListener((Context)context, this.pListener);
+            }
+
             this.pListener = new DfuProgressListenerEx(this);
             // The listener must be registered before Start, so early progress callbacks are not
-            // lost. It is never unregistered.
+            // lost. It is unregistered when the update ends or the next update starts.
             DfuServiceListenerHelper.RegisterProgressListener((Context)context, this.pListener);
 
             this.controller = starter.Start((Context)context, Java.Lang.Class.FromType(typeof(DfuService)));
@@ -137,6 +142,19 @@ namespace com.zalvono.nordic.securedfu
         {
             base.OnDfuCompleted(deviceAddress);
             pParent.RaiseOnFirmwareUpdateCompleted();
+            DfuServiceListenerHelper.UnregisterProgressListener(Application.Context, this);
+        }
+
+        public override void OnDfuAborted(string deviceAddress)
+        {
+            base.OnDfuAborted(deviceAddress);
+            DfuServiceListenerHelper.UnregisterProgressListener(Application.Context, this);
+        }
+
+        public override void OnError(string deviceAddress, int error, int errorType, string message)
+        {
+            base.OnError(deviceAddress, error, errorType, message);
+            DfuServiceListenerHelper.UnregisterProgressListener(Application.Context, this);
         }
 
         public override void OnProgressChanged(string deviceAddress, int percent, float speed, float avgSpeed, int currentPart, int partsTotal)

@@ -8,5 +8,9 @@ namespace Laerdal.Dfu.Bindings.Android
 		public virtual void OnProgressChanged(string deviceAddress, int percent, float speed, float avgSpeed, int currentPart, int partsTotal) { }
 
 		public virtual void OnDfuCompleted(string deviceAddress) { }
+
+		public virtual void OnDfuAborted(string deviceAddress) { }
+
+		public virtual void OnError(string deviceAddress, int error, int errorType, string message) { }
 	}
 }

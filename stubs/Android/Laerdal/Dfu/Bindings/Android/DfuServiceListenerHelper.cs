@@ -17,6 +17,12 @@ namespace Laerdal.Dfu.Bindings.Android
 				listeners.Add(listener);
 		}
 
+		public static void UnregisterProgressListener(Context context, DfuProgressListenerAdapter listener)
+		{
+			lock (listeners)
+				listeners.Remove(listener);
+		}
+
 		internal static void Raise(Action<DfuProgressListenerAdapter> report)
 		{
 			List<DfuProgressListenerAdapter> all;
