@@ -53,6 +53,7 @@ namespace com.zalvono.ui.Animation
         public virtual void PrepareToStart(DateTime StartTime, DateTime SceneStartTime)
         {
             pICompleted = false;
+            pIsStarted = true;
             pStartTime = StartTime;
             pSceneStartTime = SceneStartTime;
         }
