@@ -61,7 +61,7 @@ namespace com.zalvono.ui.Animation {
         public override void DoAnimationAt(TimeSpan elapsedTime) {
             base.DoAnimationAt(elapsedTime);
 
-            if (elapsedTime.TotalSeconds > Delay) {
+            if (elapsedTime.TotalMilliseconds > Delay) {
                 // This is a linear ramp from StartValue, counted from the end of Delay. With Start
                 // 0, End 100, Duration 500 and Delay 0, 250 ms elapsed gives 100 / 500 * 250 + 0 =
                 // 50.
@@ -300,14 +300,15 @@ namespace com.zalvono.ui.android.controls {
             // Any completed or progressing capture clears the manual-focus flag.
             Owner.mManualFocusEngaged = false;
 
-            // The tag marks the single focus-trigger request. Clearing the tag and the AF trigger
-            // before re-arming the repeating request keeps every later preview frame from firing
-            // the trigger again.
+            // The tag marks the single focus-trigger request. Clearing the tag, the AF trigger and
+            // a precapture trigger left by RunPrecaptureSequence before re-arming the repeating
+            // request keeps every later preview frame from firing them again.
             if (request.Tag != null && request.Tag.Equals((Java.Lang.Object)"FOCUS_TAG")) {
                 //the focus trigger is complete -
                 //resume repeating (preview surface will get frames), clear AF trigger
                 Owner.mPreviewRequestBuilder.SetTag(null);
                 Owner.mPreviewRequestBuilder.Set(Android.Hardware.Camera2.CaptureRequest.ControlAfTrigger, null);
+                Owner.mPreviewRequestBuilder.Set(Android.Hardware.Camera2.CaptureRequest.ControlAePrecaptureTrigger, new Java.Lang.Integer((int)Android.Hardware.Camera2.ControlAEPrecaptureTrigger.Idle));
                 Owner.mPreviewRequestBuilder.Set(Android.Hardware.Camera2.CaptureRequest.ControlAfMode, (int)Android.Hardware.Camera2.ControlAFMode.ContinuousPicture);
 
                 Owner.mPreviewSession.SetRepeatingRequest(Owner.mPreviewRequestBuilder.Build(), Owner.mCaptureCallback, Owner.mBackgroundHandler);
@@ -477,8 +478,8 @@ namespace com.zalvono.ui.android.controls {
 
                 Owner.mPreviewRequestBuilder.Set(CaptureRequest.ControlAeMode, (int)ControlAEMode.On);
                 // This trigger is part of mPreviewRequest, so it goes out with every repeating
-                // preview request.
-                Owner.mPreviewRequestBuilder.Set(CaptureRequest.ControlAePrecaptureTrigger, new Java.Lang.Integer((int)ControlAEPrecaptureTrigger.Start));
+                // preview request and is therefore left idle.
+                Owner.mPreviewRequestBuilder.Set(CaptureRequest.ControlAePrecaptureTrigger, new Java.Lang.Integer((int)ControlAEPrecaptureTrigger.Idle));
 
                 // Finally, we start displaying the camera preview.
                 Owner.mPreviewRequest = Owner.mPreviewRequestBuilder.Build();

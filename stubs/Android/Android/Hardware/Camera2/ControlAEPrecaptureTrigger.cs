@@ -3,6 +3,7 @@ namespace Android.Hardware.Camera2
 {
 	public enum ControlAEPrecaptureTrigger
 	{
+		Idle = 0,
 		Start = 1,
 	}
 }
