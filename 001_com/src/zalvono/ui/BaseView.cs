@@ -345,6 +345,10 @@ namespace com.zalvono.ui
             task2.OnBeforeComplete += Task2_OnBeforeComplete;
 
             task2.BaseViewOptions = options;
+            if (delayMS > 0)
+            {
+                await Task.Delay(delayMS);
+            }
             await task2.Start();
         }
 
