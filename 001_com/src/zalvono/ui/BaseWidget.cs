@@ -983,7 +983,7 @@ namespace com.zalvono.ui
 			// 100.
 			if (Layout.HorizontalAlignment == HorizontalAlignment.Stretch || Layout.HorizontalAlignment == HorizontalAlignment.Center)
 				if (availableWidth != 0)
-					newLeft = finaleLeft + ((availableWidth - newWidth) / 2) + deviceInfo.LayoutMeasureX(Layout.Margin.Left - Layout.Margin.Right);
+					newLeft = finaleLeft + ((availableWidth - newWidth) / 2) + deviceInfo.LayoutMeasureX(Layout.Margin.Left - Layout.Margin.Right) / 2;
 
 			// Collapsed zeroes position and size after alignment, so the native control, the
 			// Actual* values and the returned bounds all report zero width.
@@ -1016,11 +1016,11 @@ namespace com.zalvono.ui
 			var newHeight = rh - deviceInfo.LayoutMeasureY(Layout.Margin.Top + Layout.Margin.Bottom);
 			if (Layout.VerticalAlignment == VerticalAlignment.Bottom)
 				if (availableHeight != 0)
-					newTop = finaleTop + (availableHeight - rh);
+					newTop = finaleTop + (availableHeight - rh) + deviceInfo.LayoutMeasureY(Layout.Margin.Top);
 
 			if (Layout.VerticalAlignment == VerticalAlignment.Stretch || Layout.VerticalAlignment == VerticalAlignment.Center)
 				if (availableHeight != 0)
-					newTop = finaleTop + ((availableHeight - newHeight) / 2) + deviceInfo.LayoutMeasureY(Layout.Margin.Top - Layout.Margin.Bottom);
+					newTop = finaleTop + ((availableHeight - newHeight) / 2) + deviceInfo.LayoutMeasureY(Layout.Margin.Top - Layout.Margin.Bottom) / 2;
 
 			if (Layout.Visibility == Visibility.Collapse)
 			{
@@ -1185,6 +1185,7 @@ namespace com.zalvono.ui
 			if (scanID > 0)
 			{
 				cachedWidthScanID = scanID;
+				cachedAvailableWidth = availableWidth;
 				if (cachedWidth == 250)
 				{
 					cachedWidth = dr;
