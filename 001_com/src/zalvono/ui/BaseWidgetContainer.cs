@@ -258,13 +258,26 @@ namespace com.zalvono.ui
             {
                 return pChildren;
             }
-            // The handlers attached in the constructor stay on the first collection, so a
-            // collection assigned here raises nothing through ChildAdded or ChildRemoved.
+            // The child handlers move from the previous collection to the one assigned here.
             set
             {
                 // Reference comparison: a different instance notifies even if it holds the same
                 // children.
                 bool changed = pChildren != value;
+
+                if (changed)
+                {
+                    if (pChildren != null)
+                    {
+                        pChildren.ChildAdded -= pChildren_ChildAdded;
+                        pChildren.ChildRemoved -= pChildren_ChildRemoved;
+                    }
+                    if (value != null)
+                    {
+                        value.ChildAdded += pChildren_ChildAdded;
+                        value.ChildRemoved += pChildren_ChildRemoved;
+                    }
+                }
 
                 pChildren = value;
                 if (changed)
