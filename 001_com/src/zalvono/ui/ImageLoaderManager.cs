@@ -71,6 +71,8 @@ namespace com.zalvono.ui
 		/// pool at once, marked InDownload, and takes a slot.
 		/// </summary>
 		public void CheckIfDownloadCanStart(ILResult result){
+            lock (lckDoQueue)
+            {
             if (usedThreads == numberOfWorkingThreads)
             {
                 if (!queueThreads.ContainsKey(result))
@@ -89,6 +91,7 @@ namespace com.zalvono.ui
                 ThreadPool.QueueUserWorkItem(new WaitCallback(ot.ThreadPoolCallback), result);
                 usedThreads++;
                 result.State = CurrentState.InDownload;
+            }
             }
         }
         /// <summary>
