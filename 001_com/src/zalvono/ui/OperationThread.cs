@@ -43,6 +43,9 @@ namespace com.zalvono.ui
             // A cache hit never reaches the network, even when NoCache is set.
             if (DiskCache.CheckKey(lstParams.Url, true))
             {
+                Exception fail = null;
+                try
+                {
                 lstParams.State = CurrentState.Ready;
                 byte[] data = DiskCache.Get(lstParams.Url);
 
@@ -61,10 +64,22 @@ namespace com.zalvono.ui
                 {
                     lstParams.Stream = new MemoryStream(data);
                 }
-
-                if (this.OnDownloadComplete != null)
+                }
+                catch (Exception ex)
                 {
-                    OnDownloadComplete(this, lstParams);
+                    fail = ex;
+                }
+
+                if (fail == null)
+                {
+                    if (this.OnDownloadComplete != null)
+                    {
+                        OnDownloadComplete(this, lstParams);
+                    }
+                }
+                else if (this.OnDownloadError != null)
+                {
+                    OnDownloadError(this, lstParams, fail);
                 }
             }
             else
