@@ -238,6 +238,10 @@ namespace com.zalvono.ui
 
                 }
             }
+            // 30 is the API level of Android 11; there background location must be asked after
+            // foreground location is granted, not in the same request.
+            if ((int)Build.VERSION.SdkInt >= 30 && toShow.Count > 1)
+                toShow.Remove(Android.Manifest.Permission.AccessBackgroundLocation);
             if (toShow.Count > 0)
                 ActivityCompat.RequestPermissions((Activity)Window, toShow.ToArray(), RequestCode);
         }
