@@ -167,7 +167,7 @@ namespace com.zalvono.ui
             {
                 // ListFiles can return null when the folder cannot be read.
                 Java.IO.File[] photos = pAlbumPath.ListFiles();
-                foreach (Java.IO.File photo in photos)
+                foreach (Java.IO.File photo in photos ?? new Java.IO.File[0])
                 {
                     // The extension comes from the path treated as a URL, so names with characters
                     // not valid in a URL may give an empty extension and be skipped.
