@@ -34,8 +34,11 @@ namespace com.zalvono.ui {
 		} 
 
 		public void Remove(TextDictionaryLanguage Item){ 
-			mCol.Remove(Item.CultureID.ToLower());
-			this.mList.Remove(Item);
+			TextDictionaryLanguage stored;
+			if (mCol.TryGetValue(Item.CultureID.ToLower(), out stored)) {
+				mCol.Remove(Item.CultureID.ToLower());
+				this.mList.Remove(stored);
+			}
 		}
 
 		public int Count{ 
@@ -176,8 +179,11 @@ namespace com.zalvono.ui {
 		} 
 
 		public void Remove(TextDictionaryLanguageItem Item){ 
-			mCol.Remove(Item.Key.ToLower());
-			this.mList.Remove(Item);
+			TextDictionaryLanguageItem stored;
+			if (mCol.TryGetValue(Item.Key.ToLower(), out stored)) {
+				mCol.Remove(Item.Key.ToLower());
+				this.mList.Remove(stored);
+			}
 		}
 
 		public int Count{ 
