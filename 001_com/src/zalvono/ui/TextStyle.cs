@@ -101,7 +101,7 @@ namespace com.zalvono.ui
             set
             {
                 this.pItalic = value;
-                this.NotifyPropertyChanged("pItalic");
+                this.NotifyPropertyChanged("Italic");
             }
         }
         public enumFontWeights Weight
