@@ -562,6 +562,7 @@ namespace com.zalvono.ui.Widgets
             AngleIndicatorSelector obj = new AngleIndicatorSelector();
             
             obj.ID = ID;
+            obj.SelectorType = SelectorType;
 
             this.Add(obj);
             return obj;
