@@ -35,7 +35,7 @@ namespace com.zalvono.ui.Widgets
 
         private int pGradientSweepStartAngle;
 
-        private int pGradientSweepAngle;
+        private int pGradientSweepAngle = 360;
 
         private ARGBColor pMiddleGradientColor;
         
