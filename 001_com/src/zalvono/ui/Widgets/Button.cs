@@ -693,7 +693,11 @@ namespace com.zalvono.ui.Widgets
 			this.pComponentContainer.Style = lCurrentState.Style.Clone(false, true);
 			this.pComponentRippleEffectLayer.Style = lCurrentState.Style.Clone(true, false);
 			this.pComponentRippleEffectLayer.IsEnabled = this.IsRippleEffectEnabled();
-			this.pComponentLabel.Style = this.pComponentLabel.Style;
+			// The caption takes the state's text look; beside an icon it keeps the alignment the
+			// layout pass gave it.
+			TextAlignment lLabelAlignment = this.pComponentLabel.Style.TextAlignment;
+			this.pComponentLabel.Style = lCurrentState.Style.Clone(false, true);
+			if (pButtonStyle == enumButtonStyle.bsImageAndText) this.pComponentLabel.Style.TextAlignment = lLabelAlignment;
 			this.pComponentImage.SourceID = (string.IsNullOrEmpty(lCurrentState.SourceID)) ? lDefaultState.SourceID : lCurrentState.SourceID;
 			this.pComponentImage.Source = (lCurrentState.Icon == null) ? lDefaultState.Icon : lCurrentState.Icon;
 
