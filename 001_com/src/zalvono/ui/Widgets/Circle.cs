@@ -18,6 +18,7 @@ namespace com.zalvono.ui.Widgets
         [field: NonSerialized]
         public event EventHandler LongClick;
 
+        [NonSerialized]
         private ECircle pNativeControl;
 
         private int pInnerRay;
