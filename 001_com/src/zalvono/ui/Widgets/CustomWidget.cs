@@ -738,19 +738,19 @@ namespace com.zalvono.ui.Widgets
                     ParentView.OnLoadingPercChanged += ParentView_OnLoadingPercChanged;
                     // Copies the loading flag at once so the root reflects the new parent without
                     // waiting for its next change event.
-                    RootView.IsLoading = ParentView.IsLoading;                
+                    pRootView.IsLoading = ParentView.IsLoading;                
                 }
             }
         }
 
         private void ParentView_OnLoadingPercChanged(object sender, EventArgs e)
         {            
-            RootView.LoadingPerc = ParentView.LoadingPerc;
+            pRootView.LoadingPerc = ParentView.LoadingPerc;
         }
 
         private void ParentView_OnIsLoadingChanged(object sender, EventArgs e)
         {            
-            RootView.IsLoading = ParentView.IsLoading;
+            pRootView.IsLoading = ParentView.IsLoading;
         }
 
         [Browsable(false), XmlIgnore]
