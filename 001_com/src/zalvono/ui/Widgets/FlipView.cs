@@ -292,7 +292,7 @@ namespace com.zalvono.ui.Widgets
                 // item.
                 if (this.TrackAction)
                 {
-                    if (pItemsSource.Count != 0)
+                    if (pItemsSource != null && pItemsSource.Count != 0)
                     {
                         pPage = 0;
                         ZALVONOApplication.GetInstance().LogFirebaseEvent("SelectedIndexChanged", new string[] { "page_instance_name", this.pItemsSource[pPage].ToString() });
@@ -394,8 +394,8 @@ namespace com.zalvono.ui.Widgets
 
             localLayoutX += deviceInfo.LayoutMeasureX(Layout.Padding.Left);
             localLayoutY += deviceInfo.LayoutMeasureY(Layout.Padding.Top);
-            localWidth = ActualWidth.Value - deviceInfo.LayoutMeasureX(Layout.Padding.Left - Layout.Padding.Right);
-            localHeight = ActualHeight.Value - deviceInfo.LayoutMeasureY(Layout.Padding.Top - Layout.Padding.Bottom);
+            localWidth = ActualWidth.Value - deviceInfo.LayoutMeasureX(Layout.Padding.Left + Layout.Padding.Right);
+            localHeight = ActualHeight.Value - deviceInfo.LayoutMeasureY(Layout.Padding.Top + Layout.Padding.Bottom);
             
             int i = 0;
             // Every child gets the same padded size at origin 0,0.
