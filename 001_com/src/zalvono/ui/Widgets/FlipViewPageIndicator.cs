@@ -126,7 +126,7 @@ namespace com.zalvono.ui.Widgets
 
         void pNormalColor_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            NotifyPropertyChanged("BorderColor");
+            NotifyPropertyChanged("NormalColor");
         }
 
         /// <summary>
