@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Text.RegularExpressions;
 using System.Xml.Serialization;
 using Android.Content;
 using Android.OS;
@@ -99,12 +100,13 @@ namespace com.zalvono.ui.Widgets
             foreach (string item in items)
             {
                 // Only items of the exact form key=value are used. Items with a missing value or
-                // extra '=' are ignored. Values are not unquoted, so size='20' fails the integer
-                // parse and the size stays unset.
+                // extra '=' are ignored. Surrounding quotes are removed from values, so size='20'
+                // gives a size of 20.
                 string[] vsubItem = item.Trim().Split(new char[] { '=' }, StringSplitOptions.RemoveEmptyEntries);
 
                 if (vsubItem.Length == 2)
                 {
+                    vsubItem[1] = vsubItem[1].Trim().Trim('\'', '"');
                     switch (vsubItem[0].ToLower().Trim())
                     {
                         // face and name are recognised but not applied, so FontName always stays
@@ -178,9 +180,9 @@ namespace com.zalvono.ui.Widgets
 
             int vnextStyleNum = 0;
 
-            // <br/> is replaced before lowercasing, so only the exact lowercase form becomes a
-            // line break.
-            ITextStyled = ITextStyled.Replace("<br/>", "\r\n");
+            // Line break tags are replaced before lowercasing, in any case and with or without a
+            // slash or space.
+            ITextStyled = Regex.Replace(ITextStyled, @"<br\s*/?\s*>", "\r\n", RegexOptions.IgnoreCase);
             // A lowercased copy is scanned for tags while text is copied from the original, so tag
             // matching ignores case and text keeps its case. Both strings have equal length for
             // typical text.
