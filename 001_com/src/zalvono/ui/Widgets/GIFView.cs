@@ -98,10 +98,11 @@ namespace com.zalvono.ui.Widgets
         void LocalPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
             bool layoutChanged = false;
-            // Only "Source" reloads the image and only "Layout" asks for a layout pass. Every
-            // other property, SourceID included, just invalidates the native control.
+            // Only "Source" and "SourceID" reload the image and only "Layout" asks for a layout
+            // pass. Every other property just invalidates the native control.
             switch (e.PropertyName)
             {
+                case "SourceID":
                 case "Source":
                     LoadImage();
                     break;
