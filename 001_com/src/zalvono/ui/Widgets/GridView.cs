@@ -675,6 +675,7 @@ namespace com.zalvono.ui.Widgets
                         return null;
 
                     }
+                    isFirstCall = true;
                 }
                 else
                     isFirstCall = true;
@@ -703,16 +704,16 @@ namespace com.zalvono.ui.Widgets
                     // gives X 50 and width 120.
                     for (int csp = 1; csp < widget.Layout.ColSpan; csp++)
                     {
-                        cellSize = GetCellSizeInfoAt(row, col + csp);
-                        if (cellSize != null)
-                            width = width + cellSize.W;
+                        CellSizeInfo spanSize = GetCellSizeInfoAt(row, col + csp);
+                        if (spanSize != null)
+                            width = width + spanSize.W;
                     }
                     // Row spans add the heights of the following rows in the starting column.
                     for (int rsp = 1; rsp < widget.Layout.RowSpan; rsp++)
                     {
-                        cellSize = GetCellSizeInfoAt(row + rsp, col);
-                        if (cellSize != null)
-                            height = height + cellSize.H;
+                        CellSizeInfo spanSize = GetCellSizeInfoAt(row + rsp, col);
+                        if (spanSize != null)
+                            height = height + spanSize.H;
                     }
                     if (cellSize != null)
                         widget.SetSizeAndPositionV3(x, y, width, height, deviceInfo, false, false, scanID, ReadCacheIfAvailable, WriteCache);
