@@ -144,14 +144,14 @@ namespace com.zalvono.ui.Widgets
         }
 
         /// <summary>
-        /// The merged value (1/ZoomFactor)*OffsetZoom is tested against [_ZoomMin, _ZoomMax] before
+        /// The merged value (1/ZoomFactor)*zoom is tested against [_ZoomMin, _ZoomMax] before
         /// the new zoom is stored. Outside that range the call returns with no change and no event.
         /// </summary>
         public void SetOffsetZoom(double zoom)
         {
             double zoomMerged = 0;
 
-            zoomMerged = (1/ZoomFactor)*OffsetZoom;
+            zoomMerged = (1/ZoomFactor)*zoom;
 
             if (zoomMerged < _ZoomMin)
             {
@@ -219,11 +219,13 @@ namespace com.zalvono.ui.Widgets
 
         private void Convert_OffImageOnViewRect_2_OffCameraOnImageRect()
         {
-            double zoomW = ViewW * ZoomFactor;
-            double zoomH = ViewH * ZoomFactor;
+            double offZoomFactor = ZoomFactor / OffsetZoom;
 
-            double zoomX = (-1 * ImageOnViewRect.X * ZoomFactor);
-            double zoomY = (-1 * ImageOnViewRect.Y * ZoomFactor);
+            double zoomW = ViewW * offZoomFactor;
+            double zoomH = ViewH * offZoomFactor;
+
+            double zoomX = (-1 * _OffsetedImageOnViewRect.X * offZoomFactor);
+            double zoomY = (-1 * _OffsetedImageOnViewRect.Y * offZoomFactor);
 
             _OffsetedCameraOnImageRect = new ProjectionRect((float)zoomX, (float)zoomY, (float)zoomW, (float)zoomH);
         }    
