@@ -15,7 +15,7 @@ namespace com.zalvono.ui.Widgets
         private bool pManualyLoadMap;
         private MapViewerAnnotationCollection pAnnotations;
         private EMap pNativeControl;
-        private bool pUseDefaultCompass;
+        private bool pUseDefaultCompass = true;
         private int pCompassWidth;
         private int pCompassHeight;
         private Thickness pCompassMargin;
@@ -832,12 +832,11 @@ namespace com.zalvono.ui.Widgets
         }
 
         /// <summary>
-        /// A pending add/edit is replaced by the newer annotation. A pending delete is not removed,
-        /// so Dictionary.Add throws on that same name.
+        /// A pending add/edit or delete on the same name is replaced by the newer annotation.
         /// </summary>
         public void Add(MapViewerAnnotation annotation)
         {
-            if (pOperations.ContainsKey(annotation.Name) && pOperations[annotation.Name].OperationType == mapOperationType.AddEdit)
+            if (pOperations.ContainsKey(annotation.Name))
                 pOperations.Remove(annotation.Name);
 
             MapViewerOperation operation = new MapViewerOperation();
