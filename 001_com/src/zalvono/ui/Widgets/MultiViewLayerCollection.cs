@@ -35,7 +35,10 @@ namespace com.zalvono.ui.Widgets
     public void CreateNew()
     {
         MultiViewLayer nuevo = new MultiViewLayer();
-        nuevo.Name = "LAYER_NAME";
+        string name = "LAYER_NAME";
+        int n = 1;
+        while (colSeries.ContainsKey(name)) name = "LAYER_NAME" + n++;
+        nuevo.Name = name;
         Add(nuevo);
     }
 
