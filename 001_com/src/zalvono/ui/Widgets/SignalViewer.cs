@@ -150,8 +150,9 @@ namespace com.zalvono.ui.Widgets
         public void Remove(object item)
         {
             Signal lWidget = (Signal)item;
+            dicWidgets.Remove(lWidget.Name);
             lstSeries.Remove(lWidget);
-            this.pParentForm.NotifyPropertyChanged("Series");
+            this.pParentForm.NotifyPropertyChanged("Groups");
         }
 
         public void Add(Signal serie)
