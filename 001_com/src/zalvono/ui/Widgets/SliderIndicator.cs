@@ -354,7 +354,6 @@ namespace com.zalvono.ui.Widgets
         {
             pNativeControl = new ESliderIndicator(Application.Context);
             pNativeControl.AttachedWidget = this;
-            this.PropertyChanged += LocalPropertyChanged;
         }
         #endregion
 
