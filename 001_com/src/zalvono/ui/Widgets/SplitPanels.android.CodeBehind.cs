@@ -85,6 +85,7 @@ namespace com.zalvono.ui.Widgets
                         Parent.DisposeChildrenV3(deviceInfo, false, false, scanID, ReadCacheIfAvailable, WriteCache);
                         return null;
                     }
+                    isFirstCall = true;
                 }
                 else isFirstCall = true;
             }
