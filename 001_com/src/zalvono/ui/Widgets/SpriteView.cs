@@ -644,6 +644,7 @@ namespace com.zalvono.ui.Widgets
                 {
                     this.pGotoNextLoopPoint = false;
                     this.pCurrentFrame = 0;
+                    this.pCurrentRow = 0;
                 }
 
 
