@@ -59,8 +59,7 @@ namespace com.zalvono.ui.Widgets
 				return;
 			}
 
-			// Nothing in this class sets the flag back to false, so once started the loop keeps
-			// polling for the life of the widget.
+			// The loop clears the flag once no change is left to raise, so a later edit starts it again.
 			pSearchEventStarted = true;
 
 			while (pSearchEventStarted) {
@@ -77,6 +76,9 @@ namespace com.zalvono.ui.Widgets
 							});
 						}
 					}
+				} else {
+					pSearchEventStarted = false;
+					break;
 				}
 				await Task.Delay (100);
 			}
