@@ -281,11 +281,11 @@ namespace com.zalvono.ui.Widgets
                     break;
                 case "Style":
                 case "Context":
-                    if (Context != null && ParentIView != null && !string.IsNullOrEmpty(this.pText))
+                    if (Context != null && ParentIView != null)
                     {
                         this.pNativeControl.Style = Context.GetMergedStyle(this);
 
-                        if (this.MultiLanguage)
+                        if (this.MultiLanguage && !string.IsNullOrEmpty(this.pText))
                         {
                             pNativeControl.Text = ApplyTextCase(ParentIView.ContextGetTText(this.pText));
                             mustRecalcLayout = this.pAutoSize;
