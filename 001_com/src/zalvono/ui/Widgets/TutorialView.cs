@@ -264,6 +264,7 @@ namespace com.zalvono.ui.Widgets
 			// Moves forward past steps whose widget is hidden, so the first step shown is the
 			// first visible one.
 			CheckStepAvailability(enumTutorialDirection.Next);
+			if (TutorialStep >= pElementsCollection.Count) return;
 			IsVisible = true;
 			// TutorialNextStep fires for the opening step too, before TutorialStarted.
 			if (TutorialNextStep != null) TutorialNextStep(TutorialElements.ElementAt(TutorialStep));
@@ -328,6 +329,7 @@ namespace com.zalvono.ui.Widgets
 			}
 			TutorialStep++;
 			CheckStepAvailability(enumTutorialDirection.Next);
+			if (TutorialStep >= pElementsCollection.Count) return;
 			if (TutorialNextStep != null)
 				TutorialNextStep(TutorialElements.ElementAt(TutorialStep));
 			pNativeControl.Invalidate();
