@@ -19,7 +19,7 @@ namespace com.zalvono.ui.Widgets
         }
         public void Add(object widget)
         {
-            this.Add((iWidget)widget);
+            this.Add((TI)widget);
         }
 
         public void Clear()
