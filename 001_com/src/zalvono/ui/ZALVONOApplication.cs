@@ -949,7 +949,7 @@ namespace com.zalvono.ui {
 
 		public String GetApplicationTitle()
 		{
-			return Android.App.Application.Context.ApplicationInfo.NonLocalizedLabel.ToString();
+			return Android.App.Application.Context.ApplicationInfo.LoadLabel(Android.App.Application.Context.PackageManager).ToString();
 		}
 
 		public String GetPackageName()
@@ -1309,10 +1309,13 @@ namespace com.zalvono.ui {
 				pPowerManager = (PowerManager)pAndroidContext.GetSystemService(Context.PowerService);
 
 			if (pCPUWakeLock == null)
+			{
 				pCPUWakeLock = pPowerManager.NewWakeLock(WakeLockFlags.Partial, "CPUStayOn:" + this.GetPackageName());
+				pCPUWakeLock.SetReferenceCounted(false);
+			}
 
-			// There is no same-state check here, so each call with false acquires the CPU lock
-			// again. Each call with true releases it once, and only if it is held.
+			// There is no same-state check here, but the CPU lock is not reference-counted, so one
+			// call with true releases it however many calls with false acquired it.
 			if (CanTurnOff)
 			{
 				if (pCPUWakeLock.IsHeld)

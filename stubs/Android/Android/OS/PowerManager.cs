@@ -16,13 +16,17 @@ namespace Android.OS
 
 			public bool IsHeld { get { return count > 0; } }
 
-			public void Acquire() { count++; }
+			bool referenceCounted = true;
+
+			public void SetReferenceCounted(bool value) { referenceCounted = value; }
+
+			public void Acquire() { count = referenceCounted ? count + 1 : 1; }
 
 			public void Release()
 			{
 				if (count == 0)
 					throw new Java.Lang.RuntimeException("WakeLock under-locked");
-				count--;
+				count = referenceCounted ? count - 1 : 0;
 			}
 		}
 	}

@@ -6,5 +6,7 @@ namespace Android.Content.PM
 		public string PackageName { get; internal set; }
 
 		public Java.Lang.ICharSequence NonLocalizedLabel { get; internal set; }
+
+		public Java.Lang.ICharSequence LoadLabel(PackageManager pm) { return NonLocalizedLabel; }
 	}
 }
