@@ -177,6 +177,7 @@ namespace com.zalvono.ui
         public void CloseDatabaseAndDestroy()
         {
             this.CloseDatabase();
+            Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
             File.Delete(pDatabaseFullFileName);
         }
 
