@@ -88,17 +88,20 @@ namespace com.zalvono.ui
             {
 
                 // The cache is checked again inside the lock, since another loader may have stored
-                // this URL while this one waited. This path raises Completed on the worker thread.
+                // this URL while this one waited. This path posts Completed to the UI thread.
                 if (DiskCache.CheckKey(pURL, true))
                 {
                     // Cache found, do it now
                     byte[] ImageAsStream = DiskCache.Get(pURL);
                     pDataImage = pView.Context.ResourceManager.GetBitmap(pView, pURL, ImageAsStream);
                     ImageAsStream = null;
-                    if (Completed != null)
+                    pView.Window.RunOnUIThread(new Action(() =>
                     {
-                        Completed(this, EventArgs.Empty);
-                    }
+                        if (Completed != null)
+                        {
+                            Completed(this, EventArgs.Empty);
+                        }
+                    }));
                     return;
                 }
 
@@ -159,6 +162,13 @@ namespace com.zalvono.ui
                 }
                 catch (System.Exception)
                 {
+                    pView.Window.RunOnUIThread(new Action(() =>
+                    {
+                        if (Completed != null)
+                        {
+                            Completed(this, EventArgs.Empty);
+                        }
+                    }));
                     return;
                 }
             }
@@ -455,11 +465,11 @@ namespace com.zalvono.ui
         public Stream GenerateStreamFromString(string s)
         {
             var stream = new MemoryStream();
-            var writer = new StreamWriter(stream);
+            var writer = new StreamWriter(stream, new UTF8Encoding(false), 1024, true);
             writer.Write(s);
             writer.Flush();
-            // Disposing the StreamWriter also closes the MemoryStream it wraps, so the stream's
-            // Position may throw after this.
+            // The StreamWriter leaves the MemoryStream it wraps open, so the stream can still be
+            // rewound after this.
             writer.Dispose();
             stream.Position = 0;
             return stream;
@@ -856,7 +866,8 @@ namespace com.zalvono.ui
         
         /// <summary>
         /// Fits the source inside the available box while keeping its aspect ratio, and centres it.
-        /// For example, 400x200 in 100x100 gives width 100, height 50, and Y offset 25.
+        /// For example, 400x200 in 100x100 gives width 100, height 50, and Y offset 25. A side
+        /// of zero or less is not limited, so only the other side decides the size.
         /// </summary>
         Android.Graphics.RectF ScaleTo(int sourceW, int sourceH, int availableW, int availableH)
         {
@@ -864,8 +875,8 @@ namespace com.zalvono.ui
             double ScaledW = 0;
             double ScaledH = 0;
 
-            double wRatio = (double)sourceW / (double)availableW;
-            double hRatio = (double)sourceH / (double)availableH;
+            double wRatio = availableW > 0 ? (double)sourceW / (double)availableW : 0;
+            double hRatio = availableH > 0 ? (double)sourceH / (double)availableH : 0;
 
             if (wRatio > hRatio)
             {
