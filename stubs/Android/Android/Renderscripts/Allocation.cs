@@ -26,6 +26,8 @@ namespace Android.Renderscripts
 
 		public static Allocation CreateTyped(RenderScript rs, Type type) { return new Allocation(type); }
 
+		public void Destroy() { }
+
 		public void CopyTo(Bitmap b) { b.SetPixels(Pixels, 0, Type.X, 0, 0, System.Math.Min(Type.X, b.Width), System.Math.Min(Type.Y, b.Height)); }
 
 		public sealed class MipmapControl : Java.Lang.Object

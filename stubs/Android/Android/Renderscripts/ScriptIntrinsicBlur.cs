@@ -15,6 +15,8 @@ namespace Android.Renderscripts
 
 		public void SetRadius(float radius) { }
 
+		public void Destroy() { }
+
 		public void ForEach(Allocation aout)
 		{
 			int w = Math.Min(input.Type.X, aout.Type.X);

@@ -117,6 +117,9 @@ namespace com.zalvono.ui.android.controls
 
             Paint layerPaint = new Paint();
             c.DrawBitmap(layer, 0, 0, layerPaint);
+            lc.Dispose();
+            layer.Recycle();
+            layer.Dispose();
         }
 
         /// <summary>
@@ -188,6 +191,7 @@ namespace com.zalvono.ui.android.controls
                     sir[0] = (p & 0xff0000) >> 16;
                     sir[1] = (p & 0x00ff00) >> 8;
                     sir[2] = (p & 0x0000ff);
+                    stack[i + radius, 0] = sir[0]; stack[i + radius, 1] = sir[1]; stack[i + radius, 2] = sir[2];
                     // Triangular weight: radius 3 gives weights 1,2,3,4,3,2,1 for i = -3..3.
                     rbs = r1 - System.Math.Abs(i);
                     rsum += sir[0] * rbs;
@@ -237,6 +241,7 @@ namespace com.zalvono.ui.android.controls
                     sir[0] = (p & 0xff0000) >> 16;
                     sir[1] = (p & 0x00ff00) >> 8;
                     sir[2] = (p & 0x0000ff);
+                    stack[stackstart % div, 0] = sir[0]; stack[stackstart % div, 1] = sir[1]; stack[stackstart % div, 2] = sir[2];
 
                     rinsum += sir[0];
                     ginsum += sir[1];
@@ -274,6 +279,7 @@ namespace com.zalvono.ui.android.controls
                     sir[0] = r[yi];
                     sir[1] = g[yi];
                     sir[2] = b[yi];
+                    stack[i + radius, 0] = sir[0]; stack[i + radius, 1] = sir[1]; stack[i + radius, 2] = sir[2];
 
                     rbs = r1 - System.Math.Abs(i);
 
@@ -329,6 +335,7 @@ namespace com.zalvono.ui.android.controls
                     sir[0] = r[p];
                     sir[1] = g[p];
                     sir[2] = b[p];
+                    stack[stackstart % div, 0] = sir[0]; stack[stackstart % div, 1] = sir[1]; stack[stackstart % div, 2] = sir[2];
 
                     rinsum += sir[0];
                     ginsum += sir[1];
@@ -362,6 +369,9 @@ namespace com.zalvono.ui.android.controls
         /// </summary>
         private void CreateBlurredImage(Context ctx, int radius, Bitmap originalBitmap)
         {
+            if (radius < 1)
+                return;
+
             if (radius <= MAX_ANDROID_BLUR_RADIUS)
             {
                 SingleBlur(ctx, radius, originalBitmap);
@@ -414,9 +424,9 @@ namespace com.zalvono.ui.android.controls
 
             scr.SetInput(allIn);
 
-            // The full realRadius is still passed to the intrinsic even on the downscaled bitmap,
-            // so the blur is wider than realRadius in original pixels.
-            scr.SetRadius(realRadius);
+            // The clamped radius is passed to the intrinsic; on the downscaled bitmap it spans
+            // realRadius in original pixels once stretched back.
+            scr.SetRadius(radius);
             scr.ForEach(allOut);
 
             if (makeItBig)
@@ -424,6 +434,7 @@ namespace com.zalvono.ui.android.controls
                 allOut.CopyTo(smallBitmap);
 
                 Android.Graphics.Canvas canvasX = new Android.Graphics.Canvas(originalBitmap);
+                canvasX.DrawColor(Android.Graphics.Color.Transparent, Android.Graphics.PorterDuff.Mode.Clear);
                 canvasX.DrawBitmap(
                          smallBitmap,
                          new Android.Graphics.Rect(0, 0, smallBitmap.Width, smallBitmap.Height),
@@ -434,6 +445,11 @@ namespace com.zalvono.ui.android.controls
             {
                 allOut.CopyTo(originalBitmap);
             }
+
+            scr.Destroy();
+            allIn.Destroy();
+            allOut.Destroy();
+            rs.Destroy();
 
         }
 

@@ -518,6 +518,10 @@ namespace com.zalvono.ui.android.controls
             script.SetInput(input);
             script.ForEach(output);
             output.CopyTo(bitmap);
+            script.Destroy();
+            input.Destroy();
+            output.Destroy();
+            renderScript.Destroy();
 
             return bitmap;
         }
