@@ -320,8 +320,8 @@ namespace com.zalvono.ui.android.controls.Chart
             }
 
 
-            // Appends the second-to-last input point after the curve.
-            result.Add(points[points.Length - 2]);
+            // Appends the last input point after the curve.
+            result.Add(points[points.Length - 1]);
             return result.ToArray();
         }
 
