@@ -65,9 +65,9 @@ namespace com.zalvono.ui.android.controls.Charting
                         float xStart = this.fX1 + xCoordinate - positioningMeasure;
                         float yStart = this.fY2 - yCoordinate - pilotValue;
                         // Centred around the X position only when StartingPosition is Center;
-                        // otherwise positioningMeasure is 0, so xStart equals xEnd and the column
-                        // has no width.
-                        float xEnd = this.fX1 + xCoordinate + positioningMeasure;
+                        // otherwise positioningMeasure is 0, so the column starts at the X
+                        // position and extends one column width to the right.
+                        float xEnd = xStart + columnWidth;
                         float yEnd = this.fY2 - AxesY.GetCoordinateZeroOnYByValue() - pilotValue;
                         // Swapped for values below zero so the rectangle keeps top above bottom.
                         if (yCoordinate < AxesY.GetCoordinateZeroOnYByValue())
