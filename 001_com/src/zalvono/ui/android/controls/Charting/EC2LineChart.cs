@@ -35,10 +35,10 @@ namespace com.zalvono.ui.android.controls.Charting
             if (this.ChartDefinition != null)
             {
                 canvas.Save();
-                // Region.Op.Replace throws on Android API 28 and later, so the clip is set to this
-                // rectangle rather than intersected. Margins are doubled and not scaled to device
+                // Region.Op.Replace throws on Android API 28 and later, so the clip is intersected
+                // with this rectangle. Margins are doubled and not scaled to device
                 // units.
-                canvas.ClipRect(this.AxesY.Size + ((float)this.AxesX.AxesDefinition.Margin.Left * 2), (float)this.AxesY.AxesDefinition.Margin.Top * 2, canvas.Width - ((float)this.AxesX.AxesDefinition.Margin.Right * 2), canvas.Height - ((float)this.AxesY.AxesDefinition.Margin.Bottom * 2), Region.Op.Replace);
+                canvas.ClipRect(this.AxesY.Size + ((float)this.AxesX.AxesDefinition.Margin.Left * 2), (float)this.AxesY.AxesDefinition.Margin.Top * 2, canvas.Width - ((float)this.AxesX.AxesDefinition.Margin.Right * 2), canvas.Height - ((float)this.AxesY.AxesDefinition.Margin.Bottom * 2));
 
                 foreach (var serie in ChartDefinition.Series)
                 {
