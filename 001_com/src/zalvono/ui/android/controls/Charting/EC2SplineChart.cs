@@ -70,6 +70,7 @@ namespace com.zalvono.ui.android.controls.Charting
                                                         serie.DataSerieColorColumn.B);
                     
                     Android.Graphics.Color androidColor = serie.DataSerieColorColumn.ToAndroidColor(Android.Graphics.Color.Transparent);
+                    this.paint.Color = androidColor;
                     
 
                     List<PointF> pointList  = new List<PointF>();
