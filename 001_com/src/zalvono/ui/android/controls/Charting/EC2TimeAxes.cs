@@ -54,10 +54,10 @@ namespace com.zalvono.ui.android.controls.Charting
 
                 int HourMin = (int)Math.Round(dateMin.TotalHours, 0, MidpointRounding.ToEven);
 
-                // The step is TimeUnit rounded to whole hours with ties to even, so 0.5 h rounds
-                // to 0 and the loop would not advance. The end is exclusive: a 24 h range gives
+                // The step is TimeUnit rounded to whole hours with ties to even, and at least one
+                // hour. The end is exclusive: a 24 h range gives
                 // hours 0 to 23.
-                for (int i = HourMin; i < (int)Math.Round(dateMax.TotalHours, 0, MidpointRounding.ToEven); i += (int)Math.Round(pAxesDefinition.TimeUnit.TotalHours, 0, MidpointRounding.ToEven))
+                for (int i = HourMin; i < (int)Math.Round(dateMax.TotalHours, 0, MidpointRounding.ToEven); i += Math.Max(1, (int)Math.Round(pAxesDefinition.TimeUnit.TotalHours, 0, MidpointRounding.ToEven)))
                 {
                     // Marks hour 0 and every MarkersFrequencyPerUnit-th hour; a frequency of 6
                     // gives 0, 6, 12 and 18. A frequency of 0 throws on the modulo.
@@ -92,7 +92,7 @@ namespace com.zalvono.ui.android.controls.Charting
 
                 int HourMin = (int)Math.Round(dateMin.TotalHours, 0, MidpointRounding.ToEven);
 
-                for (int i = HourMin; i < (int)Math.Round(dateMax.TotalHours, 0, MidpointRounding.ToEven); i += (int)Math.Round(pAxesDefinition.TimeUnit.TotalHours, 0, MidpointRounding.ToEven))
+                for (int i = HourMin; i < (int)Math.Round(dateMax.TotalHours, 0, MidpointRounding.ToEven); i += Math.Max(1, (int)Math.Round(pAxesDefinition.TimeUnit.TotalHours, 0, MidpointRounding.ToEven)))
                 {
                     if (i == 0 || i % pAxesDefinition.MarkersFrequencyPerUnit == 0)
                     {
