@@ -9,7 +9,7 @@ using com.zalvono.ui;
 
 namespace com.zalvono.ui.android.controls
 {
-    [Activity(Exported = true, Label = "NotificationActivity",
+    [Activity(Exported = false, Label = "NotificationActivity",
     ExcludeFromRecents = true, LaunchMode = Android.Content.PM.LaunchMode.SingleTask, TaskAffinity = "")]
 
     public class DummyActivity : Activity
