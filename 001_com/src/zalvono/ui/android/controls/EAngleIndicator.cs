@@ -290,6 +290,7 @@ namespace com.zalvono.ui.android.controls
                     {
                         pPressedStartAngle += 360f;
                     }
+                    pAngleBetweenCenterAndPressed = pPressedStartAngle;
 
                     // When areas overlap, the first one returned wins.
                     List<com.zalvono.ui.Widgets.IClickableArea> lList = pElements.GetElemetsByHintTest(pPressedX, pPressedY, pPressedStartAngle);
@@ -366,7 +367,7 @@ namespace com.zalvono.ui.android.controls
 
                         // The last argument is a sweep. drawDonut shortens any sweep whose end
                         // would reach 360.
-                        drawDonut(selector, canvas, kPaintIndicator, (float)selector.EndAngle, (float)selector.MaxAngle);
+                        drawDonut(selector, canvas, kPaintIndicator, (float)selector.EndAngle, (float)(selector.MaxAngle - selector.EndAngle));
                     }
 
                     if (selector.ColorAreaPreviousValues)
@@ -375,7 +376,7 @@ namespace com.zalvono.ui.android.controls
                         kPaintIndicator.SetStyle(Paint.Style.Fill);
                         kPaintIndicator.Color = selector.DivisionAndAreaStyle.ForeColor.ToAndroidColor();
 
-                        drawDonut(selector, canvas, kPaintIndicator, (float)selector.MinAngle, (float)selector.EndAngle);
+                        drawDonut(selector, canvas, kPaintIndicator, (float)selector.MinAngle, (float)(selector.EndAngle - selector.MinAngle));
                     }
 
                 }
@@ -458,8 +459,17 @@ namespace com.zalvono.ui.android.controls
         public void UpdateAllAngle(AngleIndicatorSelector selector)
         {
             //mette in pAngleAllIncrement lo spostamento del mouse
+            float lPrevAngle = pAngleBetweenCenterAndPressed;
             pAngleBetweenCenterAndPressed = this.calculateAngleBetweenCenterAndPressed();
             if (pAngleBetweenCenterAndPressed < 0)
+            {
+                pAngleBetweenCenterAndPressed += 360;
+            }
+            while (pAngleBetweenCenterAndPressed - lPrevAngle > 180)
+            {
+                pAngleBetweenCenterAndPressed -= 360;
+            }
+            while (pAngleBetweenCenterAndPressed - lPrevAngle < -180)
             {
                 pAngleBetweenCenterAndPressed += 360;
             }
