@@ -363,7 +363,7 @@ namespace com.zalvono.ui.android.controls
                 {
                     // Radial gradient needs a radius above 5 because it uses radius - 5; below
                     // that the previous shader is kept.
-                    paint.SetShader(new RadialGradient(radius, radius, radius - 5.0f, new int[] { (int)sColor, (int)eColor }, new float[] { 0.6f, 0.95f }, Shader.TileMode.Clamp));
+                    paint.SetShader(new RadialGradient(outterCircle.CenterX(), outterCircle.CenterY(), radius - 5.0f, new int[] { (int)sColor, (int)eColor }, new float[] { 0.6f, 0.95f }, Shader.TileMode.Clamp));
                 }
             }
             if (c.GradientStyle == enumGradientStyle.gsSweep)
@@ -373,7 +373,7 @@ namespace com.zalvono.ui.android.controls
                 {
                     // Turns the gradient span into a 0 to 1 stop. Example: 270 gives 0.75, with
                     // the middle colour at 0.375.
-                    float normalizedSweepAngle = ((float)c.GradientSweepAngle / 360) % 1;
+                    float normalizedSweepAngle = (((float)c.GradientSweepAngle - 1) % 360 + 1) / 360;
                     if (mColor != null)
                         m_Sweep = new SweepGradient(outterCircle.CenterX(), outterCircle.CenterY(), new int[] { (int)sColor, (int)mColor, (int)eColor, (int)Color.Red }, new float[] { 0, normalizedSweepAngle / 2, normalizedSweepAngle, 1 });
                     else
