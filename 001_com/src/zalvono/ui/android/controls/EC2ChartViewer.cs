@@ -331,8 +331,8 @@ namespace com.zalvono.ui.android.controls
         }
 
         /// <summary>
-        /// Adds renderers for axes that have none. A mismatch at an index appends rather than
-        /// replaces, so it relies on CheckRemovedLinks running first and the list keeping model
+        /// Adds renderers for axes that have none. A mismatch at an index replaces the renderer at
+        /// that index, so it relies on CheckRemovedLinks running first and the list keeping model
         /// order.
         /// </summary>
         private void CheckLinks()
@@ -347,7 +347,7 @@ namespace com.zalvono.ui.android.controls
                 {
                     if (this.pRendererXAxis[i].AxesDefinition != this.pAttachedWidget.AxesX[i])
                     {
-                        this.pRendererXAxis.Add(this.GetRendererForAxes(pAttachedWidget.AxesX[i]));
+                        this.pRendererXAxis[i] = this.GetRendererForAxes(pAttachedWidget.AxesX[i]);
                     }
                 }
             }
@@ -361,7 +361,7 @@ namespace com.zalvono.ui.android.controls
                 {
                     if (this.pRendererYAxis[i].AxesDefinition != this.pAttachedWidget.AxesY[i])
                     {
-                        this.pRendererYAxis.Add(this.GetRendererForAxes(pAttachedWidget.AxesY[i]));
+                        this.pRendererYAxis[i] = this.GetRendererForAxes(pAttachedWidget.AxesY[i]);
                     }
                 }
             }
@@ -466,7 +466,7 @@ namespace com.zalvono.ui.android.controls
         }
 
         /// <summary>
-        /// Adds a renderer for series Index when there are fewer renderers than series, or appends
+        /// Adds a renderer for series Index when there are fewer renderers than series, or replaces
         /// on a reference mismatch. OnDraw then reads pRedererSeries[Index], so this relies on the
         /// lists staying in the same order.
         /// </summary>
@@ -480,7 +480,7 @@ namespace com.zalvono.ui.android.controls
             {
                 if (pRedererSeries[Index].ChartDefinition != pAttachedWidget.Series[Index])
                 {
-                    pRedererSeries.Add(GetRendererForSeries(pAttachedWidget.Series[Index]));
+                    pRedererSeries[Index] = GetRendererForSeries(pAttachedWidget.Series[Index]);
                 }
             }
         }
@@ -519,7 +519,7 @@ namespace com.zalvono.ui.android.controls
             {
                 if (pRendererAnnotation[Index].AnnotationDefinition != pAttachedWidget.Annotations[Index])
                 {
-                    pRendererAnnotation.Add(GetRendererForAnnotation(pAttachedWidget.Annotations[Index]));
+                    pRendererAnnotation[Index] = GetRendererForAnnotation(pAttachedWidget.Annotations[Index]);
                 }
             }
         }
