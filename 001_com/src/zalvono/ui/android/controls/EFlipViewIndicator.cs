@@ -181,15 +181,15 @@ namespace com.zalvono.ui.android.controls
             for (int i = 0; i < pPageCount; i++)
             {
                 var circleColor = (i == pSelectedIndex) ? this.SelectedColor : this.NormalColor;
-                var size = (i == pSelectedIndex) ? activeSize : normalSize;
+                var size = (int)deviceInfo.LayoutMeasureX((i == pSelectedIndex) ? activeSize : normalSize) / 2f;
 
                 Paint p = new Paint();
                 p.SetStyle(Paint.Style.Fill);
                 p.Color = circleColor;
                 p.AntiAlias = true;
 
-                // The radius used is the unscaled circle size while the step uses the scaled
-                // diameter, and each centre sits one radius to the right of startPosition.
+                // The radius is half the scaled circle size, and each centre sits one radius
+                // to the right of startPosition.
                 canvas.DrawCircle(startPosition + size, Height / 2, size, p);
 
                 startPosition = startPosition + diameter + margin;
