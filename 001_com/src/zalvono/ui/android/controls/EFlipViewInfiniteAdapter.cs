@@ -43,7 +43,7 @@ namespace com.zalvono.ui.android.controls
 
         public override int GetItemPosition(Java.Lang.Object @object)
         {
-            return base.GetItemPosition(@object);
+            return PositionNone;
         }
 
         internal Type ItemTemplate
