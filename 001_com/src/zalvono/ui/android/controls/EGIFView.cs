@@ -157,8 +157,9 @@ namespace com.zalvono.ui.android.controls
 			}
 			else
 			{
-				// Only the flag is cleared. The timer keeps running, so redraws continue.
+				// The flag is cleared and the timer is stopped, so timed redraws end.
 				pMovieAnimationEnabled = false;
+				StopTimer();
 			}
 		}
 
@@ -184,6 +185,32 @@ namespace com.zalvono.ui.android.controls
                 pTimer.Start();
             }
         }
+
+		private void StopTimer()
+		{
+			lock (lckStartStop)
+			{
+				if (pTimer == null)
+					return;
+
+				pTimer.Stop();
+				pTimer.Dispose();
+				pTimer = null;
+			}
+		}
+
+		protected override void OnAttachedToWindow()
+		{
+			base.OnAttachedToWindow();
+			if (pMovieAnimationEnabled)
+				StartTimer();
+		}
+
+		protected override void OnDetachedFromWindow()
+		{
+			StopTimer();
+			base.OnDetachedFromWindow();
+		}
 
 		public virtual BaseWidget AttachedWidget
 		{
@@ -412,7 +439,9 @@ namespace com.zalvono.ui.android.controls
 					pMovieStart = now;
 				}
 				int relTime = (int)((now - pMovieStart) % pMovieDuration);
-				pMovie.SetTime(relTime);
+				// A stopped animation keeps its frame; only a running one advances.
+				if (pMovieAnimationEnabled)
+					pMovie.SetTime(relTime);
 				// Centred: a 100-wide movie in a 300-wide view is drawn at x = 150 - 50 = 100.
 				pMovie.Draw(canvas, Width / 2 - pMovie.Width() / 2, Height / 2 - pMovie.Height() / 2);
 			}
