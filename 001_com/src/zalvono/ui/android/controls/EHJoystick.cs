@@ -57,6 +57,7 @@ namespace com.zalvono.ui.android.controls
 					Invalidate();
 					break;
 				case MotionEventActions.Up:
+				case MotionEventActions.Cancel:
 					pActive = false;
 					// On release the knob goes back to the centre, so the value becomes 0.
 					pX = view.Width / 2;
@@ -65,7 +66,7 @@ namespace com.zalvono.ui.android.controls
 					Invalidate();
 					break;
 				case MotionEventActions.Down:
-					// The repeat loop starts on the first touch only and is never stopped.
+					// The repeat loop starts on the first touch and stops when the view is detached.
 					if(pStarted == false)
 					{
 						pStarted = true;
@@ -89,7 +90,7 @@ namespace com.zalvono.ui.android.controls
 		private async void StartAsync()
         {
 			var widget = (HJoystick)this.AttachedWidget;
-			while(true)
+			while(pStarted)
             {
 				if (pActive)
 				{
@@ -106,6 +107,13 @@ namespace com.zalvono.ui.android.controls
         {
             base.OnSizeChanged(w, h, oldw, oldh);
 			pX = Width / 2;
+        }
+
+        protected override void OnDetachedFromWindow()
+        {
+            pStarted = false;
+            pActive = false;
+            base.OnDetachedFromWindow();
         }
 
 		Android.Graphics.Paint p;
