@@ -41,6 +41,12 @@ namespace Android.Graphics
 
 		public Color Color { get; set; }
 
+		public int Alpha
+		{
+			get { return Color.A; }
+			set { Color c = Color; Color = new Color(c.R, c.G, c.B, value); }
+		}
+
 		public float StrokeWidth { get; set; }
 
 		public Cap StrokeCap { get; set; }

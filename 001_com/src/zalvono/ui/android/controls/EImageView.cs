@@ -31,6 +31,8 @@ namespace com.zalvono.ui.android.controls
         private Bitmap pRenderedBitmap;
         private enumMaskMode pLastMaskMode;
         private iRenderFilter pLastFilter;
+        private bool pLastBlurActive;
+        private float pLastBlurRadius;
 
         private double pCurrentDegree = 0;
 
@@ -335,13 +337,18 @@ namespace com.zalvono.ui.android.controls
                     {
                         mustReRender = true;
                     }
-                    // Reference inequality alone forces a re-render. The AreEqual check below only
-                    // matters when the same filter instance has changed its values.
+                    // Reference inequality alone forces a re-render. On the same instance AreEqual
+                    // compares it with itself, so changed values are caught by the saved blur
+                    // Active and Radius below.
                     if (!mustReRender && this.pLastFilter != filter)
                     {
                         mustReRender = true;
                     }
                     if (!mustReRender && this.pLastFilter != null && !this.pLastFilter.AreEqual(filter))
+                    {
+                        mustReRender = true;
+                    }
+                    if (!mustReRender && filter is BlurFilter && (((BlurFilter)filter).Active != this.pLastBlurActive || ((BlurFilter)filter).Radius != this.pLastBlurRadius))
                     {
                         mustReRender = true;
                     }
@@ -437,6 +444,11 @@ namespace com.zalvono.ui.android.controls
                     }
                     this.pLastMaskMode = elberoView.MaskMode;
                     this.pLastFilter = filter;
+                    if (filter is BlurFilter)
+                    {
+                        this.pLastBlurActive = ((BlurFilter)filter).Active;
+                        this.pLastBlurRadius = ((BlurFilter)filter).Radius;
+                    }
 
 
                     this.pRenderedBitmap = result;
@@ -520,6 +532,7 @@ namespace com.zalvono.ui.android.controls
                         // Fills only the target rectangle, so the letterbox area left by smScale
                         // keeps the styled background.
                         canvas.DrawRect(bitmapProjection.Target, this.paint);
+                        this.paint.Alpha = 255;
                     }
 
                     canvas.DrawBitmap(bitmapProjection.Bitmap,
