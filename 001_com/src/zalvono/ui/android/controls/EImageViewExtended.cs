@@ -147,6 +147,10 @@ namespace com.zalvono.ui.android.controls
                 }
                 else
                     pRenderedBitmap = null;
+
+                if (drawable != null)
+                    drawable = new BitmapDrawable(pRenderedBitmap);
+                Invalidate();
             }
         }
 
@@ -159,6 +163,10 @@ namespace com.zalvono.ui.android.controls
             set
             {
                 pRenderedBitmap = value;
+
+                if (drawable != null)
+                    drawable = new BitmapDrawable(pRenderedBitmap);
+                Invalidate();
             }
         }
 
@@ -219,7 +227,7 @@ namespace com.zalvono.ui.android.controls
 
                 // Runs only on the first draw. The drawable, the touch handler and both gesture
                 // detectors are created lazily here, so gestures do nothing until the view has
-                // drawn once. A later change of ImageSource does not replace this drawable.
+                // drawn once. A later change of ImageSource is handled by its setter.
                 if (drawable == null)
                 {
                     // When ImageSource is null this throws. The catch below only logs it, so the
@@ -228,10 +236,10 @@ namespace com.zalvono.ui.android.controls
                     this.Touch += EImageViewExtended_Touch;
                     mScaleDetector = new ScaleGestureDetector(pContext, new ScaleListener(this));
                     mDoubleTapDetector = new GestureDetector(pContext, new DoubleTapGesture(this));
-                    // The zoom pivot starts at the view's centre, taken from GetX/GetY and the
-                    // size at the first draw. ZoomTo can move it later.
-                    centreX = this.GetX() + this.Width / 2;
-                    centreY = this.GetY() + this.Height / 2;
+                    // The zoom pivot starts at the view's centre, taken from the size at the
+                    // first draw. ZoomTo can move it later.
+                    centreX = this.Width / 2;
+                    centreY = this.Height / 2;
                 }
 
                 int nSourceSizeY;
