@@ -235,7 +235,7 @@ namespace com.zalvono.ui.android.controls
             {
                 case MotionEventActions.Down:
                     // A new Down is ignored unless the view is idle. Action is set back to idle
-                    // only on Up.
+                    // only on Up or Cancel.
                     if (this.pCurrentAction != enumCurrenAction.cuIdle)
                         return;
 
@@ -266,6 +266,7 @@ namespace com.zalvono.ui.android.controls
                     Invalidate();
                     break;
 
+                case MotionEventActions.Cancel:
                 case MotionEventActions.Up:
                     pCurrentAction = enumCurrenAction.cuIdle;
                     // On Up the pending offset is merged into the camera, so the next gesture
