@@ -387,6 +387,29 @@ public class Jobs24To33Tracker : Jobs24To33Base
 		Assert.False(app.Host.OnScreen(app.Host.Find("btnSound")), app.Host.Show());
 	}
 
+	/// <summary>A touch on the closed panel's lower edge leaves it closed, though it was swiped open before and closed with its handle.</summary>
+	[Fact]
+	public void Job27_ATouchOnTheClosedPanelLeavesItClosed()
+	{
+		try
+		{
+			StartWithRexReady();
+			LayOut();
+			Assert.True(app.Host.Swipe("interactivePanel", "down"), app.Host.Show());
+			WaitFor(() => app.Host.OnScreen(app.Host.Find("btnLight")));
+			Assert.True(app.Host.Tap("panelMover"));
+			WaitFor(() => !app.Host.OnScreen(app.Host.Find("btnLight")));
+			var panel = (View)app.Host.Find("interactivePanel").NativeControl;
+			Assert.True(app.Host.Drag("interactivePanel", 0, 0, 5, panel.Height - 5));
+			app.Host.Run(2);
+			Assert.False(app.Host.OnScreen(app.Host.Find("btnLight")), app.Host.Show());
+		}
+		finally
+		{
+			Store.SetSubscription("EVO0000001", null);
+		}
+	}
+
 	[Fact]
 	public void Job27And28_TheLightAndAGeofenceOfAnUnpaidTrackerAskToRenewTheSubscription()
 	{

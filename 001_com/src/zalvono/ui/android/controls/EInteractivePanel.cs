@@ -234,6 +234,7 @@ namespace com.zalvono.ui.android.controls
                 case MotionEventActions.Down:
                     pDownX = ev.GetX();
                     pDownY = ev.GetY();
+                    LastValidMovement = 0;
                     break;
                 case MotionEventActions.Move:
                     // Only vertical travel beyond the system touch slop steals the gesture from
@@ -742,6 +743,7 @@ namespace com.zalvono.ui.android.controls
             switch (e.Action)
             {
                 case MotionEventActions.Down:
+                    LastValidMovement = 0;
                     break;
                 case MotionEventActions.Up:
                     // Computing over 10 ms yields pixels per 10 ms, capped at 50, so the snap
