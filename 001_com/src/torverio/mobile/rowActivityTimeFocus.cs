@@ -100,17 +100,16 @@ namespace com.torverio.mobile
 				// "8:00" and 1.14:00:00 gives "14:00".
 				tvTime.Text = pItem.ID.Hours.ToString() + ":00";
 
-				// A null Item and an empty list are treated alike. AlreadyAnimated is left false
-				// here, so the first non-empty data will still animate.
-				if (pItem.Item == null || pItem.Item.Activities.Count == 0)
-				{
-					gvWalk.IsVisible = false;
-					gvRun.IsVisible = false;
-					gvPlay.IsVisible = false;
-					gvRest.IsVisible = false;
-					gvSleep.IsVisible = false;
-				}
-				else
+				// Every bar is hidden first, so a bar whose activity is absent from the list stays
+				// hidden on a recycled row. A null Item and an empty list are treated alike: all
+				// bars stay hidden. AlreadyAnimated is left false then, so the first non-empty data
+				// will still animate.
+				gvWalk.IsVisible = false;
+				gvRun.IsVisible = false;
+				gvPlay.IsVisible = false;
+				gvRest.IsVisible = false;
+				gvSleep.IsVisible = false;
+				if (pItem.Item != null && pItem.Item.Activities.Count > 0)
 				{
 					// Animation is decided before any Value is assigned, so the new values are
 					// drawn with the right mode.
@@ -120,14 +119,7 @@ namespace com.torverio.mobile
 					pbRestValue.Animated = !pItem.AlreadyAnimated;
 					pbSleepValue.Animated = !pItem.AlreadyAnimated;
 					// Bars always appear in the order fixed by lvBars (run, play, walk, rest,
-					// sleep), whatever order the list has. Every bar is hidden first, so a bar
-					// whose activity is absent from the list stays hidden on a recycled row. If an
-					// ID repeats, the later entry wins.
-					gvWalk.IsVisible = false;
-					gvRun.IsVisible = false;
-					gvPlay.IsVisible = false;
-					gvRest.IsVisible = false;
-					gvSleep.IsVisible = false;
+					// sleep), whatever order the list has. If an ID repeats, the later entry wins.
 					for (int i = 0; i < pItem.Item.Activities.Count; i++)
 					{
 						Activity activity = pItem.Item.Activities[i];

@@ -119,19 +119,18 @@ namespace com.torverio.mobile
                     // "8:00", even though the designer placeholder is "08:00".
                     tvTime.Text = pItem.ID.Hours.ToString() + ":00";
 
-                    // With no item or an empty activity list, every bar is hidden and nothing else
-                    // is touched, so AlreadyAnimated stays false and the bars still animate the
-                    // first time real data arrives.
+                    // Every bar is hidden first, so a kind missing from Activities stays hidden on a
+                    // recycled row. With no item or an empty activity list nothing else is touched,
+                    // so AlreadyAnimated stays false and the bars still animate the first time real
+                    // data arrives.
+                    gvHighMovement.IsVisible = false;
+                    gvWalk.IsVisible = false;
+                    gvRest.IsVisible = false;
+                    gvGrooming.IsVisible = false;
+                    gvSleep.IsVisible = false;
+                    gvFeed.IsVisible = false;
                     if (pItem.Item == null || pItem.Item.Activities.Count == 0)
-                    {
-                        gvHighMovement.IsVisible = false;
-                        gvWalk.IsVisible = false;
-                        gvRest.IsVisible = false;
-                        gvGrooming.IsVisible = false;
-                        gvSleep.IsVisible = false;
-                        gvFeed.IsVisible = false;
                         return;
-                    }
 
                     #region "Animation"
                         // The flags are set before any Value is assigned in the loop below, so a
@@ -145,14 +144,7 @@ namespace com.torverio.mobile
                         pbFeedValue.Animated = !pItem.AlreadyAnimated;
                     #endregion
 
-                    // Only the kinds listed in the switch change a bar. Every bar is hidden first,
-                    // so a kind missing from Activities stays hidden on a recycled row.
-                    gvHighMovement.IsVisible = false;
-                    gvWalk.IsVisible = false;
-                    gvRest.IsVisible = false;
-                    gvGrooming.IsVisible = false;
-                    gvSleep.IsVisible = false;
-                    gvFeed.IsVisible = false;
+                    // Only the kinds listed in the switch change a bar.
                     for (int i = 0; i < pItem.Item.Activities.Count; i++)
                     {
                         var it = pItem.Item.Activities[i];

@@ -247,21 +247,9 @@ namespace com.torverio.mobile
 				{
 					// Popup "file not found"
 
-					RunOnUIThread(() =>
-					{
-						// The step stays Start on this path, so tapping Start again retries the
-						// download. The dialog's button has no callback and only dismisses it.
-						panelStart.Layout.Visibility = Visibility.Visible;
-						panelUpdate.Layout.Visibility = Visibility.Invisible;
-
-						DialogManager.Instance.ShowDialogSingleButton(
-							this,
-							"",
-							"",
-							CommonGetTText("renronix_fw_update_download_error"),
-							CommonGetTText("retry"),
-							null);
-					});
+					// The step stays Start on this path, so tapping Start again retries the
+					// download.
+					ShowDownloadError();
 				}
 			}
 			}
@@ -271,20 +259,29 @@ namespace com.torverio.mobile
 				if (token.IsCancellationRequested)
 					return;
 
-				RunOnUIThread(() =>
-				{
-					panelStart.Layout.Visibility = Visibility.Visible;
-					panelUpdate.Layout.Visibility = Visibility.Invisible;
-
-					DialogManager.Instance.ShowDialogSingleButton(
-						this,
-						"",
-						"",
-						CommonGetTText("renronix_fw_update_download_error"),
-						CommonGetTText("retry"),
-						null);
-				});
+				ShowDownloadError();
 			}
+		}
+
+		/// <summary>
+		/// Shows the start panel again with the download error. The dialog's button has no
+		/// callback and only dismisses it.
+		/// </summary>
+		private void ShowDownloadError()
+		{
+			RunOnUIThread(() =>
+			{
+				panelStart.Layout.Visibility = Visibility.Visible;
+				panelUpdate.Layout.Visibility = Visibility.Invisible;
+
+				DialogManager.Instance.ShowDialogSingleButton(
+					this,
+					"",
+					"",
+					CommonGetTText("renronix_fw_update_download_error"),
+					CommonGetTText("retry"),
+					null);
+			});
 		}
 
 		/// <summary>

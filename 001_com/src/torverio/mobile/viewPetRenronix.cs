@@ -65,15 +65,7 @@ public class viewPetRenronix : CustomWidget
             if (pItem == value) { return; }
 
             if (pItem != null)
-            {
-                pItem.PropertiesChanged -= PItem_PropertiesChanged;
-                pItem.RenronixInVirtualLeashChanged -= pItem_RenronixInVirtualLeashChanged;
-                pItem.State.PropertyChanged -= State_PropertyChanged;
-                pItem.State.OperatingStatusConfirmed -= State_OperatingStatusConfirmed;
-                pItem.State.OperatingStatusRestored -= State_OperatingStatusRestored;
-                pItem.BLEState.PropertyChanged -= BLEState_PropertyChanged;
-                pKMClient.UserLocationChanged -= PKMClient_UserLocationChanged;
-            }
+                DetachItem();
 
             // A direct cast: assigning anything other than a PetRenronix or null throws
             // InvalidCastException, and that happens after the old handlers are already removed.
@@ -695,20 +687,26 @@ public class viewPetRenronix : CustomWidget
     }
 
     /// <summary>
+    /// Detaches every handler that DataContext attached to pItem and to the client.
+    /// </summary>
+    private void DetachItem()
+    {
+        pItem.PropertiesChanged -= PItem_PropertiesChanged;
+        pItem.RenronixInVirtualLeashChanged -= pItem_RenronixInVirtualLeashChanged;
+        pItem.State.PropertyChanged -= State_PropertyChanged;
+        pItem.State.OperatingStatusConfirmed -= State_OperatingStatusConfirmed;
+        pItem.State.OperatingStatusRestored -= State_OperatingStatusRestored;
+        pItem.BLEState.PropertyChanged -= BLEState_PropertyChanged;
+        pKMClient.UserLocationChanged -= PKMClient_UserLocationChanged;
+    }
+
+    /// <summary>
     /// Every handler attached in DataContext is detached here, together with the HTTP completion.
     /// </summary>
     public override void OnDestroy()
     {
         if (pItem != null)
-        {
-            pItem.PropertiesChanged -= PItem_PropertiesChanged;
-            pItem.RenronixInVirtualLeashChanged -= pItem_RenronixInVirtualLeashChanged;
-            pItem.State.PropertyChanged -= State_PropertyChanged;
-            pItem.State.OperatingStatusConfirmed -= State_OperatingStatusConfirmed;
-            pItem.State.OperatingStatusRestored -= State_OperatingStatusRestored;
-            pItem.BLEState.PropertyChanged -= BLEState_PropertyChanged;
-            pKMClient.UserLocationChanged -= PKMClient_UserLocationChanged;
-        }
+            DetachItem();
 
         if (HTTPPetRenronixState != null)
         {
