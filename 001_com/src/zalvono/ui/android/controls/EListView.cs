@@ -344,12 +344,20 @@ namespace com.zalvono.ui.android.controls
             }
 
             /// <summary>
-            /// The position indexes ItemsSource directly, whatever the source mode.
+            /// The position indexes ItemsSource in item mode. In grouped mode only SelectedItem is
+            /// updated, as in pList_ItemClick.
             /// </summary>
             void pList_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
             {
+                if ((this.pDataAdapter.pSourceMode == enumSourceMode.scItems))
+                {
                     pAttachedWidget.SelectedIndex = e.Position;
                     pAttachedWidget.SelectedItem = pAttachedWidget.ItemsSource[e.Position];
+                }
+                else {
+                    var cres = pAttachedWidget.GroupedItemsSource.GERGetItemAtPos(e.Position);
+                    pAttachedWidget.SelectedItem = cres.Object;
+                }
             }
             /// <summary>
             /// The adapter is created once and shared by the list and the grid. Later calls do
@@ -496,6 +504,7 @@ namespace com.zalvono.ui.android.controls
                 set
                 {
                     pNumColumns = value;
+                    pGrid.NumColumns = value;
                 }
             }
 
