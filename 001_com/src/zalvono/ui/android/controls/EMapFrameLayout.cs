@@ -275,8 +275,8 @@ namespace com.zalvono.ui.android.controls
                     Point pScreenXPlusRadiusCoordd = pParentMapFragment.Map.Projection.ToScreenLocation(new LatLng(translatedRipplePin.Latitude, translatedRipplePin.Longitude));
                     state.RippleScreenRadius = (float)Math.Abs(pScreenXPlusRadiusCoordd.X - pScreenCoordd.X);
 
-                    // Unlike the other radii this offset uses bearing 0.0, not the camera bearing.
-                    MapViewerPushpinAnnotation translatedRippleMaxPin = MapUtilities.translateCoordinates(pin.RippleBaseRadius + pin.RippleBaseRadiusOffsetMAX, pin, 0.0);
+                    // Like the other radii this offset is moved against the camera bearing.
+                    MapViewerPushpinAnnotation translatedRippleMaxPin = MapUtilities.translateCoordinates(pin.RippleBaseRadius + pin.RippleBaseRadiusOffsetMAX, pin, -state.CameraBearingRad);
                     Point pScreenXPlusRadiusMaxCoordd = pParentMapFragment.Map.Projection.ToScreenLocation(new LatLng(translatedRippleMaxPin.Latitude, translatedRippleMaxPin.Longitude));
                     state.RippleScreenRadiusMax = (float)Math.Abs(pScreenXPlusRadiusMaxCoordd.X - pScreenCoordd.X);
 
@@ -322,6 +322,13 @@ namespace com.zalvono.ui.android.controls
                     return animState;
             }
             return null;
+        }
+
+        protected override void OnDetachedFromWindow()
+        {
+            // Draw restarts the redraw loop once the view is attached and drawn again.
+            pIsRunning = false;
+            base.OnDetachedFromWindow();
         }
 
         /// <summary>
