@@ -91,7 +91,7 @@ namespace com.zalvono.ui.android.controls
         /// Returns true only while a corner is being dragged, so other touches fall through to the
         /// map.
         /// </summary>
-        public bool OnInterceptTouchEvent(MotionEvent ev)
+        public override bool OnInterceptTouchEvent(MotionEvent ev)
         {
             com.zalvono.ui.Widgets.MapViewer pMapViewerWidget = (com.zalvono.ui.Widgets.MapViewer)ParentMap.AttachedWidget;
 
@@ -307,10 +307,10 @@ namespace com.zalvono.ui.android.controls
 
                 if (pOverlayCanvas != null)
                 {
-                    if (pOverlayCanvas.Width != pCanvasW)
+                    if (pOverlayCanvas.Width != canvas.Width)
                         pCreateCanvas = true;
 
-                    if (pOverlayCanvas.Height != pCanvasH)
+                    if (pOverlayCanvas.Height != canvas.Height)
                         pCreateCanvas = true;
                 }
 
@@ -404,8 +404,6 @@ namespace com.zalvono.ui.android.controls
                 pOverlayCanvas.DrawRect(pOverlayRect, pOverlayPaint);
                 pOverlayCanvas.DrawRect(pMaskHoleShapeRect, pClearShapePaint);
 
-                canvas.DrawBitmap(pOverlayBitmap, 0, 0, null);
-
                 pOverlayCanvas.DrawRect(pMaskHoleShapeRect, pRectOutlinePaint);
 
                 //Angles Styling 
@@ -490,6 +488,8 @@ namespace com.zalvono.ui.android.controls
                 // A 30x30 px cross marks the frame centre.
                 pOverlayCanvas.DrawLine(centerX - 15, centerY - 15, centerX + 15, centerY + 15, pAnglesLinesPaint);
                 pOverlayCanvas.DrawLine(centerX - 15, centerY + 15, centerX + 15, centerY - 15, pAnglesLinesPaint);
+
+                canvas.DrawBitmap(pOverlayBitmap, 0, 0, null);
             }
         }
     }
