@@ -208,10 +208,9 @@ namespace com.zalvono.ui.android.controls
 
 
 
-                // Sections share the full Width minus one gap per section. For example Width 300,
-                // 4 sections and a gap of 10 give (300 - 40) / 4 = 65 per section. Integer
-                // division drops the remainder before the result is stored as Single.
-                Single w = (Width - this.pSpaceBetweenSections * pSectionNumber) / pSectionNumber;
+                // Sections share the value width minus one gap per section. For example a value
+                // width of 300, 4 sections and a gap of 10 give (300 - 40) / 4 = 65 per section.
+                Single w = (valWidth - this.pSpaceBetweenSections * pSectionNumber) / pSectionNumber;
                 // BarRatio is a percentage of the control height, and the bar is centred
                 // vertically.
                 Single h = Height * myWidget.BarRatio / 100;
