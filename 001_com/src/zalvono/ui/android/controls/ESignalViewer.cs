@@ -24,6 +24,7 @@ namespace com.zalvono.ui.android.controls
         public double? MaxValue;
         public double ChartMinValue;
         public double ChartMaxValue;
+        public List<(DateTime, double, bool)> Points;
     }
 
     /// <summary>
@@ -59,8 +60,8 @@ namespace com.zalvono.ui.android.controls
         }
        
         /// <summary>
-        /// Rebuilds the path only when the viewer size, time range or value scale has changed since
-        /// the last build. The time range maps to x and the value range maps to y.
+        /// Rebuilds the path only when the viewer size, time range, value scale or points have
+        /// changed since the last build. The time range maps to x and the value range maps to y.
         /// </summary>
         internal void Update(DateTime StartDateTime, DateTime EndDateTime)
         {
@@ -76,7 +77,8 @@ namespace com.zalvono.ui.android.controls
                    pUpdateCache.MinValue == pParentSignal.MinValue &&
                    pUpdateCache.MaxValue == pParentSignal.MaxValue &&
                    pUpdateCache.ChartMinValue == pParentSignal.ChartMinValue &&
-                   pUpdateCache.ChartMaxValue == pParentSignal.ChartMaxValue
+                   pUpdateCache.ChartMaxValue == pParentSignal.ChartMaxValue &&
+                   PointsUnchanged()
                     )
                     return;
 
@@ -141,6 +143,27 @@ namespace com.zalvono.ui.android.controls
             pUpdateCache.MaxValue = pParentSignal.MaxValue;
             pUpdateCache.ChartMinValue = pParentSignal.ChartMinValue;
             pUpdateCache.ChartMaxValue = pParentSignal.ChartMaxValue;
+            var snap = new List<(DateTime, double, bool)>(pParentSignal.Points.Count);
+            for (int i = 0; i < pParentSignal.Points.Count; i++)
+            {
+                Widgets.SignalPoint p = pParentSignal.Points[i];
+                snap.Add((p.DateTime, (double)p.Value, p.MoveTo));
+            }
+            pUpdateCache.Points = snap;
+        }
+
+        private bool PointsUnchanged()
+        {
+            var cached = pUpdateCache.Points;
+            if (cached == null || cached.Count != pParentSignal.Points.Count)
+                return false;
+            for (int i = 0; i < cached.Count; i++)
+            {
+                Widgets.SignalPoint p = pParentSignal.Points[i];
+                if (cached[i].Item1 != p.DateTime || cached[i].Item2 != (double)p.Value || cached[i].Item3 != p.MoveTo)
+                    return false;
+            }
+            return true;
         }
         public void Draw(Canvas canvas)
         {
