@@ -297,6 +297,10 @@ namespace com.zalvono.ui.android.controls
                     }
                 }
             }
+            else
+            {
+                canvas.DrawRect(kX, kY, kXw, kYh, pPaintBar);
+            }
 
 
 
