@@ -85,7 +85,7 @@ namespace com.zalvono.ui.android.controls
             get
             {
                 //if the values are not set d image cant calculate it self
-                if (FrameWidth == 0 || FrameHeight == 0 || ImageSource == null)
+                if (ImageSource == null || FrameWidth == 0 || FrameHeight == 0)
                 {
                     return 0;
                 }
