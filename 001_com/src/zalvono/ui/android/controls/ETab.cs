@@ -186,7 +186,7 @@ namespace com.zalvono.ui.android.controls
                     {
                         // SelectorIndicatorX shifts the marker's left edge and SelectorIndicatorY
                         // widens it. Both scroll with the strip through the offset.
-                        pSelectorIndicatorLeft = pSelectorIndicatorX + (int)pStartPointOffset;
+                        pSelectorIndicatorLeft = (int)(tabSection.X + pStartPointOffset) + pSelectorIndicatorX;
                         pSelectorIndicatorTop = (int)tabSection.H + pAttachedWidget.SelectorBarHeight;
                         pSelectorIndicatorRight = pSelectorIndicatorLeft + (int)tabSection.W + pSelectorIndicatorY;
                         pSelectorIndicatorBottom = (int)tabSection.H;
