@@ -445,7 +445,7 @@ namespace com.zalvono.ui.android.controls
 
         public Style Style
         {
-            get { return null; }
+            get { return pStyle; }
             set
             {
                 pStyle = value;
