@@ -3,6 +3,5 @@ namespace Android.Text
 {
 	public interface ISpanned : Java.Lang.ICharSequence
 	{
-		int Length();
 	}
 }

@@ -10,6 +10,8 @@ namespace Android.Text
 		ClassText = 1,
 		ClassNumber = 2,
 		ClassPhone = 3,
+		MaskClass = 0xf,
+		NumberVariationPassword = 0x10,
 		TextVariationEmailAddress = 0x20,
 		TextVariationPassword = 0x80,
 		NumberFlagDecimal = 0x2000,

@@ -5,5 +5,6 @@ namespace Java.Lang
 {
 	public interface ICharSequence : IJavaObject
 	{
+		int Length();
 	}
 }

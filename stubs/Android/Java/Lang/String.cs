@@ -7,6 +7,8 @@ namespace Java.Lang
 
 		public String(string value) { this.value = value; }
 
+		public int Length() { return value.Length; }
+
 		public override string ToString() { return value; }
 
 		public override bool Equals(object obj) { return obj is String && ((String)obj).value == value; }

@@ -211,7 +211,7 @@ public class ETextBox : ViewGroup, IViewBase, IKeyboardAction
                         DateTime mDt = DateTime.Now;
                         DateTime.TryParse(pEdit.Text,out mDt);
                         Console.WriteLine("#+#+#+#+#+#+#+#+#    current date is " + mDt.Day.ToString() + "/" + mDt.Month.ToString() + "/" + mDt.Year.ToString());
-                        if (DateTime.Compare(mDt,pMinDate.Value)<0 || DateTime.Compare(mDt,pMaxDate.Value)>0)
+                        if ((pMinDate.HasValue && DateTime.Compare(mDt,pMinDate.Value)<0) || (pMaxDate.HasValue && DateTime.Compare(mDt,pMaxDate.Value)>0))
                         {
                            mDt = pStartDate;
                            Console.WriteLine("#+#+#+#+#+#+#+#+#    date is too high or too low, set to " + mDt.Day.ToString() + "/" + mDt.Month.ToString() + "/" + mDt.Year.ToString());
@@ -542,7 +542,7 @@ public class ETextBox : ViewGroup, IViewBase, IKeyboardAction
                     mInputTypes = InputTypes.ClassText;
                     break;
                 case enumInputType.itTextNoSuggestions:
-                    mInputTypes = InputTypes.TextFlagNoSuggestions;
+                    mInputTypes = InputTypes.ClassText | InputTypes.TextFlagNoSuggestions;
                     break;
                 case enumInputType.itNumber:
                     mInputTypes = InputTypes.ClassNumber;
@@ -576,7 +576,7 @@ public class ETextBox : ViewGroup, IViewBase, IKeyboardAction
             }
 
             if (pIsPassword)
-                mInputTypes |= InputTypes.TextVariationPassword;
+                mInputTypes |= (mInputTypes & InputTypes.MaskClass) == InputTypes.ClassNumber ? InputTypes.NumberVariationPassword : InputTypes.TextVariationPassword;
 
             pEditOverlay.Visibility = mUseOverlay ? ViewStates.Visible : ViewStates.Gone;
             pEdit.InputType = mInputTypes;
@@ -744,7 +744,7 @@ public class ETextBox : ViewGroup, IViewBase, IKeyboardAction
 
         public Java.Lang.ICharSequence FilterFormatted(Java.Lang.ICharSequence source, int start, int end, ISpanned dest, int dstart, int dend)
         {
-            Console.WriteLine(source.ToString() + " want replace " + dest.ToString());
+            Console.WriteLine(source.Length() + " want replace " + dest.Length());
 
             if (!string.IsNullOrEmpty(pRegexPath) && !Regex.Match(source.ToString(), pRegexPath).Success)
             {
