@@ -11,11 +11,15 @@ namespace Android.Text
 
 		public SpannableStringBuilder() { }
 
+		public SpannableStringBuilder(string text) { this.text.Append(text); }
+
 		public SpannableStringBuilder Append(string text)
 		{
 			this.text.Append(text);
 			return this;
 		}
+
+		public SpannableStringBuilder Append(Java.Lang.ICharSequence text) { return Append(text.ToString()); }
 
 		public void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags) { spans.Add(new Span { What = what, Start = start, End = end }); }
 

@@ -14,6 +14,9 @@ namespace Android.Text
 		public StaticLayout(string source, int bufstart, int bufend, TextPaint paint, int outerwidth, Alignment align, float spacingmult, float spacingadd, bool includepad, TextUtils.TruncateAt ellipsize, int ellipsizedWidth)
 			: this(source.Substring(bufstart, bufend - bufstart), paint, outerwidth, spacingmult, spacingadd, int.MaxValue) { }
 
+		public StaticLayout(Java.Lang.ICharSequence source, int bufstart, int bufend, TextPaint paint, int outerwidth, Alignment align, float spacingmult, float spacingadd, bool includepad, TextUtils.TruncateAt ellipsize, int ellipsizedWidth)
+			: this(source.ToString(), bufstart, bufend, paint, outerwidth, align, spacingmult, spacingadd, includepad, ellipsize, ellipsizedWidth) { }
+
 		public sealed class Builder : Java.Lang.Object
 		{
 			string text;

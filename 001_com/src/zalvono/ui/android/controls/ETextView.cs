@@ -151,7 +151,7 @@ namespace com.zalvono.ui.android.controls
                 // Prefixes a left-to-right mark so the base direction is LTR. AlignNormal and
                 // AlignOpposite then mean left and right even when the text starts with
                 // right-to-left characters.
-                string pTxt = "\u200E" + Text;
+                var pTxt = new SpannableStringBuilder("\u200E").Append(pTextSpanned);
            
                 if (pStyle != null)
                 {
@@ -164,7 +164,7 @@ namespace com.zalvono.ui.android.controls
                 // and its centred case takes the full width without the corner inset.
                 if ((int)Android.OS.Build.VERSION.SdkInt >= 23)
                 {
-                    var pBuilder = StaticLayout.Builder.Obtain(pTxt, 0, pTxt.Length, txtPaint, Width - (pCornerRadius * 2))
+                    var pBuilder = StaticLayout.Builder.Obtain(pTxt, 0, pTxt.Length(), txtPaint, Width - (pCornerRadius * 2))
                           .SetLineSpacing(0, 1.0f)
                           .SetIncludePad(false)
                           .SetMaxLines(1)
@@ -195,13 +195,13 @@ namespace com.zalvono.ui.android.controls
                     switch (pAlignment)
                     {
                         case com.zalvono.ui.TextAlignment.Center:
-                            text_layout = new StaticLayout(pTxt, 0, pTxt.Length, txtPaint, this.Width, Android.Text.Layout.Alignment.AlignCenter, 1, 0, false, TextUtils.TruncateAt.End, this.Width);
+                            text_layout = new StaticLayout(pTxt, 0, pTxt.Length(), txtPaint, this.Width, Android.Text.Layout.Alignment.AlignCenter, 1, 0, false, TextUtils.TruncateAt.End, this.Width);
                             break;
                         case com.zalvono.ui.TextAlignment.Right:
-                            text_layout = new StaticLayout(pTxt, 0, pTxt.Length, txtPaint, this.Width - (pCornerRadius * 2), Android.Text.Layout.Alignment.AlignOpposite, 1, 0, false, TextUtils.TruncateAt.End, this.Width);
+                            text_layout = new StaticLayout(pTxt, 0, pTxt.Length(), txtPaint, this.Width - (pCornerRadius * 2), Android.Text.Layout.Alignment.AlignOpposite, 1, 0, false, TextUtils.TruncateAt.End, this.Width);
                             break;
                         default:
-                            text_layout = new StaticLayout(pTxt, 0, pTxt.Length, txtPaint, this.Width - (pCornerRadius * 2), Android.Text.Layout.Alignment.AlignNormal, 1, 0, false, TextUtils.TruncateAt.End, this.Width);
+                            text_layout = new StaticLayout(pTxt, 0, pTxt.Length(), txtPaint, this.Width - (pCornerRadius * 2), Android.Text.Layout.Alignment.AlignNormal, 1, 0, false, TextUtils.TruncateAt.End, this.Width);
                             break;
 
                     }
@@ -427,7 +427,7 @@ namespace com.zalvono.ui.android.controls
                         }
                         else
                         {
-                            pSpanned = Html.FromHtml(Text, FromHtmlOptions.OptionUseCssColors);
+                            pSpanned = HtmlCompat.FromHtml(Text, HtmlCompat.FromHtmlOptionUseCssColors);
                         }
 
                         pTextSpanned = pSpanned;
