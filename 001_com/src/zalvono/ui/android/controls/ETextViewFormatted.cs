@@ -219,7 +219,10 @@ namespace com.zalvono.ui.android.controls
             int widthSpec = MeasureSpec.MakeMeasureSpec(Width, MeasureSpecMode.Exactly);
             int heightSpec = MeasureSpec.MakeMeasureSpec(0, MeasureSpecMode.Unspecified);
 
+            int savedWidth = pWidth;
+            pWidth = Width;
             Measure(widthSpec, heightSpec);
+            pWidth = savedWidth;
             return MeasuredHeight;
         }
 
