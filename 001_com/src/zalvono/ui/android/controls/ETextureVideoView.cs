@@ -386,7 +386,7 @@ namespace com.zalvono.ui.android.controls
 
             if (mMediaPlayer.IsPlaying)
             {
-                mMediaPlayer.Stop();
+                mMediaPlayer.Pause();
                 mMediaPlayer.SeekTo(0);
             }
 
