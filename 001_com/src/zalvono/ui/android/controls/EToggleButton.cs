@@ -135,6 +135,7 @@ namespace com.zalvono.ui.android.controls
 
                 case MotionEventActions.Up:
                     pSelectedItem = null;
+                    pPressedX = mEvent.GetX();
                     // The release position decides the side, whether or not the knob was grabbed.
                     SetOffOrOn();
 
