@@ -518,6 +518,7 @@ namespace com.zalvono.ui.android.controls
 				pRecordingStarted = false;
 				recorder.Stop();
 				recorder.Release();
+				recorder = null;
 
                 ((VideoSurface)AttachedWidget).RaiseVideoTaken(null);
 			}
