@@ -304,7 +304,10 @@ namespace com.zalvono.ui.android.controls
 			set
 			{
 				pHtml = value;
-				pWebView.LoadDataWithBaseURL("", pHtml, "text/html", "UTF-8", "");
+				if(pWebView != null)
+				{
+					pWebView.LoadDataWithBaseURL("", pHtml, "text/html", "UTF-8", "");
+				}
 			}
 		}
 		
@@ -316,6 +319,10 @@ namespace com.zalvono.ui.android.controls
 			if(!string.IsNullOrEmpty(pUrl))
 			{
 				pWebView.LoadUrl(pUrl);
+			}
+			else if(pHtml != null)
+			{
+				pWebView.LoadDataWithBaseURL("", pHtml, "text/html", "UTF-8", "");
 			}
 		}
 		
