@@ -306,7 +306,7 @@ namespace com.zalvono.ui.android.controls
 			set
 			{
 				pUrl = value;
-				if(!string.IsNullOrEmpty(pUrl))
+				if(pWebView != null && !string.IsNullOrEmpty(pUrl))
 				{
 					pWebView.LoadUrl(pUrl);
 				}
@@ -322,7 +322,10 @@ namespace com.zalvono.ui.android.controls
 			set
 			{
 				pHtml = value;
-				pWebView.LoadDataWithBaseURL("", pHtml, "text/html", "UTF-8", "");
+				if(pWebView != null)
+				{
+					pWebView.LoadDataWithBaseURL("", pHtml, "text/html", "UTF-8", "");
+				}
 			}
 		}
 		
@@ -334,6 +337,10 @@ namespace com.zalvono.ui.android.controls
 			if(!string.IsNullOrEmpty(pUrl))
 			{
 				pWebView.LoadUrl(pUrl);
+			}
+			else if(pHtml != null)
+			{
+				pWebView.LoadDataWithBaseURL("", pHtml, "text/html", "UTF-8", "");
 			}
 		}
 		
