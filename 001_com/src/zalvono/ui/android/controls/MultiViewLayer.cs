@@ -200,6 +200,8 @@ namespace com.zalvono.ui.android.controls
             frag.Arguments = parameters;
             AndroidX.Fragment.App.FragmentTransaction transaction = ((AndroidX.Fragment.App.FragmentActivity)AttachedWidget.Context).SupportFragmentManager.BeginTransaction();
             EXALocalFrameLayout frameLayout = mappedFrames[layer.Name];
+            frameLayout.ConnectedFragment = frag;
+            loadedLayers[layer.Name] = layer;
             transaction.Replace(frameLayout.Id, frag);
             transaction.CommitAllowingStateLoss();
         }
