@@ -217,8 +217,9 @@ namespace com.zalvono.ui.android.controls.Services
 
             Intent intent = new Intent();
             intent.SetAction(Intent.ActionView);
-            // A raw file URI is built here, unlike the content URI in ShareFile.
-            intent.SetDataAndType(Android.Net.Uri.FromFile(fileToOpen), mimeType);
+            // A content URI is built here through the same FileProvider authority as in ShareFile.
+            intent.SetDataAndType(FileProvider.GetUriForFile(pParentActivity, "com.dorvilia.gto", fileToOpen), mimeType);
+            intent.AddFlags(Android.Content.ActivityFlags.GrantReadUriPermission);
             pParentActivity.StartActivity(intent);
         }
 
