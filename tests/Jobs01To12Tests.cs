@@ -70,6 +70,8 @@ public class Jobs01To12Tests
 	{
 		StartRegistered();
 		int post = Store.Posts.First(p => p.Owner == User.Id).Id;
+		// The tap opens the latest message, not one that came before it.
+		app.Host.Push("{\"title\":\"Rex\",\"text\":\"Rex left home\",\"notification_type\":\"MAP_EXIT\"}");
 		app.Host.Push("{\"title\":\"Rex\",\"text\":\"New post\",\"notification_type\":\"POST_NEW\",\"post_id\":\"" + post + "\"}");
 		try
 		{

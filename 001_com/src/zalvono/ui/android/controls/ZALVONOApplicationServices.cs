@@ -219,9 +219,9 @@ namespace com.zalvono.ui.android.controls
                 Intent intent = new Intent(context, typeof(DummyActivity));
                 intent.PutExtra("DataSTD", DataSTD);
 
-                // Request code 0 and no update flag mean every notification shares one
-                // PendingIntent slot.
-                PendingIntent pendingIntent = PendingIntent.GetActivity(context, 0, intent, PendingIntentFlags.Mutable);
+                // Request code 0 means every notification shares one PendingIntent slot, whose
+                // extras are replaced by the latest message.
+                PendingIntent pendingIntent = PendingIntent.GetActivity(context, 0, intent, PendingIntentFlags.Mutable | PendingIntentFlags.UpdateCurrent);
 
 
 
