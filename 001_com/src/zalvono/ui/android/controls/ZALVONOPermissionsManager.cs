@@ -46,13 +46,13 @@ namespace com.zalvono.ui.android.controls
 
         /// <summary>
         /// A code not listed here is reported as Unknown. A single denial marks the whole group as
-        /// denied, and an empty result array counts as granted.
+        /// denied, and an empty result array counts as denied.
         /// </summary>
         public void RaiseOnPermissionsResult(int requestCode, [global::Android.Runtime.GeneratedEnum] global::Android.Content.PM.Permission[] grantResults)
         {
 
             enumZALVONOPermissions PermissinType = enumZALVONOPermissions.Unknown;
-            bool PermissionGranted = true;
+            bool PermissionGranted = grantResults.Length > 0;
 
             switch (requestCode)
             {
@@ -218,7 +218,10 @@ namespace com.zalvono.ui.android.controls
                     break;
 
                 case enumZALVONOPermissions.LocationAlways:
-                    permissions = pLocationAlwaysPermissions;
+                    if (((int)Build.VERSION.SdkInt) >= 29)
+                        permissions = pLocationAlwaysPermissions;
+                    else
+                        permissions = pLocationPermissions;
                     break;
 
                 case enumZALVONOPermissions.BLE:
@@ -318,7 +321,10 @@ namespace com.zalvono.ui.android.controls
 
                 case enumZALVONOPermissions.LocationAlways:
 
-                    permissions = pLocationAlwaysPermissions;
+                    if (((int)Build.VERSION.SdkInt) >= 29)
+                        permissions = pLocationAlwaysPermissions;
+                    else
+                        permissions = pLocationPermissions;
                     RequestCode = LocationAlwaysRequestCode;
                     break;
 
