@@ -82,6 +82,7 @@ namespace com.zalvono.ui.android.controls
         {
             // Replaced rather than cleared, so Items obtained earlier keeps the old list.
             this.pItems = new List<object>();
+            this.NotifyDataSetChanged();
 
             List<FileSystemInfo> oResult = new List<FileSystemInfo>();
 
