@@ -17,8 +17,8 @@ namespace com.zalvono.ui.android.controls
     public partial class ZALVONOWindowFragment : AndroidX.Fragment.App.Fragment
     {
         /// <summary>
-        /// Guards OnStart so the view and its widgets get their start call only once per fragment
-        /// instance, even though Android calls OnStart again after each stop.
+        /// Guards OnStart so the view and its widgets get their start call only once per view that
+        /// OnCreateView builds, even though Android calls OnStart again after each stop.
         /// </summary>
         bool pStarted;
         ZALVONOApplication pZALVONOApplication;
@@ -47,14 +47,18 @@ namespace com.zalvono.ui.android.controls
         }
 
         /// <summary>
-        /// Android recreates fragments through a parameterless constructor, and this type has none.
-        /// A system-recreated instance therefore has to come from elsewhere; with RetainInstance
-        /// set in OnCreate, the retained one is reused.
+        /// Android recreates fragments through a parameterless constructor, which is provided below.
+        /// A system-recreated instance starts with tracking off; with RetainInstance
+        /// set in OnCreate, the retained one is reused across configuration changes.
         /// </summary>
         public ZALVONOWindowFragment(bool TrackAnalytics, bool parentIsMultiViewLayer = false)
         {
             pTrackAnalytics = TrackAnalytics;
             pParentIsMultiViewLayer = parentIsMultiViewLayer;
+        }
+
+        public ZALVONOWindowFragment() : this(false)
+        {
         }
 
         public iView BaseView
@@ -80,13 +84,19 @@ namespace com.zalvono.ui.android.controls
         }
         /// <summary>
         /// Only the screen type name and the '|'-separated list of parameter names are copied from
-        /// Arguments. The values of those parameters are not written here.
+        /// Arguments, together with the value of each listed parameter.
         /// </summary>
         public override void OnSaveInstanceState(Bundle outState)
         {
             base.OnSaveInstanceState(outState);
             outState.PutString("___viewType", Arguments.GetString("___viewType"));
             outState.PutString("___viewParams", Arguments.GetString("___viewParams"));
+            string pl = Arguments.GetString("___viewParams");
+            if (!string.IsNullOrEmpty(pl))
+            {
+                foreach (string pn in pl.Split('|'))
+                    outState.PutString(pn, Arguments.GetString(pn));
+            }
         }
         /// <summary>
         /// Builds the screen in fixed steps: read the type name and parameter list, resolve the
@@ -155,6 +165,15 @@ namespace com.zalvono.ui.android.controls
                 Console.WriteLine("*****ERRA:" + ex.Message);
                 Console.WriteLine("*****ERRA ST:" + ex.StackTrace.ToString());
                 return null;
+            }
+            if (view != null)
+            {
+                pZALVONOApplication.UnRegisterForExchangeMessages((BaseView)view);
+                VMCall(view.RootView.Children, enumVMCall.destroy);
+                ((ZALVONOResourceManager)pZALVONOApplication.ResourceManager).UnRegisterAll(view);
+                view.OnDestroy();
+                view = null;
+                pStarted = false;
             }
             try
             {
