@@ -7,10 +7,10 @@ namespace CyraVik.Android.Serializer._3._0._0
 	/// Edit operation whose options are a PESDKFileSpriteOptions; sealed, so every call below uses
 	/// a nonvirtual invoke.
 	/// </summary>
-	[Register("veltalix/elbero/android/serializer/_3/_0/_0/PESDKFileSpriteOperation", DoNotGenerateAcw = true)]
+	[Register("ly/elbero/android/serializer/_3/_0/_0/PESDKFileSpriteOperation", DoNotGenerateAcw = true)]
 	public sealed class PESDKFileSpriteOperation : PESDKFileOperation
 	{
-		static Java.Interop.JniPeerMembers _members = new XAPeerMembers("veltalix/elbero/android/serializer/_3/_0/_0/PESDKFileSpriteOperation", typeof(PESDKFileSpriteOperation));
+		static Java.Interop.JniPeerMembers _members = new XAPeerMembers("ly/elbero/android/serializer/_3/_0/_0/PESDKFileSpriteOperation", typeof(PESDKFileSpriteOperation));
 
 		internal static IntPtr class_ref {
 			get { return _members.JniPeerType.PeerReference.Handle; }
