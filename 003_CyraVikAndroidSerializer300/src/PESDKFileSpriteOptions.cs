@@ -6,10 +6,10 @@ namespace CyraVik.Android.Serializer._3._0._0
 	/// <summary>
 	/// Implements PESDKFileOperation.IOptions so it can serve as an operation's options.
 	/// </summary>
-	[Register("veltalix/elbero/android/serializer/_3/_0/_0/PESDKFileSpriteOptions", DoNotGenerateAcw = true)]
+	[Register("ly/elbero/android/serializer/_3/_0/_0/PESDKFileSpriteOptions", DoNotGenerateAcw = true)]
 	public sealed class PESDKFileSpriteOptions : Java.Lang.Object, PESDKFileOperation.IOptions
 	{
-		static Java.Interop.JniPeerMembers _members = new XAPeerMembers("veltalix/elbero/android/serializer/_3/_0/_0/PESDKFileSpriteOptions", typeof(PESDKFileSpriteOptions));
+		static Java.Interop.JniPeerMembers _members = new XAPeerMembers("ly/elbero/android/serializer/_3/_0/_0/PESDKFileSpriteOptions", typeof(PESDKFileSpriteOptions));
 
 		internal static IntPtr class_ref {
 			get { return _members.JniPeerType.PeerReference.Handle; }
