@@ -607,10 +607,10 @@ namespace CyraVik.Android.Pesdk.Backend.Decoder
 				}
 			}
 
-			[global::Android.Runtime.Register ("valueOf", "(Ljava/lang/String;)Ljava/lang/Enum;", "")]
+			[global::Android.Runtime.Register ("valueOf", "(Ljava/lang/String;)Lly/elbero/android/pesdk/backend/decoder/Decoder$SOURCE;", "")]
 			public static unsafe global::Java.Lang.Enum ValueOf (string name)
 			{
-				const string __id = "valueOf.(Ljava/lang/String;)Ljava/lang/Enum;";
+				const string __id = "valueOf.(Ljava/lang/String;)Lly/elbero/android/pesdk/backend/decoder/Decoder$SOURCE;";
 				// The Java string is a local reference created here. It is deleted in finally even
 				// when valueOf throws.
 				var jname = JNIEnv.NewString (name);

@@ -886,14 +886,14 @@ namespace CyraVik.Android.Pesdk.UI.Activity {
             /// unknown or null name makes the Java side throw, and the error reaches the caller as
             /// a Java exception.
             /// </summary>
-            [global::Android.Runtime.RegisterAttribute("valueOf", "(Ljava/lang/String;)Ljava/lang/Enum;", "")]
+            [global::Android.Runtime.RegisterAttribute("valueOf", "(Ljava/lang/String;)Lly/elbero/android/pesdk/ui/activity/TalsaRexIntent$Extra;", "")]
             public static unsafe global::Java.Lang.Enum ValueOf (string p0)
             {
                 global::System.IntPtr native_p0 = global::Android.Runtime.JNIEnv.NewString (p0);
                 try {
                     JniArgumentValue* __args = stackalloc JniArgumentValue [1];
                     __args [0] = new JniArgumentValue (native_p0);
-                    var __rm = _members.StaticMethods.InvokeObjectMethod ("valueOf.(Ljava/lang/String;)Ljava/lang/Enum;", __args);
+                    var __rm = _members.StaticMethods.InvokeObjectMethod ("valueOf.(Ljava/lang/String;)Lly/elbero/android/pesdk/ui/activity/TalsaRexIntent$Extra;", __args);
                     return global::Java.Lang.Object.GetObject<global::Java.Lang.Enum> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
                 } finally {
                     global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p0);

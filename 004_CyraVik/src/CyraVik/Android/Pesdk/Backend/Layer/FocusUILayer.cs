@@ -396,7 +396,7 @@ namespace CyraVik.Android.Pesdk.Backend.Layer {
 			}
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='cyravik.android.pesdk.backend.layer']/class[@name='FocusUILayer.FOCUS_THUMB_TYPE']/method[@name='valueOf' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-			[Register ("valueOf", "(Ljava/lang/String;)Ljava/lang/Enum;", "")]
+			[Register ("valueOf", "(Ljava/lang/String;)Lly/elbero/android/pesdk/backend/layer/FocusUILayer$FOCUS_THUMB_TYPE;", "")]
 			public static unsafe global::Java.Lang.Enum ValueOf (string p0)
 			{
 				// The name becomes a new Java string. The finally block deletes that local
@@ -405,7 +405,7 @@ namespace CyraVik.Android.Pesdk.Backend.Layer {
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue (native_p0);
-					var __rm = _members.StaticMethods.InvokeObjectMethod ("valueOf.(Ljava/lang/String;)Ljava/lang/Enum;", __args);
+					var __rm = _members.StaticMethods.InvokeObjectMethod ("valueOf.(Ljava/lang/String;)Lly/elbero/android/pesdk/backend/layer/FocusUILayer$FOCUS_THUMB_TYPE;", __args);
 					// The result is typed as Java.Lang.Enum, so callers need a cast to
 					// FOCUS_THUMB_TYPE.
 					return global::Java.Lang.Object.GetObject<global::Java.Lang.Enum> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
@@ -483,14 +483,14 @@ namespace CyraVik.Android.Pesdk.Backend.Layer {
 			}
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='cyravik.android.pesdk.backend.layer']/class[@name='FocusUILayer.THUMB_ALIGNMENT']/method[@name='valueOf' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-			[Register ("valueOf", "(Ljava/lang/String;)Ljava/lang/Enum;", "")]
+			[Register ("valueOf", "(Ljava/lang/String;)Lly/elbero/android/pesdk/backend/layer/FocusUILayer$THUMB_ALIGNMENT;", "")]
 			public static unsafe global::Java.Lang.Enum ValueOf (string p0)
 			{
 				IntPtr native_p0 = JNIEnv.NewString (p0);
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue (native_p0);
-					var __rm = _members.StaticMethods.InvokeObjectMethod ("valueOf.(Ljava/lang/String;)Ljava/lang/Enum;", __args);
+					var __rm = _members.StaticMethods.InvokeObjectMethod ("valueOf.(Ljava/lang/String;)Lly/elbero/android/pesdk/backend/layer/FocusUILayer$THUMB_ALIGNMENT;", __args);
 					return global::Java.Lang.Object.GetObject<global::Java.Lang.Enum> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 					// Freed even when the lookup throws, the same as in FOCUS_THUMB_TYPE.ValueOf.
