@@ -8,10 +8,10 @@ namespace CyraVik.Android.Pesdk.Backend.Model.Constant {
 	/// Managed view of a Java enum. Each constant property reads the Java static field on every
 	/// access, so compare formats with Equals rather than by reference.
 	/// </summary>
-	[global::Android.Runtime.Register ("veltalix/elbero/android/pesdk/backend/model/constant/ExportFormat", DoNotGenerateAcw=true)]
+	[global::Android.Runtime.Register ("ly/elbero/android/pesdk/backend/model/constant/ExportFormat", DoNotGenerateAcw=true)]
 	public sealed class ExportFormat : global::Java.Lang.Enum {
 
-		static readonly JniPeerMembers _members = new XAPeerMembers ("veltalix/elbero/android/pesdk/backend/model/constant/ExportFormat", typeof (ExportFormat));
+		static readonly JniPeerMembers _members = new XAPeerMembers ("ly/elbero/android/pesdk/backend/model/constant/ExportFormat", typeof (ExportFormat));
 
 		internal static IntPtr class_ref {
 			get { return _members.JniPeerType.PeerReference.Handle; }
