@@ -168,11 +168,7 @@ namespace com.zalvono.ui.android.controls
             }
             if (view != null)
             {
-                pZALVONOApplication.UnRegisterForExchangeMessages((BaseView)view);
-                VMCall(view.RootView.Children, enumVMCall.destroy);
-                ((ZALVONOResourceManager)pZALVONOApplication.ResourceManager).UnRegisterAll(view);
-                view.OnDestroy();
-                view = null;
+                DestroyView();
                 pStarted = false;
             }
             try
@@ -307,24 +303,29 @@ namespace com.zalvono.ui.android.controls
                 view.OnPause();
             }
         }
-        /// <summary>
-        /// Teardown order: unregister from exchange messages, destroy the widgets, unregister
-        /// resources, then destroy the view. view is cleared afterward so later lifecycle calls
-        /// skip the work.
-        /// </summary>
         public override void OnDestroy()
         {
             base.OnDestroy();
             if (view != null)
             {
-                pZALVONOApplication.UnRegisterForExchangeMessages((BaseView)view); // unregister the view
-
-                VMCall(view.RootView.Children, enumVMCall.destroy);
-                ((ZALVONOResourceManager)pZALVONOApplication.ResourceManager).UnRegisterAll(view);
-                view.OnDestroy();
-                view = null;
+                DestroyView();
                 GC.Collect();
             }
+        }
+
+        /// <summary>
+        /// Teardown order: unregister from exchange messages, destroy the widgets, unregister
+        /// resources, then destroy the view. view is cleared afterward so later lifecycle calls
+        /// skip the work.
+        /// </summary>
+        void DestroyView()
+        {
+            pZALVONOApplication.UnRegisterForExchangeMessages((BaseView)view); // unregister the view
+
+            VMCall(view.RootView.Children, enumVMCall.destroy);
+            ((ZALVONOResourceManager)pZALVONOApplication.ResourceManager).UnRegisterAll(view);
+            view.OnDestroy();
+            view = null;
         }
 
         protected override void Dispose(bool disposing)
