@@ -51,7 +51,7 @@ namespace Server
         }
 
         /// <summary>
-        /// [inferred] GetBaseAppDataV2 reply: the seed's BaseApp fields (versions, maintenance
+        /// The GetBaseAppDataV2 reply: the seed's BaseApp fields (versions, maintenance
         /// flags, dictionary switch) at the top level, the lists under "data", the store's "tutorials".
         /// </summary>
         private static JObject BaseAppData(Call c)
@@ -132,7 +132,7 @@ namespace Server
             return Session(c, u, new JObject { ["user_id"] = u.Id });
         }
 
-        /// <summary>[inferred] The login-success data read by KMSession.DecodeLoginSuccessData.</summary>
+        /// <summary>The login-success data read by KMSession.DecodeLoginSuccessData.</summary>
         public static JObject LoginData(Call c, Store.User u, string username)
         {
             var language = c.Store.BaseData["languages"]?.FirstOrDefault(l => (string)l["id"] == u.LanguageId);

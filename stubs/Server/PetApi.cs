@@ -54,7 +54,7 @@ namespace Server
 
         private static bool InBaseData(Call c, string list, string id) { return c.Store.BaseData[list]?.Any(x => (string)x["id"] == id) == true; }
 
-        /// <summary>[inferred] keys microchip, qrtags, *_payment_state, *_payment_url and lost_report_id for KMPetRenronix.</summary>
+        /// <summary>A pet and its tracker as KMPetRenronix reads them, with the keys microchip, qrtags, *_payment_state, *_payment_url and lost_report_id.</summary>
         private static JObject PetItem(Call c, Store.Pet p, Store.Tracker t)
         {
             var o = new JObject
@@ -450,7 +450,7 @@ namespace Server
         private static DateTime TimeOf(JObject rec) { return DateTimeOffset.FromUnixTimeSeconds((long)rec["timestamp"]).UtcDateTime; }
 
         /// <summary>
-        /// [inferred] vita/get_activities.php. Request: auth + {pet_id, from_date, to_date}
+        /// vita/get_activities.php. Request: auth + {pet_id, from_date, to_date}
         /// ("yyyy-MM-dd HH:mm:ss" UTC). Reply: "hours" [{datetime "yyyy-MM-dd HH:00:00", run …
         /// drink}], "averages" {avgRun … avgDrink a day, targetPercentage} and, for a CAT tracker,
         /// "health_weeks" (HealthWeeks). The target is
@@ -489,7 +489,7 @@ namespace Server
         }
 
         /// <summary>
-        /// [inferred] vita/get_activities_cat.php. Request: auth + {pet_id, from_date, to_date,
+        /// vita/get_activities_cat.php. Request: auth + {pet_id, from_date, to_date,
         /// time_division "d"|"w"|"M"}. Reply: "periods" [{date "yyyy-MM-dd" (start of the day,
         /// ISO week or month), run … drink}] and "health_weeks" [] (no health model here).
         /// </summary>
@@ -511,7 +511,7 @@ namespace Server
             return o;
         }
 
-        /// <summary>[inferred] request: auth only (the user's own geofences).</summary>
+        /// <summary>Request: auth only (the user's own geofences).</summary>
         private static JObject Geofences(Call c)
         {
             var r = Ret(0);
@@ -602,7 +602,7 @@ namespace Server
         }
 
         /// <summary>
-        /// [inferred] list key "notifications_list". Newest first, 20 a page: newer than
+        /// List key "notifications_list". Newest first, 20 a page: newer than
         /// last_id_code when load_new_notifications, else older; 106 when none.
         /// </summary>
         private static JObject Notifications(Call c)
@@ -670,7 +670,7 @@ namespace Server
         }
 
         /// <summary>
-        /// [inferred] vita/UploadContextFile.php: multipart/form-data (or a raw body) with the
+        /// vita/UploadContextFile.php: multipart/form-data (or a raw body) with the
         /// file, auth, context "user"|"pet"|"log" and pet_id. Reply file_id and cloud_url.
         /// </summary>
         private static JObject Upload(Call c)

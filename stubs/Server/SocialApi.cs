@@ -116,7 +116,7 @@ namespace Server
         }
 
         /// <summary>
-        /// [inferred] list key "posts_list": the newest 20 posts, newest first, after last_loaded_post_id
+        /// List key "posts_list": the newest 20 posts, newest first, after last_loaded_post_id
         /// (the last post the app holds; the app stores each reply as its feed).
         /// </summary>
         private static JObject PostList(Call c)
@@ -159,7 +159,7 @@ namespace Server
         }
 
         /// <summary>
-        /// [inferred] vita/stories_publish.php: multipart/form-data (or a raw body) with the
+        /// vita/stories_publish.php: multipart/form-data (or a raw body) with the
         /// media file, auth and pet_id; a video/* part makes a video story. Reply "story".
         /// </summary>
         private static JObject PublishStory(Call c)
