@@ -11,7 +11,6 @@ namespace Android.OS
 		[ThreadStatic] static Looper mine;
 
 		readonly List<KeyValuePair<DateTime, Action>> queue = new List<KeyValuePair<DateTime, Action>>();
-		long sequence;
 
 		public Thread Thread { get; private set; }
 
@@ -43,7 +42,6 @@ namespace Android.OS
 				while (i > 0 && queue[i - 1].Key > when)
 					i--;
 				queue.Insert(i, new KeyValuePair<DateTime, Action>(when, action));
-				sequence++;
 				Monitor.PulseAll(queue);
 			}
 		}

@@ -151,8 +151,7 @@ namespace Android.Views
 						float x = e.GetX() + ScrollX - c.TranslationX, y = e.GetY() + ScrollY - c.TranslationY;
 						if (c.Visibility != ViewStates.Visible || x < c.Left || x >= c.Right || y < c.Top || y >= c.Bottom)
 							continue;
-						bool handled = DispatchTo(c, e);
-						if (handled)
+						if (DispatchTo(c, e))
 						{
 							touchTarget = c;
 							return true;

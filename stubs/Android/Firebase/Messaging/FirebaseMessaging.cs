@@ -30,8 +30,7 @@ namespace Firebase.Messaging
 					token = Guid.NewGuid().ToString("N");
 					Directory.CreateDirectory(HostBridge.DataDirectory);
 					File.WriteAllText(TokenFile, token);
-					string issued = token;
-					new Handler(Looper.MainLooper).Post(() => MessagingService()?.OnNewToken(issued));
+					new Handler(Looper.MainLooper).Post(() => MessagingService()?.OnNewToken(token));
 				}
 			}
 			return new Task(true, token);

@@ -12,6 +12,6 @@ namespace Java.Lang
 
 		internal Integer(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-		public override int IntValue() { return (int)value; }
+		public override int IntValue() { return value; }
 	}
 }
