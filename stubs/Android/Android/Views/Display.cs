@@ -14,7 +14,7 @@ namespace Android.Views
 			outMetrics.WidthPixels = WindowManagerStandIn.WidthPixels;
 			outMetrics.HeightPixels = WindowManagerStandIn.HeightPixels;
 			outMetrics.Density = WindowManagerStandIn.Density;
-			outMetrics.DensityDpi = (Android.Util.DisplayMetricsDensity)(int)(WindowManagerStandIn.Density * 160);
+			outMetrics.DensityDpi = (Android.Util.DisplayMetricsDensity)(int)(WindowManagerStandIn.Density * (int)Android.Util.DisplayMetricsDensity.Medium);
 		}
 	}
 }

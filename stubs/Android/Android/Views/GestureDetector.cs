@@ -41,7 +41,7 @@ namespace Android.Views
 						return false;
 					float dx = e.GetX() - downX, dy = e.GetY() - downY;
 					long dt2 = Math.Max(1, e.EventTime - down.EventTime);
-					MotionEvent start = MotionEvent.Obtain(down.DownTime, down.EventTime, MotionEventActions.Down, downX, downY, 0);
+					MotionEvent start = MotionEvent.Obtain(down.DownTime, down.EventTime, MotionEventActions.Down, downX, downY, MetaKeyStates.None);
 					down = null;
 					if (Math.Abs(dx) > touchSlop || Math.Abs(dy) > touchSlop)
 						return listener.OnFling(start, e, dx * 1000f / dt2, dy * 1000f / dt2);

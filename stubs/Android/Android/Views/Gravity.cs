@@ -8,7 +8,7 @@ namespace Android.Views
 			int g = (int)gravity, x = container.Left, y = container.Top;
 			if ((g & 0x7) == (int)GravityFlags.CenterHorizontal)
 				x += (container.Width() - w) / 2;
-			else if ((g & 0x7) == 5)
+			else if ((g & 0x7) == (int)GravityFlags.Right)
 				x = container.Right - w;
 			if ((g & 0x70) == (int)GravityFlags.CenterVertical)
 				y += (container.Height() - h) / 2;

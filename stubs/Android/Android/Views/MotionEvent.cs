@@ -27,7 +27,7 @@ namespace Android.Views
 
 		public MotionEventActions ActionMasked { get { return Action & MotionEventActions.Mask; } }
 
-		public int ActionIndex { get { return ((int)Action & (int)MotionEventActions.PointerIndexMask) >> 8; } }
+		public int ActionIndex { get { return ((int)Action & (int)MotionEventActions.PointerIndexMask) >> (int)MotionEventActions.PointerIndexShift; } }
 
 		public int PointerCount { get { return 1; } }
 

@@ -59,9 +59,9 @@ namespace AndroidX.DrawerLayout.Widget
 			{
 				View c = GetChildAt(i);
 				int g = GravityOf(c), w = c.MeasuredWidth, x = 0;
-				if (g == 3)
+				if (g == (int)GravityFlags.Left)
 					x = open.Contains(c) ? 0 : -w;
-				else if (g == 5)
+				else if (g == (int)GravityFlags.Right)
 					x = open.Contains(c) ? width - w : width;
 				c.Layout(x, 0, x + w, c.MeasuredHeight);
 			}
