@@ -20,7 +20,7 @@ namespace Example
 	public partial class Host
 	{
 		readonly List<Activity> stack = new List<Activity>();
-		int task;
+		int taskNumber;
 		bool away;
 		readonly Dictionary<Activity, KeyValuePair<Activity, int>> results = new Dictionary<Activity, KeyValuePair<Activity, int>>();
 
@@ -39,8 +39,8 @@ namespace Example
 				System.IO.Directory.CreateDirectory(System.IO.Path.Combine(HostBridge.DataDirectory, folder));
 			HostBridge.StartActivity = (from, intent, requestCode) =>
 			{
-				int task = this.task;
-				new Handler(Looper.MainLooper).Post(() => { if (task == this.task) Launch(from as Activity, intent, requestCode); });
+				int task = taskNumber;
+				new Handler(Looper.MainLooper).Post(() => { if (task == taskNumber) Launch(from as Activity, intent, requestCode); });
 			};
 			HostBridge.FinishActivity = activity => new Handler(Looper.MainLooper).Post(() => Close(activity));
 
@@ -58,7 +58,7 @@ namespace Example
 		/// <summary>Closes every activity, as when the user removes the app's task; starts asked for before it are dropped.</summary>
 		public void CloseAll()
 		{
-			task++;
+			taskNumber++;
 			while (stack.Count > 0)
 				Close(stack[stack.Count - 1], false);
 		}

@@ -29,22 +29,22 @@ namespace Android.Views
 					downX = e.GetX();
 					downY = e.GetY();
 					bool handled = listener.OnDown(e);
-					IOnDoubleTapListener dt = listener as IOnDoubleTapListener;
-					if (dt != null && e.EventTime - lastTapTime <= DoubleTapTimeout)
+					IOnDoubleTapListener doubleTaps = listener as IOnDoubleTapListener;
+					if (doubleTaps != null && e.EventTime - lastTapTime <= DoubleTapTimeout)
 					{
 						lastTapTime = long.MinValue;
-						handled |= dt.OnDoubleTap(e);
+						handled |= doubleTaps.OnDoubleTap(e);
 					}
 					return handled;
 				case MotionEventActions.Up:
 					if (down == null)
 						return false;
 					float dx = e.GetX() - downX, dy = e.GetY() - downY;
-					long dt2 = Math.Max(1, e.EventTime - down.EventTime);
+					long elapsed = Math.Max(1, e.EventTime - down.EventTime);
 					MotionEvent start = MotionEvent.Obtain(down.DownTime, down.EventTime, MotionEventActions.Down, downX, downY, MetaKeyStates.None);
 					down = null;
 					if (Math.Abs(dx) > touchSlop || Math.Abs(dy) > touchSlop)
-						return listener.OnFling(start, e, dx * 1000f / dt2, dy * 1000f / dt2);
+						return listener.OnFling(start, e, dx * 1000f / elapsed, dy * 1000f / elapsed);
 					lastTapTime = e.EventTime;
 					return listener.OnSingleTapUp(e);
 			}
