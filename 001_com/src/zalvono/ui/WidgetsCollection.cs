@@ -57,7 +57,7 @@ namespace com.zalvono.ui{
 				((com.zalvono.ui.android.controls.IAddSubViewController)vg).Clear();}
 			else
 				for (int i = Count - 1; i >= 0; i--)
-					this.Remove((iWidget)this[i]);
+					this.Remove(this[i]);
 			lstWidgets.Clear();
 		}
 		

@@ -881,13 +881,13 @@ namespace com.zalvono.ui
             if (wRatio > hRatio)
             {
                 aspectRatio = (double)sourceH / (double)sourceW;
-                ScaledW = (int)availableW;
+                ScaledW = availableW;
                 ScaledH = (int)(availableW * aspectRatio);
             }
             else
             {
                 aspectRatio = (double)sourceW / (double)sourceH;
-                ScaledH = (int)availableH;
+                ScaledH = availableH;
                 ScaledW = (int)(availableH * aspectRatio);
             }
 

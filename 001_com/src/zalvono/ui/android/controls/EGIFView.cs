@@ -495,10 +495,10 @@ namespace com.zalvono.ui.android.controls
 		protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
 		{
 			this.MeasureChildren(
-				MeasureSpec.MakeMeasureSpec(((int)(this.pWidth)), MeasureSpecMode.Exactly),
-				MeasureSpec.MakeMeasureSpec(((int)(this.pHeight)), MeasureSpecMode.Exactly));
+				MeasureSpec.MakeMeasureSpec(this.pWidth, MeasureSpecMode.Exactly),
+				MeasureSpec.MakeMeasureSpec(this.pHeight, MeasureSpecMode.Exactly));
 
-			this.SetMeasuredDimension(((int)(pWidth)), ((int)(pHeight)));
+			this.SetMeasuredDimension(pWidth, pHeight);
 		}
 
 		#endregion LAYOUT_ENGINE

@@ -173,10 +173,10 @@ namespace com.zalvono.ui.android.controls
 		/// </summary>
 		protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
 		{
-			this.SetMeasuredDimension(((int)(pWidth)), ((int)(pHeight)));
+			this.SetMeasuredDimension(pWidth, pHeight);
 			this.MeasureChildren(
-					MeasureSpec.MakeMeasureSpec(((int)(pWidth)), MeasureSpecMode.Exactly),
-					MeasureSpec.MakeMeasureSpec(((int)(pHeight)), MeasureSpecMode.Exactly));
+					MeasureSpec.MakeMeasureSpec(pWidth, MeasureSpecMode.Exactly),
+					MeasureSpec.MakeMeasureSpec(pHeight, MeasureSpecMode.Exactly));
 		}
 
 		protected override void OnLayout(bool changed, int l, int t, int r, int b)

@@ -197,7 +197,7 @@ namespace com.zalvono.ui.android.controls
         public override AndroidX.RecyclerView.Widget.RecyclerView.ViewHolder OnCreateViewHolder(Android.Views.ViewGroup parent, int viewType)
         {
             BaseWidget widget = this.GetView(viewType, null, parent);
-            ViewHolder vh = new ViewHolder(widget, (View)((BaseWidget)widget).NativeControl, mClickListener);
+            ViewHolder vh = new ViewHolder(widget, (View)widget.NativeControl, mClickListener);
             return vh;
         }
 
@@ -209,9 +209,9 @@ namespace com.zalvono.ui.android.controls
 
             ViewHolder eHolder = (ViewHolder)holder;
             eHolder.BaseWidget.HorizontalScroller = (HorizontalScroller)this.pParentListView.AttachedWidget; //passo il riferimento al parent seni riutilizziamo che chiede width... 
-            ((BaseWidget)eHolder.BaseWidget.GetRootView()).SuspendLayout();
+            eHolder.BaseWidget.GetRootView().SuspendLayout();
             eHolder.BaseWidget.DataContext = this[position];
-            ((BaseWidget)eHolder.BaseWidget.GetRootView()).ResumeLayout(false);  //refresh Layout
+            eHolder.BaseWidget.GetRootView().ResumeLayout(false);  //refresh Layout
 
             // The card is re-measured after binding with zero width and height, in case the new
             // content changes its size.
@@ -283,10 +283,10 @@ namespace com.zalvono.ui.android.controls
                         // and before the widget is attached to the window and context.
                         ZALVONOWindowActivity.VMCall(((CustomWidget)newWidget).GetChildren(), enumVMCall.create);
 
-                        newWidget.ParentView = (BaseView)pListView.ParentView;
+                        newWidget.ParentView = pListView.ParentView;
                         newWidget.ParentIView = (iView)newWidget;
                         newWidget.Window = pListView.Window;
-                        newWidget.Context = (iZALVONOApplication)pListView.Context;
+                        newWidget.Context = pListView.Context;
 
                         newWidget.IsIndipendentLayout = true;
                         newWidget.Layout.VerticalAlignment = VerticalAlignment.Top;
@@ -297,12 +297,12 @@ namespace com.zalvono.ui.android.controls
                         newWidget.SetSizeAndPositionV3(0, 0, ((View)parent).Width * pListView.CardWidthRatio, 0, pListView.Context.DeviceInfo, true, true, pListView.Context.GetScanID(), false, false);
 
                         res = newWidget;
-                        View nativeView = (View)((BaseWidget)newWidget).NativeControl;
+                        View nativeView = (View)newWidget.NativeControl;
 
                         // Makes every child view without click handlers not clickable, so that
                         // taps on them reach the item view's click listener.
-                        UISupport.SetClickableForAllViews((BaseWidget)newWidget);
-                        element = new EMapInternalElements(nativeView, ((BaseWidget)newWidget));
+                        UISupport.SetClickableForAllViews(newWidget);
+                        element = new EMapInternalElements(nativeView, newWidget);
 
                         this.pAllocatedObjects.Add(element);
                     }
@@ -325,8 +325,8 @@ namespace com.zalvono.ui.android.controls
             else
             {
                 DateTime startInt = DateTime.Now;
-                ((BaseWidget)reusableWidget.GetRootView()).SuspendLayout();
-                ((BaseWidget)reusableWidget.GetRootView()).ResumeLayout(false);  //refresh Layout
+                reusableWidget.GetRootView().SuspendLayout();
+                reusableWidget.GetRootView().ResumeLayout(false);  //refresh Layout
                 reusableWidget.SetSizeAndPositionV3(0, 0, ((View)parent).Width * pListView.CardWidthRatio, 0, pListView.Context.DeviceInfo, true, true, pListView.Context.GetScanID(), false, false);
                 Console.WriteLine("reusableWidget Time : " + (DateTime.Now - startInt).TotalMilliseconds.ToString("0"));
             }

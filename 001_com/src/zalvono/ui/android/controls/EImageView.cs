@@ -174,7 +174,7 @@ namespace com.zalvono.ui.android.controls
 
             Android.Views.Animations.Animation anim = new RotateAnimation((float)pCurrentDegree, (float)angle, Dimension.RelativeToSelf, 0.5f, Dimension.RelativeToSelf, 0.5f);
             anim.RepeatCount = 0;
-            anim.Duration = animated ? (long)animDurationMilliseconds : 0;
+            anim.Duration = animated ? animDurationMilliseconds : 0;
             // FillAfter keeps the final angle after the animation ends, and pCurrentDegree is
             // updated to match.
             anim.FillAfter = true;
@@ -328,7 +328,7 @@ namespace com.zalvono.ui.android.controls
                 else
                 {
                     Bitmap tt = null;
-                    tt = (Bitmap)this.pRenderedBitmap;
+                    tt = this.pRenderedBitmap;
                     if (!mustReRender && ((tt.IsRecycled)))
                     {
                         mustReRender = true;
@@ -756,7 +756,7 @@ namespace com.zalvono.ui.android.controls
 
             if (this.pRenderedBitmap != null)
             {
-                target = (Bitmap)this.pRenderedBitmap;
+                target = this.pRenderedBitmap;
                 if (target != null)
                 {
                     try

@@ -596,7 +596,7 @@ namespace com.zalvono.ui.android.controls
         {
             get
             {
-                return (int)pTranslateX;
+                return pTranslateX;
             }
 
             set
@@ -609,7 +609,7 @@ namespace com.zalvono.ui.android.controls
         {
             get
             {
-                return (int)pTranslateY;
+                return pTranslateY;
             }
 
             set

@@ -442,7 +442,7 @@ namespace com.zalvono.ui.android.controls
                 // The background style is applied as soon as the style is set.
                 set
                 {
-                    pStyle = (Style)value;
+                    pStyle = value;
                     UISupport.ApplyBackGroundStyle(this.AttachedWidget, this, pStyle);
                 }
             }

@@ -45,7 +45,7 @@ namespace com.zalvono.ui.android.controls
         int pTranslateY;
         com.zalvono.ui.Widgets.MapViewerAnnotation pSelectedAnnotation;
         public EMap(Android.Content.Context context)
-            : base((Android.Content.Context)context)
+            : base(context)
         {
             InitEMap(context);
         }

@@ -268,7 +268,7 @@ namespace com.zalvono.ui.android.controls
                     Point pScreenDotCoord = pParentMapFragment.Map.Projection.ToScreenLocation(new LatLng(translatedDotPin.Latitude, translatedDotPin.Longitude));
                     // The dot is never smaller than 20 px; for example a 4 px projected gap still
                     // gives 20.
-                    state.ScreenRadius = Math.Max((int)Math.Abs(pScreenDotCoord.X - pScreenCoordd.X), 20);
+                    state.ScreenRadius = Math.Max(Math.Abs(pScreenDotCoord.X - pScreenCoordd.X), 20);
 
                     //  RADIUS
                     MapViewerPushpinAnnotation translatedRipplePin = MapUtilities.translateCoordinates(pin.RippleBaseRadius, pin, -state.CameraBearingRad);

@@ -66,7 +66,7 @@ namespace com.zalvono.ui.android.controls
             // Draw.
             SetLayerType(LayerType.Software, null);
             DisplayMetrics metrics = context.Resources.DisplayMetrics;
-            cornerRadius = (Single)TypedValue.ApplyDimension(ComplexUnitType.Dip, CORNER_RADIUS, metrics);
+            cornerRadius = TypedValue.ApplyDimension(ComplexUnitType.Dip, CORNER_RADIUS, metrics);
             paint = new Paint(PaintFlags.AntiAlias);
             maskPaint = new Paint(PaintFlags.AntiAlias | PaintFlags.FilterBitmap);
             // DstOut removes destination pixels wherever the mask is opaque. The mask is opaque

@@ -145,7 +145,7 @@ namespace com.zalvono.ui.android.controls
             }
             set
             {
-                pStyle = (Style)value;
+                pStyle = value;
                 UISupport.ApplyBackGroundStyle(AttachedWidget, this, pStyle);
             }
         }

@@ -447,7 +447,7 @@ namespace com.zalvono.ui.android.controls
             // Source rect picks one cell of the sheet: column CurrentFrame, row CurrentRow, each
             // cell SpriteWidth by SpriteHeight. With 64x64 cells, frame 3 of row 1 is
             // (192,64)-(256,128).
-            projected.Source = new Android.Graphics.Rect((int)(sprView.SpriteWidth) * sprView.CurrentFrame, (int)(sprView.SpriteHeight) * sprView.CurrentRow, (int)(sprView.SpriteWidth) * sprView.CurrentFrame + sprView.SpriteWidth, (int)(sprView.SpriteHeight) * sprView.CurrentRow + sprView.SpriteHeight);
+            projected.Source = new Android.Graphics.Rect(sprView.SpriteWidth * sprView.CurrentFrame, sprView.SpriteHeight * sprView.CurrentRow, sprView.SpriteWidth * sprView.CurrentFrame + sprView.SpriteWidth, sprView.SpriteHeight * sprView.CurrentRow + sprView.SpriteHeight);
             projected.Target = new Android.Graphics.Rect(left, top, left + width, top + height);
 
             return projected;
