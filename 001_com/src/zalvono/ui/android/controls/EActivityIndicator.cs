@@ -64,9 +64,9 @@ namespace com.zalvono.ui.android.controls
             
             Android.Views.ViewGroup.LayoutParams lp = new Android.Views.ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
             pContainer = new Android.Widget.RelativeLayout(context);
-            ((Android.Views.View)pContainer).LayoutParameters = lp;
-			((Android.Views.View)pContainer).SetBackgroundColor(Android.Graphics.Color.Transparent);
-			((Android.Views.View)pContainer).SetPadding(0, 0, 0, 0);
+            pContainer.LayoutParameters = lp;
+			pContainer.SetBackgroundColor(Android.Graphics.Color.Transparent);
+			pContainer.SetPadding(0, 0, 0, 0);
 			this.AddView(pContainer);   
 
             RelativeLayout.LayoutParams eParam = new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);

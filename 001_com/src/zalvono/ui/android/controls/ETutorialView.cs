@@ -450,7 +450,7 @@ namespace com.zalvono.ui.android.controls
 			int chkBoxRectRight = chkBoxRectLeft + nxtBtnWidth + CHECK_BOX_H_SPACING;
 			int chkBoxtRectBottom = chkBoxY_ofRect + (int)(0.5f * (System.Math.Abs(nxtBtnWidth - chkBoxWidth)));
 
-			Paint chkBoxPaint = (Paint)(new TextPaint());
+			Paint chkBoxPaint = new TextPaint();
 			chkBoxPaint.Color = UISupport.ToAndroidColor(((TutorialView)AttachedWidget).TextColor, Color.White);
 			chkBoxPaint.TextSize = chkBoxWidth;
 

@@ -132,7 +132,7 @@ namespace com.zalvono.ui.android.controls
         /// </summary>
         public void RaiseVideoTaken(byte[] data)
 		{
-            ((Activity)((FragmentActivity)this.AttachedWidget.Context)).RunOnUiThread(
+            ((FragmentActivity)this.AttachedWidget.Context).RunOnUiThread(
                 new Action(() =>
                 {
                     ((VideoSurface)pAttachedWidget).RaiseVideoTaken(data);

@@ -1731,13 +1731,13 @@ namespace com.zalvono.ui.android.controls {
 
         internal void ShowSecondaryKeyboard(ZALVONOWindowActivityKeyboardBasePicker picker)
         {
-            ((ViewGroup.MarginLayoutParams)((Android.Widget.RelativeLayout.LayoutParams)this.pDrawerLayout.LayoutParameters)).BottomMargin = this.pKeyboardSize;
+            ((Android.Widget.RelativeLayout.LayoutParams)this.pDrawerLayout.LayoutParameters).BottomMargin = this.pKeyboardSize;
             this.pSecondaryKeyboardContainer.Visibility = ViewStates.Visible;
         }
 
         internal void HideSecondaryKeyboard()
         {
-            ((ViewGroup.MarginLayoutParams)((Android.Widget.RelativeLayout.LayoutParams)this.pDrawerLayout.LayoutParameters)).BottomMargin = 0;
+            ((Android.Widget.RelativeLayout.LayoutParams)this.pDrawerLayout.LayoutParameters).BottomMargin = 0;
             this.pSecondaryKeyboardContainer.Visibility = ViewStates.Gone;
         }
 

@@ -154,7 +154,7 @@ namespace com.zalvono.ui.android.controls
                     progressDialog.SetTitle(title);
                     progressDialog.SetMessage(message);
                     progressDialog.SetCancelable(false);
-                    this.pDialog = (Dialog)progressDialog;
+                    this.pDialog = progressDialog;
                     break;
             }
         }
