@@ -253,8 +253,7 @@ namespace com.zalvono.ui
 
                 if (File.Exists(filenameFullPath))
                 {
-                    FileStream fileStream = new FileStream(filenameFullPath, FileMode.Open, FileAccess.Read);
-                    return fileStream;
+                    return new FileStream(filenameFullPath, FileMode.Open, FileAccess.Read);
                 }
                 else
                 {

@@ -42,8 +42,7 @@ namespace com.zalvono.ui
             if (rt.SupplicantState == Android.Net.Wifi.SupplicantState.Completed)
             {
                 
-                WiFiInfo wifyInfo = new WiFiInfo(rt.SSID.Replace("\"", ""), rt.BSSID);
-                return wifyInfo;
+                return new WiFiInfo(rt.SSID.Replace("\"", ""), rt.BSSID);
             }
             else
             {

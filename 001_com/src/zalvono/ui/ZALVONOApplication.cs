@@ -808,8 +808,7 @@ namespace com.zalvono.ui {
 
 		public Style GetMergedStyle(iWidget Widget)
 		{
-			Style rStyle = Style.GetMergedStyle(this.pCurrentThema, Widget);
-			return rStyle;
+			return Style.GetMergedStyle(this.pCurrentThema, Widget);
 		}
 
 		public static ZALVONOApplication GetInstance()

@@ -573,8 +573,7 @@ namespace com.zalvono.ui.Widgets
 
         public static FText FromHtml(string Html)
         {
-            FText vr= new FText();
-            return vr;
+            return new FText();
         }
         public FTextPart AddText(string Text, string StyleName)
         {

@@ -197,8 +197,7 @@ namespace com.zalvono.ui.android.controls
         public override AndroidX.RecyclerView.Widget.RecyclerView.ViewHolder OnCreateViewHolder(Android.Views.ViewGroup parent, int viewType)
         {
             BaseWidget widget = this.GetView(viewType, null, parent);
-            ViewHolder vh = new ViewHolder(widget, (View)widget.NativeControl, mClickListener);
-            return vh;
+            return new ViewHolder(widget, (View)widget.NativeControl, mClickListener);
         }
 
         public override void OnBindViewHolder(AndroidX.RecyclerView.Widget.RecyclerView.ViewHolder holder, int position)

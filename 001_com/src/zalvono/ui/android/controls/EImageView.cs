@@ -693,8 +693,7 @@ namespace com.zalvono.ui.android.controls
                     ny = (availableH - nh) / 2;
                     break;
             }
-            RectF rct = new RectF((float)nx, (float)ny, (float)(nx + nw), (float)(ny + nh));
-            return rct;
+            return new RectF((float)nx, (float)ny, (float)(nx + nw), (float)(ny + nh));
         }
 
 
