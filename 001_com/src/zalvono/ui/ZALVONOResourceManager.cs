@@ -827,7 +827,7 @@ namespace com.zalvono.ui
                 return orientation;
             }
 
-            if ((int)Android.OS.Build.VERSION.SdkInt < 24)
+            if (Android.OS.Build.VERSION.SdkInt < Android.OS.BuildVersionCodes.N)
             {
                 return orientation;
             }

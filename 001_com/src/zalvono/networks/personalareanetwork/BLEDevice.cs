@@ -286,7 +286,7 @@ namespace com.zalvono.networks.personalareanetwork
 
 			      // Callbacks from a GATT object other than the current one are ignored (below API 21
 			      // only once one is stored), so a closed earlier connection cannot change this device's state.
-			      if ((this.pNativePeripheralGatt != gatt) && !((int)Build.VERSION.SdkInt < 21 && this.pNativePeripheralGatt == null)) 
+			      if ((this.pNativePeripheralGatt != gatt) && !(Build.VERSION.SdkInt < BuildVersionCodes.Lollipop && this.pNativePeripheralGatt == null)) 
 			      {
 				        return;
 			      }
@@ -296,7 +296,7 @@ namespace com.zalvono.networks.personalareanetwork
                 case ProfileState.Connected:
                     // Below API 21 ConnectInternal does not store the GATT it creates; this branch
                     // takes it from the callback instead.
-                    if ((int)Build.VERSION.SdkInt < 21)
+                    if (Build.VERSION.SdkInt < BuildVersionCodes.Lollipop)
                     {
                         if (this.pNativePeripheralGatt == null)
                         {
@@ -328,7 +328,7 @@ namespace com.zalvono.networks.personalareanetwork
                     }
                     else
                     {
-                        if((int)Build.VERSION.SdkInt >= 21)
+                        if(Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
                             Console.WriteLine("GATT IS NULL - ALREADY CLOSED?");
                     }
 
@@ -353,7 +353,7 @@ namespace com.zalvono.networks.personalareanetwork
 
         internal void ConnectInternal()
         {
-			      if ((int)Build.VERSION.SdkInt >= 21) 
+			      if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop) 
 			      {
 				        pNativePeripheralGatt = pNativePeripheral.ConnectGatt(pParentManager.CurrentContext, AllowAutoConnect, this, BluetoothTransports.Le);
 			      } 

@@ -575,7 +575,7 @@ namespace com.zalvono.networks.personalareanetwork
                 this.InitManager();
                 // API 21 and later need an adapter and an LE scanner; when either is missing it
                 // returns false and ScanFailed is raised.
-                if ((int)Build.VERSION.SdkInt >= 21)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
                 {
                     if (bluetoothAdapter == null)
                         return false;
@@ -602,7 +602,7 @@ namespace com.zalvono.networks.personalareanetwork
                 return;
             }
             // Below API 21 the scan is stopped before connecting.
-            if ((int)Android.OS.Build.VERSION.SdkInt < 21)
+            if (Android.OS.Build.VERSION.SdkInt < Android.OS.BuildVersionCodes.Lollipop)
             {
                 StopScan();
             }

@@ -52,7 +52,7 @@ namespace com.zalvono.ui.android.controls
                         Context ctx;
                         // Below API 23 the fragment's Context property is not available, so the
                         // activity is used instead.
-                        if ((int)Android.OS.Build.VERSION.SdkInt < 23)
+                        if (Android.OS.Build.VERSION.SdkInt < Android.OS.BuildVersionCodes.M)
                             ctx = pParentMapFragment.Activity;
                         else
                             ctx = pParentMapFragment.Context;

@@ -162,7 +162,7 @@ namespace com.zalvono.ui.android.controls
 
                 // StaticLayout.Builder is used from API 23. Below that the constructor is used,
                 // and its centred case takes the full width without the corner inset.
-                if ((int)Android.OS.Build.VERSION.SdkInt >= 23)
+                if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.M)
                 {
                     var pBuilder = StaticLayout.Builder.Obtain(pTxt, 0, pTxt.Length(), txtPaint, Width - (pCornerRadius * 2))
                           .SetLineSpacing(0, 1.0f)
@@ -211,7 +211,7 @@ namespace com.zalvono.ui.android.controls
             {
                 // The wrapped path lays out the spanned (possibly HTML) text with no line limit.
                 // pCornerRadius is still 0 here, so the full width is used.
-                if ((int)Android.OS.Build.VERSION.SdkInt >= 23)
+                if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.M)
                 {
                     var pBuilder = StaticLayout.Builder.Obtain(pTextSpanned, 0, pTextSpanned.Length(), txtPaint, this.Width - (pCornerRadius * 2))
                            .SetLineSpacing(0, 1.0f)
@@ -421,7 +421,7 @@ namespace com.zalvono.ui.android.controls
                     if (pText.StartsWith("<html>") == true)
                     {
                         ISpanned pSpanned = null;
-                        if ((int)Android.OS.Build.VERSION.SdkInt >= 24)
+                        if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.N)
                         {
                             pSpanned = HtmlCompat.FromHtml(Text, HtmlCompat.FromHtmlOptionUseCssColors);
                         }

@@ -256,7 +256,7 @@ namespace com.zalvono.ui.android.controls
 
                 // Both branches run the same conversion, so the result does not depend on the SDK
                 // level.
-                if ((int)Build.VERSION.SdkInt >= 24)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.N)
                 {
                     base.TextFormatted = (Java.Lang.ICharSequence)UISupport.ToAndroidAttributeString(pFText);
                 }
