@@ -372,11 +372,11 @@ namespace com.zalvono.ui.android.controls
 			int arrSize = (int)(textSize * ARROW_SIZE_MULTIPLIER);
 
 			int textTop; // y of title
-			// TextPosition 0 prefers placing the text above and falls back to below when the whole
+			// TextPosition Above prefers placing the text above and falls back to below when the whole
 			// stack would come closer to the top than the minimum distance. Any other value
 			// prefers below, with above as the fallback. The choice is written back to the
 			// element.
-			if ((int)(((TutorialView)AttachedWidget).TextPosition) == 0)
+			if (((TutorialView)AttachedWidget).TextPosition == TutorialTextPositionEnum.Above)
 			{
 				if ((System.Convert.ToInt32(shapeRect.Top) - TEXT_ELEMENT_V_SPACE - arrSize - CHECK_BOX_V_SPACING - (textHeight) - titleMargin - ((TutorialView)AttachedWidget).TitleUnderlineWidth - titleMargin - titleHeight) >= MIN_TEXT_SCREENBORDER_V_DISTANCE)
 				{
