@@ -957,11 +957,11 @@ namespace com.zalvono.ui.android.controls {
 
                 ZALVONOWindowFragment currentFragment = (ZALVONOWindowFragment)SupportFragmentManager.FindFragmentById(pFrameContent.Id);
 
-                // Request codes 948, 513, 954, 342, 291 and 100 are matched only here. Each must
+                // The request codes of ZALVONOWindowDialogPickers are matched only here. Each must
                 // equal the code used when the matching picker or camera activity was started, or
                 // its result falls through unhandled. Any handler that sets args.Handled earlier
                 // skips all of them.
-                if (requestCode == 948 && resultCode == Result.Ok)
+                if (requestCode == ZALVONOWindowDialogPickers.PICK_IMAGE && resultCode == Result.Ok)
                 {  // PictureTaken
                     if (data == null) return;
                     Stream stream = ContentResolver.OpenInputStream(data.Data);
@@ -1014,7 +1014,7 @@ namespace com.zalvono.ui.android.controls {
                     }
 
                 }
-                if (requestCode == 513 && resultCode == Result.Ok) // Image Picked
+                if (requestCode == ZALVONOWindowDialogPickers.PICK_IMAGE_OR_VIDEO && resultCode == Result.Ok) // Image Picked
                 {
                     if (data == null) return;
                     Stream stream = ContentResolver.OpenInputStream(data.Data);
@@ -1048,15 +1048,15 @@ namespace com.zalvono.ui.android.controls {
 
                 }
 
-                if (requestCode == 954 && resultCode == Result.Ok) {
+                if (requestCode == ZALVONOWindowDialogPickers.PICK_FILE && resultCode == Result.Ok) {
                     ((BaseView)currentFragment.BaseView).OnFileSelected(data.Data.ToString());
                 }
 
-                if (requestCode == 342 && resultCode == Result.Ok) {
+                if (requestCode == ZALVONOWindowDialogPickers.REQUEST_VIDEO_CAPTURE && resultCode == Result.Ok) {
                     ((ZALVONOWindowDialogPickers)((BaseView)currentFragment.BaseView).Pickers).AndroidVideoRecordCompleted();
                 }
 
-                if (requestCode == 291 && resultCode == Result.Ok)
+                if (requestCode == ZALVONOWindowDialogPickers.REQUEST_IMAGE_CAPTURE && resultCode == Result.Ok)
                 {
 
                     // The camera wrote its output to pictureOutputFilename, so the orientation is
@@ -1096,7 +1096,7 @@ namespace com.zalvono.ui.android.controls {
                     ((ZALVONOWindowDialogPickers)((BaseView)currentFragment.BaseView).Pickers).AndroidImageFromCameraCallBackCompleted();
                 }
 
-                if (requestCode == 100 && resultCode == Result.Ok) {
+                if (requestCode == ZALVONOWindowDialogPickers.SAVE_AS_DOCUMENT && resultCode == Result.Ok) {
                     Stream stream = ContentResolver.OpenInputStream(data.Data);
                     Stream streamDes = ContentResolver.OpenOutputStream(data.Data);
 

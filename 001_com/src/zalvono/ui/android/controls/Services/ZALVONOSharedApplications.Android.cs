@@ -77,7 +77,7 @@ namespace com.zalvono.ui.android.controls.Services
         public void SaveFile(string FilePath, iZALVONOApplicationWindow window)
         {
             // The whole file is held in memory in a shared buffer until the result for request
-            // code 100 arrives.
+            // code SAVE_AS_DOCUMENT arrives.
             ZALVONOWindowDialogPickers.Buffer = System.IO.File.ReadAllBytes(FilePath);
 
             string NameOfFile = new System.IO.FileInfo(FilePath).Name;
@@ -85,7 +85,7 @@ namespace com.zalvono.ui.android.controls.Services
             signocument.SetType("*/*");
             signocument.AddCategory(Intent.CategoryOpenable);
             signocument.PutExtra(Intent.ExtraTitle, NameOfFile);
-            ((Activity)window).StartActivityForResult(signocument, 100);
+            ((Activity)window).StartActivityForResult(signocument, ZALVONOWindowDialogPickers.SAVE_AS_DOCUMENT);
         }
 
         /// <summary>
