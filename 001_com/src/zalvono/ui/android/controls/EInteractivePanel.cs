@@ -370,7 +370,7 @@ namespace com.zalvono.ui.android.controls
             BaseWidget cW = AttachedWidget;
             if (cW.IsIndipendentLayout)
             {
-                var hWdm = 0;
+                var measuredWidth = 0;
                 int visualWidth = 0, visualHeight = 0;
                 bool fromKnownDimensions = false;
 
@@ -387,14 +387,14 @@ namespace com.zalvono.ui.android.controls
                 switch (widthMode)
                 {
                     case MeasureSpecMode.Exactly:
-                        hWdm = widthSize;
+                        measuredWidth = widthSize;
                         fromKnownDimensions = true;
                         break;
                     case MeasureSpecMode.AtMost:
-                        hWdm = System.Math.Min(visualWidth, widthSize);
+                        measuredWidth = System.Math.Min(visualWidth, widthSize);
                         break;
                     default:
-                        hWdm = visualWidth;
+                        measuredWidth = visualWidth;
                         break;
                 }
                 switch (heightMode)
@@ -412,8 +412,8 @@ namespace com.zalvono.ui.android.controls
                 }
                 if (fromKnownDimensions)
                 {
-                    cW.SetSizeAndPositionV3(0, 0, hWdm, heightSize, AttachedWidget.Context.DeviceInfo, true, true, AttachedWidget.Context.GetScanID(), true, true);
-                    pLastWidth = hWdm;
+                    cW.SetSizeAndPositionV3(0, 0, measuredWidth, heightSize, AttachedWidget.Context.DeviceInfo, true, true, AttachedWidget.Context.GetScanID(), true, true);
+                    pLastWidth = measuredWidth;
                     pLastHeight = heightSize;
                 }
             }

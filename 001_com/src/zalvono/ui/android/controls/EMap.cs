@@ -114,9 +114,9 @@ namespace com.zalvono.ui.android.controls
             object wObj;
             BaseWidget wRes = null;
 
-            string wwtp = widgetType.ToString();
+            string widgetTypeName = widgetType.ToString();
 
-            wObj = System.Activator.CreateInstance(AttachedWidget.Context.ResourceManager.EXEAssembly.ToString(), wwtp).Unwrap();
+            wObj = System.Activator.CreateInstance(AttachedWidget.Context.ResourceManager.EXEAssembly.ToString(), widgetTypeName).Unwrap();
             if (wObj is BaseWidget)
             {
                 wRes = (BaseWidget)wObj;

@@ -140,17 +140,17 @@ namespace com.zalvono.ui.android.controls
 
             // Half-transparent copy of the fore colour, used by the dot style for dots not yet
             // reached. A fore alpha of 255 gives 127.
-            ARGBColor bimb = new ARGBColor();
+            ARGBColor halfAlphaForeColor = new ARGBColor();
             Single newRpos = 0;
             Single textSize = 0;
 
 
             if (myWidget.Style.ForeColor != null)
             {
-                bimb.R = myWidget.Style.ForeColor.R;
-                bimb.G = myWidget.Style.ForeColor.G;
-                bimb.B = myWidget.Style.ForeColor.B;
-                bimb.A = (byte)(myWidget.Style.ForeColor.A / 2);
+                halfAlphaForeColor.R = myWidget.Style.ForeColor.R;
+                halfAlphaForeColor.G = myWidget.Style.ForeColor.G;
+                halfAlphaForeColor.B = myWidget.Style.ForeColor.B;
+                halfAlphaForeColor.A = (byte)(myWidget.Style.ForeColor.A / 2);
             }
 
             Android.Graphics.Color c1 = myWidget.Style.ForeColor.ToAndroidColor();
@@ -373,37 +373,37 @@ namespace com.zalvono.ui.android.controls
                         var b21 = customSection.SecondColor.ToAndroidColor();
                         // A new paint is made for each section on every draw, so gradient and
                         // colour settings do not carry over between sections.
-                        Paint cPintr = new Paint();
-                        cPintr.Dither = true;
-                        cPintr.SetStyle(Paint.Style.Fill);
-                        cPintr.StrokeJoin = Paint.Join.Round;
-                        cPintr.StrokeCap = Paint.Cap.Round;
-                        cPintr.AntiAlias = true;
+                        Paint sectionPaint = new Paint();
+                        sectionPaint.Dither = true;
+                        sectionPaint.SetStyle(Paint.Style.Fill);
+                        sectionPaint.StrokeJoin = Paint.Join.Round;
+                        sectionPaint.StrokeCap = Paint.Cap.Round;
+                        sectionPaint.AntiAlias = true;
                         if (customSection.ColorType == pbcsColorType.gradient)
                         {
-                            cPintr.SetShader(new LinearGradient(pos, 0, toPos, 0, b11, b21, Shader.TileMode.Mirror));
+                            sectionPaint.SetShader(new LinearGradient(pos, 0, toPos, 0, b11, b21, Shader.TileMode.Mirror));
                         }
                         else
                         {
-                            cPintr.Color = b11;
+                            sectionPaint.Color = b11;
                         }
                         // The round, leftRound and rightRound corner styles all draw the same
                         // fully rounded rectangle.
                         if (customSection.CornerStyle == pbcsCornerStyle.round)
                         {
-                            canvas.DrawRoundRect(new RectF(pos, 0, toPos, Height), Height / 2.0f, Height / 2.0f, cPintr);
+                            canvas.DrawRoundRect(new RectF(pos, 0, toPos, Height), Height / 2.0f, Height / 2.0f, sectionPaint);
                         }
                         else if (customSection.CornerStyle == pbcsCornerStyle.leftRound)
                         {
-                            canvas.DrawRoundRect(new RectF(pos, 0, toPos, Height), Height / 2.0f, Height / 2.0f, cPintr);
+                            canvas.DrawRoundRect(new RectF(pos, 0, toPos, Height), Height / 2.0f, Height / 2.0f, sectionPaint);
                         }
                         else if (customSection.CornerStyle == pbcsCornerStyle.rightRound)
                         {
-                            canvas.DrawRoundRect(new RectF(pos, 0, toPos, Height), Height / 2.0f, Height / 2.0f, cPintr);
+                            canvas.DrawRoundRect(new RectF(pos, 0, toPos, Height), Height / 2.0f, Height / 2.0f, sectionPaint);
                         }
                         else
                         {
-                            canvas.DrawRect(new RectF(pos, 0, toPos, Height), cPintr);
+                            canvas.DrawRect(new RectF(pos, 0, toPos, Height), sectionPaint);
                         }
 
                     }
@@ -439,7 +439,7 @@ namespace com.zalvono.ui.android.controls
                             }
                             else
                             {
-                                paint.Color = bimb.ToAndroidColor();
+                                paint.Color = halfAlphaForeColor.ToAndroidColor();
                                 canvas.DrawCircle((float)X, (float)Y, R, paint);
                             }
                         }

@@ -742,9 +742,9 @@ namespace com.zalvono.ui.android.controls {
                     if (options.Animated) {
                         // A bottom dialog slides in from its own height below its final position,
                         // over AnimationDurationInSec converted to ms.
-                        TranslateAnimation ttt = new TranslateAnimation(0, 0, (float)wb.Height, 0);
-                        ttt.Duration = (long)(options.AnimationDurationInSec * 1000);
-                        swapAnim = ttt;
+                        TranslateAnimation slideIn = new TranslateAnimation(0, 0, (float)wb.Height, 0);
+                        slideIn.Duration = (long)(options.AnimationDurationInSec * 1000);
+                        swapAnim = slideIn;
                     }
                 }
                 else { 
