@@ -225,13 +225,13 @@ namespace com.torverio.mobile
 			RootView.SuspendLayout();
 			this.DesignOptions = new iViewDesignOptions() {
 				LayoutName="<Row>",
-				DesignWidth=(int)350,
-				DesignHeight=(int)0,
+				DesignWidth=350,
+				DesignHeight=0,
 				DesignOrientation="Portrait",
 			};
 			this.IsOnMeasureRunning = false;
-			this.LastMeasuredWidth = (int)0;
-			this.LastMeasuredHeight = (int)0;
+			this.LastMeasuredWidth = 0;
+			this.LastMeasuredHeight = 0;
 			this.Style.ForeColor2 = null;
 			this.Style.HintColor = null;
 			this.Style.BackColor = new ARGBColor(255, 255, 255, 255);
@@ -353,8 +353,8 @@ namespace com.torverio.mobile
 									Circle child1_1_child2_1_child2_child1 = new Circle();
 									child1_1_child2_1_child2_child1.SuspendLayout();
 									child1_1_child2_1_child2_child1.ShowShadow = false;
-									child1_1_child2_1_child2_child1.OuterRay = (int)100;
-									child1_1_child2_1_child2_child1.InnerRay = (int)0;
+									child1_1_child2_1_child2_child1.OuterRay = 100;
+									child1_1_child2_1_child2_child1.InnerRay = 0;
 									child1_1_child2_1_child2_child1.Layout.Width = (double?)(double)10;
 									child1_1_child2_1_child2_child1.Layout.Height = (double?)(double)10;
 									child1_1_child2_1_child2_child1.Style.ForeColor = new ARGBColor(255, 221, 100, 85);
@@ -372,7 +372,7 @@ namespace com.torverio.mobile
 									child1_1_child2_1_child2_child2.AutoSize = false;
 									child1_1_child2_1_child2_child2.MultiLanguage = true;
 									child1_1_child2_1_child2_child2.InstanceName = "";
-									child1_1_child2_1_child2_child2.Layout.Col = (int)1;
+									child1_1_child2_1_child2_child2.Layout.Col = 1;
 									child1_1_child2_1_child2_child2.Style.ForeColor = new ARGBColor(255, 221, 100, 85);
 									child1_1_child2_1_child2_child2.Style.ForeColor2 = null;
 									child1_1_child2_1_child2_child2.Style.HintColor = null;
@@ -429,7 +429,7 @@ namespace com.torverio.mobile
 									child1_1_child2_1_child3_child2.SourceID = "product_qrtag_off";
 									child1_1_child2_1_child3_child2.ScaleMode = enumScaleMode.smScale;
 									child1_1_child2_1_child3_child2.InstanceName = "ivQRTag";
-									child1_1_child2_1_child3_child2.Layout.Col = (int)2;
+									child1_1_child2_1_child3_child2.Layout.Col = 2;
 									child1_1_child2_1_child3_child2.Layout.Width = (double?)(double)20;
 									child1_1_child2_1_child3_child2.Layout.Height = (double?)(double)20;
 									child1_1_child2_1_child3_child2.Layout.Visibility = Visibility.Invisible;
@@ -443,7 +443,7 @@ namespace com.torverio.mobile
 									child1_1_child2_1_child3_child3.SourceID = "product_microchip_off";
 									child1_1_child2_1_child3_child3.ScaleMode = enumScaleMode.smScale;
 									child1_1_child2_1_child3_child3.InstanceName = "ivMicrochip";
-									child1_1_child2_1_child3_child3.Layout.Col = (int)1;
+									child1_1_child2_1_child3_child3.Layout.Col = 1;
 									child1_1_child2_1_child3_child3.Layout.Width = (double?)(double)20;
 									child1_1_child2_1_child3_child3.Layout.Height = (double?)(double)20;
 									child1_1_child2_1_child3_child3.ResumeLayout(true);
@@ -454,7 +454,7 @@ namespace com.torverio.mobile
 							child1_1_child2_1.Children.Add(child1_1_child2_1_child3);
 					child1_1_child2_1.ResumeLayout(true);
 					child1_1_child2.Children.Add(child1_1_child2_1);
-					child1_1_child2.Layout.Col = (int)1;
+					child1_1_child2.Layout.Col = 1;
 					child1_1_child2.Layout.Margin.Right = (double)5;
 					child1_1_child2.Layout.Margin.Left = (double)5;
 					child1_1_child2.Layout.VerticalAlignment = VerticalAlignment.Center;
@@ -470,7 +470,7 @@ namespace com.torverio.mobile
 					child1_1_child3.NoWrap = false;
 					child1_1_child3.MultiLanguage = true;
 					child1_1_child3.InstanceName = "tvLost";
-					child1_1_child3.Layout.Col = (int)1;
+					child1_1_child3.Layout.Col = 1;
 					child1_1_child3.Layout.MinWidth = (double?)(double)60;
 					child1_1_child3.Layout.Height = (double?)(double)28;
 					child1_1_child3.Layout.Padding.Top = (double)3;
@@ -487,7 +487,7 @@ namespace com.torverio.mobile
 					child1_1_child3.Style.Opacity = (double)1;
 					child1_1_child3.Style.TextAlignment = TextAlignment.Center;
 					child1_1_child3.Style.FontSize = (int?)7;
-					child1_1_child3.Style.CornerRadius = (int)8;
+					child1_1_child3.Style.CornerRadius = 8;
 					child1_1_child3.ResumeLayout(true);
 					child1_1.Children.Add(child1_1_child3);
 			
@@ -497,7 +497,7 @@ namespace com.torverio.mobile
 					child1_1_child4.Source.Path = "Resources\\Icons\\arrow_right.png";
 					child1_1_child4.RenderBackColor = null;
 					child1_1_child4.ScaleMode = enumScaleMode.smScale;
-					child1_1_child4.Layout.Col = (int)2;
+					child1_1_child4.Layout.Col = 2;
 					child1_1_child4.Layout.Width = (double?)(double)18;
 					child1_1_child4.Layout.Height = (double?)(double)18;
 					child1_1_child4.ResumeLayout(true);
@@ -517,7 +517,7 @@ namespace com.torverio.mobile
 					// Alpha 15 of 255 gives a faint tint of the text colour behind the row.
 					child1.Style.BackColor = new ARGBColor(15, 57, 65, 55);
 					child1.Style.Opacity = (double)1;
-					child1.Style.CornerRadius = (int)30;
+					child1.Style.CornerRadius = 30;
 					child1.ResumeLayout(true);
 					RootView.Children.Add(child1);
 			this.RootView.Style.ForeColor2 = null;

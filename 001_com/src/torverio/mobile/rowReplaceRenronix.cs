@@ -34,13 +34,13 @@ namespace com.torverio.mobile
 			RootView.SuspendLayout();
 			this.DesignOptions = new iViewDesignOptions() {
 				LayoutName="<Row>",
-				DesignWidth=(int)350,
-				DesignHeight=(int)0,
+				DesignWidth=350,
+				DesignHeight=0,
 				DesignOrientation="Portrait",
 			};
 			this.IsOnMeasureRunning = false;
-			this.LastMeasuredWidth = (int)0;
-			this.LastMeasuredHeight = (int)0;
+			this.LastMeasuredWidth = 0;
+			this.LastMeasuredHeight = 0;
 			this.Style.ForeColor2 = null;
 			this.Style.HintColor = null;
 			this.Style.BackColor = new ARGBColor(255, 255, 255, 255);
@@ -96,7 +96,7 @@ namespace com.torverio.mobile
 						child1_1_child2.Text = "replace_renronix";
 						child1_1_child2.MultiLanguage = true;
 						child1_1_child2.InstanceName = "";
-						child1_1_child2.Layout.Col = (int)1;
+						child1_1_child2.Layout.Col = 1;
 						child1_1_child2.Layout.Margin.Right = (double)5;
 						child1_1_child2.Layout.Margin.Left = (double)5;
 						child1_1_child2.Style.ForeColor = new ARGBColor(255, 57, 65, 55);
@@ -113,7 +113,7 @@ namespace com.torverio.mobile
 						child1_1_child3.Source.Path = "Resources\\Icons\\arrow_right.png";
 						child1_1_child3.RenderBackColor = null;
 						child1_1_child3.ScaleMode = enumScaleMode.smScale;
-						child1_1_child3.Layout.Col = (int)2;
+						child1_1_child3.Layout.Col = 2;
 						child1_1_child3.Layout.Width = (double?)(double)18;
 						child1_1_child3.Layout.Height = (double?)(double)18;
 						child1_1_child3.ResumeLayout(true);
@@ -132,7 +132,7 @@ namespace com.torverio.mobile
 						child1.Style.HintColor = null;
 						child1.Style.BackColor = new ARGBColor(15, 57, 65, 55);
 						child1.Style.Opacity = (double)1;
-						child1.Style.CornerRadius = (int)30;
+						child1.Style.CornerRadius = 30;
 						child1.ResumeLayout(true);
 						RootView.Children.Add(child1);
 			this.RootView.Style.ForeColor2 = null;

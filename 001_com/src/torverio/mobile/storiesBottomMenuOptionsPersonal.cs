@@ -132,8 +132,8 @@ namespace com.torverio.mobile
             // margins on both sides has 320 - 40 = 280 of width at design size.
             DesignOptions = new iViewDesignOptions();
             DesignOptions.LayoutName = "iPhone5S";
-            DesignOptions.DesignWidth = (Int32)320;
-            DesignOptions.DesignHeight = (Int32)568;
+            DesignOptions.DesignWidth = 320;
+            DesignOptions.DesignHeight = 568;
             DesignOptions.DesignOrientation = "Portrait";
             // The measure flags and cached sizes start cleared, so the first measure pass is not
             // skipped as a repeat of a 0 x 0 result.

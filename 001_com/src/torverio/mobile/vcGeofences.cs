@@ -453,7 +453,7 @@ namespace com.torverio.mobile
 				// Starts collapsed; UpdateUI shows it only when the cached zone list is empty.
 				TextView2.Layout.Visibility= com.zalvono.ui.Visibility.Collapse;
 				TextView2.Layout.VerticalAlignment = com.zalvono.ui.VerticalAlignment.Center;
-				TextView2.Style.ForeColor= new  com.zalvono.ui.ARGBColor((int)255, (int)57, (int)65, (int)55);
+				TextView2.Style.ForeColor= new  com.zalvono.ui.ARGBColor(255, 57, 65, 55);
 				TextView2.Style.ForeColor2 = null;
 				TextView2.Style.HintColor = null;
 				TextView2.Style.Opacity= 1;
@@ -465,7 +465,7 @@ namespace com.torverio.mobile
 			RootView.Children.Add(GridView1);
 			RootView.Style.ForeColor2 = null;
 			RootView.Style.HintColor = null;
-			RootView.Style.BackColor= new  com.zalvono.ui.ARGBColor((int)255, (int)255, (int)255, (int)255);
+			RootView.Style.BackColor= new  com.zalvono.ui.ARGBColor(255, 255, 255, 255);
 			RootView.Style.Opacity= 1;
 			LoadingEffectDurationMilliseconds = 2000;
 			

@@ -147,12 +147,12 @@ namespace com.torverio.mobile {
         /// </summary>
         public vcSettingsMap()  {
             CreateViewComponents();
-            tvTitle = (TextView) this.FindViewByInstanceName<TextView>("tvTitle");
-            btnBack = (Button) this.FindViewByInstanceName<Button>("btnBack");
+            tvTitle = this.FindViewByInstanceName<TextView>("tvTitle");
+            btnBack = this.FindViewByInstanceName<Button>("btnBack");
   
-            obLiveTrack = (operationButton) this.FindViewByInstanceName<operationButton>("obLiveTrack");
-            obLiveSpeed = (operationButton) this.FindViewByInstanceName<operationButton>("obLiveSpeed");
-            obLiveDistance = (operationButton) this.FindViewByInstanceName<operationButton>("obLiveDistance");
+            obLiveTrack = this.FindViewByInstanceName<operationButton>("obLiveTrack");
+            obLiveSpeed = this.FindViewByInstanceName<operationButton>("obLiveSpeed");
+            obLiveDistance = this.FindViewByInstanceName<operationButton>("obLiveDistance");
         }
         
         private void CreateViewComponents() {

@@ -252,17 +252,17 @@ namespace com.torverio.mobile
                     if (this.pKMClient.KMSession.UserData.RegistrationPhoneValidated)
                     {
                         this.ivState.Source.Path = "Resources\\Icons\\selected.png";
-                        this.tvNote.Text = this.CommonGetTText("phone_management_confirmed", (string[]) Array.Empty<string>());
+                        this.tvNote.Text = this.CommonGetTText("phone_management_confirmed", Array.Empty<string>());
                         this.tvNote.Style.ForeColor = ColorsUtils.Secondary;
-                        this.btnAction.NormalState.Title = this.CommonGetTText("edit", (string[]) Array.Empty<string>());
+                        this.btnAction.NormalState.Title = this.CommonGetTText("edit", Array.Empty<string>());
                         this.btnAction.Layout.Visibility = Visibility.Visible;
                     }
                     else
                     {
                         this.ivState.Source.Path = "Resources\\Dialogs\\sms_alert.png";
-                        this.tvNote.Text = this.CommonGetTText("phone_management_desc", (string[]) Array.Empty<string>());
+                        this.tvNote.Text = this.CommonGetTText("phone_management_desc", Array.Empty<string>());
                         this.tvNote.Style.ForeColor = ColorsUtils.Red;
-                        this.btnAction.NormalState.Title = this.CommonGetTText("add", (string[]) Array.Empty<string>());
+                        this.btnAction.NormalState.Title = this.CommonGetTText("add", Array.Empty<string>());
                         this.btnAction.Layout.Visibility = Visibility.Visible;
                     }
                 }
@@ -274,7 +274,7 @@ namespace com.torverio.mobile
                     this.SetCountryCode();
                     this.panelStep1.Layout.Visibility = Visibility.Visible;
                     this.panelStep2.Layout.Visibility = Visibility.Invisible;
-                    this.btnAction.NormalState.Title = this.CommonGetTText("next", (string[]) Array.Empty<string>());
+                    this.btnAction.NormalState.Title = this.CommonGetTText("next", Array.Empty<string>());
                     this.btnAction.Layout.Visibility = Visibility.Visible;
                 }
                 if (this.pViewStep != vcUserProfilePhoneSettings.ViewSteps.Step2)
@@ -284,7 +284,7 @@ namespace com.torverio.mobile
                 this.tvInfo.Text = this.CommonGetTText("nrp_insert_confirmation_code_note", this.pPhoneNumber);
                 this.panelStep1.Layout.Visibility = Visibility.Invisible;
                 this.panelStep2.Layout.Visibility = Visibility.Visible;
-                this.btnAction.NormalState.Title = this.CommonGetTText("next", (string[]) Array.Empty<string>());
+                this.btnAction.NormalState.Title = this.CommonGetTText("next", Array.Empty<string>());
                 this.btnAction.Layout.Visibility = Visibility.Visible;
             }));
         }
@@ -356,7 +356,7 @@ namespace com.torverio.mobile
             this.pPhoneNumber = this.tbPhoneNumber.Text;
             if (string.IsNullOrEmpty(this.pCountryCode) || string.IsNullOrEmpty(this.pPhoneNumber) || ViewHelper.IsPhoneNumber(this.pPhoneNumber))
             {
-                DialogManager.Instance.ShowDialogSingleButton((BaseView) this, "Resources/Dialogs/Alert.png", this.CommonGetTText("warning", (string[]) Array.Empty<string>()), this.CommonGetTText("invalid_phonenumber", (string[]) Array.Empty<string>()), "OK", (Action) null);
+                DialogManager.Instance.ShowDialogSingleButton((BaseView) this, "Resources/Dialogs/Alert.png", this.CommonGetTText("warning", Array.Empty<string>()), this.CommonGetTText("invalid_phonenumber", Array.Empty<string>()), "OK", (Action) null);
             }
             else
             {
@@ -401,10 +401,10 @@ namespace com.torverio.mobile
                         this.UpdateUI(vcUserProfilePhoneSettings.ViewSteps.Step2);
                         break;
                     case enumRequestValidationCodeResults.RETURN_ATTEMPS_WAIT:
-                        DialogManager.Instance.ShowDialog_Standard_Alert((BaseView) this, this.CommonGetTText("warning", (string[]) Array.Empty<string>()), this.CommonGetTText("max_attemps_reached", (string[]) Array.Empty<string>()));
+                        DialogManager.Instance.ShowDialog_Standard_Alert((BaseView) this, this.CommonGetTText("warning", Array.Empty<string>()), this.CommonGetTText("max_attemps_reached", Array.Empty<string>()));
                         break;
                     case enumRequestValidationCodeResults.RETURN_PHONE_NUMBER_ALREADY_USED:
-                        DialogManager.Instance.ShowDialog_Standard_Alert((BaseView) this, this.CommonGetTText("warning", (string[]) Array.Empty<string>()), this.CommonGetTText("nrp_phone_already_used", (string[]) Array.Empty<string>()));
+                        DialogManager.Instance.ShowDialog_Standard_Alert((BaseView) this, this.CommonGetTText("warning", Array.Empty<string>()), this.CommonGetTText("nrp_phone_already_used", Array.Empty<string>()));
                         break;
                 }
             }));
@@ -453,7 +453,7 @@ namespace com.torverio.mobile
                     this.UpdateUI(vcUserProfilePhoneSettings.ViewSteps.Default);
                 }
                 else
-                    DialogManager.Instance.ShowDialog_Standard_Alert((BaseView) this, this.CommonGetTText("warning", (string[]) Array.Empty<string>()), this.CommonGetTText("nrp_code_is_not_valid", (string[]) Array.Empty<string>()));
+                    DialogManager.Instance.ShowDialog_Standard_Alert((BaseView) this, this.CommonGetTText("warning", Array.Empty<string>()), this.CommonGetTText("nrp_code_is_not_valid", Array.Empty<string>()));
             }));
         }
 
@@ -473,7 +473,7 @@ namespace com.torverio.mobile
             string waitfor = ViewHelper.RemainingTime(EndDateTime);
             while (!string.IsNullOrEmpty(waitfor))
             {
-                this.RunOnUIThread((Action) (() => this.tvResendCode.Text = this.CommonGetTText("nrp_insert_confirmation_code_resend_code", (string[]) Array.Empty<string>()) + " (" + waitfor + ")"));
+                this.RunOnUIThread((Action) (() => this.tvResendCode.Text = this.CommonGetTText("nrp_insert_confirmation_code_resend_code", Array.Empty<string>()) + " (" + waitfor + ")"));
                 // Each await gives the UI thread back between ticks; the label updates themselves
                 // are marshalled through RunOnUIThread because the code after the await may resume
                 // on another thread.
@@ -482,7 +482,7 @@ namespace com.torverio.mobile
             }
             this.RunOnUIThread((Action) (() =>
             {
-                this.tvResendCode.Text = this.CommonGetTText("nrp_insert_confirmation_code_resend_code", (string[]) Array.Empty<string>());
+                this.tvResendCode.Text = this.CommonGetTText("nrp_insert_confirmation_code_resend_code", Array.Empty<string>());
                 this.pResendCodeDisabled = false;
                 this.tvResendCode.Style.ForeColor = ColorsUtils.ColorTextLink;
             }));

@@ -220,7 +220,7 @@ namespace com.torverio.mobile
             buttonline.SelectedState.Style.Opacity = 1;
             buttonline.ImagePosition = enumImagePosition.ipTop;
             buttonline.IconScale = enumScaleMode.smScale;
-            buttonline.ImageSize = (int)22;
+            buttonline.ImageSize = 22;
             buttonline.ButtonStyle = enumButtonStyle.bsImage;
             buttonline.CloseKeyboardOnTap = true;
             buttonline.IsLoading = false;
@@ -382,7 +382,7 @@ namespace com.torverio.mobile
             
             ProgressBar progressbar = new ProgressBar();
             progressbar.SuspendLayout();
-            progressbar.SpaceBetweenSections = (int)4;
+            progressbar.SpaceBetweenSections = 4;
             progressbar.LabelStyle = new Style();
             progressbar.LabelStyle.ForeColor2 = null;
             progressbar.LabelStyle.HintColor = null;
@@ -390,9 +390,9 @@ namespace com.torverio.mobile
             // Multi-section style draws one segment per story. SectionNumber and MaxValue are set
             // in UpdateUI.
             progressbar.ProgressStyle = enumProgressStyle.pbsMultiSection;
-            progressbar.MinValue = (int)0;
-            progressbar.Value = (int)0;
-            progressbar.RenderedValue = (int)0;
+            progressbar.MinValue = 0;
+            progressbar.Value = 0;
+            progressbar.RenderedValue = 0;
             progressbar.InstanceName = "pbProgress";
             progressbar.Layout.Height = 3;
             progressbar.Layout.Margin.Top = (double)5;
@@ -405,7 +405,7 @@ namespace com.torverio.mobile
             progressbar.Style.HintColor = null;
             progressbar.Style.BackColor = new ARGBColor(50, 0, 0, 0);
             progressbar.Style.Opacity = 1;
-            progressbar.Style.CornerRadius = (int)1;
+            progressbar.Style.CornerRadius = 1;
             progressbar.ResumeLayout(true);
             panel.Children.Add(progressbar);
             
@@ -416,12 +416,12 @@ namespace com.torverio.mobile
             spriteview.ScaleMode = enumScaleMode.smNone;
             // The sprite sheet cells are 194 units and drawn at half size (97). 61 frames at 9 per
             // row take 7 rows.
-            spriteview.SpriteWidth = (int)194;
-            spriteview.SpriteHeight = (int)194;
+            spriteview.SpriteWidth = 194;
+            spriteview.SpriteHeight = 194;
             spriteview.Loop = true;
             spriteview.StartOnLoad = true;
-            spriteview.SpriteFrames = (int)61;
-            spriteview.SpriteFramesPerRow = (int)9;
+            spriteview.SpriteFrames = 61;
+            spriteview.SpriteFramesPerRow = 9;
             spriteview.SpriteMultiRow = true;
             spriteview.InstanceName = "svLoader";
             spriteview.Layout.Width = 97;
@@ -451,12 +451,12 @@ namespace com.torverio.mobile
             spriteview2.Source = null;
             spriteview2.SourceID = "loader_strip";
             spriteview2.ScaleMode = enumScaleMode.smNone;
-            spriteview2.SpriteWidth = (int)194;
-            spriteview2.SpriteHeight = (int)194;
+            spriteview2.SpriteWidth = 194;
+            spriteview2.SpriteHeight = 194;
             spriteview2.Loop = true;
             spriteview2.StartOnLoad = true;
-            spriteview2.SpriteFrames = (int)61;
-            spriteview2.SpriteFramesPerRow = (int)9;
+            spriteview2.SpriteFrames = 61;
+            spriteview2.SpriteFramesPerRow = 9;
             spriteview2.SpriteMultiRow = true;
             spriteview2.InstanceName = "svWaitingStatus";
             spriteview2.Layout.Width = 40;
@@ -532,7 +532,7 @@ namespace com.torverio.mobile
             buttonline2.SelectedState.Style.Opacity = 1;
             buttonline2.ImagePosition = enumImagePosition.ipTop;
             buttonline2.IconScale = enumScaleMode.smScale;
-            buttonline2.ImageSize = (int)36;
+            buttonline2.ImageSize = 36;
             buttonline2.ButtonStyle = enumButtonStyle.bsImage;
             buttonline2.CloseKeyboardOnTap = true;
             buttonline2.IsLoading = false;
@@ -653,7 +653,7 @@ namespace com.torverio.mobile
             buttonline3.SelectedState.Style.Opacity = 1;
             buttonline3.ImagePosition = enumImagePosition.ipTop;
             buttonline3.IconScale = enumScaleMode.smScale;
-            buttonline3.ImageSize = (int)32;
+            buttonline3.ImageSize = 32;
             buttonline3.ButtonStyle = enumButtonStyle.bsImage;
             buttonline3.CloseKeyboardOnTap = true;
             buttonline3.IsLoading = false;
@@ -775,7 +775,7 @@ namespace com.torverio.mobile
             RootView.Style.HintColor = null;
             RootView.Style.BackColor = new ARGBColor(255, 0, 0, 0);
             RootView.Style.Opacity = 1;
-            LoadingEffectDurationMilliseconds = (int)2000;
+            LoadingEffectDurationMilliseconds = 2000;
             IsLoading = false;
             IsStarted = false;
             RootView.ResumeLayout(true);
