@@ -335,22 +335,22 @@ namespace com.torverio.mobile
 
                     
                     #region "Children"
-                        var it = new RowDefinition();
-                        it.Height = new GridLength(1, GridLengthType.Auto);
-                        gvMain.RowDefinitions.Add(it);
+                        var row = new RowDefinition();
+                        row.Height = new GridLength(1, GridLengthType.Auto);
+                        gvMain.RowDefinitions.Add(row);
 
                         gvMain.ShowCellGrid = false;
 
-                        var itd = new ColDefinition();
+                        var col = new ColDefinition();
                         // The first column is 40 fixed units wide and holds the hour label and the
                         // thin vertical line. The second, star-sized column takes the rest of the
                         // width for the bars.
-                        itd.Width = new GridLength(40, GridLengthType.DependantPixel);
-                        gvMain.ColDefinitions.Add(itd);
+                        col.Width = new GridLength(40, GridLengthType.DependantPixel);
+                        gvMain.ColDefinitions.Add(col);
 
-                        itd = new ColDefinition();
-                        itd.Width = new GridLength(1, GridLengthType.Star);
-                        gvMain.ColDefinitions.Add(itd);
+                        col = new ColDefinition();
+                        col.Width = new GridLength(1, GridLengthType.Star);
+                        gvMain.ColDefinitions.Add(col);
 
                         gvMain.ClipChildren = true;
                         gvMain.IsLoading = false;
