@@ -44,24 +44,24 @@ namespace com.torverio.mobile {
             this.RootView.CloseKeyboardOnTap = true;
             this.RootView.LoadingPerc = 0;
             // 
-            // vcActivityTimeFocus.GridViewF1B55C578AE142F2BC16A35B7CA3E185
+            // vcActivityTimeFocus.mainGrid
             // 
-            com.zalvono.ui.Widgets.GridView GridViewF1B55C578AE142F2BC16A35B7CA3E185 = new com.zalvono.ui.Widgets.GridView();
-            GridViewF1B55C578AE142F2BC16A35B7CA3E185.SuspendLayout();
+            com.zalvono.ui.Widgets.GridView mainGrid = new com.zalvono.ui.Widgets.GridView();
+            mainGrid.SuspendLayout();
             com.zalvono.ui.RowDefinition row = new com.zalvono.ui.RowDefinition();
             row.Height = new com.zalvono.ui.GridLength(45, com.zalvono.ui.GridLengthType.DependantPixel);
-            GridViewF1B55C578AE142F2BC16A35B7CA3E185.RowDefinitions.Add(row);
+            mainGrid.RowDefinitions.Add(row);
             com.zalvono.ui.RowDefinition row1 = new com.zalvono.ui.RowDefinition();
             row1.Height = new com.zalvono.ui.GridLength(50, com.zalvono.ui.GridLengthType.DependantPixel);
-            GridViewF1B55C578AE142F2BC16A35B7CA3E185.RowDefinitions.Add(row1);
+            mainGrid.RowDefinitions.Add(row1);
             com.zalvono.ui.RowDefinition row2 = new com.zalvono.ui.RowDefinition();
             row2.Height = new com.zalvono.ui.GridLength(1, com.zalvono.ui.GridLengthType.Star);
-            GridViewF1B55C578AE142F2BC16A35B7CA3E185.RowDefinitions.Add(row2);
-            GridViewF1B55C578AE142F2BC16A35B7CA3E185.ShowCellGrid = false;
-            GridViewF1B55C578AE142F2BC16A35B7CA3E185.ClipChildren = true;
-            GridViewF1B55C578AE142F2BC16A35B7CA3E185.IsLoading = false;
-            GridViewF1B55C578AE142F2BC16A35B7CA3E185.CloseKeyboardOnTap = true;
-            GridViewF1B55C578AE142F2BC16A35B7CA3E185.LoadingPerc = 0;
+            mainGrid.RowDefinitions.Add(row2);
+            mainGrid.ShowCellGrid = false;
+            mainGrid.ClipChildren = true;
+            mainGrid.IsLoading = false;
+            mainGrid.CloseKeyboardOnTap = true;
+            mainGrid.LoadingPerc = 0;
             // 
             // vcActivityTimeFocus.tvTitle
             // 
@@ -78,7 +78,7 @@ namespace com.torverio.mobile {
             tvTitle1.Style.TextAlignment = com.zalvono.ui.TextAlignment.Center;
             tvTitle1.Style.ClassName = "page_title_text";
             tvTitle1.ResumeLayout(true);
-            GridViewF1B55C578AE142F2BC16A35B7CA3E185.Children.Add(tvTitle1);
+            mainGrid.Children.Add(tvTitle1);
             // 
             // vcActivityTimeFocus.btnBack
             // 
@@ -122,25 +122,25 @@ namespace com.torverio.mobile {
             btnBack1.InstanceName = "btnBack";
             btnBack1.Layout.HorizontalAlignment = com.zalvono.ui.HorizontalAlignment.Left;
             btnBack1.ResumeLayout(true);
-            GridViewF1B55C578AE142F2BC16A35B7CA3E185.Children.Add(btnBack1);
+            mainGrid.Children.Add(btnBack1);
             // 
-            // vcActivityTimeFocus.PanelF4E42794A2F348BD8C7D85B912087D6C
+            // vcActivityTimeFocus.dayShadowPanel
             // 
-            com.zalvono.ui.Widgets.Panel PanelF4E42794A2F348BD8C7D85B912087D6C = new com.zalvono.ui.Widgets.Panel();
-            PanelF4E42794A2F348BD8C7D85B912087D6C.SuspendLayout();
-            PanelF4E42794A2F348BD8C7D85B912087D6C.ClipChildren = false;
-            PanelF4E42794A2F348BD8C7D85B912087D6C.IsLoading = false;
-            PanelF4E42794A2F348BD8C7D85B912087D6C.CloseKeyboardOnTap = true;
-            PanelF4E42794A2F348BD8C7D85B912087D6C.LoadingPerc = 0;
+            com.zalvono.ui.Widgets.Panel dayShadowPanel = new com.zalvono.ui.Widgets.Panel();
+            dayShadowPanel.SuspendLayout();
+            dayShadowPanel.ClipChildren = false;
+            dayShadowPanel.IsLoading = false;
+            dayShadowPanel.CloseKeyboardOnTap = true;
+            dayShadowPanel.LoadingPerc = 0;
             // 
-            // vcActivityTimeFocus.Panel6DE3A82E7558450BBE8C4DADDE64EF0C
+            // vcActivityTimeFocus.dayPanel
             // 
-            com.zalvono.ui.Widgets.Panel Panel6DE3A82E7558450BBE8C4DADDE64EF0C = new com.zalvono.ui.Widgets.Panel();
-            Panel6DE3A82E7558450BBE8C4DADDE64EF0C.SuspendLayout();
-            Panel6DE3A82E7558450BBE8C4DADDE64EF0C.ClipChildren = true;
-            Panel6DE3A82E7558450BBE8C4DADDE64EF0C.IsLoading = false;
-            Panel6DE3A82E7558450BBE8C4DADDE64EF0C.CloseKeyboardOnTap = true;
-            Panel6DE3A82E7558450BBE8C4DADDE64EF0C.LoadingPerc = 0;
+            com.zalvono.ui.Widgets.Panel dayPanel = new com.zalvono.ui.Widgets.Panel();
+            dayPanel.SuspendLayout();
+            dayPanel.ClipChildren = true;
+            dayPanel.IsLoading = false;
+            dayPanel.CloseKeyboardOnTap = true;
+            dayPanel.LoadingPerc = 0;
             // 
             // vcActivityTimeFocus.tvDay
             // 
@@ -159,7 +159,7 @@ namespace com.torverio.mobile {
             tvDay1.Style.FontSize = new int?(10);
             tvDay1.Style.FontWeight = com.zalvono.ui.enumFontWeights.fwBold;
             tvDay1.ResumeLayout(true);
-            Panel6DE3A82E7558450BBE8C4DADDE64EF0C.Children.Add(tvDay1);
+            dayPanel.Children.Add(tvDay1);
             // 
             // vcActivityTimeFocus.btnDayBefore
             // 
@@ -209,7 +209,7 @@ namespace com.torverio.mobile {
             btnDayBefore1.Layout.Width = new double?(65);
             btnDayBefore1.Layout.HorizontalAlignment = com.zalvono.ui.HorizontalAlignment.Left;
             btnDayBefore1.ResumeLayout(true);
-            Panel6DE3A82E7558450BBE8C4DADDE64EF0C.Children.Add(btnDayBefore1);
+            dayPanel.Children.Add(btnDayBefore1);
             // 
             // vcActivityTimeFocus.btnDayAfter
             // 
@@ -261,44 +261,44 @@ namespace com.torverio.mobile {
             btnDayAfter1.Layout.Visibility = com.zalvono.ui.Visibility.Invisible;
             btnDayAfter1.Layout.HorizontalAlignment = com.zalvono.ui.HorizontalAlignment.Right;
             btnDayAfter1.ResumeLayout(true);
-            Panel6DE3A82E7558450BBE8C4DADDE64EF0C.Children.Add(btnDayAfter1);
+            dayPanel.Children.Add(btnDayAfter1);
             // 
-            // vcActivityTimeFocus.Panel6DE3A82E7558450BBE8C4DADDE64EF0C
+            // vcActivityTimeFocus.dayPanel
             // 
-            Panel6DE3A82E7558450BBE8C4DADDE64EF0C.Layout.Row = 1;
-            Panel6DE3A82E7558450BBE8C4DADDE64EF0C.Layout.Height = new double?(40);
-            Panel6DE3A82E7558450BBE8C4DADDE64EF0C.Style.BorderColor = new com.zalvono.ui.ARGBColor(0, 243, 243, 243);
-            Panel6DE3A82E7558450BBE8C4DADDE64EF0C.Style.ForeColor2 = null;
-            Panel6DE3A82E7558450BBE8C4DADDE64EF0C.Style.HintColor = null;
-            Panel6DE3A82E7558450BBE8C4DADDE64EF0C.Style.BackColor = new com.zalvono.ui.ARGBColor(15, 57, 65, 55);
-            Panel6DE3A82E7558450BBE8C4DADDE64EF0C.Style.Opacity = 1;
-            Panel6DE3A82E7558450BBE8C4DADDE64EF0C.Style.CornerRadius = 20;
-            Panel6DE3A82E7558450BBE8C4DADDE64EF0C.ResumeLayout(true);
-            PanelF4E42794A2F348BD8C7D85B912087D6C.Children.Add(Panel6DE3A82E7558450BBE8C4DADDE64EF0C);
+            dayPanel.Layout.Row = 1;
+            dayPanel.Layout.Height = new double?(40);
+            dayPanel.Style.BorderColor = new com.zalvono.ui.ARGBColor(0, 243, 243, 243);
+            dayPanel.Style.ForeColor2 = null;
+            dayPanel.Style.HintColor = null;
+            dayPanel.Style.BackColor = new com.zalvono.ui.ARGBColor(15, 57, 65, 55);
+            dayPanel.Style.Opacity = 1;
+            dayPanel.Style.CornerRadius = 20;
+            dayPanel.ResumeLayout(true);
+            dayShadowPanel.Children.Add(dayPanel);
             // 
-            // vcActivityTimeFocus.PanelF4E42794A2F348BD8C7D85B912087D6C
+            // vcActivityTimeFocus.dayShadowPanel
             // 
-            PanelF4E42794A2F348BD8C7D85B912087D6C.Layout.Row = 1;
-            PanelF4E42794A2F348BD8C7D85B912087D6C.Layout.Height = new double?(40);
-            PanelF4E42794A2F348BD8C7D85B912087D6C.Layout.Margin.Top = 5;
-            PanelF4E42794A2F348BD8C7D85B912087D6C.Layout.Margin.Right = 20;
-            PanelF4E42794A2F348BD8C7D85B912087D6C.Layout.Margin.Bottom = 5;
-            PanelF4E42794A2F348BD8C7D85B912087D6C.Layout.Margin.Left = 20;
-            PanelF4E42794A2F348BD8C7D85B912087D6C.Layout.VerticalAlignment = com.zalvono.ui.VerticalAlignment.Top;
-            PanelF4E42794A2F348BD8C7D85B912087D6C.Style.BorderColor = new com.zalvono.ui.ARGBColor(0, 243, 243, 243);
-            PanelF4E42794A2F348BD8C7D85B912087D6C.Style.ForeColor2 = null;
-            PanelF4E42794A2F348BD8C7D85B912087D6C.Style.HintColor = null;
-            PanelF4E42794A2F348BD8C7D85B912087D6C.Style.BackColor = new com.zalvono.ui.ARGBColor(255, 255, 255, 255);
-            PanelF4E42794A2F348BD8C7D85B912087D6C.Style.Opacity = 1;
-            PanelF4E42794A2F348BD8C7D85B912087D6C.Style.BoxShadow = new com.zalvono.ui.Shadow();
-            PanelF4E42794A2F348BD8C7D85B912087D6C.Style.BoxShadow.Active = true;
-            PanelF4E42794A2F348BD8C7D85B912087D6C.Style.BoxShadow.OffsetX = 2;
-            PanelF4E42794A2F348BD8C7D85B912087D6C.Style.BoxShadow.Color = new com.zalvono.ui.ARGBColor(255, 0, 0, 0);
-            PanelF4E42794A2F348BD8C7D85B912087D6C.Style.BoxShadow.OffsetY = 2;
-            PanelF4E42794A2F348BD8C7D85B912087D6C.Style.BoxShadow.BlurLength = 8;
-            PanelF4E42794A2F348BD8C7D85B912087D6C.Style.CornerRadius = 20;
-            PanelF4E42794A2F348BD8C7D85B912087D6C.ResumeLayout(true);
-            GridViewF1B55C578AE142F2BC16A35B7CA3E185.Children.Add(PanelF4E42794A2F348BD8C7D85B912087D6C);
+            dayShadowPanel.Layout.Row = 1;
+            dayShadowPanel.Layout.Height = new double?(40);
+            dayShadowPanel.Layout.Margin.Top = 5;
+            dayShadowPanel.Layout.Margin.Right = 20;
+            dayShadowPanel.Layout.Margin.Bottom = 5;
+            dayShadowPanel.Layout.Margin.Left = 20;
+            dayShadowPanel.Layout.VerticalAlignment = com.zalvono.ui.VerticalAlignment.Top;
+            dayShadowPanel.Style.BorderColor = new com.zalvono.ui.ARGBColor(0, 243, 243, 243);
+            dayShadowPanel.Style.ForeColor2 = null;
+            dayShadowPanel.Style.HintColor = null;
+            dayShadowPanel.Style.BackColor = new com.zalvono.ui.ARGBColor(255, 255, 255, 255);
+            dayShadowPanel.Style.Opacity = 1;
+            dayShadowPanel.Style.BoxShadow = new com.zalvono.ui.Shadow();
+            dayShadowPanel.Style.BoxShadow.Active = true;
+            dayShadowPanel.Style.BoxShadow.OffsetX = 2;
+            dayShadowPanel.Style.BoxShadow.Color = new com.zalvono.ui.ARGBColor(255, 0, 0, 0);
+            dayShadowPanel.Style.BoxShadow.OffsetY = 2;
+            dayShadowPanel.Style.BoxShadow.BlurLength = 8;
+            dayShadowPanel.Style.CornerRadius = 20;
+            dayShadowPanel.ResumeLayout(true);
+            mainGrid.Children.Add(dayShadowPanel);
             // 
             // vcActivityTimeFocus.lvHours
             // 
@@ -314,9 +314,9 @@ namespace com.torverio.mobile {
             lvHours1.Layout.Row = 3;
             lvHours1.RowDynamicHeight = true;
             lvHours1.ResumeLayout(true);
-            GridViewF1B55C578AE142F2BC16A35B7CA3E185.Children.Add(lvHours1);
-            GridViewF1B55C578AE142F2BC16A35B7CA3E185.ResumeLayout(true);
-            this.RootView.Children.Add(GridViewF1B55C578AE142F2BC16A35B7CA3E185);
+            mainGrid.Children.Add(lvHours1);
+            mainGrid.ResumeLayout(true);
+            this.RootView.Children.Add(mainGrid);
             this.LoadingEffectDurationMilliseconds = 2000;
             this.IsLoading = false;
             this.IsStarted = false;
