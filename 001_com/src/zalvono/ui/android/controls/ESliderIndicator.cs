@@ -386,6 +386,7 @@ namespace com.zalvono.ui.android.controls
                 oldStyle = old.Style;
             }
 
+            // The typeface is replaced outright, whatever the paint held before.
             paint.SetTypeface(tf);
         }
     }
