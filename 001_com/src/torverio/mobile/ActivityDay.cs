@@ -30,7 +30,7 @@ namespace com.torverio.mobile
             get
             {
                 if (!TotalPlay.HasValue && !TotalRun.HasValue && !TotalClimb.HasValue) return null;
-                return (TotalPlay.GetValueOrDefault() + TotalRun.GetValueOrDefault() + TotalClimb.GetValueOrDefault()) as int?;
+                return TotalPlay.GetValueOrDefault() + TotalRun.GetValueOrDefault() + TotalClimb.GetValueOrDefault();
             }
         }
         public enumPetLivingEnvironment LivingEnvironment;
@@ -55,7 +55,7 @@ namespace com.torverio.mobile
             get
             {
                 if (!TotalEat.HasValue && !TotalDrink.HasValue) return null;
-                return (TotalEat.GetValueOrDefault() + TotalDrink.GetValueOrDefault()) as int?;
+                return TotalEat.GetValueOrDefault() + TotalDrink.GetValueOrDefault();
             }
         }
 
@@ -166,7 +166,7 @@ namespace com.torverio.mobile
         /// </summary>
         public int? ActivityTotalInDay(enumActivityID actID)
         {
-            int? actTotal = null as int?;
+            int? actTotal = null;
             int j;
             for (j = Activities.Count - 1; j >= 0; j--)
             {
@@ -183,7 +183,7 @@ namespace com.torverio.mobile
                     if (act.ID == actID)
                         actTypeFound = true;
 
-                    if (actTypeFound) actTotal = ((actTotal.HasValue ? actTotal : 0) + act.Value) as int?;
+                    if (actTypeFound) actTotal = (actTotal.HasValue ? actTotal : 0) + act.Value;
 
                 }
             }

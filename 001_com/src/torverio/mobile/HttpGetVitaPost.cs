@@ -81,7 +81,7 @@ namespace com.torverio.mobile
 				vitaPost.PriorityID = (int)jsonResult["priorityid"];
 				// Layout depends on whether an image exists, so ImageID must be read before this
 				// line.
-				vitaPost.ViewLayout = VitaPostItem.ChoseLayout(((object)jsonResult["viewLayout"]).ToString(), vitaPost.ImageID != 0);
+				vitaPost.ViewLayout = VitaPostItem.ChoseLayout(jsonResult["viewLayout"].ToString(), vitaPost.ImageID != 0);
 				vitaPost.Extra = (string)jsonResult["postExtra"];
 				vitaPost.AgreeVotes = (int)jsonResult["agreeVotes"];
 				vitaPost.DesagreeVotes = (int)jsonResult["desagreeVotes"];

@@ -165,7 +165,7 @@ namespace com.torverio.mobile
             UserData.LanguageID = (string)LoginData["language_id"];
             // The server only says whether the terms were read, so the time of reading is the
             // time of this login.
-            UserData.CatSafetyTermsViewTime = (bool)LoginData["has_read_cat_safety"] ? DateTime.Now : (DateTime?)null;
+            UserData.CatSafetyTermsViewTime = (bool)LoginData["has_read_cat_safety"] ? DateTime.Now : null;
             UserData.EndEdit();
 
             SocialUser = SocialUserItem.FromServerResponse((JObject)LoginData["social_user"]);

@@ -446,7 +446,7 @@ namespace com.torverio.mobile
                     // first to last date. Example: 10 points covering 500 m in 0.05 h give 0.5 /
                     // 0.05 = 10 km/h.
                     int vPointElab = FastTrackingPathPoints.Count < 10 ? FastTrackingPathPoints.Count : 10;
-                    double vHoursElapsed = (FastTrackingPathPoints[0].Date - ((MapPoint)FastTrackingPathPoints[vPointElab - 1]).Date).TotalHours;
+                    double vHoursElapsed = (FastTrackingPathPoints[0].Date - FastTrackingPathPoints[vPointElab - 1].Date).TotalHours;
                     double vElabTravelDistance = 0;
                     //Calcolo speed media sugli ultimi 10 o meno punti
                     for (var i = 0; i < vPointElab - 1; i++)
@@ -596,7 +596,7 @@ namespace com.torverio.mobile
         public void UpdateSRVLocation(int fixTime, double? latitude, double? longitude, int radius, int? altitude, string address, enumLocalizationTecnology localizationTecnology)
         {
             this.pFixTime = fixTime;
-            pFixTimeDateTime = DateTimeOffset.FromUnixTimeSeconds((long)fixTime).UtcDateTime.ToLocalTime();
+            pFixTimeDateTime = DateTimeOffset.FromUnixTimeSeconds(fixTime).UtcDateTime.ToLocalTime();
             if (latitude != null && longitude != null)
             {
                 if (latitude != 0.0 && longitude != 0.0)
@@ -1284,7 +1284,7 @@ namespace com.torverio.mobile
         {
             get
             {
-                DateTime vContactDT = DateTimeOffset.FromUnixTimeSeconds((long)this.pContactTime).UtcDateTime;
+                DateTime vContactDT = DateTimeOffset.FromUnixTimeSeconds(this.pContactTime).UtcDateTime;
                 TimeSpan vRetValue = vContactDT.AddHours(pPetRenronix.UpdateFrequency) - DateTime.UtcNow;
                 return vRetValue;
             }
@@ -1402,7 +1402,7 @@ namespace com.torverio.mobile
                 if (this.pFixTime == value)
                     return;
                 this.pFixTime = value;
-                pFixTimeDateTime = DateTimeOffset.FromUnixTimeSeconds((long)value).UtcDateTime.ToLocalTime();
+                pFixTimeDateTime = DateTimeOffset.FromUnixTimeSeconds(value).UtcDateTime.ToLocalTime();
                 Coordinate_Evaluate();
                 NotifyPropertyChanged("FixTime");
             }
@@ -1457,7 +1457,7 @@ namespace com.torverio.mobile
             {
                 if (FixTime != 0)
                 {
-                    return (DateTime.Now.Subtract(pFixTimeDateTime).TotalMilliseconds) / ((long)1000);
+                    return (DateTime.Now.Subtract(pFixTimeDateTime).TotalMilliseconds) / 1000;
                 }
                 else
                 {
@@ -1476,7 +1476,7 @@ namespace com.torverio.mobile
             {
                 if (this.BLE_LocationDateTime != null)
                 {
-                    return ((DateTime.Now.Subtract((DateTime)this.pBLELocationDateTime).TotalMilliseconds) / ((long)1000));
+                    return ((DateTime.Now.Subtract((DateTime)this.pBLELocationDateTime).TotalMilliseconds) / 1000);
                 }
                 else
                 {
@@ -1567,12 +1567,12 @@ namespace com.torverio.mobile
 
             int vTmpGPSRadius = 0;
             // A radius that cannot be parsed is read as 0.
-            int.TryParse(((object)JPetRenronixState["radius"]).ToString(), out vTmpGPSRadius);
+            int.TryParse(JPetRenronixState["radius"].ToString(), out vTmpGPSRadius);
             double? vTmpGPSLatitude = (double?)JPetRenronixState["lat"];
             double? vTmpGPSLongitude = (double?)JPetRenronixState["lng"];
             // The location is applied before the predicted state because the 30-minute check below
             // reads the fix time that this call sets.
-            UpdateSRVLocation((int)JPetRenronixState["fix_time"], vTmpGPSLatitude, vTmpGPSLongitude, vTmpGPSRadius, (int?)JPetRenronixState["altitude"], ((object)JPetRenronixState["address"]).ToString(), (enumLocalizationTecnology)(int)JPetRenronixState["localization_tecnology"]);
+            UpdateSRVLocation((int)JPetRenronixState["fix_time"], vTmpGPSLatitude, vTmpGPSLongitude, vTmpGPSRadius, (int?)JPetRenronixState["altitude"], JPetRenronixState["address"].ToString(), (enumLocalizationTecnology)(int)JPetRenronixState["localization_tecnology"]);
             this.SRV_Battery = (int?)JPetRenronixState["battery"];
             // A non-none prediction from the server is overridden to ok when the collar was heard
             // recently. A radio position less than 30 minutes old counts, and so does a server fix
@@ -1638,7 +1638,7 @@ namespace com.torverio.mobile
             // equal timestamp is still applied.
             if (JPetRenronixState["ble_last_update"] != null)
             {
-                if (String.IsNullOrEmpty(((object)JPetRenronixState["ble_last_update"]).ToString()) == false)
+                if (String.IsNullOrEmpty(JPetRenronixState["ble_last_update"].ToString()) == false)
                 {
                     uint vTmpTimestamp = (uint)JPetRenronixState["ble_timestamp"];
                     //Se timestamp ricevuto è >= di quello attuale dentro al BLE

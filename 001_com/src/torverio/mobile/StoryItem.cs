@@ -197,7 +197,7 @@ namespace com.torverio.mobile
         /// </summary>
         public int CompareTo(object obj)
         {
-            if (((Object)obj) is StoryItem)
+            if (obj is StoryItem)
             {
                 StoryItem _compareStory = (StoryItem) obj;
                 if (this.Date < _compareStory.Date) return 1;

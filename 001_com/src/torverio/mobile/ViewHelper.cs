@@ -927,11 +927,11 @@ namespace com.torverio.mobile
                     if (unit == MeasurementUnitLength.SI)
                         distanceText = "< " + selectedPetRenronix.State.BLE_AdditionalRadius.ToString() + "m";
                     if (unit == MeasurementUnitLength.Imperial)
-                        distanceText = "< " + ((int)((double)(selectedPetRenronix.State.BLE_AdditionalRadius) * 1.094)).ToString() + "yd";
+                        distanceText = "< " + ((int)(selectedPetRenronix.State.BLE_AdditionalRadius * 1.094)).ToString() + "yd";
                 }
                 else
                 {
-                    distanceText = DistanceToDescription(Math.Round(CalculateDistanceMeters((double)selectedPetRenronix.State.Latitude.Value, (double)selectedPetRenronix.State.Longitude.Value, userLat, userLon), 2), (double)selectedPetRenronix.State.Radius, unit);
+                    distanceText = DistanceToDescription(Math.Round(CalculateDistanceMeters((double)selectedPetRenronix.State.Latitude.Value, (double)selectedPetRenronix.State.Longitude.Value, userLat, userLon), 2), selectedPetRenronix.State.Radius, unit);
                 }
             }
             else

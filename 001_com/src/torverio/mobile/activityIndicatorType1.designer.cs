@@ -84,8 +84,8 @@ namespace com.torverio.mobile
             __subRefid5.InstanceName = "ivIcon";
             // The activity icon is 32 wide in a 20-wide column, and ClipChildren on the grid means
             // any overflow is clipped.
-            __subRefid5.Layout.Width = (System.Nullable<double>)32;
-            __subRefid5.Layout.Height = (System.Nullable<double>)16;
+            __subRefid5.Layout.Width = 32;
+            __subRefid5.Layout.Height = 16;
             __subRefid5.ResumeLayout(true);
             __cont1.Children.Add(__subRefid5);
             com.zalvono.ui.Widgets.TextView __subRefid6 = new com.zalvono.ui.Widgets.TextView();
@@ -101,7 +101,7 @@ namespace com.torverio.mobile
             __subRefid6.Style.ForeColor2 = null;
             __subRefid6.Style.HintColor = null;
             __subRefid6.Style.Opacity = 1;
-            __subRefid6.Style.FontSize = (System.Nullable<int>)6;
+            __subRefid6.Style.FontSize = 6;
             __subRefid6.Style.FontWeight = com.zalvono.ui.enumFontWeights.fwBold;
             __subRefid6.ResumeLayout(true);
             __cont1.Children.Add(__subRefid6);
@@ -115,11 +115,11 @@ namespace com.torverio.mobile
             __subRefid7.ScaleMode = com.zalvono.ui.Widgets.enumScaleMode.smScale;
             __subRefid7.InstanceName = "ivGoalReached";
             __subRefid7.Layout.Col = 2;
-            __subRefid7.Layout.Width = (System.Nullable<double>)16;
-            __subRefid7.Layout.Height = (System.Nullable<double>)16;
+            __subRefid7.Layout.Width = 16;
+            __subRefid7.Layout.Height = 16;
             __subRefid7.ResumeLayout(true);
             __cont1.Children.Add(__subRefid7);
-            __cont1.Layout.Height = (System.Nullable<double>)22;
+            __cont1.Layout.Height = 22;
             __cont1.Layout.Margin.Bottom = 5;
             __cont1.ResumeLayout(true);
             __cont0.Children.Add(__cont1);
@@ -131,7 +131,7 @@ namespace com.torverio.mobile
             __subRefid8.LabelStyle.ForeColor2 = null;
             __subRefid8.LabelStyle.HintColor = null;
             __subRefid8.LabelStyle.Opacity = 1;
-            __subRefid8.LabelStyle.FontSize = (System.Nullable<int>)6;
+            __subRefid8.LabelStyle.FontSize = 6;
             // BarRatio 30 and BarCaptionSize 70 split the space between the bar and its caption,
             // with the caption attached on the right.
             __subRefid8.BarRatio = 30;
@@ -143,7 +143,7 @@ namespace com.torverio.mobile
             __subRefid8.RenderedValue = 0;
             __subRefid8.InstanceName = "pbValue";
             __subRefid8.Layout.Col = 1;
-            __subRefid8.Layout.Height = (System.Nullable<double>)5;
+            __subRefid8.Layout.Height = 5;
             __subRefid8.Layout.Margin.Bottom = 3;
             // This colour applies only until SetActivityID sets the activity colour.
             __subRefid8.Style.ForeColor = new com.zalvono.ui.ARGBColor(255, 222, 90, 73);
@@ -161,7 +161,7 @@ namespace com.torverio.mobile
             __subRefid9.AutoSize = false;
             __subRefid9.InstanceName = "tvTarget";
             __subRefid9.Layout.Col = 1;
-            __subRefid9.Layout.Height = (System.Nullable<double>)10;
+            __subRefid9.Layout.Height = 10;
             // Alpha 160 makes the target line lighter than the activity name, which uses the same
             // RGB at full alpha.
             __subRefid9.Style.ForeColor = new com.zalvono.ui.ARGBColor(160, 57, 65, 55);
@@ -169,7 +169,7 @@ namespace com.torverio.mobile
             __subRefid9.Style.HintColor = null;
             __subRefid9.Style.Opacity = 1;
             __subRefid9.Style.TextAlignment = com.zalvono.ui.TextAlignment.Right;
-            __subRefid9.Style.FontSize = (System.Nullable<int>)6;
+            __subRefid9.Style.FontSize = 6;
             __subRefid9.Style.FontWeight = com.zalvono.ui.enumFontWeights.fwBold;
             __subRefid9.ResumeLayout(true);
             __cont0.Children.Add(__subRefid9);
@@ -179,7 +179,7 @@ namespace com.torverio.mobile
             __subRefid10.InstanceName = "tvValueUnit";
             // The value and unit text has a fixed height of 25 because AutoSize is off; the font
             // sizes set in OnCreate have to fit within it.
-            __subRefid10.Layout.Height = (System.Nullable<double>)25;
+            __subRefid10.Layout.Height = 25;
             __subRefid10.ResumeLayout(true);
             __cont0.Children.Add(__subRefid10);
             __cont0.Layout.Margin.Top = 5;

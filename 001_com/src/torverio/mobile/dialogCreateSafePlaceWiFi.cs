@@ -162,7 +162,7 @@ namespace com.torverio.mobile
             tvSafePlaceSSID1.InstanceName = "tvSafePlaceSSID";
             // Column 1 places the value in the star column, to the right of the label in column 0.
             tvSafePlaceSSID1.Layout.Col = 1;
-            tvSafePlaceSSID1.Layout.Height = new double?((double)26);
+            tvSafePlaceSSID1.Layout.Height = new double?(26);
             // Alpha 0 makes this border fully transparent, so the RGB part has no visible effect.
             tvSafePlaceSSID1.Style.BorderColor = new com.zalvono.ui.ARGBColor(0, 227, 227, 227);
             tvSafePlaceSSID1.Style.ForeColor = new com.zalvono.ui.ARGBColor(255, 189, 209, 45);
@@ -173,7 +173,7 @@ namespace com.torverio.mobile
             tvSafePlaceSSID1.Style.FontWeight = com.zalvono.ui.enumFontWeights.fwBold;
             tvSafePlaceSSID1.ResumeLayout(true);
             GridView2.Children.Add(tvSafePlaceSSID1);
-            GridView2.Layout.Margin.Bottom = (double)10;
+            GridView2.Layout.Margin.Bottom = 10;
             GridView2.ResumeLayout(true);
             linearLayout1.Children.Add(GridView2);
             com.zalvono.ui.Widgets.TextView TextView2 = new com.zalvono.ui.Widgets.TextView();
@@ -205,7 +205,7 @@ namespace com.torverio.mobile
             tbSafePlaceName1.HintMultilanguage = true;
             tbSafePlaceName1.InputType = com.zalvono.ui.Widgets.enumInputType.itText;
             tbSafePlaceName1.InstanceName = "tbSafePlaceName";
-            tbSafePlaceName1.Layout.Margin.Bottom = (double)10;
+            tbSafePlaceName1.Layout.Margin.Bottom = 10;
             // Transparent border, as on the SSID value, because alpha is 0.
             tbSafePlaceName1.Style.BorderColor = new com.zalvono.ui.ARGBColor(0, 227, 227, 227);
             tbSafePlaceName1.Style.ForeColor = new com.zalvono.ui.ARGBColor(255, 57, 65, 55);
@@ -220,7 +220,7 @@ namespace com.torverio.mobile
             TextView3.Text = "safe_place_wifi_icon";
             TextView3.TextCase = com.zalvono.ui.Widgets.enumTextCase.tcUpper;
             TextView3.MultiLanguage = true;
-            TextView3.Layout.Margin.Bottom = (double)5;
+            TextView3.Layout.Margin.Bottom = 5;
             TextView3.Style.ForeColor = new com.zalvono.ui.ARGBColor(255, 57, 65, 55);
             TextView3.Style.ForeColor2 = null;
             TextView3.Style.HintColor = null;
@@ -261,8 +261,8 @@ namespace com.torverio.mobile
             // the row stays level.
             iconHome1.ScaleMode = com.zalvono.ui.Widgets.enumScaleMode.smScale;
             iconHome1.InstanceName = "iconHome";
-            iconHome1.Layout.Width = new double?((double)36);
-            iconHome1.Layout.Height = new double?((double)36);
+            iconHome1.Layout.Width = new double?(36);
+            iconHome1.Layout.Height = new double?(36);
             iconHome1.ResumeLayout(true);
             GridView3.Children.Add(iconHome1);
             com.zalvono.ui.Widgets.ImageView iconMountain1 = new com.zalvono.ui.Widgets.ImageView();
@@ -275,8 +275,8 @@ namespace com.torverio.mobile
             // The icons sit in columns 0 through 3 in the order home, mountain, sea, office. The
             // home icon keeps the default column 0.
             iconMountain1.Layout.Col = 1;
-            iconMountain1.Layout.Width = new double?((double)36);
-            iconMountain1.Layout.Height = new double?((double)36);
+            iconMountain1.Layout.Width = new double?(36);
+            iconMountain1.Layout.Height = new double?(36);
             iconMountain1.ResumeLayout(true);
             GridView3.Children.Add(iconMountain1);
             com.zalvono.ui.Widgets.ImageView iconSea1 = new com.zalvono.ui.Widgets.ImageView();
@@ -287,8 +287,8 @@ namespace com.torverio.mobile
             iconSea1.ScaleMode = com.zalvono.ui.Widgets.enumScaleMode.smScale;
             iconSea1.InstanceName = "iconSea";
             iconSea1.Layout.Col = 2;
-            iconSea1.Layout.Width = new double?((double)36);
-            iconSea1.Layout.Height = new double?((double)36);
+            iconSea1.Layout.Width = new double?(36);
+            iconSea1.Layout.Height = new double?(36);
             iconSea1.ResumeLayout(true);
             GridView3.Children.Add(iconSea1);
             com.zalvono.ui.Widgets.ImageView iconOffice1 = new com.zalvono.ui.Widgets.ImageView();
@@ -299,17 +299,17 @@ namespace com.torverio.mobile
             iconOffice1.ScaleMode = com.zalvono.ui.Widgets.enumScaleMode.smScale;
             iconOffice1.InstanceName = "iconOffice";
             iconOffice1.Layout.Col = 3;
-            iconOffice1.Layout.Width = new double?((double)36);
-            iconOffice1.Layout.Height = new double?((double)36);
+            iconOffice1.Layout.Width = new double?(36);
+            iconOffice1.Layout.Height = new double?(36);
             iconOffice1.ResumeLayout(true);
             GridView3.Children.Add(iconOffice1);
-            GridView3.Layout.Margin.Bottom = (double)15;
+            GridView3.Layout.Margin.Bottom = 15;
             GridView3.ResumeLayout(true);
             linearLayout1.Children.Add(GridView3);
             // Margins of 5 above and below separate the header block from the panel edge and from
             // the map.
-            linearLayout1.Layout.Margin.Top = (double)5;
-            linearLayout1.Layout.Margin.Bottom = (double)5;
+            linearLayout1.Layout.Margin.Top = 5;
+            linearLayout1.Layout.Margin.Bottom = 5;
             linearLayout1.ResumeLayout(true);
             GridView1.Children.Add(linearLayout1);
             // The map is placed in row 1, the Star row, so it fills all height left between the
@@ -324,10 +324,10 @@ namespace com.torverio.mobile
             mapPoints1.CompassWidth = 48;
             mapPoints1.CompassHeight = 48;
             mapPoints1.CompassMargin = new com.zalvono.ui.Thickness();
-            mapPoints1.CompassMargin.Top = (double)10;
-            mapPoints1.CompassMargin.Right = (double)10;
-            mapPoints1.CompassMargin.Bottom = (double)10;
-            mapPoints1.CompassMargin.Left = (double)10;
+            mapPoints1.CompassMargin.Top = 10;
+            mapPoints1.CompassMargin.Right = 10;
+            mapPoints1.CompassMargin.Bottom = 10;
+            mapPoints1.CompassMargin.Left = 10;
             // The overlay has alpha 46 of 255, about 18% opacity, which gives a light grey tint
             // over the map.
             mapPoints1.OverlayColor = new com.zalvono.ui.ARGBColor(46, 64, 64, 64);
@@ -382,8 +382,8 @@ namespace com.torverio.mobile
             btnCreate1.IsLoading = false;
             btnCreate1.LoadingPerc = 0D;
             btnCreate1.InstanceName = "btnCreate";
-            btnCreate1.Layout.Width = new double?((double)50);
-            btnCreate1.Layout.Height = new double?((double)50);
+            btnCreate1.Layout.Width = new double?(50);
+            btnCreate1.Layout.Height = new double?(50);
             btnCreate1.ResumeLayout(true);
             linearLayout2.Children.Add(btnCreate1);
             com.zalvono.ui.Widgets.Button btnDelete1 = new com.zalvono.ui.Widgets.Button();
@@ -420,16 +420,16 @@ namespace com.torverio.mobile
             btnDelete1.IsLoading = false;
             btnDelete1.LoadingPerc = 0D;
             btnDelete1.InstanceName = "btnDelete";
-            btnDelete1.Layout.Width = new double?((double)50);
-            btnDelete1.Layout.Height = new double?((double)50);
+            btnDelete1.Layout.Width = new double?(50);
+            btnDelete1.Layout.Height = new double?(50);
             btnDelete1.ResumeLayout(true);
             linearLayout2.Children.Add(btnDelete1);
             // Row 1 places this column over the map rather than in a row of its own.
             linearLayout2.Layout.Row = 1;
-            linearLayout2.Layout.Margin.Top = (double)5;
-            linearLayout2.Layout.Margin.Right = (double)5;
-            linearLayout2.Layout.Margin.Bottom = (double)5;
-            linearLayout2.Layout.Margin.Left = (double)5;
+            linearLayout2.Layout.Margin.Top = 5;
+            linearLayout2.Layout.Margin.Right = 5;
+            linearLayout2.Layout.Margin.Bottom = 5;
+            linearLayout2.Layout.Margin.Left = 5;
             // Right/Top keeps edit and delete in the upper corner, apart from the focus and view
             // column, which is pinned to the bottom-right of the same row.
             linearLayout2.Layout.HorizontalAlignment = com.zalvono.ui.HorizontalAlignment.Right;
@@ -482,8 +482,8 @@ namespace com.torverio.mobile
             btnFocusRenronix1.IsLoading = false;
             btnFocusRenronix1.LoadingPerc = 0D;
             btnFocusRenronix1.InstanceName = "btnFocusRenronix";
-            btnFocusRenronix1.Layout.Width = new double?((double)50);
-            btnFocusRenronix1.Layout.Height = new double?((double)50);
+            btnFocusRenronix1.Layout.Width = new double?(50);
+            btnFocusRenronix1.Layout.Height = new double?(50);
             // This button starts collapsed. It takes no space, so focus-me and map-view move up
             // within the column until it is made visible.
             btnFocusRenronix1.Layout.Visibility = com.zalvono.ui.Visibility.Collapse;
@@ -524,8 +524,8 @@ namespace com.torverio.mobile
             btnFocusMe1.IsLoading = false;
             btnFocusMe1.LoadingPerc = 0D;
             btnFocusMe1.InstanceName = "btnFocusMe";
-            btnFocusMe1.Layout.Width = new double?((double)50);
-            btnFocusMe1.Layout.Height = new double?((double)50);
+            btnFocusMe1.Layout.Width = new double?(50);
+            btnFocusMe1.Layout.Height = new double?(50);
             btnFocusMe1.ResumeLayout(true);
             LinearLayout1.Children.Add(btnFocusMe1);
             com.zalvono.ui.Widgets.Button btnMapView1 = new com.zalvono.ui.Widgets.Button();
@@ -565,16 +565,16 @@ namespace com.torverio.mobile
             btnMapView1.InstanceName = "btnMapView";
             // TrackAction is set only on the map-view button among the buttons in this dialog.
             btnMapView1.TrackAction = true;
-            btnMapView1.Layout.Width = new double?((double)50);
-            btnMapView1.Layout.Height = new double?((double)50);
+            btnMapView1.Layout.Width = new double?(50);
+            btnMapView1.Layout.Height = new double?(50);
             btnMapView1.ResumeLayout(true);
             LinearLayout1.Children.Add(btnMapView1);
             LinearLayout1.Layout.Row = 1;
             LinearLayout1.Layout.Col = 3;
-            LinearLayout1.Layout.Margin.Top = (double)5;
-            LinearLayout1.Layout.Margin.Right = (double)5;
-            LinearLayout1.Layout.Margin.Bottom = (double)5;
-            LinearLayout1.Layout.Margin.Left = (double)5;
+            LinearLayout1.Layout.Margin.Top = 5;
+            LinearLayout1.Layout.Margin.Right = 5;
+            LinearLayout1.Layout.Margin.Bottom = 5;
+            LinearLayout1.Layout.Margin.Left = 5;
             LinearLayout1.Layout.HorizontalAlignment = com.zalvono.ui.HorizontalAlignment.Right;
             // Bottom alignment keeps this column clear of the top-right edit and delete column
             // when the map is short.
@@ -587,10 +587,10 @@ namespace com.torverio.mobile
             // case. Because the style is bsText, the text is what shows, on the light green
             // background.
             btnSave1.Title = "safe_place_wifi_save";
-            btnSave1.IconMargin.Top = (double)4;
-            btnSave1.IconMargin.Right = (double)4;
-            btnSave1.IconMargin.Bottom = (double)4;
-            btnSave1.IconMargin.Left = (double)4;
+            btnSave1.IconMargin.Top = 4;
+            btnSave1.IconMargin.Right = 4;
+            btnSave1.IconMargin.Bottom = 4;
+            btnSave1.IconMargin.Left = 4;
             btnSave1.ContentHorizontalAlignment = com.zalvono.ui.HorizontalAlignment.Stretch;
             btnSave1.ContentVerticalAlignment = com.zalvono.ui.VerticalAlignment.Stretch;
             btnSave1.State = com.zalvono.ui.Widgets.enumCurrentState.csNormal;
@@ -638,8 +638,8 @@ namespace com.torverio.mobile
             roundedPanel1.Children.Add(GridView1);
             // Margins of 40 on each side leave a 350 - 80 = 270 unit wide panel at the design
             // width.
-            roundedPanel1.Layout.Margin.Right = (double)40;
-            roundedPanel1.Layout.Margin.Left = (double)40;
+            roundedPanel1.Layout.Margin.Right = 40;
+            roundedPanel1.Layout.Margin.Left = 40;
             // Vertical centring together with RowDynamicHeight sizes the panel to its rows and
             // floats it in the middle of the screen as a dialog.
             roundedPanel1.Layout.VerticalAlignment = com.zalvono.ui.VerticalAlignment.Center;

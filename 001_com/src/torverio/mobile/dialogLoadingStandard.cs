@@ -50,7 +50,7 @@ namespace com.torverio.mobile
 			circle1.Style.ForeColor2 = null;
 			circle1.Style.HintColor = null;
 			circle1.Style.BackColor = new com.zalvono.ui.ARGBColor(0, 255, 255, 255);
-			circle1.Style.Opacity = (double)1;
+			circle1.Style.Opacity = 1;
 			circle1.ResumeLayout(true);
 			RootView.Children.Add(circle1);
 			com.zalvono.ui.Widgets.ActivityIndicator activityIndicator1 = new com.zalvono.ui.Widgets.ActivityIndicator();
@@ -58,10 +58,10 @@ namespace com.torverio.mobile
 			activityIndicator1.Layout.Width = 80;
 			activityIndicator1.Layout.Height = 80;
 			// 80 plus 20 on each side gives 120, the same size as the disc.
-			activityIndicator1.Layout.Margin.Top = (double)20;
-			activityIndicator1.Layout.Margin.Right = (double)20;
-			activityIndicator1.Layout.Margin.Bottom = (double)20;
-			activityIndicator1.Layout.Margin.Left = (double)20;
+			activityIndicator1.Layout.Margin.Top = 20;
+			activityIndicator1.Layout.Margin.Right = 20;
+			activityIndicator1.Layout.Margin.Bottom = 20;
+			activityIndicator1.Layout.Margin.Left = 20;
 			activityIndicator1.ResumeLayout(true);
 			RootView.Children.Add(activityIndicator1);
 			// Set again after the children are added so the widget itself closes the keyboard on

@@ -318,7 +318,7 @@ namespace com.torverio.mobile
 			// Both conditions must hold before the tracker is told to leave energy saving mode.
 			// Any other state or returned value goes straight to the error step, with no Bluetooth
 			// command sent.
-			if (HTTPEditRenronixDetails.Result.State == EXAHTTPResultState.Success && (int)(HTTPEditRenronixDetails.Result.Data) == 0)
+			if (HTTPEditRenronixDetails.Result.State == EXAHTTPResultState.Success && HTTPEditRenronixDetails.Result.Data == 0)
 			{
 				// The outcome arrives later through OnBLECommandResult, not from this call. The
 				// dialog stays on Step5_ble until then.

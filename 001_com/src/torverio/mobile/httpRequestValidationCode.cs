@@ -64,7 +64,7 @@ namespace com.torverio.mobile
             JObject jsonObj = JObject.Parse(HTTPData);
             result.Return = (enumRequestValidationCodeResults)(int)jsonObj["return"];
 
-            if ((int)result.Return == 0)
+            if (result.Return == 0)
             {
                 // SessionKey is read only when the code is 0. For any other code it stays null.
                 result.SessionKey = jsonObj["sessionKey"].ToString();

@@ -130,7 +130,7 @@ namespace com.torverio.mobile
 			TextView.Style.FontSize  = 12;
 			TextView.Style.FontWeight  = com.zalvono.ui.enumFontWeights.fwBold;
 			TextView.ResumeLayout(true);
-			LinearLayout.Children.Add((com.zalvono.ui.iWidget) TextView);
+			LinearLayout.Children.Add(TextView);
 
 			com.zalvono.ui.Widgets.TextView TextView2 = new com.zalvono.ui.Widgets.TextView();
 			TextView2.SuspendLayout();
@@ -141,7 +141,7 @@ namespace com.torverio.mobile
 			TextView2.Style.HintColor  = null;
 			TextView2.Style.Opacity  = 1D;
 			TextView2.ResumeLayout(true);
-			LinearLayout.Children.Add((com.zalvono.ui.iWidget) TextView2);
+			LinearLayout.Children.Add(TextView2);
 
 			com.zalvono.ui.Widgets.TextBox TextBox = new com.zalvono.ui.Widgets.TextBox();
 			TextBox.SuspendLayout();
@@ -169,7 +169,7 @@ namespace com.torverio.mobile
 			TextBox.Style.FontSize  = 10;
 			TextBox.Style.CornerRadius  = 20;
 			TextBox.ResumeLayout(true);
-			LinearLayout.Children.Add((com.zalvono.ui.iWidget) TextBox);
+			LinearLayout.Children.Add(TextBox);
 
 			com.zalvono.ui.Widgets.TextView TextView3 = new com.zalvono.ui.Widgets.TextView();
 			TextView3.SuspendLayout();
@@ -184,15 +184,15 @@ namespace com.torverio.mobile
 			TextView3.Style.FontSize  = 7;
 			TextView3.Style.FontWeight  = com.zalvono.ui.enumFontWeights.fwBold;
 			TextView3.ResumeLayout(true);
-			LinearLayout.Children.Add((com.zalvono.ui.iWidget) TextView3);
+			LinearLayout.Children.Add(TextView3);
 			LinearLayout.Layout.Margin.Top  = 20D;
 			LinearLayout.Layout.Margin.Right  = 20D;
 			LinearLayout.Layout.Margin.Bottom  = 20D;
 			LinearLayout.Layout.Margin.Left  = 20D;
 			LinearLayout.ResumeLayout(true);
-			ScrollView.Children.Add((com.zalvono.ui.iWidget) LinearLayout);
+			ScrollView.Children.Add(LinearLayout);
 			ScrollView.ResumeLayout(true);
-			this.RootView.Children.Add((com.zalvono.ui.iWidget) ScrollView);
+			this.RootView.Children.Add(ScrollView);
 			this.CloseKeyboardOnTap  = true;
 			this.IsLoading  = false;
 			this.LoadingPerc  = 0D;

@@ -286,7 +286,7 @@ namespace com.torverio.mobile
 			TextView.Style.FontSize  = 12;
 			TextView.Style.FontWeight  = com.zalvono.ui.enumFontWeights.fwBold;
 			TextView.ResumeLayout(true);
-			LinearLayout.Children.Add((com.zalvono.ui.iWidget) TextView);
+			LinearLayout.Children.Add(TextView);
 
 			com.zalvono.ui.Widgets.Panel Panel3 = new com.zalvono.ui.Widgets.Panel();
 			Panel3.SuspendLayout();
@@ -301,7 +301,7 @@ namespace com.torverio.mobile
 			ImageView.RenderBackColor  = null;
 			ImageView.ScaleMode  = com.zalvono.ui.Widgets.enumScaleMode.smScale;
 			ImageView.ResumeLayout(true);
-			Panel3.Children.Add((com.zalvono.ui.iWidget) ImageView);
+			Panel3.Children.Add(ImageView);
 			Panel3.Layout.Width  = 250;
 			Panel3.Layout.Height  = 250;
 			Panel3.Layout.Margin.Top  = 20D;
@@ -309,7 +309,7 @@ namespace com.torverio.mobile
 			Panel3.Layout.Margin.Bottom  = 20D;
 			Panel3.Layout.Margin.Left  = 20D;
 			Panel3.ResumeLayout(true);
-			LinearLayout.Children.Add((com.zalvono.ui.iWidget) Panel3);
+			LinearLayout.Children.Add(Panel3);
 
 			// Three columns: a line, the word "Or" in the fixed 60-pixel middle column, and a
 			// line. The two lines share the leftover width equally.
@@ -342,7 +342,7 @@ namespace com.torverio.mobile
 			Panel.Style.BackColor  = new com.zalvono.ui.ARGBColor(255, 57, 65, 55);
 			Panel.Style.Opacity  = 1D;
 			Panel.ResumeLayout(true);
-			GridView.Children.Add((com.zalvono.ui.iWidget) Panel);
+			GridView.Children.Add(Panel);
 
 			com.zalvono.ui.Widgets.TextView TextView2 = new com.zalvono.ui.Widgets.TextView();
 			TextView2.SuspendLayout();
@@ -356,7 +356,7 @@ namespace com.torverio.mobile
 			TextView2.Style.TextAlignment  = com.zalvono.ui.TextAlignment.Center;
 			TextView2.Style.FontSize  = 7;
 			TextView2.ResumeLayout(true);
-			GridView.Children.Add((com.zalvono.ui.iWidget) TextView2);
+			GridView.Children.Add(TextView2);
 
 			com.zalvono.ui.Widgets.Panel Panel2 = new com.zalvono.ui.Widgets.Panel();
 			Panel2.SuspendLayout();
@@ -371,9 +371,9 @@ namespace com.torverio.mobile
 			Panel2.Style.BackColor  = new com.zalvono.ui.ARGBColor(255, 57, 65, 55);
 			Panel2.Style.Opacity  = 1D;
 			Panel2.ResumeLayout(true);
-			GridView.Children.Add((com.zalvono.ui.iWidget) Panel2);
+			GridView.Children.Add(Panel2);
 			GridView.ResumeLayout(true);
-			LinearLayout.Children.Add((com.zalvono.ui.iWidget)GridView);
+			LinearLayout.Children.Add(GridView);
 
 			com.zalvono.ui.Widgets.TextView TextView3 = new com.zalvono.ui.Widgets.TextView();
 			TextView3.SuspendLayout();
@@ -384,7 +384,7 @@ namespace com.torverio.mobile
 			TextView3.Style.HintColor  = null;
 			TextView3.Style.Opacity  = 1D;
 			TextView3.ResumeLayout(true);
-			LinearLayout.Children.Add((com.zalvono.ui.iWidget) TextView3);
+			LinearLayout.Children.Add(TextView3);
 
 			com.zalvono.ui.Widgets.Panel Panel4 = new com.zalvono.ui.Widgets.Panel();
 			Panel4.SuspendLayout();
@@ -459,7 +459,7 @@ namespace com.torverio.mobile
 			TextView4.Style.FontSize  = 9;
 			TextView4.Style.CornerRadius  = 4;
 			TextView4.ResumeLayout(true);
-			GridView2.Children.Add((com.zalvono.ui.iWidget) TextView4);
+			GridView2.Children.Add(TextView4);
 
 			com.zalvono.ui.Widgets.TextView TextView5 = new com.zalvono.ui.Widgets.TextView();
 			TextView5.SuspendLayout();
@@ -477,7 +477,7 @@ namespace com.torverio.mobile
 			TextView5.Style.FontSize  = 9;
 			TextView5.Style.CornerRadius  = 4;
 			TextView5.ResumeLayout(true);
-			GridView2.Children.Add((com.zalvono.ui.iWidget) TextView5);
+			GridView2.Children.Add(TextView5);
 
 			com.zalvono.ui.Widgets.TextView TextView6 = new com.zalvono.ui.Widgets.TextView();
 			TextView6.SuspendLayout();
@@ -495,7 +495,7 @@ namespace com.torverio.mobile
 			TextView6.Style.FontSize  = 9;
 			TextView6.Style.CornerRadius  = 4;
 			TextView6.ResumeLayout(true);
-			GridView2.Children.Add((com.zalvono.ui.iWidget) TextView6);
+			GridView2.Children.Add(TextView6);
 
 			com.zalvono.ui.Widgets.TextView TextView7 = new com.zalvono.ui.Widgets.TextView();
 			TextView7.SuspendLayout();
@@ -513,7 +513,7 @@ namespace com.torverio.mobile
 			TextView7.Style.FontSize  = 9;
 			TextView7.Style.CornerRadius  = 4;
 			TextView7.ResumeLayout(true);
-			GridView2.Children.Add((com.zalvono.ui.iWidget) TextView7);
+			GridView2.Children.Add(TextView7);
 
 			com.zalvono.ui.Widgets.TextView TextView8 = new com.zalvono.ui.Widgets.TextView();
 			TextView8.SuspendLayout();
@@ -531,7 +531,7 @@ namespace com.torverio.mobile
 			TextView8.Style.FontSize  = 9;
 			TextView8.Style.CornerRadius  = 4;
 			TextView8.ResumeLayout(true);
-			GridView2.Children.Add((com.zalvono.ui.iWidget) TextView8);
+			GridView2.Children.Add(TextView8);
 
 			com.zalvono.ui.Widgets.TextView TextView9 = new com.zalvono.ui.Widgets.TextView();
 			TextView9.SuspendLayout();
@@ -549,7 +549,7 @@ namespace com.torverio.mobile
 			TextView9.Style.FontSize  = 9;
 			TextView9.Style.CornerRadius  = 4;
 			TextView9.ResumeLayout(true);
-			GridView2.Children.Add((com.zalvono.ui.iWidget) TextView9);
+			GridView2.Children.Add(TextView9);
 
 			com.zalvono.ui.Widgets.TextView TextView10 = new com.zalvono.ui.Widgets.TextView();
 			TextView10.SuspendLayout();
@@ -567,10 +567,10 @@ namespace com.torverio.mobile
 			TextView10.Style.FontSize  = 9;
 			TextView10.Style.CornerRadius  = 4;
 			TextView10.ResumeLayout(true);
-			GridView2.Children.Add((com.zalvono.ui.iWidget) TextView10);
+			GridView2.Children.Add(TextView10);
 			GridView2.Layout.Height  = 40;
 			GridView2.ResumeLayout(true);
-			Panel4.Children.Add((com.zalvono.ui.iWidget)GridView2);
+			Panel4.Children.Add(GridView2);
 
 			// The text box shares Panel4 with the box row. Its border, text and background all use
 			// alpha 0 and its font size is 0, so it draws nothing of its own. The typed text is
@@ -598,19 +598,19 @@ namespace com.torverio.mobile
 			TextBox.Style.Opacity  = 1D;
 			TextBox.Style.FontSize  = 0;
 			TextBox.ResumeLayout(true);
-			Panel4.Children.Add((com.zalvono.ui.iWidget) TextBox);
+			Panel4.Children.Add(TextBox);
 			Panel4.Layout.Margin.Top  = 10D;
 			Panel4.Layout.Margin.Bottom  = 10D;
 			Panel4.ResumeLayout(true);
-			LinearLayout.Children.Add((com.zalvono.ui.iWidget) Panel4);
+			LinearLayout.Children.Add(Panel4);
 			LinearLayout.Layout.Margin.Top  = 20D;
 			LinearLayout.Layout.Margin.Right  = 20D;
 			LinearLayout.Layout.Margin.Bottom  = 20D;
 			LinearLayout.Layout.Margin.Left  = 20D;
 			LinearLayout.ResumeLayout(true);
-			ScrollView.Children.Add((com.zalvono.ui.iWidget) LinearLayout);
+			ScrollView.Children.Add(LinearLayout);
 			ScrollView.ResumeLayout(true);
-			this.RootView.Children.Add((com.zalvono.ui.iWidget) ScrollView);
+			this.RootView.Children.Add(ScrollView);
 			this.CloseKeyboardOnTap  = true;
 			this.IsLoading  = false;
 			this.LoadingPerc  = 0D;

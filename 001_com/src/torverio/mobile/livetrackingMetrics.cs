@@ -124,8 +124,8 @@ namespace com.torverio.mobile
 			__ivBG.RenderBackColor = null;
 			__ivBG.ScaleMode = enumScaleMode.smScale;
 			__ivBG.InstanceName = "ivBG";
-			__ivBG.Layout.Width = (double)125;
-			__ivBG.Layout.Height = (double)50;
+			__ivBG.Layout.Width = 125;
+			__ivBG.Layout.Height = 50;
 			__ivBG.Layout.Visibility = Visibility.Invisible;
 			__ivBG.Layout.HorizontalAlignment = HorizontalAlignment.Right;
 			__ivBG.ResumeLayout(true);
@@ -136,8 +136,8 @@ namespace com.torverio.mobile
 			__tvMetricsValue.Text = "";
 			__tvMetricsValue.AutoSize = false;
 			__tvMetricsValue.InstanceName = "tvMetricsValue";
-			__tvMetricsValue.Layout.Width = (double)75;
-			__tvMetricsValue.Layout.Height = (double)50;
+			__tvMetricsValue.Layout.Width = 75;
+			__tvMetricsValue.Layout.Height = 50;
 			// A 50-unit right margin keeps the 75-wide text clear of the 50-wide icon; 75 + 50 =
 			// 125, the panel width.
 			__tvMetricsValue.Layout.Margin.Right = 50;
@@ -160,8 +160,8 @@ namespace com.torverio.mobile
 			__ivBGSmall.RenderBackColor = null;
 			__ivBGSmall.ScaleMode = enumScaleMode.smScale;
 			__ivBGSmall.InstanceName = "ivBGSmall";
-			__ivBGSmall.Layout.Width = (double)50;
-			__ivBGSmall.Layout.Height = (double)50;			
+			__ivBGSmall.Layout.Width = 50;
+			__ivBGSmall.Layout.Height = 50;			
 			__ivBGSmall.Layout.HorizontalAlignment = HorizontalAlignment.Right;
 			__ivBGSmall.ResumeLayout(true);
 			RootView.Children.Add(__ivBGSmall);
@@ -173,8 +173,8 @@ namespace com.torverio.mobile
 			__ivMetricsIcon.RenderBackColor = null;
 			__ivMetricsIcon.ScaleMode = enumScaleMode.smScale;
 			__ivMetricsIcon.InstanceName = "ivMetricsIcon";
-			__ivMetricsIcon.Layout.Width = (double)50;
-			__ivMetricsIcon.Layout.Height = (double)50;
+			__ivMetricsIcon.Layout.Width = 50;
+			__ivMetricsIcon.Layout.Height = 50;
 			__ivMetricsIcon.Layout.HorizontalAlignment = HorizontalAlignment.Right;
 			__ivMetricsIcon.ResumeLayout(true);
 			RootView.Children.Add(__ivMetricsIcon);
