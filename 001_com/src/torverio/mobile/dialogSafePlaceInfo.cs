@@ -308,7 +308,7 @@ namespace com.torverio.mobile
 				HTTPEditRenronixDetails.OnComplete += HTTPEditRenronixDetails_OnComplete;
 			}
 			// 0 is the value sent for energy saving mode in this flow. The completion check below
-			// expects 0 back in Result.Data.
+			// expects RETURN_SUCCESS (0) back in Result.Data.
 			HTTPEditRenronixDetails.EnergySavingMode = 0;
 			ParentView.StartTask(HTTPEditRenronixDetails, DialogManager.Instance.UIOption_Internal_Operation_Only_Error());
 		}
@@ -318,7 +318,7 @@ namespace com.torverio.mobile
 			// Both conditions must hold before the tracker is told to leave energy saving mode.
 			// Any other state or returned value goes straight to the error step, with no Bluetooth
 			// command sent.
-			if (HTTPEditRenronixDetails.Result.State == EXAHTTPResultState.Success && HTTPEditRenronixDetails.Result.Data == 0)
+			if (HTTPEditRenronixDetails.Result.State == EXAHTTPResultState.Success && HTTPEditRenronixDetails.Result.Data == enumBaseResults.RETURN_SUCCESS)
 			{
 				// The outcome arrives later through OnBLECommandResult, not from this call. The
 				// dialog stays on Step5_ble until then.

@@ -62,7 +62,7 @@ namespace com.torverio.mobile
 			result.Return = (enumRPCheckServiceProviderResults)(int)jo["return"];
 			// For other product types or non-zero codes, ServiceProvider keeps its default enum
 			// value.
-			if (result.Return == 0 && ProductType == enumProductTypes.GPS)
+			if (result.Return == enumRPCheckServiceProviderResults.RETURN_SUCCESS && ProductType == enumProductTypes.GPS)
 			{
 				// On code 0 for GPS, "service_provider" must be present or this line throws.
 				result.ServiceProvider = PetRenronix.FromServerServiceProvider(jo["service_provider"].ToString());

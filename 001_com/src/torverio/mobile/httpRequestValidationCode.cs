@@ -64,7 +64,7 @@ namespace com.torverio.mobile
             JObject jsonObj = JObject.Parse(HTTPData);
             result.Return = (enumRequestValidationCodeResults)(int)jsonObj["return"];
 
-            if (result.Return == 0)
+            if (result.Return == enumRequestValidationCodeResults.RETURN_SUCCESS)
             {
                 // SessionKey is read only when the code is 0. For any other code it stays null.
                 result.SessionKey = jsonObj["sessionKey"].ToString();
