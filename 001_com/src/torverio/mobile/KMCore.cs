@@ -957,17 +957,17 @@ namespace com.torverio.mobile
             return Path.Combine(tmpPath, System.IO.Path.GetTempFileName());
         }
 
-        public static Type GetFastLaunchScreen(ZALVONOApplication zalvoNoApplication)
+        public static Type GetFastLaunchScreen(ZALVONOApplication zalvonoApplication)
         {
             string[] splitNotifTypes;
 
             RenronixBaseNotification lastNotification = null;
             // The notification flag is consumed and reset to "0", so a notification opens its
             // screen at most once.
-            if (zalvoNoApplication.SettingsManager.PopSysParam(enumSysParamName.spnNotificationsAvailable, "0") == "1")
+            if (zalvonoApplication.SettingsManager.PopSysParam(enumSysParamName.spnNotificationsAvailable, "0") == "1")
             {
-                zalvoNoApplication.SettingsManager.PushSysParam(enumSysParamName.spnNotificationsAvailable, "0");
-                lastNotification = new RenronixBaseNotification(zalvoNoApplication.SettingsManager.PopSysParam(enumSysParamName.spnLastNotificationsBody, ""));
+                zalvonoApplication.SettingsManager.PushSysParam(enumSysParamName.spnNotificationsAvailable, "0");
+                lastNotification = new RenronixBaseNotification(zalvonoApplication.SettingsManager.PopSysParam(enumSysParamName.spnLastNotificationsBody, ""));
 
                 if (lastNotification != null 
                     && !string.IsNullOrEmpty(lastNotification.NotificationType))
@@ -978,13 +978,13 @@ namespace com.torverio.mobile
                     switch (splitNotifTypes[0])
                     {
                         case "MAP":
-                            zalvoNoApplication.SettingsManager.SaveParam("LastShowLayer", DashboardLayers.DLPosition.ToString());
+                            zalvonoApplication.SettingsManager.SaveParam("LastShowLayer", DashboardLayers.DLPosition.ToString());
                             break;
                         case "ACTIVITY":
-                            zalvoNoApplication.SettingsManager.SaveParam("LastShowLayer", DashboardLayers.DLActivity.ToString());
+                            zalvonoApplication.SettingsManager.SaveParam("LastShowLayer", DashboardLayers.DLActivity.ToString());
                             break;
                         case "POST":
-                            zalvoNoApplication.SettingsManager.SaveParam("LastShowLayer", DashboardLayers.DLVita.ToString());
+                            zalvonoApplication.SettingsManager.SaveParam("LastShowLayer", DashboardLayers.DLVita.ToString());
                             break;
                     }
                 }

@@ -198,10 +198,10 @@ namespace com.torverio.mobile
                         if (pKMClient.WorkSpace.SelectedPetRenronix.State.OperatingStatus == enumOperatingStatus.osFastTrackingLoading)
                         {
                             TimeSpan? ts = DateTime.Now - pLiveRequestTime;
-                            TimeSpan ist = TimeSpan.FromSeconds(5);
+                            TimeSpan interval = TimeSpan.FromSeconds(5);
                             // Five seconds after the live request, loading switches to live
                             // tracking, imitating the tracker's delay.
-                            if (ts > ist)
+                            if (ts > interval)
                             {
                                 update = true;
                                 pOperatingStatus = enumOperatingStatus.osFastTrackingON;
@@ -210,8 +210,8 @@ namespace com.torverio.mobile
                         if (pKMClient.WorkSpace.SelectedPetRenronix.State.OperatingStatus == enumOperatingStatus.osFastTrackingON)
                         {
                             TimeSpan? ts = DateTime.Now - pLastContactTime;
-                            TimeSpan ist = TimeSpan.FromSeconds(3);
-                            if (ts > ist)
+                            TimeSpan interval = TimeSpan.FromSeconds(3);
+                            if (ts > interval)
                                 update = true;
                         }
                     }

@@ -105,7 +105,7 @@ namespace com.torverio.mobile
         bool pLockStartForDeviceFWUpdate = false;
         bool pLockStartForEnergySavingAreaCreation = false;
 
-        Dictionary<String, String> pKnowedNames = new Dictionary<string, string>();
+        Dictionary<String, String> pKnownNames = new Dictionary<string, string>();
 
         internal KMRenronixBLE(KMClient KMClient)
         {
@@ -230,15 +230,15 @@ namespace com.torverio.mobile
                 {
                     // K4_ o C4_ if is a Renronix
                     name = device.Name;
-                    if (!pKnowedNames.ContainsKey(device.PhysicalAddress))
-                        pKnowedNames.Add(device.PhysicalAddress, device.Name);
+                    if (!pKnownNames.ContainsKey(device.PhysicalAddress))
+                        pKnownNames.Add(device.PhysicalAddress, device.Name);
                     else
-                        pKnowedNames[device.PhysicalAddress] = device.Name;
+                        pKnownNames[device.PhysicalAddress] = device.Name;
                 }
 
                 // A nameless advertisement from a known address reuses the remembered name.
-                if (string.IsNullOrEmpty(name) && pKnowedNames.ContainsKey(device.PhysicalAddress))
-                    name = pKnowedNames[device.PhysicalAddress];
+                if (string.IsNullOrEmpty(name) && pKnownNames.ContainsKey(device.PhysicalAddress))
+                    name = pKnownNames[device.PhysicalAddress];
 
                 if (!string.IsNullOrEmpty(name) && StartWithValidPrefix(name))
                 {
@@ -246,20 +246,20 @@ namespace com.torverio.mobile
                     string deviceSerial = ReplacePrefix(name);
                     // The serial is the name with its prefix removed; devices whose serial matches
                     // no pet are ignored.
-                    PetRenronix pkippy = pKMClient.KMPetRenronix.PetRenronixColl.GetBySerialNumber(deviceSerial);
-                    if (pkippy != null)
+                    PetRenronix petRenronix = pKMClient.KMPetRenronix.PetRenronixColl.GetBySerialNumber(deviceSerial);
+                    if (petRenronix != null)
                     {
                         // We found a RenronixEVO
-                        if (pkippy.BLEState.BLEDevice != device)
+                        if (petRenronix.BLEState.BLEDevice != device)
                         {
-                            pkippy.BLEState.BLEDevice = device;
+                            petRenronix.BLEState.BLEDevice = device;
                         }
 
                         // Each advertisement refreshes the last-seen time and marks the pet as
                         // reachable before trying to connect.
-                        pkippy.BLEState.LastAdvertiseDateTime = DateTime.Now;
-                        pkippy.State.PredictedState = enumPredictedState.pdOk;
-                        pKMClient.UpdatePetRenronixBLEWithUserLocation(pkippy, rssi);
+                        petRenronix.BLEState.LastAdvertiseDateTime = DateTime.Now;
+                        petRenronix.State.PredictedState = enumPredictedState.pdOk;
+                        pKMClient.UpdatePetRenronixBLEWithUserLocation(petRenronix, rssi);
                         EvaluateConnection();
 
                     }
@@ -401,14 +401,14 @@ namespace com.torverio.mobile
 
                 // A pending command decides which pet to connect to; with no command, the
                 // workspace's selected pet is used.
-                PetRenronix pkInUse = pCommandToSend == null ? pKMClient.WorkSpace.SelectedPetRenronix : pKMClient.KMPetRenronix.PetRenronixColl[pCommandToSend.PetID, true];
-                if (pkInUse == null)
+                PetRenronix petRenronixInUse = pCommandToSend == null ? pKMClient.WorkSpace.SelectedPetRenronix : pKMClient.KMPetRenronix.PetRenronixColl[pCommandToSend.PetID, true];
+                if (petRenronixInUse == null)
                     return;
-                else if (!pkInUse.HasRenronix)
+                else if (!petRenronixInUse.HasRenronix)
                     return;
-                else if (pkInUse.RenronixType == enumRenronixType.ktEVO)
+                else if (petRenronixInUse.RenronixType == enumRenronixType.ktEVO)
                     return;
-                else if (this.pConnectedPetRenronix == pkInUse)
+                else if (this.pConnectedPetRenronix == petRenronixInUse)
                 {
                     if (this.pConnectedPetRenronix.BLEState.BLEDevice != null && IsConnected(this.pConnectedPetRenronix.BLEState.BLEDevice))
                         return;
@@ -419,7 +419,7 @@ namespace com.torverio.mobile
                     // dropped before switching.
                     if (this.pConnectedPetRenronix != null)
                         Disconnect();
-                    this.pConnectedPetRenronix = pkInUse;
+                    this.pConnectedPetRenronix = petRenronixInUse;
                 }
                 Connect();
             }
