@@ -1285,8 +1285,7 @@ namespace com.torverio.mobile
             get
             {
                 DateTime vContactDT = DateTimeOffset.FromUnixTimeSeconds(this.pContactTime).UtcDateTime;
-                TimeSpan vRetValue = vContactDT.AddHours(pPetRenronix.UpdateFrequency) - DateTime.UtcNow;
-                return vRetValue;
+                return vContactDT.AddHours(pPetRenronix.UpdateFrequency) - DateTime.UtcNow;
             }
         }
         public enumPredictedState PredictedState

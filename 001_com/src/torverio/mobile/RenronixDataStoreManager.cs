@@ -57,8 +57,7 @@ namespace com.torverio.mobile
 			{
 				return null;
 			}
-			JObject jsonResult = JObject.Parse(s);
-			return jsonResult;
+			return JObject.Parse(s);
 		}
 
 		public static int LocalBADDataVersion(iZALVONOSettingsManager SettingManager)

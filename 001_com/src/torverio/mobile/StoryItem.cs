@@ -223,8 +223,7 @@ namespace com.torverio.mobile
             DateTime _serveDate = new DateTime(_storyDateTick);
             TimeSpan ts = _serveDate.Subtract(DateTime.Now);
             double diffTicks = ts.TotalMilliseconds;
-            DateTime _newStoryDate = StoryDate.AddMilliseconds(-diffTicks);
-            return _newStoryDate;
+            return StoryDate.AddMilliseconds(-diffTicks);
         }
     }
 }

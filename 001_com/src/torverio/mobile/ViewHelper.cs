@@ -112,8 +112,7 @@ namespace com.torverio.mobile
                 languageID = "en-EN";
             // Empty dictionary IDs fall back to "en-EN", not the "en-GB" used by
             // CultureInfoAccordingDictionaryCultureID.
-            var CurrentCulture = CultureInfo.CreateSpecificCulture(languageID);
-            return CurrentCulture;
+            return CultureInfo.CreateSpecificCulture(languageID);
         }
 
         public static string GetImageFolderAccordingToLanguage(string languageID)

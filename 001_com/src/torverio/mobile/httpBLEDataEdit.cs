@@ -88,9 +88,8 @@ namespace com.torverio.mobile
         public override enumBaseResults DecodeResponse(string HTTPData)
         {
 
-            enumBaseResults ret = (enumBaseResults)((int)Newtonsoft.Json.Linq.JObject.Parse(HTTPData)["return"]);
+            return (enumBaseResults)((int)Newtonsoft.Json.Linq.JObject.Parse(HTTPData)["return"]);
 
-            return ret;
 
         }
 

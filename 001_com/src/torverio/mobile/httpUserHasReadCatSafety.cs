@@ -48,9 +48,8 @@ namespace com.torverio.mobile
         {
 
             // Throws if the body is not JSON or has no integer "return" field.
-            enumBaseResults ret = (enumBaseResults)((int)Newtonsoft.Json.Linq.JObject.Parse(HTTPData)["return"]);
+            return (enumBaseResults)((int)Newtonsoft.Json.Linq.JObject.Parse(HTTPData)["return"]);
 
-            return ret;
 
         }
 
