@@ -215,7 +215,7 @@ namespace com.torverio.mobile
 
 			Notification Notification;
 			#pragma warning disable 618
-			if ((int)Android.OS.Build.VERSION.SdkInt >= 26)
+			if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.O)
 			{
 				Notification = new Android.App.Notification.Builder(this, NotificationChannel.ChannelID)
 					.SetContentTitle(Title)
