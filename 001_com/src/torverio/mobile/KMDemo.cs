@@ -186,8 +186,8 @@ namespace com.torverio.mobile
                             MoveLocation();
 
                         TimeSpan? ts = DateTime.Now - pLastContactTime;
-                        TimeSpan s30 = TimeSpan.FromMinutes(1);
-                        if (ts > s30)
+                        TimeSpan oneMinute = TimeSpan.FromMinutes(1);
+                        if (ts > oneMinute)
                             update = true;
                     }
                     else
