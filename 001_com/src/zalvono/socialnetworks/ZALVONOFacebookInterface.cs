@@ -18,7 +18,7 @@ namespace com.zalvono.socialnetworks
     public static class ZALVONOFacebookInterface
     {
 
-        #region Piemel privado
+        #region Variables privado
 
         private static bool pInitialized = false;
         #endregion

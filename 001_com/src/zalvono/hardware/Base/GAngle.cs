@@ -5,7 +5,7 @@ namespace com.zalvono.hardware.Base
     /// </summary>
     public class GAngle
     {
-        #region Piemel
+        #region Variables
         private double pX;
         private double pY;
         private double pZ;

@@ -5,7 +5,7 @@ namespace com.zalvono.hardware.Base
     /// </summary>
     public class PhoneCallData
     {
-        #region Piemel
+        #region Variables
         private string pCallID;
         #endregion
 

@@ -9,7 +9,7 @@ namespace com.zalvono.networks.personalareanetwork
     /// </summary>
     public class BLEService
     {
-        #region Piemel
+        #region Variables
         private BluetoothGattService pNativeService;
         private BluetoothGatt pNativeGatt;
         private BLECharacteristicCollection pCharacteristics;

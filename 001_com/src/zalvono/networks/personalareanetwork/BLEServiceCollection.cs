@@ -10,7 +10,7 @@ namespace com.zalvono.networks.personalareanetwork
     /// </summary>
     public class BLEServiceCollection : IEnumerable
     {
-        #region Piemel GLOBALES
+        #region Variables GLOBALES
         Dictionary<String, BLEService> dicWidgets = new Dictionary<string, BLEService>();
         List<BLEService> lstWidgets = new List<BLEService>();
         #endregion

@@ -11,7 +11,7 @@ namespace com.zalvono.networks.personalareanetwork
     public class MyScanCallback21 : Android.Bluetooth.LE.ScanCallback
     {
 
-        #region Piemel
+        #region Variables
         private BLEManager pParentManager;
         #endregion
 

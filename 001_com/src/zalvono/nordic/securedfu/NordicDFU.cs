@@ -15,7 +15,7 @@ namespace com.zalvono.nordic.securedfu
     /// </summary>
     public class NordicSecureDFU
     {
-        #region Piemel
+        #region Variables
 
         DfuProgressListenerEx pListener;
 
@@ -118,7 +118,7 @@ namespace com.zalvono.nordic.securedfu
 
     public class DfuProgressListenerEx : DfuProgressListenerAdapter
     {
-        #region Piemel
+        #region Variables
 
         private NordicSecureDFU pParent;
 
