@@ -39,7 +39,7 @@ public class Jobs01To12Tests
 	}
 
 	[Fact]
-	public void Job01_LaunchThatBringsTheTaskToFrontKeepsTheRunningScreen()
+	public void LaunchThatBringsTheTaskToFrontKeepsTheRunningScreen()
 	{
 		app.StartLoggedIn();
 		app.Host.Run(1);
@@ -50,7 +50,7 @@ public class Jobs01To12Tests
 	}
 
 	[Fact]
-	public void Job02_PushIsShownOnTheChannelOfItsType()
+	public void PushIsShownOnTheChannelOfItsType()
 	{
 		StartRegistered();
 		app.Host.Push("{\"title\":\"Rex\",\"text\":\"Rex left home\",\"notification_type\":\"MAP_EXIT\"}");
@@ -66,7 +66,7 @@ public class Jobs01To12Tests
 	}
 
 	[Fact]
-	public void Job03_TappedPostNotificationOpensThePostOnTheNextStart()
+	public void TappedPostNotificationOpensThePostOnTheNextStart()
 	{
 		StartRegistered();
 		int post = Store.Posts.First(p => p.Owner == User.Id).Id;
@@ -88,7 +88,7 @@ public class Jobs01To12Tests
 	}
 
 	[Fact]
-	public void Job03_NotificationDataInTheLaunchIntentChoosesTheDashboardLayer()
+	public void NotificationDataInTheLaunchIntentChoosesTheDashboardLayer()
 	{
 		app.StartLoggedIn();
 		try
@@ -103,7 +103,7 @@ public class Jobs01To12Tests
 	}
 
 	[Fact]
-	public void Job03_NotificationTappedInTheBackgroundBringsTheRunningAppBack()
+	public void NotificationTappedInTheBackgroundBringsTheRunningAppBack()
 	{
 		StartRegistered();
 		BaseView page = app.Host.Page;
@@ -117,7 +117,7 @@ public class Jobs01To12Tests
 	}
 
 	[Fact]
-	public void Job04_PushTokenIsRegisteredOnlyWhileLoggedIn()
+	public void PushTokenIsRegisteredOnlyWhileLoggedIn()
 	{
 		app.StartLoggedOut();
 		lock (Store) User.Token = null;
@@ -128,7 +128,7 @@ public class Jobs01To12Tests
 	}
 
 	[Fact]
-	public void Job05_BackgroundLoopBringsServerChangesAndSendsTheUserPosition()
+	public void BackgroundLoopBringsServerChangesAndSendsTheUserPosition()
 	{
 		app.StartLoggedIn();
 		Assert.True(app.Host.Tap("btnPosition"));
@@ -150,7 +150,7 @@ public class Jobs01To12Tests
 	}
 
 	[Fact]
-	public void Job05_UnreachableServerIsReportedOnTheDashboard()
+	public void UnreachableServerIsReportedOnTheDashboard()
 	{
 		app.StartLoggedIn();
 		app.Server.Stop();
@@ -166,7 +166,7 @@ public class Jobs01To12Tests
 	}
 
 	[Fact]
-	public void Job06_WalkPointsTheTrackerSendsOverBluetoothAreUploaded()
+	public void WalkPointsTheTrackerSendsOverBluetoothAreUploaded()
 	{
 		Server.Store.Tracker tracker = Store.Trackers.First(t => t.Serial == "EVO0000001");
 		Server.Store.Pet rex = Store.Pets.First(p => p.Id == 10);
@@ -188,7 +188,7 @@ public class Jobs01To12Tests
 	}
 
 	[Fact]
-	public void Job06_ATrackerHeardCloseByPutsThePetAtThePhone()
+	public void ATrackerHeardCloseByPutsThePetAtThePhone()
 	{
 		app.StartLoggedIn();
 		Assert.True(app.Host.Tap("btnPosition"));
@@ -206,7 +206,7 @@ public class Jobs01To12Tests
 	}
 
 	[Fact]
-	public void Job07_SplashLogsInWithTheSavedLoginWhenNothingIsCached()
+	public void SplashLogsInWithTheSavedLoginWhenNothingIsCached()
 	{
 		app.StartLoggedIn();
 		RenronixDataStoreManager.DeleteAllData(ZALVONOApplication.GetInstance().SettingsManager);
@@ -215,7 +215,7 @@ public class Jobs01To12Tests
 	}
 
 	[Fact]
-	public void Job07_SplashOpensTheLoginWindowWhenTheSavedLoginIsRefused()
+	public void SplashOpensTheLoginWindowWhenTheSavedLoginIsRefused()
 	{
 		app.StartLoggedIn();
 		RenronixDataStoreManager.DeleteAllData(ZALVONOApplication.GetInstance().SettingsManager);
@@ -233,7 +233,7 @@ public class Jobs01To12Tests
 	}
 
 	[Fact]
-	public void Job07_SplashOffersARetryWhileTheServerIsUnreachable()
+	public void SplashOffersARetryWhileTheServerIsUnreachable()
 	{
 		app.StartLoggedOut();
 		app.Server.Stop();
@@ -251,7 +251,7 @@ public class Jobs01To12Tests
 	}
 
 	[Fact]
-	public void Job07_SplashAppliesTheServerDictionary()
+	public void SplashAppliesTheServerDictionary()
 	{
 		app.StartLoggedOut();
 		TextDictionary previous = ZALVONOApplication.GetInstance().CurrentDictionary;
@@ -281,7 +281,7 @@ public class Jobs01To12Tests
 	}
 
 	[Fact]
-	public void Job08_NewerStoreVersionOffersAnUpdateThatCanBeSkipped()
+	public void NewerStoreVersionOffersAnUpdateThatCanBeSkipped()
 	{
 		app.StartLoggedOut();
 		lock (Store) Store.BaseApp["app_store_version_android"] = 99999;
@@ -300,7 +300,7 @@ public class Jobs01To12Tests
 	}
 
 	[Fact]
-	public void Job08_VersionBelowTheMinimumOnlyLeadsToTheStore()
+	public void VersionBelowTheMinimumOnlyLeadsToTheStore()
 	{
 		app.StartLoggedOut();
 		lock (Store)
@@ -326,7 +326,7 @@ public class Jobs01To12Tests
 	}
 
 	[Fact]
-	public void Job08_DashboardAsksToUpdateAfterLoadingTheBaseData()
+	public void DashboardAsksToUpdateAfterLoadingTheBaseData()
 	{
 		app.StartLoggedIn();
 		lock (Store) Store.BaseApp["app_store_version_android"] = 99999;
@@ -344,7 +344,7 @@ public class Jobs01To12Tests
 	}
 
 	[Fact]
-	public void Job09_LoginErrorsAreShownByCode()
+	public void LoginErrorsAreShownByCode()
 	{
 		app.StartLoggedOut();
 		Login("");
@@ -368,7 +368,7 @@ public class Jobs01To12Tests
 	}
 
 	[Fact]
-	public void Job10_ExpiredSessionLogsInAgainSilently()
+	public void ExpiredSessionLogsInAgainSilently()
 	{
 		app.StartLoggedIn();
 		string old = Client.KMSession.AppCode;
@@ -386,7 +386,7 @@ public class Jobs01To12Tests
 	}
 
 	[Fact]
-	public void Job11_ForcedPasswordChangeSavesTheNewPasswordAndLoadsThePets()
+	public void ForcedPasswordChangeSavesTheNewPasswordAndLoadsThePets()
 	{
 		app.StartLoggedOut();
 		User.ForceChangePwd = true;
@@ -418,7 +418,7 @@ public class Jobs01To12Tests
 	}
 
 	[Fact]
-	public void Job12_AccountWithoutPetsOpensTheNoPetHome()
+	public void AccountWithoutPetsOpensTheNoPetHome()
 	{
 		app.StartLoggedOut();
 		Server.Store.Pet rex = Store.Pets.First(p => p.Id == 10);
@@ -445,7 +445,7 @@ public class Jobs01To12Tests
 	}
 
 	[Fact]
-	public void Job12_PendingRegistrationStepOpensTheRegistrationWindow()
+	public void PendingRegistrationStepOpensTheRegistrationWindow()
 	{
 		app.StartLoggedOut();
 		lock (Store) User.RegistrationRequirements = "EDITPET";
@@ -463,7 +463,7 @@ public class Jobs01To12Tests
 	}
 
 	[Fact]
-	public void Job12_TrackerWithoutPetOpensThePetProfileToCreate()
+	public void TrackerWithoutPetOpensThePetProfileToCreate()
 	{
 		app.StartLoggedOut();
 		Server.Store.Tracker free = Store.Trackers.First(t => t.Serial == "EVO0000002");
@@ -486,7 +486,7 @@ public class Jobs01To12Tests
 public class Jobs01To12LaterStart
 {
 	[Fact]
-	public void Job03_OnALaterStartAServiceNotificationOpensTheTrackersSubscriptionPage()
+	public void OnALaterStartAServiceNotificationOpensTheTrackersSubscriptionPage()
 	{
 		var server = new Server.BackendServer(AppFixture.FreePort());
 		server.Start();
@@ -507,7 +507,7 @@ public class Jobs01To12LaterStart
 	}
 
 	[Fact]
-	public void Job04_WithNotificationsRefusedTheMenuAsksUntilTheUserSaysNo()
+	public void WithNotificationsRefusedTheMenuAsksUntilTheUserSaysNo()
 	{
 		var server = new Server.BackendServer(AppFixture.FreePort());
 		server.Start();

@@ -149,7 +149,7 @@ public class Jobs13To23Tests : IDisposable
 	}
 
 	[Fact]
-	public void Job13_SignUpWithATrackerPaysAndFillsInThePet()
+	public void SignUpWithATrackerPaysAndFillsInThePet()
 	{
 		var tracker = FreeTracker(1);
 		RegisterUpToPermissions(tracker.Serial);
@@ -177,7 +177,7 @@ public class Jobs13To23Tests : IDisposable
 	}
 
 	[Fact]
-	public void Job13_ARefusedLocationBringsTheWarningOnThePermissionsPage()
+	public void ARefusedLocationBringsTheWarningOnThePermissionsPage()
 	{
 		app.Host.RevokePermissions();
 		RegisterUpToPermissions(FreeTracker(1).Serial);
@@ -190,7 +190,7 @@ public class Jobs13To23Tests : IDisposable
 	}
 
 	[Fact]
-	public void Job13_AnUnknownOrTakenSerialStaysOnTheSerialPage()
+	public void AnUnknownOrTakenSerialStaysOnTheSerialPage()
 	{
 		var taken = FreeTracker(1);
 		taken.Owner = Account(phone).Id;
@@ -209,7 +209,7 @@ public class Jobs13To23Tests : IDisposable
 	}
 
 	[Fact]
-	public void Job13_APhoneInUseOrAWrongCodeIsRefused()
+	public void APhoneInUseOrAWrongCodeIsRefused()
 	{
 		var tracker = FreeTracker(1);
 		app.StartLoggedOut();
@@ -233,7 +233,7 @@ public class Jobs13To23Tests : IDisposable
 	}
 
 	[Fact]
-	public void Job13_AnEMailInUseStaysOnTheEMailPage()
+	public void AnEMailInUseStaysOnTheEMailPage()
 	{
 		RegisterUpToTimeZone(FreeTracker(1).Serial, phone);
 		Assert.True(Next(4), app.Host.Show());
@@ -247,7 +247,7 @@ public class Jobs13To23Tests : IDisposable
 	// ---- Job 14: finish an interrupted registration ----
 
 	[Fact]
-	public void Job14_LoginWithThePetStepLeftOpensTheWizardOnThePetPage()
+	public void LoginWithThePetStepLeftOpensTheWizardOnThePetPage()
 	{
 		var u = Account(phone, x => x.RegistrationRequirements = "EDITPET");
 		var pet = PetOf(u, "", 4, "3");
@@ -264,7 +264,7 @@ public class Jobs13To23Tests : IDisposable
 	}
 
 	[Fact]
-	public void Job14_AnUnpaidServiceKeepsTheWizardOnThePaymentPage()
+	public void AnUnpaidServiceKeepsTheWizardOnThePaymentPage()
 	{
 		var u = Account(phone, x => x.RegistrationRequirements = "PAYMENT");
 		var pet = PetOf(u, "Bobby", 4, "3");
@@ -286,7 +286,7 @@ public class Jobs13To23Tests : IDisposable
 	// ---- Job 15: reset a forgotten password ----
 
 	[Fact]
-	public void Job15_ResetByMailSendsATemporaryPasswordThatMustBeChanged()
+	public void ResetByMailSendsATemporaryPasswordThatMustBeChanged()
 	{
 		var u = Account(phone);
 		app.StartLoggedOut();
@@ -304,7 +304,7 @@ public class Jobs13To23Tests : IDisposable
 	}
 
 	[Fact]
-	public void Job15_UnknownMailOrPhoneIsNamedInTheAlert()
+	public void UnknownMailOrPhoneIsNamedInTheAlert()
 	{
 		app.StartLoggedOut();
 		app.Host.Tap("tvForgotPassword");
@@ -323,7 +323,7 @@ public class Jobs13To23Tests : IDisposable
 	// ---- Job 16: demo ----
 
 	[Fact]
-	public void Job16_DemoChecksTheMailThenOpensTheDemoPetWhereLockedFunctionsSaySo()
+	public void DemoChecksTheMailThenOpensTheDemoPetWhereLockedFunctionsSaySo()
 	{
 		try
 		{
@@ -353,7 +353,7 @@ public class Jobs13To23Tests : IDisposable
 	}
 
 	[Fact]
-	public void Job16_WithLocationRefusedTheDemoPetStartsInMilan()
+	public void WithLocationRefusedTheDemoPetStartsInMilan()
 	{
 		try
 		{
@@ -394,7 +394,7 @@ public class Jobs13To23Tests : IDisposable
 	// ---- Job 17: the no-pet home ----
 
 	[Fact]
-	public void Job17_AnAccountWithoutPetsLandsOnTheNoPetHome()
+	public void AnAccountWithoutPetsLandsOnTheNoPetHome()
 	{
 		var u = Account(phone);
 		LoginAs(u.Email);
@@ -403,7 +403,7 @@ public class Jobs13To23Tests : IDisposable
 	}
 
 	[Fact]
-	public void Job17_APetAddedMeanwhileLeadsToTheDashboard()
+	public void APetAddedMeanwhileLeadsToTheDashboard()
 	{
 		var u = Account(phone);
 		LoginAs(u.Email);
@@ -421,7 +421,7 @@ public class Jobs13To23Tests : IDisposable
 	// ---- Jobs 18 and 19: onboarding and the cat safety terms ----
 
 	[Fact]
-	public void Job18_TheWalkthroughGoesThroughItsSectionsToTheDashboard()
+	public void TheWalkthroughGoesThroughItsSectionsToTheDashboard()
 	{
 		var u = Account(phone);
 		PetOf(u, "Bobby", 4, "3");
@@ -444,7 +444,7 @@ public class Jobs13To23Tests : IDisposable
 	}
 
 	[Fact]
-	public void Job19_CatTermsMustBeOpenedBeforeTheyAreAccepted()
+	public void CatTermsMustBeOpenedBeforeTheyAreAccepted()
 	{
 		var u = Account(phone);
 		PetOf(u, "Micio", 3, "4");
@@ -465,7 +465,7 @@ public class Jobs13To23Tests : IDisposable
 	}
 
 	[Fact]
-	public void Job19_ACatTrackerAddedLaterAsksForTheTermsOnTheDashboard()
+	public void ACatTrackerAddedLaterAsksForTheTermsOnTheDashboard()
 	{
 		var u = Account(phone);
 		PetOf(u, "Bobby", 4, "3");
@@ -489,7 +489,7 @@ public class Jobs13To23Tests : IDisposable
 	// ---- Jobs 20 and 21: reviews after an account merge ----
 
 	[Fact]
-	public void Job20_MergedAccountDataIsConfirmedAndSaved()
+	public void MergedAccountDataIsConfirmedAndSaved()
 	{
 		var u = Account(phone, x => x.UserToReview = new Newtonsoft.Json.Linq.JObject { ["Name"] = "Annamaria", ["Surname"] = "Rossi", ["Address"] = "Via Po 3", ["City"] = "Torino", ["StateID"] = null, ["ZIP"] = "10121", ["CountryID"] = "1", ["LanguageID"] = "1" });
 		PetOf(u, "Bobby", 4, "3");
@@ -506,7 +506,7 @@ public class Jobs13To23Tests : IDisposable
 	}
 
 	[Fact]
-	public void Job20_AnEmptyFieldIsNotSaved()
+	public void AnEmptyFieldIsNotSaved()
 	{
 		var u = Account(phone, x => x.UserToReview = new Newtonsoft.Json.Linq.JObject { ["Name"] = "Annamaria", ["Surname"] = "Rossi", ["Address"] = "", ["City"] = "Torino", ["StateID"] = null, ["ZIP"] = "10121", ["CountryID"] = "1", ["LanguageID"] = "1" });
 		PetOf(u, "Bobby", 4, "3");
@@ -520,7 +520,7 @@ public class Jobs13To23Tests : IDisposable
 	}
 
 	[Fact]
-	public void Job21_AMicrochipProfileIsUnifiedWithTheTrackerPet()
+	public void AMicrochipProfileIsUnifiedWithTheTrackerPet()
 	{
 		var u = Account(phone, x => x.PetsToUnify.Add(new Newtonsoft.Json.Linq.JObject { ["Name"] = "Bobby", ["BirthDate"] = "2020-03-05", ["KindID"] = 4, ["BreedtypeID"] = 1, ["BreedID"] = 1, ["ColourID"] = 1, ["Gender"] = "M", ["ImageURL"] = null, ["Microchip"] = "380260000000001", ["ObvazaId"] = 77 }));
 		var pet = PetOf(u, "Bobby", 4, "3");
@@ -549,7 +549,7 @@ public class Jobs13To23Tests : IDisposable
 	}
 
 	[Fact]
-	public void Job21_AReviewedPetIsSavedAndTheWindowClosesOnTheWalkthrough()
+	public void AReviewedPetIsSavedAndTheWindowClosesOnTheWalkthrough()
 	{
 		Store.Pet pet = null;
 		var u = Account(phone);
@@ -572,7 +572,7 @@ public class Jobs13To23Tests : IDisposable
 	}
 
 	[Fact]
-	public void Job21_AReviewedPetKeepsItsBreedAndIsSavedWithoutBreedTypeOrColour()
+	public void AReviewedPetKeepsItsBreedAndIsSavedWithoutBreedTypeOrColour()
 	{
 		var u = Account(phone);
 		var pet = PetOf(u, "Bobby", 4, "3");
@@ -598,7 +598,7 @@ public class Jobs13To23Tests : IDisposable
 	// ---- Job 22: log out ----
 
 	[Fact]
-	public void Job22_LogoutFromTheMenuReturnsToLogin()
+	public void LogoutFromTheMenuReturnsToLogin()
 	{
 		var u = Account(phone);
 		PetOf(u, "Bobby", 4, "3");
@@ -618,7 +618,7 @@ public class Jobs13To23Tests : IDisposable
 	}
 
 	[Fact]
-	public void Job22_LogoutFromTheNoPetHomeReturnsToLogin()
+	public void LogoutFromTheNoPetHomeReturnsToLogin()
 	{
 		var u = Account(phone);
 		LoginAs(u.Email);
@@ -632,7 +632,7 @@ public class Jobs13To23Tests : IDisposable
 	// ---- Job 23: delete the account ----
 
 	[Fact]
-	public void Job23_DeletingTheAccountNeedsItsPassword()
+	public void DeletingTheAccountNeedsItsPassword()
 	{
 		var u = Account(phone);
 		LoginAs(u.Email);

@@ -125,7 +125,7 @@ public class Jobs24To33Dashboard : Jobs24To33Base
 	public Jobs24To33Dashboard(AppFixture app) : base(app) { }
 
 	[Fact]
-	public void Job24_MyPetsAreOnTheMapAndASwipeOnTheCardSwitchesPet()
+	public void MyPetsAreOnTheMapAndASwipeOnTheCardSwitchesPet()
 	{
 		var cat = AddCat();
 		try
@@ -145,7 +145,7 @@ public class Jobs24To33Dashboard : Jobs24To33Base
 
 	/// <summary>A later start of the start program finds the pet it selects by itself on the map (its own backend and data folder).</summary>
 	[Fact]
-	public void Job24_OnALaterStartTheSelectedPetIsOnTheMap()
+	public void OnALaterStartTheSelectedPetIsOnTheMap()
 	{
 		var server = new Server.BackendServer(AppFixture.FreePort());
 		server.Start();
@@ -176,7 +176,7 @@ public class Jobs24To33Dashboard : Jobs24To33Base
 	}
 
 	[Fact]
-	public void Job24_TheDashboardAlertFollowsTheSelectedPetsTracker()
+	public void TheDashboardAlertFollowsTheSelectedPetsTracker()
 	{
 		// Rex's tracker is paid and needs a firmware upgrade; the cat's has no subscription.
 		Store.SetSubscription("EVO0000001", -365);
@@ -199,7 +199,7 @@ public class Jobs24To33Dashboard : Jobs24To33Base
 	}
 
 	[Fact]
-	public void Job25_SwitchingBluetoothOffMakesTheDashboardAskToSwitchItOn()
+	public void SwitchingBluetoothOffMakesTheDashboardAskToSwitchItOn()
 	{
 		try
 		{
@@ -218,7 +218,7 @@ public class Jobs24To33Dashboard : Jobs24To33Base
 	}
 
 	[Fact]
-	public void Job25_WithLocationRefusedTheDashboardAsksAgain()
+	public void WithLocationRefusedTheDashboardAsksAgain()
 	{
 		app.StartLoggedIn();
 		try
@@ -242,7 +242,7 @@ public class Jobs24To33Dashboard : Jobs24To33Base
 	}
 
 	[Fact]
-	public void Job25_AfterARefusalTheDashboardDoesNotAskAgainWhenItComesBack()
+	public void AfterARefusalTheDashboardDoesNotAskAgainWhenItComesBack()
 	{
 		app.StartLoggedIn();
 		try
@@ -278,7 +278,7 @@ public class Jobs24To33Tracker : Jobs24To33Base
 	}
 
 	[Fact]
-	public void Job26_LiveTrackingStartsAndStopsOnAPaidTracker()
+	public void LiveTrackingStartsAndStopsOnAPaidTracker()
 	{
 		Store.SetSubscription("EVO0000001", -365);
 		try
@@ -304,7 +304,7 @@ public class Jobs24To33Tracker : Jobs24To33Base
 	}
 
 	[Fact]
-	public void Job26_LiveTrackingOnAnUnpaidTrackerAsksToRenewTheSubscription()
+	public void LiveTrackingOnAnUnpaidTrackerAsksToRenewTheSubscription()
 	{
 		StartOnTheMap();
 		WaitFor(() => Pet("Rex").BlockNewActionForSubscription && Pet("Rex").State.OperatingStatus == enumOperatingStatus.osNormal, 30);
@@ -318,7 +318,7 @@ public class Jobs24To33Tracker : Jobs24To33Base
 	}
 
 	[Fact]
-	public void Job26_ATrackerThatIsOffOrHasItsSimSuspendedCannotStartLiveTracking()
+	public void ATrackerThatIsOffOrHasItsSimSuspendedCannotStartLiveTracking()
 	{
 		// Last heard of 35 minutes ago, with a flat battery.
 		Store.SetSubscription("EVO0000001", -365);
@@ -354,7 +354,7 @@ public class Jobs24To33Tracker : Jobs24To33Base
 	}
 
 	[Fact]
-	public void Job27_TheTrackerFlashesItsLightForTheChosenTime()
+	public void TheTrackerFlashesItsLightForTheChosenTime()
 	{
 		try
 		{
@@ -379,7 +379,7 @@ public class Jobs24To33Tracker : Jobs24To33Base
 
 	/// <summary>The panel of Rex's EVO tracker, which has no sound, shows the light and geofence rows and no part of the sound row.</summary>
 	[Fact]
-	public void Job27_AnEVOTrackersPanelHasNoSoundRow()
+	public void AnEVOTrackersPanelHasNoSoundRow()
 	{
 		StartWithRexReady(false);
 		app.OpenTopPanel("btnLight");
@@ -389,7 +389,7 @@ public class Jobs24To33Tracker : Jobs24To33Base
 
 	/// <summary>A touch on the closed panel's lower edge leaves it closed, though it was swiped open before and closed with its handle.</summary>
 	[Fact]
-	public void Job27_ATouchOnTheClosedPanelLeavesItClosed()
+	public void ATouchOnTheClosedPanelLeavesItClosed()
 	{
 		try
 		{
@@ -411,7 +411,7 @@ public class Jobs24To33Tracker : Jobs24To33Base
 	}
 
 	[Fact]
-	public void Job27And28_TheLightAndAGeofenceOfAnUnpaidTrackerAskToRenewTheSubscription()
+	public void TheLightAndAGeofenceOfAnUnpaidTrackerAskToRenewTheSubscription()
 	{
 		int light = RexTracker.LightDur;
 		StartWithRexReady(false);
@@ -430,7 +430,7 @@ public class Jobs24To33Tracker : Jobs24To33Base
 	}
 
 	[Fact]
-	public void Job27_ACatTrackerPlaysASound()
+	public void ACatTrackerPlaysASound()
 	{
 		var cat = AddCat(-365);
 		try
@@ -450,7 +450,7 @@ public class Jobs24To33Tracker : Jobs24To33Base
 	}
 
 	[Fact]
-	public void Job28_AGeofenceIsSwitchedOnTheTracker()
+	public void AGeofenceIsSwitchedOnTheTracker()
 	{
 		string[] park = { "45.46", "9.18", "45.47", "9.18", "45.47", "9.19", "45.465", "9.195", "45.46", "9.19", "45.458", "9.185" };
 		Store.Geofences.Add(new Server.Store.Geofence { Id = 900, Owner = 1, Guid = "g-900", Name = "Park", Created = DateTime.UtcNow, Points = park });
@@ -506,7 +506,7 @@ public class Jobs24To33Activity : Jobs24To33Base
 	}
 
 	[Fact]
-	public void Job30_TheActivityTabShowsTodaysActivityFromTheTracker()
+	public void TheActivityTabShowsTodaysActivityFromTheTracker()
 	{
 		RexTracker.Ble.Add(Walk(10, 20, 900));
 		try
@@ -523,7 +523,7 @@ public class Jobs24To33Activity : Jobs24To33Base
 	}
 
 	[Fact]
-	public void Job30_ACatsActivityIsShownByWeekWithItsHealthLevel()
+	public void ACatsActivityIsShownByWeekWithItsHealthLevel()
 	{
 		var cat = AddCat();
 		try
@@ -542,7 +542,7 @@ public class Jobs24To33Activity : Jobs24To33Base
 	}
 
 	[Fact]
-	public void Job31_TimeOfDayShowsTheWalkInItsHour()
+	public void TimeOfDayShowsTheWalkInItsHour()
 	{
 		RexTracker.Ble.Add(Walk(10, 20, 900));
 		// A paid tracker: an unpaid one has the service alert over the activity list.
@@ -565,7 +565,7 @@ public class Jobs24To33Activity : Jobs24To33Base
 	}
 
 	[Fact]
-	public void Job31_SimilarPetsSetsTheDayAgainstTheAverage()
+	public void SimilarPetsSetsTheDayAgainstTheAverage()
 	{
 		RexTracker.Ble.Add(Walk(10, 20, 900));
 		// A paid tracker: an unpaid one has the service alert over the activity list.
@@ -591,7 +591,7 @@ public class Jobs24To33Activity : Jobs24To33Base
 	// ---- Jobs 30, 31: today's totals in the tracker's state, and the goal (backend stand-in) ----
 
 	[Fact]
-	public void Job30_PagingBackToTodayShowsTheDaysTotalsNotTheLastRecord()
+	public void PagingBackToTodayShowsTheDaysTotalsNotTheLastRecord()
 	{
 		RexTracker.Ble.Add(Walk(10, 20, 900));
 		RexTracker.Ble.Add(Walk(5, 13, 1500));
@@ -620,7 +620,7 @@ public class Jobs24To33Activity : Jobs24To33Base
 	}
 
 	[Fact]
-	public void Job30_TheDaysActiveMinutesCountTowardsThePetsGoal()
+	public void TheDaysActiveMinutesCountTowardsThePetsGoal()
 	{
 		RexTracker.Ble.Add(Walk(10, 20, 900));
 		try
@@ -641,7 +641,7 @@ public class Jobs24To33Social : Jobs24To33Base
 	public Jobs24To33Social(AppFixture app) : base(app) { }
 
 	[Fact]
-	public void Job32_APhotoPickedFromTheGalleryIsPublishedAsRexsStory()
+	public void APhotoPickedFromTheGalleryIsPublishedAsRexsStory()
 	{
 		StartOnTheMap();
 		var before = Store.Stories.ToList();
@@ -668,7 +668,7 @@ public class Jobs24To33Social : Jobs24To33Base
 	}
 
 	[Fact]
-	public void Job32_ATapTakesAPhotoAndAHoldRecordsAVideoForRexsStories()
+	public void ATapTakesAPhotoAndAHoldRecordsAVideoForRexsStories()
 	{
 		StartOnTheMap();
 		var before = Store.Stories.ToList();
@@ -697,7 +697,7 @@ public class Jobs24To33Social : Jobs24To33Base
 	}
 
 	[Fact]
-	public void Job32_WithTheCameraOrStorageRefusedTheStoryPageDoesNotOpen()
+	public void WithTheCameraOrStorageRefusedTheStoryPageDoesNotOpen()
 	{
 		StartOnTheMap();
 		try
@@ -727,7 +727,7 @@ public class Jobs24To33Social : Jobs24To33Base
 	}
 
 	[Fact]
-	public void Job32_StoriesUnderMaintenanceCannotBeMade()
+	public void StoriesUnderMaintenanceCannotBeMade()
 	{
 		Store.BaseApp["stories_under_maintenance"] = true;
 		try
@@ -763,7 +763,7 @@ public class Jobs24To33Social : Jobs24To33Base
 	}
 
 	[Fact]
-	public void Job33_APostNotificationOpensThePostAndTheVoteIsSent()
+	public void APostNotificationOpensThePostAndTheVoteIsSent()
 	{
 		var post = OpenPostFromNotification();
 		try
@@ -781,7 +781,7 @@ public class Jobs24To33Social : Jobs24To33Base
 	}
 
 	[Fact]
-	public void Job33_TheVoteIsKeptAndDisagreeingReplacesIt()
+	public void TheVoteIsKeptAndDisagreeingReplacesIt()
 	{
 		var post = Store.Posts.First(p => p.Owner == 1);
 		post.Agree = 1;
@@ -803,7 +803,7 @@ public class Jobs24To33Social : Jobs24To33Base
 public class Jobs24To33LaterStart
 {
 	[Fact]
-	public void Job33_OnALaterStartTheVoteOnAPostFromANotificationReachesTheServer()
+	public void OnALaterStartTheVoteOnAPostFromANotificationReachesTheServer()
 	{
 		var server = new Server.BackendServer(AppFixture.FreePort());
 		server.Start();

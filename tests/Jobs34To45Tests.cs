@@ -108,7 +108,7 @@ public class Jobs34To45Community : Jobs34To45Base, IDisposable
 	}
 
 	[Fact]
-	public void Job34VitaFeedShowsThePostsAndSendsTheVote()
+	public void VitaFeedShowsThePostsAndSendsTheVote()
 	{
 		Store.AddPost(Store.Pets.First(p => p.Id == 10), "", "Rex walked 3 km", "A long walk");
 		var post = Store.Posts.Last();
@@ -121,14 +121,14 @@ public class Jobs34To45Community : Jobs34To45Base, IDisposable
 	}
 
 	[Fact]
-	public void Job34TheSeedsWeeklyReportShowsItsWeekAndChart()
+	public void TheSeedsWeeklyReportShowsItsWeekAndChart()
 	{
 		OpenVita();
 		WaitFor(() => Shows("tvTitle (TextView): evo_weekly_report 49") && app.Host.Find("chartSummaryBottom") != null);
 	}
 
 	[Fact]
-	public void Job35WatchingAnotherOwnersStorySendsTheViewAndTheLike()
+	public void WatchingAnotherOwnersStorySendsTheViewAndTheLike()
 	{
 		var story = AddStory(Anna);
 		try
@@ -142,7 +142,7 @@ public class Jobs34To45Community : Jobs34To45Base, IDisposable
 	}
 
 	[Fact]
-	public void Job35DeletingMyOwnStoryRemovesItOnTheServer()
+	public void DeletingMyOwnStoryRemovesItOnTheServer()
 	{
 		var story = AddStory(Me);
 		OpenStoriesOf(Me);
@@ -156,7 +156,7 @@ public class Jobs34To45Community : Jobs34To45Base, IDisposable
 	}
 
 	[Fact]
-	public void Job35SavingMyStoryWritesItWithTheWatermarkWhereTheUserNamesIt()
+	public void SavingMyStoryWritesItWithTheWatermarkWhereTheUserNamesIt()
 	{
 		var story = AddStory(Me);
 		string saved = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "saved-" + Guid.NewGuid().ToString("N") + ".jpg");
@@ -174,7 +174,7 @@ public class Jobs34To45Community : Jobs34To45Base, IDisposable
 	}
 
 	[Fact]
-	public void Job35AVideoStoryPlaysToItsEndAndTheViewerGoesOnToTheNextStory()
+	public void AVideoStoryPlaysToItsEndAndTheViewerGoesOnToTheNextStory()
 	{
 		var video = AddStory(Anna);
 		// The backend stand-in's blank clip, whose movie header says one second.
@@ -191,7 +191,7 @@ public class Jobs34To45Community : Jobs34To45Base, IDisposable
 	}
 
 	[Fact]
-	public void Job36ChatShowsTheOtherOwnersMessageAndSendsTheReply()
+	public void ChatShowsTheOtherOwnersMessageAndSendsTheReply()
 	{
 		var conv = new Store.Conversation { Id = Store.NextId(), A = Anna.Id, B = Me.Id };
 		conv.Messages.Add(new Store.Message { Id = Store.RandomHex(12), Sender = Anna.Id, Text = "Ciao from Anna", Time = DateTime.UtcNow.AddMinutes(-1) });
@@ -211,7 +211,7 @@ public class Jobs34To45Community : Jobs34To45Base, IDisposable
 	}
 
 	[Fact]
-	public void Job37NearbyOwnerOpensTheirProfileAndTheChat()
+	public void NearbyOwnerOpensTheirProfileAndTheChat()
 	{
 		try
 		{
@@ -225,7 +225,7 @@ public class Jobs34To45Community : Jobs34To45Base, IDisposable
 	}
 
 	[Fact]
-	public void Job34SharingAPostOpensTheShareSheet()
+	public void SharingAPostOpensTheShareSheet()
 	{
 		Store.AddPost(Store.Pets.First(p => p.Id == 10), "IMAGE_CHANGED", "Rex has a new picture", "");
 		OpenVita();
@@ -236,7 +236,7 @@ public class Jobs34To45Community : Jobs34To45Base, IDisposable
 	}
 
 	[Fact]
-	public void Job35ReplyingToAStorySendsAMessageThatQuotesIt()
+	public void ReplyingToAStorySendsAMessageThatQuotesIt()
 	{
 		var story = AddStory(Anna);
 		try
@@ -252,7 +252,7 @@ public class Jobs34To45Community : Jobs34To45Base, IDisposable
 	}
 
 	[Fact]
-	public void Job36WithoutConversationsTheListSaysSo()
+	public void WithoutConversationsTheListSaysSo()
 	{
 		OpenVita();
 		Open("btnConversations", "vcConversations");
@@ -260,7 +260,7 @@ public class Jobs34To45Community : Jobs34To45Base, IDisposable
 	}
 
 	[Fact]
-	public void Job37WithNobodyNearTheListStaysEmpty()
+	public void WithNobodyNearTheListStaysEmpty()
 	{
 		Anna.Lat += 1;
 		try
@@ -289,7 +289,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 	}
 
 	[Fact]
-	public void Job39ServicePopupShowsInTheMenuAndOpensItsPage()
+	public void ServicePopupShowsInTheMenuAndOpensItsPage()
 	{
 		Me.Popup = Popup("P1", "renew_now", "/site/login", "from=popup");
 		try
@@ -306,7 +306,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 	}
 
 	[Fact]
-	public void Job39DismissingTheServicePopupHidesIt()
+	public void DismissingTheServicePopupHidesIt()
 	{
 		Me.Popup = Popup("P2", "new_offer", "/site/login", "");
 		try
@@ -323,7 +323,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 	}
 
 	[Fact]
-	public void Job39CalledDestinationOpensThePageItAnswers()
+	public void CalledDestinationOpensThePageItAnswers()
 	{
 		Me.Popup = Popup("P3", "see_plans", "/site/plan", "from=popup");
 		Me.Popup["action_type"] = "CALL_DESTINATION";
@@ -341,7 +341,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 	}
 
 	[Fact]
-	public void Job39CalledDestinationShowsTheDialogThePopupNames()
+	public void CalledDestinationShowsTheDialogThePopupNames()
 	{
 		Me.Popup = Popup("P4", "see_news", "/site/news", "");
 		Me.Popup["action_type"] = "CALL_DESTINATION";
@@ -393,7 +393,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 	}
 
 	[Fact]
-	public void Job40RateTheAppOpensTheStore()
+	public void RateTheAppOpensTheStore()
 	{
 		try
 		{
@@ -410,7 +410,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 	}
 
 	[Fact]
-	public void Job40NotLikingTheAppLeadsToHelpAndIsNotAskedAgainWithin20Days()
+	public void NotLikingTheAppLeadsToHelpAndIsNotAskedAgainWithin20Days()
 	{
 		try
 		{
@@ -429,7 +429,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 	}
 
 	[Fact]
-	public void Job40NotNowAfterNotLikingTheAppDismissesTheRow()
+	public void NotNowAfterNotLikingTheAppDismissesTheRow()
 	{
 		try
 		{
@@ -446,7 +446,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 	}
 
 	[Fact]
-	public void Job41EditingMyProfileSavesNameAndAddress()
+	public void EditingMyProfileSavesNameAndAddress()
 	{
 		try
 		{
@@ -466,7 +466,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 	}
 
 	[Fact]
-	public void Job41NewProfilePhotoIsUploaded()
+	public void NewProfilePhotoIsUploaded()
 	{
 		try
 		{
@@ -483,7 +483,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 	}
 
 	[Fact]
-	public void Job41TakenNicknameIsRefused()
+	public void TakenNicknameIsRefused()
 	{
 		OpenUserProfile();
 		Open("btnProfile", "vcUserProfileEdit");
@@ -497,7 +497,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 	}
 
 	[Fact]
-	public void Job42ChangingMyPasswordStoresTheNewHash()
+	public void ChangingMyPasswordStoresTheNewHash()
 	{
 		try
 		{
@@ -521,7 +521,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 	}
 
 	[Fact]
-	public void Job42WrongOldPasswordOrWeakNewOneIsRefused()
+	public void WrongOldPasswordOrWeakNewOneIsRefused()
 	{
 		OpenUserProfile();
 		Open("btnChangePassword", "vcUserProfileChangePassword");
@@ -552,7 +552,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 	}
 
 	[Fact]
-	public void Job43NewLoginPhoneIsConfirmedWithTheSmsCode()
+	public void NewLoginPhoneIsConfirmedWithTheSmsCode()
 	{
 		string username = Client.KMSession.AppSettings.Username;
 		try
@@ -575,7 +575,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 	}
 
 	[Fact]
-	public void Job43PhoneOfAnotherAccountOrWrongCodeIsRefused()
+	public void PhoneOfAnotherAccountOrWrongCodeIsRefused()
 	{
 		OpenPhoneNumberStep();
 		Assert.True(app.Host.Type("tbPhoneNumber", Anna.Phone));
@@ -591,7 +591,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 	}
 
 	[Fact]
-	public void Job43UnconfirmedEmailCanHaveTheConfirmationSentAgainAndItsLinkConfirmsIt()
+	public void UnconfirmedEmailCanHaveTheConfirmationSentAgainAndItsLinkConfirmsIt()
 	{
 		Me.EmailConfirm = 0;
 		try
@@ -611,7 +611,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 	}
 
 	[Fact]
-	public void Job44MicrochipOwnerSavesAnEmergencyContact()
+	public void MicrochipOwnerSavesAnEmergencyContact()
 	{
 		var rex = Store.Pets.First(p => p.Id == 10);
 		rex.Microchip = "380260000000001";
@@ -637,7 +637,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 	}
 
 	[Fact]
-	public void Job45EldarixConsentIsLoadedAndSaved()
+	public void EldarixConsentIsLoadedAndSaved()
 	{
 		var tracker = Store.TrackerBySerial("EVO0000001");
 		tracker.Provider = "5";
@@ -662,7 +662,7 @@ public class Jobs34To45Menu : Jobs34To45Base
 	}
 
 	[Fact]
-	public void Job44And45RowsShowOnlyForMicrochipAndEldarixOwners()
+	public void RowsShowOnlyForMicrochipAndEldarixOwners()
 	{
 		OpenUserProfile();
 		WaitFor(() => Shows("tvFullname (TextView): Test User"));

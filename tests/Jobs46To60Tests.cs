@@ -59,7 +59,7 @@ public class Jobs46To60Tests
 	bool WaitFor(string text, double seconds = 10) { return app.Host.RunUntil(() => app.Host.Show().Contains(text), seconds); }
 
 	[Fact]
-	public void Job46_PetProfileShowsThePetAndAPickedPhotoBecomesItsPicture()
+	public void PetProfileShowsThePetAndAPickedPhotoBecomesItsPicture()
 	{
 		OpenPetProfile();
 		Assert.Contains("tvName (TextView): Rex", Shown);
@@ -78,7 +78,7 @@ public class Jobs46To60Tests
 	}
 
 	[Fact]
-	public void Job47_EditedPetProfileIsSaved()
+	public void EditedPetProfileIsSaved()
 	{
 		OpenPetProfile();
 		try
@@ -99,7 +99,7 @@ public class Jobs46To60Tests
 	}
 
 	[Fact]
-	public void Job47_ProfileWithoutANameIsNotSaved()
+	public void ProfileWithoutANameIsNotSaved()
 	{
 		OpenPetProfile();
 		Assert.True(app.Host.Tap("btnProfileClick"));
@@ -117,7 +117,7 @@ public class Jobs46To60Tests
 	/// show four rows each, the rest off the screen, and a tap counts only the rows shown.
 	/// </summary>
 	[Fact]
-	public void Job47_TheEditPageCoversTheProfileAndTheWeightListsShowOnlyTheRowsTheyHold()
+	public void TheEditPageCoversTheProfileAndTheWeightListsShowOnlyTheRowsTheyHold()
 	{
 		OpenPetProfile();
 		Assert.True(app.Host.Tap("btnProfileClick"));
@@ -134,7 +134,7 @@ public class Jobs46To60Tests
 
 	/// <summary>A list dialog shows its items' texts; a tap on an item it does not have is refused and leaves it open.</summary>
 	[Fact]
-	public void Job47_TheKindDialogShowsItsItemsAndRefusesAnItemItHasNot()
+	public void TheKindDialogShowsItsItemsAndRefusesAnItemItHasNot()
 	{
 		OpenPetProfile();
 		Assert.True(app.Host.Tap("btnProfileClick"));
@@ -147,7 +147,7 @@ public class Jobs46To60Tests
 	}
 
 	[Fact]
-	public void Job47_ADeviceWithoutAPetGetsANewProfileAtLogin()
+	public void ADeviceWithoutAPetGetsANewProfileAtLogin()
 	{
 		app.StartLoggedIn();
 		var tracker = new Store.Tracker { Id = app.Server.Store.NextId(), Owner = 1, Serial = "NEW0047", Imei = "356000000000047" };
@@ -182,7 +182,7 @@ public class Jobs46To60Tests
 
 	/// <summary>Breed type and colour are not mandatory: a new profile is saved without them.</summary>
 	[Fact]
-	public void Job47_ANewProfileIsSavedWithoutBreedTypeAndColour()
+	public void ANewProfileIsSavedWithoutBreedTypeAndColour()
 	{
 		app.StartLoggedIn();
 		var tracker = new Store.Tracker { Id = app.Server.Store.NextId(), Owner = 1, Serial = "NEW0048", Imei = "356000000000048" };
@@ -212,7 +212,7 @@ public class Jobs46To60Tests
 	}
 
 	[Fact]
-	public void Job48_ActivityProfileIsSaved()
+	public void ActivityProfileIsSaved()
 	{
 		OpenPetProfile();
 		try
@@ -231,7 +231,7 @@ public class Jobs46To60Tests
 
 	/// <summary>Show prints the labels as drawn (the keys in capitals, with no dictionary loaded) and the activity profile selected.</summary>
 	[Fact]
-	public void Job48_ShowPrintsTheLabelsAsDrawnAndTheSelectedProfile()
+	public void ShowPrintsTheLabelsAsDrawnAndTheSelectedProfile()
 	{
 		OpenPetProfile();
 		Assert.Contains("\"EVO_ACTIVITY_PROFILE\" (TextView)", Shown);
@@ -248,7 +248,7 @@ public class Jobs46To60Tests
 	}
 
 	[Fact]
-	public void Job51_TrackerPageShowsSerialFirmwareAndServiceState()
+	public void TrackerPageShowsSerialFirmwareAndServiceState()
 	{
 		OpenProductGPS();
 		string shown = Shown;
@@ -277,7 +277,7 @@ public class Jobs46To60Tests
 	}
 
 	[Fact]
-	public void Job52_SubscriptionPageStaysUnpaidUntilTheServicePaysAndThenTheServiceIsActive()
+	public void SubscriptionPageStaysUnpaidUntilTheServicePaysAndThenTheServiceIsActive()
 	{
 		OpenProductGPS();
 		string page = OpenedUrls(() => Assert.True(app.Host.Tap("btnSubscriptionClick"))).Single();
@@ -354,7 +354,7 @@ public class Jobs46To60Tests
 	}
 
 	[Fact]
-	public void Job53_FirmwareUpdateDownloadsTheFileAndSendsItToTheTrackerInRange()
+	public void FirmwareUpdateDownloadsTheFileAndSendsItToTheTrackerInRange()
 	{
 		UpdateOnTheTrackerInRange(() =>
 		{
@@ -366,7 +366,7 @@ public class Jobs46To60Tests
 	}
 
 	[Fact]
-	public void Job53_AnUpdateStopsWhenTheTrackerLeaves()
+	public void AnUpdateStopsWhenTheTrackerLeaves()
 	{
 		UpdateOnTheTrackerInRange(() =>
 		{
@@ -377,7 +377,7 @@ public class Jobs46To60Tests
 	}
 
 	[Fact]
-	public void Job53_FirmwareThatCannotBeDownloadedShowsTheDownloadError()
+	public void FirmwareThatCannotBeDownloadedShowsTheDownloadError()
 	{
 		Tracker1.FwUpdate = 99999;
 		try
@@ -401,7 +401,7 @@ public class Jobs46To60Tests
 	}
 
 	[Fact]
-	public void Job54_TrackerLogIsRecordedOverBluetoothAndSentToTheServer()
+	public void TrackerLogIsRecordedOverBluetoothAndSentToTheServer()
 	{
 		Tracker1.RemoteLog = "LOG ON;LOG LEVEL 3";
 		try
@@ -430,7 +430,7 @@ public class Jobs46To60Tests
 	}
 
 	[Fact]
-	public void Job55_RadioRegionIsWrittenToTheTrackerAndSaved()
+	public void RadioRegionIsWrittenToTheTrackerAndSaved()
 	{
 		WithDogTracker(() =>
 		{
@@ -452,7 +452,7 @@ public class Jobs46To60Tests
 	}
 
 	[Fact]
-	public void Job56_TimeZoneAndDefaultConnectionAreSaved()
+	public void TimeZoneAndDefaultConnectionAreSaved()
 	{
 		OpenPetProfile();
 		try
@@ -481,7 +481,7 @@ public class Jobs46To60Tests
 	}
 
 	[Fact]
-	public void Job57_EnergySavingIsSwitchedOff()
+	public void EnergySavingIsSwitchedOff()
 	{
 		WithDogTracker(() =>
 		{
@@ -504,7 +504,7 @@ public class Jobs46To60Tests
 	}
 
 	[Fact]
-	public void Job58_TheTrackerCloseByIsTurnedOffAndLeavesTheRange()
+	public void TheTrackerCloseByIsTurnedOffAndLeavesTheRange()
 	{
 		WithDogTracker(() =>
 		{
@@ -529,7 +529,7 @@ public class Jobs46To60Tests
 	}
 
 	[Fact]
-	public void Job59_ReplacingTheTrackerMovesThePetToTheNewOne()
+	public void ReplacingTheTrackerMovesThePetToTheNewOne()
 	{
 		var second = app.Server.Store.Trackers.First(t => t.Serial == "EVO0000002");
 		try
@@ -559,7 +559,7 @@ public class Jobs46To60Tests
 	}
 
 	[Fact]
-	public void Job59_AnEmptyOrUnknownSerialReplacesNothing()
+	public void AnEmptyOrUnknownSerialReplacesNothing()
 	{
 		OpenProductGPS();
 		Assert.True(app.Host.Tap("btnReplaceRenronixClick"));
@@ -613,7 +613,7 @@ public class Jobs46To60Tests
 	}
 
 	[Fact]
-	public void Job60_NewTrackerIsAddedToANewPetThatStaysUnpaid()
+	public void NewTrackerIsAddedToANewPetThatStaysUnpaid()
 	{
 		// The seed's free tracker with a 7-character code, as the code page takes.
 		var tracker = app.Server.Store.TrackerBySerial("EVO0003");
@@ -644,7 +644,7 @@ public class Jobs46To60Tests
 	}
 
 	[Fact]
-	public void Job60_ACodeMustHaveSevenCharactersAndBeKnownToTheServer()
+	public void ACodeMustHaveSevenCharactersAndBeKnownToTheServer()
 	{
 		OpenAddNewGPS();
 		Assert.True(app.Host.Type("tbSerial", "abc12"));
