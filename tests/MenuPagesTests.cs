@@ -11,11 +11,11 @@ using Server;
 using Xunit;
 
 [Collection("app")]
-public class Jobs61To73Tests
+public class MenuPagesTests
 {
 	readonly AppFixture app;
 
-	public Jobs61To73Tests(AppFixture app) { this.app = app; }
+	public MenuPagesTests(AppFixture app) { this.app = app; }
 
 	Store.Pet Rex { get { return app.Server.Store.Pets.First(p => p.Name == "Rex"); } }
 

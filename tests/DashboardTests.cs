@@ -8,11 +8,11 @@ using Newtonsoft.Json.Linq;
 using Xunit;
 
 /// <summary>Jobs 24-33: the dashboard map and pet switch, permissions and Bluetooth, the tracker's functions, activity, stories and community posts.</summary>
-public abstract class Jobs24To33Base
+public abstract class DashboardTestBase
 {
 	protected readonly AppFixture app;
 
-	protected Jobs24To33Base(AppFixture app) { this.app = app; }
+	protected DashboardTestBase(AppFixture app) { this.app = app; }
 
 	protected static KMClient Client { get { return KMCore.GetClient(); } }
 
@@ -120,9 +120,9 @@ public abstract class Jobs24To33Base
 }
 
 [Collection("app")]
-public class Jobs24To33Dashboard : Jobs24To33Base
+public class DashboardTests : DashboardTestBase
 {
-	public Jobs24To33Dashboard(AppFixture app) : base(app) { }
+	public DashboardTests(AppFixture app) : base(app) { }
 
 	[Fact]
 	public void MyPetsAreOnTheMapAndASwipeOnTheCardSwitchesPet()
@@ -265,9 +265,9 @@ public class Jobs24To33Dashboard : Jobs24To33Base
 }
 
 [Collection("app")]
-public class Jobs24To33Tracker : Jobs24To33Base
+public class TrackerFunctionTests : DashboardTestBase
 {
-	public Jobs24To33Tracker(AppFixture app) : base(app) { }
+	public TrackerFunctionTests(AppFixture app) : base(app) { }
 
 	/// <summary>Opens the map once Rex's tracker, paid or (as in the seed) not, is ready for a new action; the caller's finally sets it unpaid again.</summary>
 	void StartWithRexReady(bool paid = true)
@@ -474,9 +474,9 @@ public class Jobs24To33Tracker : Jobs24To33Base
 }
 
 [Collection("app")]
-public class Jobs24To33Activity : Jobs24To33Base
+public class ActivityTests : DashboardTestBase
 {
-	public Jobs24To33Activity(AppFixture app) : base(app) { }
+	public ActivityTests(AppFixture app) : base(app) { }
 
 	string Value(string activity)
 	{
@@ -636,9 +636,9 @@ public class Jobs24To33Activity : Jobs24To33Base
 }
 
 [Collection("app")]
-public class Jobs24To33Social : Jobs24To33Base
+public class StoryAndPostTests : DashboardTestBase
 {
-	public Jobs24To33Social(AppFixture app) : base(app) { }
+	public StoryAndPostTests(AppFixture app) : base(app) { }
 
 	[Fact]
 	public void APhotoPickedFromTheGalleryIsPublishedAsRexsStory()
@@ -800,7 +800,7 @@ public class Jobs24To33Social : Jobs24To33Base
 }
 
 /// <summary>Job 33 over starts of the start program, each a process of its own, on one backend stand-in.</summary>
-public class Jobs24To33LaterStart
+public class PostVoteLaterStartTests
 {
 	[Fact]
 	public void OnALaterStartTheVoteOnAPostFromANotificationReachesTheServer()

@@ -8,11 +8,11 @@ using Xunit;
 
 /// <summary>Jobs 1–12: start, push, background loop, BLE upload, splash, update prompt, login, re-login, forced password change, first data load.</summary>
 [Collection("app")]
-public class Jobs01To12Tests
+public class StartAndSessionTests
 {
 	readonly AppFixture app;
 
-	public Jobs01To12Tests(AppFixture app) { this.app = app; }
+	public StartAndSessionTests(AppFixture app) { this.app = app; }
 
 	Server.Store Store { get { return app.Server.Store; } }
 
@@ -483,7 +483,7 @@ public class Jobs01To12Tests
 }
 
 /// <summary>Jobs 3 and 4 over starts of the start program, each a process of its own, on one backend stand-in.</summary>
-public class Jobs01To12LaterStart
+public class LaterStartNotificationTests
 {
 	[Fact]
 	public void OnALaterStartAServiceNotificationOpensTheTrackersSubscriptionPage()

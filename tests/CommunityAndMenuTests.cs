@@ -5,14 +5,14 @@ using Server;
 using Xunit;
 
 /// <summary>Shared steps of jobs 34-45: taps on list rows and the other account of the store.</summary>
-public abstract class Jobs34To45Base
+public abstract class CommunityAndMenuTestBase
 {
 	protected readonly AppFixture app;
 	protected Store Store { get { return app.Server.Store; } }
 	protected Store.User Me { get { return Store.GetUser(1); } }
 	protected Store.User Anna { get { return Store.GetUser(2); } }
 
-	protected Jobs34To45Base(AppFixture app) { this.app = app; }
+	protected CommunityAndMenuTestBase(AppFixture app) { this.app = app; }
 
 	/// <summary>A tap on the shown widget with that name (and text), the innermost where they repeat: the touch goes on to the list (or scroller) row around it.</summary>
 	protected bool TapRow(string name, string text = null)
@@ -97,9 +97,9 @@ public abstract class Jobs34To45Base
 }
 
 [Collection("app")]
-public class Jobs34To45Community : Jobs34To45Base, IDisposable
+public class CommunityTests : CommunityAndMenuTestBase, IDisposable
 {
-	public Jobs34To45Community(AppFixture app) : base(app) { }
+	public CommunityTests(AppFixture app) : base(app) { }
 
 	/// <summary>The dashboard reopens on the layer shown last: later tests start on the position layer again.</summary>
 	public void Dispose()
@@ -274,9 +274,9 @@ public class Jobs34To45Community : Jobs34To45Base, IDisposable
 }
 
 [Collection("app")]
-public class Jobs34To45Menu : Jobs34To45Base
+public class MenuAndUserProfileTests : CommunityAndMenuTestBase
 {
-	public Jobs34To45Menu(AppFixture app) : base(app) { }
+	public MenuAndUserProfileTests(AppFixture app) : base(app) { }
 
 	static Newtonsoft.Json.Linq.JObject Popup(string id, string text, string url, string urlParams)
 	{

@@ -8,11 +8,11 @@ using Xunit;
 using Server;
 
 [Collection("app")]
-public class Jobs46To60Tests
+public class PetProfileAndTrackerTests
 {
 	readonly AppFixture app;
 
-	public Jobs46To60Tests(AppFixture app) { this.app = app; }
+	public PetProfileAndTrackerTests(AppFixture app) { this.app = app; }
 
 	/// <summary>A tap on the widget of that name in the given row (by default the first) on the screen after the named list, the touch going on to its row and the list.</summary>
 	bool TapRow(string list, string name, int row = 0)

@@ -8,13 +8,13 @@ using Xunit;
 
 /// <summary>Jobs 13–23: sign-up, resumed sign-up, password reset, demo, no-pet home, onboarding, cat terms, merge reviews, logout, account deletion.</summary>
 [Collection("app")]
-public class Jobs13To23Tests : IDisposable
+public class SignUpAndAccountTests : IDisposable
 {
 	readonly AppFixture app;
 	readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
 	readonly string phone = "34" + Random.Shared.Next(10000000, 99999999);
 
-	public Jobs13To23Tests(AppFixture app) { this.app = app; }
+	public SignUpAndAccountTests(AppFixture app) { this.app = app; }
 
 	Store Store { get { return app.Server.Store; } }
 
