@@ -4,7 +4,7 @@ using com.torverio.mobile;
 using Server;
 using Xunit;
 
-/// <summary>Shared steps of jobs 34-45: taps on list rows and the other account of the store.</summary>
+/// <summary>Shared steps of the community and menu tests: taps on list rows and the other account of the store.</summary>
 public abstract class CommunityAndMenuTestBase
 {
 	protected readonly AppFixture app;

@@ -7,7 +7,7 @@ using com.zalvono.ui.Widgets;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
-/// <summary>Jobs 24-33: the dashboard map and pet switch, permissions and Bluetooth, the tracker's functions, activity, stories and community posts.</summary>
+/// <summary>The dashboard map and pet switch, permissions and Bluetooth, the tracker's functions, activity, stories and community posts.</summary>
 public abstract class DashboardTestBase
 {
 	protected readonly AppFixture app;
@@ -588,7 +588,7 @@ public class ActivityTests : DashboardTestBase
 		}
 	}
 
-	// ---- Jobs 30, 31: today's totals in the tracker's state, and the goal (backend stand-in) ----
+	// ---- Today's totals in the tracker's state, and the goal (backend stand-in) ----
 
 	[Fact]
 	public void PagingBackToTodayShowsTheDaysTotalsNotTheLastRecord()
@@ -799,7 +799,7 @@ public class StoryAndPostTests : DashboardTestBase
 	}
 }
 
-/// <summary>Job 33 over starts of the start program, each a process of its own, on one backend stand-in.</summary>
+/// <summary>The vote on a post opened from its notification, over starts of the start program, each a process of its own, on one backend stand-in.</summary>
 public class PostVoteLaterStartTests
 {
 	[Fact]

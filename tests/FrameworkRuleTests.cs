@@ -7,7 +7,7 @@ using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
 using Xunit;
 
-/// <summary>Rules of the HTTP layer, the framework, the managers and the request classes (issues 6–9).</summary>
+/// <summary>Rules of the HTTP layer, the framework, the managers and the request classes.</summary>
 [Collection("app")]
 public class FrameworkRuleTests
 {
@@ -27,7 +27,7 @@ public class FrameworkRuleTests
 		return login;
 	}
 
-	/// <summary>Issues 6 and 8: httpLogin against the backend; 0 fills the session and keeps its cookie, 108 leaves it logged out.</summary>
+	/// <summary>The login request (httpLogin) against the backend; 0 fills the session and keeps its cookie, 108 leaves it logged out.</summary>
 	[Fact]
 	public void LoginRequestFillsTheSessionOrAnswersInvalidLogin()
 	{
@@ -52,7 +52,7 @@ public class FrameworkRuleTests
 		}
 	}
 
-	/// <summary>Issue 6: a reply asking for a login (main loop 301) logs in through the hooks and is sent again; with no hook it ends in an authentication error.</summary>
+	/// <summary>A reply asking for a login (main loop 301) logs in through the hooks and is sent again; with no hook it ends in an authentication error.</summary>
 	[Fact]
 	public void NotLoggedInReplyLogsInAgainThroughTheHookAndRetries()
 	{
@@ -96,7 +96,7 @@ public class FrameworkRuleTests
 		}
 	}
 
-	/// <summary>Issue 8: fast launch needs the saved app codes, the stored pet list and no pending registration.</summary>
+	/// <summary>Fast launch needs the saved app codes, the stored pet list and no pending registration.</summary>
 	[Fact]
 	public void StoredPetListAndSavedCodesAllowAFastLaunch()
 	{
@@ -129,7 +129,7 @@ public class FrameworkRuleTests
 		}
 	}
 
-	/// <summary>Issue 9: the reply codes become the results and validator verdicts the screens and the task act on.</summary>
+	/// <summary>The reply codes become the results and validator verdicts the screens and the task act on.</summary>
 	[Fact]
 	public void ReplyCodesBecomeTheResultsTheScreensCheck()
 	{
@@ -150,7 +150,7 @@ public class FrameworkRuleTests
 		Assert.True(noReturn.RetryCall);
 	}
 
-	/// <summary>Issue 9: a tracker without a pet makes the first load false and is listed for the pet profile page.</summary>
+	/// <summary>A tracker without a pet makes the first load false and is listed for the pet profile page.</summary>
 	[Fact]
 	public void PetListWithATrackerWithoutPetIsNotLoaded()
 	{
@@ -160,7 +160,7 @@ public class FrameworkRuleTests
 		Assert.Equal(21, loader.RenronixWithoutPetList.Single().RenronixID);
 	}
 
-	/// <summary>Issue 7: a view built by CreateViewComponents finds its nested widgets by instance name.</summary>
+	/// <summary>A view built by CreateViewComponents finds its nested widgets by instance name.</summary>
 	[Fact]
 	public void ViewFindsItsWidgetsByInstanceName()
 	{
@@ -171,7 +171,7 @@ public class FrameworkRuleTests
 		Assert.Null(view.FindViewByInstanceName<TextBox>("tbMissing"));
 	}
 
-	/// <summary>Issue 7: a text comes from the view's entry, else the shared entry, else the key (its part after the last '|').</summary>
+	/// <summary>A text comes from the view's entry, else the shared entry, else the key (its part after the last '|').</summary>
 	[Fact]
 	public void TextComesFromTheViewEntryThenTheSharedEntryThenTheKey()
 	{

@@ -78,7 +78,7 @@ public class MenuPagesTests
 		app.Host.Run(1);
 	}
 
-	// Job 61: a QR tag of the pet is removed from its management page.
+	// A QR tag of the pet is removed from its management page.
 	[Fact]
 	public void QrTagIsRemovedFromThePet()
 	{
@@ -99,7 +99,7 @@ public class MenuPagesTests
 		finally { lock (app.Server.Store) Rex.QrTags.Clear(); }
 	}
 
-	// Job 61: the registration is offered for payment only while unpaid (QR tags) and the pay button opens the payment page (microchip).
+	// The registration is offered for payment only while unpaid (QR tags) and the pay button opens the payment page (microchip).
 	[Fact]
 	public void PaymentIsOfferedOnlyWhileUnpaid()
 	{
@@ -128,7 +128,7 @@ public class MenuPagesTests
 		app.Host.Run(1);
 	}
 
-	// Job 62: a Wi-Fi energy-saving area is added from the phone's network, renamed and deleted.
+	// A Wi-Fi energy-saving area is added from the phone's network, renamed and deleted.
 	[Fact]
 	public void SafePlaceIsAddedRenamedAndDeleted()
 	{
@@ -164,7 +164,7 @@ public class MenuPagesTests
 		finally { app.Host.Wifi(null, null); lock (app.Server.Store) app.Server.Store.SafePlaces.Clear(); }
 	}
 
-	// Job 62: no area without a Wi-Fi network, and none beyond the server's limit.
+	// No area without a Wi-Fi network, and none beyond the server's limit.
 	[Fact]
 	public void SafePlaceNeedsAWiFiNetworkAndRoomLeft()
 	{
@@ -191,7 +191,7 @@ public class MenuPagesTests
 		finally { app.Host.Wifi(null, null); lock (store) store.SafePlaces.Clear(); }
 	}
 
-	// Job 62: a CAT or DOG tracker with new firmware scans the networks itself over Bluetooth; one it sees becomes the area.
+	// A CAT or DOG tracker with new firmware scans the networks itself over Bluetooth; one it sees becomes the area.
 	[Fact]
 	public void SafePlaceIsAddedFromTheNetworksTheTrackerScans()
 	{
@@ -223,7 +223,7 @@ public class MenuPagesTests
 		}
 	}
 
-	// Job 63: a geofence is drawn around the pet, saved, renamed and deleted.
+	// A geofence is drawn around the pet, saved, renamed and deleted.
 	[Fact]
 	public void GeofenceIsCreatedEditedAndDeleted()
 	{
@@ -258,7 +258,7 @@ public class MenuPagesTests
 		finally { lock (store) store.Geofences.Clear(); }
 	}
 
-	// Job 63: a fence whose corners run the other way round (clockwise) is renamed and saved as well.
+	// A fence whose corners run the other way round (clockwise) is renamed and saved as well.
 	[Fact]
 	public void ClockwiseGeofenceIsEditedAndSaved()
 	{
@@ -279,7 +279,7 @@ public class MenuPagesTests
 		finally { lock (store) store.Geofences.Clear(); }
 	}
 
-	// Job 64: the day's positions are shown on the history map; a day without any says so.
+	// The day's positions are shown on the history map; a day without any says so.
 	[Fact]
 	public void HistoryShowsTheDaysPositions()
 	{
@@ -303,7 +303,7 @@ public class MenuPagesTests
 		finally { lock (app.Server.Store) foreach (var p in seeded) p.Key.Time = p.Value; }
 	}
 
-	// Job 64: the GPS and WIFI points hidden (the cell points shown) are both still hidden when the history opens again.
+	// The GPS and WIFI points hidden (the cell points shown) are both still hidden when the history opens again.
 	[Fact]
 	public void HistoryKeepsTwoFiltersOff()
 	{
@@ -331,7 +331,7 @@ public class MenuPagesTests
 		}
 	}
 
-	// Job 65: the notification history lists the server's notifications; an empty one says so.
+	// The notification history lists the server's notifications; an empty one says so.
 	[Fact]
 	public void NotificationHistoryListsTheNotifications()
 	{
@@ -359,7 +359,7 @@ public class MenuPagesTests
 		finally { lock (store) store.Notifications.Clear(); }
 	}
 
-	// Job 66: the support tool page is asked for with the user's and the tracker's details.
+	// The support tool page is asked for with the user's and the tracker's details.
 	[Fact]
 	public void SupportToolOpensWithTheUsersDetails()
 	{
@@ -371,7 +371,7 @@ public class MenuPagesTests
 		Assert.Contains("RenronixSerial%3DEVO0000001", url);
 	}
 
-	// Job 67: a tutorial topic of the list opens with its texts, and its video's loader goes once the server's clip is ready to play.
+	// A tutorial topic of the list opens with its texts, and its video's loader goes once the server's clip is ready to play.
 	[Fact]
 	public void TutorialTopicOpensFromTheList()
 	{
@@ -382,7 +382,7 @@ public class MenuPagesTests
 		Assert.True(app.Host.RunUntil(() => app.Host.Find("aiLoader") == null, 10), app.Host.Show());
 	}
 
-	// Job 67: a tutorial of the base data is shown before its page, until the user asks not to see it again.
+	// A tutorial of the base data is shown before its page, until the user asks not to see it again.
 	[Fact]
 	public void TutorialIsShownBeforeItsPageUntilDismissed()
 	{
@@ -401,7 +401,6 @@ public class MenuPagesTests
 		finally { lock (store) store.Tutorials.Clear(); }
 	}
 
-	// Job 68: the shop opens in the browser.
 	[Fact]
 	public void ShopOpensInTheBrowser()
 	{
@@ -413,7 +412,7 @@ public class MenuPagesTests
 		Assert.Contains(urls, u => u.StartsWith(ServiceUrl.pm_GetAppContent + "?") && u.Contains("content_key=SHOP"));
 	}
 
-	// Job 69: a map overlay switched off stays off, and another weight unit shows in the pet's profile.
+	// A map overlay switched off stays off, and another weight unit shows in the pet's profile.
 	[Fact]
 	public void DisplaySettingsAreKeptAndUsed()
 	{
@@ -442,7 +441,7 @@ public class MenuPagesTests
 		}
 	}
 
-	// Job 70: a push notification kind switched off is stored on the server and shown so when the page opens again.
+	// A push notification kind switched off is stored on the server and shown so when the page opens again.
 	[Fact]
 	public void PushNotificationChoiceIsSaved()
 	{
@@ -468,7 +467,6 @@ public class MenuPagesTests
 		finally { lock (app.Server.Store) user.Push = null; }
 	}
 
-	// Job 71: the terms and conditions open in the browser.
 	[Fact]
 	public void TermsOpenInTheBrowser()
 	{
@@ -479,7 +477,7 @@ public class MenuPagesTests
 		Assert.Contains(urls, u => u.StartsWith(ServiceUrl.pm_GetAppContent + "?") && u.Contains("content_key=TERMS_AND_CONDITIONS"));
 	}
 
-	// Job 72: twenty taps on the settings title unlock the long press that switches to the test servers and back.
+	// Twenty taps on the settings title unlock the long press that switches to the test servers and back.
 	[Fact]
 	public void HiddenEndpointSwitchGoesToTheTestServersAndBack()
 	{
@@ -509,7 +507,7 @@ public class MenuPagesTests
 		}
 	}
 
-	// Job 72: the fifteenth tap on the app version row crashes the app on purpose.
+	// The fifteenth tap on the app version row crashes the app on purpose.
 	[Fact]
 	public void FifteenthTapOnTheAppVersionCrashes()
 	{
@@ -523,7 +521,7 @@ public class MenuPagesTests
 		Assert.Throws<DivideByZeroException>(() => TapRow(version));
 	}
 
-	// Job 73: the photo and video editor stops at the SDK's licence check.
+	// The photo and video editor stops at the SDK's licence check.
 	[Fact]
 	public void PhotoEditorStopsAtTheLicenceCheck()
 	{

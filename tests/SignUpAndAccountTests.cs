@@ -6,7 +6,7 @@ using com.zalvono.ui.Widgets;
 using Server;
 using Xunit;
 
-/// <summary>Jobs 13–23: sign-up, resumed sign-up, password reset, demo, no-pet home, onboarding, cat terms, merge reviews, logout, account deletion.</summary>
+/// <summary>Sign-up, resumed sign-up, password reset, demo, no-pet home, onboarding, cat terms, merge reviews, logout, account deletion.</summary>
 [Collection("app")]
 public class SignUpAndAccountTests : IDisposable
 {
@@ -106,7 +106,7 @@ public class SignUpAndAccountTests : IDisposable
 		app.Host.Tap("btnLogin");
 	}
 
-	// ---- Job 13: register a new account with a device ----
+	// ---- Register a new account with a device ----
 
 	int WizardPage { get { return ((FlipView)app.Host.Find("fvMain")).Page; } }
 
@@ -244,7 +244,7 @@ public class SignUpAndAccountTests : IDisposable
 		Assert.Equal(4, WizardPage);
 	}
 
-	// ---- Job 14: finish an interrupted registration ----
+	// ---- Finish an interrupted registration ----
 
 	[Fact]
 	public void LoginWithThePetStepLeftOpensTheWizardOnThePetPage()
@@ -283,7 +283,7 @@ public class SignUpAndAccountTests : IDisposable
 		Assert.False(Client.KMSession.IsLogged);
 	}
 
-	// ---- Job 15: reset a forgotten password ----
+	// ---- Reset a forgotten password ----
 
 	[Fact]
 	public void ResetByMailSendsATemporaryPasswordThatMustBeChanged()
@@ -320,7 +320,7 @@ public class SignUpAndAccountTests : IDisposable
 		Assert.True(Shows("psw_recovery_number_invalid"), app.Host.Show());
 	}
 
-	// ---- Job 16: demo ----
+	// ---- The demo ----
 
 	[Fact]
 	public void DemoChecksTheMailThenOpensTheDemoPetWhereLockedFunctionsSaySo()
@@ -391,7 +391,7 @@ public class SignUpAndAccountTests : IDisposable
 		}
 	}
 
-	// ---- Job 17: the no-pet home ----
+	// ---- The no-pet home ----
 
 	[Fact]
 	public void AnAccountWithoutPetsLandsOnTheNoPetHome()
@@ -418,7 +418,7 @@ public class SignUpAndAccountTests : IDisposable
 		Assert.True(app.WaitForPage("vcDashboard"), app.Host.Show());
 	}
 
-	// ---- Jobs 18 and 19: onboarding and the cat safety terms ----
+	// ---- Onboarding and the cat safety terms ----
 
 	[Fact]
 	public void TheWalkthroughGoesThroughItsSectionsToTheDashboard()
@@ -486,7 +486,7 @@ public class SignUpAndAccountTests : IDisposable
 		Assert.True(u.HasReadCatSafety);
 	}
 
-	// ---- Jobs 20 and 21: reviews after an account merge ----
+	// ---- Reviews after an account merge ----
 
 	[Fact]
 	public void MergedAccountDataIsConfirmedAndSaved()
@@ -595,7 +595,7 @@ public class SignUpAndAccountTests : IDisposable
 		Assert.Empty(u.PetsToReview);
 	}
 
-	// ---- Job 22: log out ----
+	// ---- Log out ----
 
 	[Fact]
 	public void LogoutFromTheMenuReturnsToLogin()
@@ -629,7 +629,7 @@ public class SignUpAndAccountTests : IDisposable
 		Assert.Null(Client.KMSession.AppSettings.Username);
 	}
 
-	// ---- Job 23: delete the account ----
+	// ---- Delete the account ----
 
 	[Fact]
 	public void DeletingTheAccountNeedsItsPassword()

@@ -6,7 +6,7 @@ using com.torverio.mobile;
 using com.zalvono.ui;
 using Xunit;
 
-/// <summary>Jobs 1–12: start, push, background loop, BLE upload, splash, update prompt, login, re-login, forced password change, first data load.</summary>
+/// <summary>Start, push, background loop, BLE upload, splash, update prompt, login, re-login, forced password change, first data load.</summary>
 [Collection("app")]
 public class StartAndSessionTests
 {
@@ -482,7 +482,7 @@ public class StartAndSessionTests
 	}
 }
 
-/// <summary>Jobs 3 and 4 over starts of the start program, each a process of its own, on one backend stand-in.</summary>
+/// <summary>A tapped notification, and the menu's question while notifications are refused, over starts of the start program, each a process of its own, on one backend stand-in.</summary>
 public class LaterStartNotificationTests
 {
 	[Fact]

@@ -98,7 +98,7 @@ public class StartProgramTests
 	}
 }
 
-/// <summary>The system's permission prompt in front of the app, the requests it answers, and grants taken back (issue 26).</summary>
+/// <summary>The system's permission prompt in front of the app, the requests it answers, and grants taken back.</summary>
 [Collection("app")]
 public class SystemPromptTests
 {
