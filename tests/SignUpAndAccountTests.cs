@@ -551,9 +551,8 @@ public class SignUpAndAccountTests : IDisposable
 	[Fact]
 	public void AReviewedPetIsSavedAndTheWindowClosesOnTheWalkthrough()
 	{
-		Store.Pet pet = null;
 		var u = Account(phone);
-		pet = PetOf(u, "Bobby", 4, "3");
+		var pet = PetOf(u, "Bobby", 4, "3");
 		lock (Store) u.PetsToReview.Add(new Newtonsoft.Json.Linq.JObject { ["PetID"] = pet.Id, ["Name"] = "Bobby", ["BirthDate"] = "2020-03-05", ["KindID"] = 4, ["BreedtypeID"] = 1, ["BreedID"] = 1, ["ColourID"] = 1, ["Gender"] = "M", ["ImageURL"] = null, ["Microchip"] = null });
 		LoginAs(u.Email);
 		Assert.True(app.WaitForPage("vcMergePetDetails"), app.Host.Show());
