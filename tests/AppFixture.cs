@@ -134,3 +134,13 @@ public sealed class AppFixture : IDisposable
 
 [CollectionDefinition("app")]
 public class AppCollection : ICollectionFixture<AppFixture> { }
+
+/// <summary>
+/// Runs a class's tests in the order they are written. The tests share one process, which a phone
+/// would end between some of them; a test that needs what only a fresh process holds comes first.
+/// </summary>
+public class WrittenOrder : Xunit.Sdk.ITestCaseOrderer
+{
+	public System.Collections.Generic.IEnumerable<T> OrderTestCases<T>(System.Collections.Generic.IEnumerable<T> testCases) where T : Xunit.Abstractions.ITestCase
+		=> testCases.OrderBy(t => t.TestMethod.Method.ToRuntimeMethod().MetadataToken);
+}

@@ -8,6 +8,7 @@ using Xunit;
 
 /// <summary>Sign-up, resumed sign-up, password reset, demo, no-pet home, onboarding, cat terms, merge reviews, logout, account deletion.</summary>
 [Collection("app")]
+[TestCaseOrderer("WrittenOrder", "Tests")]
 public class SignUpAndAccountTests : IDisposable
 {
 	readonly AppFixture app;
@@ -322,6 +323,34 @@ public class SignUpAndAccountTests : IDisposable
 
 	// ---- The demo ----
 
+	/// <summary>Written first: the app keeps a demo's start place for the life of its process, and the other demo starts one at the phone.</summary>
+	[Fact]
+	public void WithLocationRefusedTheDemoPetStartsInMilan()
+	{
+		try
+		{
+			app.Host.RevokePermissions();
+			app.StartLoggedOut();
+			Assert.True(app.Host.Tap("tvDemo"));
+			Assert.True(app.WaitForPage("vcDemoActivation"), app.Host.Show());
+			app.Host.Type("tbEmail", "demo@example.com");
+			app.Host.Tap("btnStartDemo");
+			Assert.True(app.Host.RunUntil(() => app.Host.PermissionPrompt?.Contains("ACCESS_FINE_LOCATION") == true, 5), app.Host.Show());
+			Assert.True(app.Host.AnswerPermissionPrompt(false));
+			// Refused, the next tap starts the demo all the same; the dashboard asks again, and at a no the demo pet starts in Milan.
+			app.Host.Tap("btnStartDemo");
+			OnboardToDashboard();
+			Assert.True(app.Host.RunUntil(() => app.Host.AnswerPermissionPrompt(true), 5), app.Host.Show());
+			Assert.True(Shows("tvText (TextView): evo_permission_gps_required_text"), app.Host.Show());
+			app.Host.Tap("btnCancel");
+			Assert.True(Shows(" 45.4555,9.1822"), app.Host.Show());
+		}
+		finally
+		{
+			RemoveDemos();
+		}
+	}
+
 	[Fact]
 	public void DemoChecksTheMailThenOpensTheDemoPetWhereLockedFunctionsSaySo()
 	{
@@ -345,33 +374,6 @@ public class SignUpAndAccountTests : IDisposable
 			app.OpenTopPanel("btnLight");
 			app.Host.Tap("btnLight");
 			Assert.True(Shows("tvText (TextView): demo_lock_text"), app.Host.Show());
-		}
-		finally
-		{
-			RemoveDemos();
-		}
-	}
-
-	[Fact]
-	public void WithLocationRefusedTheDemoPetStartsInMilan()
-	{
-		try
-		{
-			app.Host.RevokePermissions();
-			app.StartLoggedOut();
-			Assert.True(app.Host.Tap("tvDemo"));
-			Assert.True(app.WaitForPage("vcDemoActivation"), app.Host.Show());
-			app.Host.Type("tbEmail", "demo@example.com");
-			app.Host.Tap("btnStartDemo");
-			Assert.True(app.Host.RunUntil(() => app.Host.PermissionPrompt?.Contains("ACCESS_FINE_LOCATION") == true, 5), app.Host.Show());
-			Assert.True(app.Host.AnswerPermissionPrompt(false));
-			// Refused, the next tap starts the demo all the same; the dashboard asks again, and at a no the demo pet starts in Milan.
-			app.Host.Tap("btnStartDemo");
-			OnboardToDashboard();
-			Assert.True(app.Host.RunUntil(() => app.Host.AnswerPermissionPrompt(true), 5), app.Host.Show());
-			Assert.True(Shows("tvText (TextView): evo_permission_gps_required_text"), app.Host.Show());
-			app.Host.Tap("btnCancel");
-			Assert.True(Shows(" 45.4555,9.1822"), app.Host.Show());
 		}
 		finally
 		{
