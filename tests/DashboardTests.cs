@@ -143,6 +143,22 @@ public class DashboardTests : DashboardTestBase
 		}
 	}
 
+	/// <summary>A pet list reply without the last walk's time still updates the pet and ends its edit, so the change is announced.</summary>
+	[Fact]
+	public void APetListReplyWithoutTheLastWalkTimeUpdatesThePet()
+	{
+		app.StartLoggedIn();
+		var rex = (JObject)RenronixDataStoreManager.LoadPetRenronixList(com.zalvono.ui.ZALVONOApplication.GetInstance().SettingsManager)["data"][0];
+		rex.Remove("lastPasseggiataTimestamp");
+		PetRenronix pet = PetRenronix.PetRenronixFromServerResponse_PetRenronixList(rex);
+		var changed = new List<string>();
+		pet.PropertiesChanged += (sender, properties) => changed.AddRange(properties);
+		rex["petName"] = "Rexy";
+		Assert.True(pet.UpdateWithServerResponse_PetRenronixList(rex));
+		Assert.Equal("Rexy", pet.Name);
+		Assert.Contains("Name", changed);
+	}
+
 	/// <summary>A later start of the start program finds the pet it selects by itself on the map (its own backend and data folder).</summary>
 	[Fact]
 	public void OnALaterStartTheSelectedPetIsOnTheMap()

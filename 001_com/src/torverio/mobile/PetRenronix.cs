@@ -1113,7 +1113,10 @@ namespace com.torverio.mobile
 
                 EvaluateViewAndServiceState(mantainance, replacing, firmwareNeedUpgrade);
 
-                pBLEState.LastServerUnixTimeStamp = (uint)JPetRenronix["lastPasseggiataTimestamp"];
+                if (JPetRenronix["lastPasseggiataTimestamp"] != null)
+                {
+                    pBLEState.LastServerUnixTimeStamp = (uint)JPetRenronix["lastPasseggiataTimestamp"];
+                }
             }
             UpdateProductsFromResponse(JPetRenronix);
 
