@@ -606,6 +606,9 @@ public class SignUpAndAccountTests : IDisposable
 		LoginAs(u.Email);
 		OnboardToDashboard();
 		app.AllowPermissions();
+		iZALVONOSettingsManager settings = ZALVONOApplication.GetInstance().SettingsManager;
+		string stateKey = "Enc_" + Client.KMPetRenronix.PetRenronixColl.Single().ID + "PetRenronixData_State";
+		Assert.True(app.Host.RunUntil(() => settings.LoadParam(stateKey) != null, 30));
 		app.Host.Tap("btnMenu");
 		app.Host.Run(1);
 		// The logout row, near the end of the menu, is scrolled up to and tapped by its text (drawn in capitals).
@@ -616,6 +619,8 @@ public class SignUpAndAccountTests : IDisposable
 		Assert.True(app.WaitForPage("vcLogin"), app.Host.Show());
 		Assert.False(Client.KMSession.IsLogged);
 		Assert.Null(Client.KMSession.AppSettings.PasswordHash);
+		Assert.Null(settings.LoadParam(stateKey));
+		Assert.Null(settings.LoadParam(stateKey + "_LastUpdate"));
 	}
 
 	[Fact]

@@ -149,9 +149,13 @@ namespace com.torverio.mobile
 			SettingManager.DeleteParam("Enc_" + "Username");
 			SettingManager.DeleteParam("Enc_" + "StoreDateTime");
 			SettingManager.DeleteParam("Enc_" + "PetRenronixData");
-			// Removes only the un-prefixed state key, not the per-pet keys written by
-			// StorePetRenronixData_State.
 			SettingManager.DeleteParam("Enc_" + "PetRenronixData_State");
+			// The per-pet keys written by StorePetRenronixData_State.
+			foreach (PetRenronix pet in KMCore.GetClient().KMPetRenronix.PetRenronixColl)
+			{
+				SettingManager.DeleteParam("Enc_" + pet.ID + "PetRenronixData_State");
+				SettingManager.DeleteParam("Enc_" + pet.ID + "PetRenronixData_State_LastUpdate");
+			}
 			SettingManager.DeleteParam("VitaMessages");
 			SettingManager.DeleteParam("VitaMessages_LastUpdate");
 		}
