@@ -160,6 +160,22 @@ public class FrameworkRuleTests
 		Assert.Equal(21, loader.RenronixWithoutPetList.Single().RenronixID);
 	}
 
+	/// <summary>The cat health chart shows a month at the highest health level of its weeks.</summary>
+	[Fact]
+	public void MonthlyHealthChartShowsTheHighestLevelOfTheMonthsWeeks()
+	{
+		var weeks = new MergeableList<CatActivityHealthWeek>();
+		weeks.BeginEdit(false);
+		weeks.AddOrMerge(new CatActivityHealthWeek(2024, 10) { HealthLevel = 100 });
+		weeks.AddOrMerge(new CatActivityHealthWeek(2024, 11) { HealthLevel = 50 });
+		weeks.AddOrMerge(new CatActivityHealthWeek(2024, 12) { HealthLevel = 75 });
+		weeks.EndEdit();
+		var chart = new KCDHealthRate(new vcLogin());
+		chart.FillDataForMonth(new DateTime(2024, 1, 1), weeks);
+		// Two leading values, then January to December: March (weeks 10 to 12) is the fifth.
+		Assert.Equal(4f, chart.dataSerie.YValues[4]);
+	}
+
 	/// <summary>A view built by CreateViewComponents finds its nested widgets by instance name.</summary>
 	[Fact]
 	public void ViewFindsItsWidgetsByInstanceName()

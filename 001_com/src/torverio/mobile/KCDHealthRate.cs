@@ -91,7 +91,8 @@ public class KCDHealthRate : RenronixChartData {
     }
     
     /// <summary>
-    /// A week is counted in the month of its Monday. Months with no weeks show 0.
+    /// A week is counted in the month of its Monday; a month shows the highest level of its weeks.
+    /// Months with no weeks show 0.
     /// </summary>
     public void FillDataForMonth(DateTime FromDate, MergeableList<CatActivityHealthWeek> healtWeeks) {
         dataSerie.YValues.Clear();
@@ -105,10 +106,7 @@ public class KCDHealthRate : RenronixChartData {
                         max = healtWeek.HealthLevel;
                     }
                     else {
-                        // This is a running pairwise average in integer division, not a true mean:
-                        // levels 4, 2 and 3 give (4+2)/2=3, then (3+3)/2=3, and later weeks weigh
-                        // more.
-                        max = (max + healtWeek.HealthLevel) / 2;
+                        max = Math.Max(max, healtWeek.HealthLevel);
                     }
                 }
             }
