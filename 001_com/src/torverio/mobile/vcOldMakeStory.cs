@@ -312,6 +312,9 @@ namespace com.torverio.mobile
             {
                 TaskUploadStory.OnAfterAsync -= TaskUserProfileImageSave_OnAfterAsync;
             }
+            TaskUploadStory = new taskUploadStory(pKMClient.KMSession.SocialUser.UserStories);
+            TaskUploadStory.Filename = pStoryFullFileName;
+            TaskUploadStory.OnAfterAsync += TaskUserProfileImageSave_OnAfterAsync;
 
             StartTask(TaskUploadStory, DialogManager.Instance.UIOption_Internal_Operation_Progress(CommonGetTText("saving")));
         }
