@@ -182,31 +182,34 @@ namespace com.zalvono.ui
         /// </summary>
         public static void Delete(String key)
         {
-            if (pFileIndex.ContainsKey(key))
+            lock (lckWrite)
             {
-
-                DiskCacheItem itm = pFileIndex[key];
-
-                string cSql = "";
-
-                cSql = "DELETE FROM FS ";
-                cSql += "WHERE fileGUID = " + SQLHelper.Guid(itm.GUID) + " ";
-
-                pDatabase.Execute(cSql);
-
-
-
-
-                string folder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments);
-
-                string filenameFullPath = Path.Combine(folder, itm.GUID + ".dat");
-
-                if (File.Exists(filenameFullPath))
+                if (pFileIndex.ContainsKey(key))
                 {
-                    File.Delete(filenameFullPath);
-                }
 
-                pFileIndex.Remove(key);
+                    DiskCacheItem itm = pFileIndex[key];
+
+                    string cSql = "";
+
+                    cSql = "DELETE FROM FS ";
+                    cSql += "WHERE fileGUID = " + SQLHelper.Guid(itm.GUID) + " ";
+
+                    pDatabase.Execute(cSql);
+
+
+
+
+                    string folder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments);
+
+                    string filenameFullPath = Path.Combine(folder, itm.GUID + ".dat");
+
+                    if (File.Exists(filenameFullPath))
+                    {
+                        File.Delete(filenameFullPath);
+                    }
+
+                    pFileIndex.Remove(key);
+                }
             }
         }
 
