@@ -5,6 +5,8 @@ using System.Text;
 using com.torverio.mobile;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
+using com.zalvono.ui.Widgets.Charting;
+using com.zalvono.ui.android.controls.Charting;
 using Xunit;
 
 /// <summary>Rules of the HTTP layer, the framework, the managers and the request classes.</summary>
@@ -208,5 +210,16 @@ public class FrameworkRuleTests
 		{
 			application.SetDictionary(previous);
 		}
+	}
+
+	/// <summary>A chart axis zoomed in past half its visible range keeps its range instead of letting the minimum pass the maximum.</summary>
+	[Fact]
+	public void ZoomingInAnAxisKeepsItsMinimumBelowItsMaximum()
+	{
+		var axis = new EC2BaseAxes { AxesDefinition = new C2NumericAxes { MinValue = 0, MaxValue = 10, MinVisibleValue = 0, MaxVisibleValue = 10 }, UnityValueInPx = 10 };
+		Assert.True(axis.ZoomIn(20, false));
+		Assert.Equal((2f, 8f), (axis.AxesDefinition.MinVisibleValue, axis.AxesDefinition.MaxVisibleValue));
+		Assert.False(axis.ZoomIn(30, false));
+		Assert.Equal((2f, 8f), (axis.AxesDefinition.MinVisibleValue, axis.AxesDefinition.MaxVisibleValue));
 	}
 }

@@ -258,15 +258,17 @@ namespace com.zalvono.ui.android.controls.Charting
         }
 
         /// <summary>
-        /// Narrows the range by the same amount at both ends, with no bound and always reporting a
-        /// change. Enough zoom makes min meet or pass max, and the next CalculateClipArea then
-        /// divides by zero or goes negative.
+        /// Narrows the range by the same amount at both ends. It refuses a zoom that would make
+        /// min meet or pass max, and then hands back the caller's flag unchanged.
         /// </summary>
         public bool ZoomIn(float distanceValue, bool invalidateNeeded)
         {
-            this.AxesDefinition.MinVisibleValue = this.AxesDefinition.MinVisibleValue + distanceValue / this.pUnityValueInPx;
-            this.AxesDefinition.MaxVisibleValue = this.AxesDefinition.MaxVisibleValue - distanceValue / this.pUnityValueInPx;
-            invalidateNeeded = true;
+            if ((this.AxesDefinition.MinVisibleValue + distanceValue / this.pUnityValueInPx) < (this.AxesDefinition.MaxVisibleValue - distanceValue / this.pUnityValueInPx))
+            {
+                this.AxesDefinition.MinVisibleValue = this.AxesDefinition.MinVisibleValue + distanceValue / this.pUnityValueInPx;
+                this.AxesDefinition.MaxVisibleValue = this.AxesDefinition.MaxVisibleValue - distanceValue / this.pUnityValueInPx;
+                invalidateNeeded = true;
+            }
             return invalidateNeeded;
         }
 
