@@ -257,21 +257,20 @@ namespace com.zalvono.ui.android.controls
 
         void pPager_PageScrolled(object sender, AndroidX.ViewPager.Widget.ViewPager.PageScrolledEventArgs e)
         {
-            // The indicator only follows the pager while something is subscribed to PageScrolled,
-            // and PageSelected below works the same way; with no handlers the dots stay where they
-            // are.
+            // The indicator follows the pager whether or not something is subscribed to
+            // PageScrolled, and PageSelected below works the same way.
+            pPagerIndicatior.SetSelectedIndex(e.Position);
             if (PageScrolled != null)
             {
-                pPagerIndicatior.SetSelectedIndex(e.Position);
                 PageScrolled(this, e);
             }
         }
 
         void pPager_PageSelected(object sender, AndroidX.ViewPager.Widget.ViewPager.PageSelectedEventArgs e)
         {
+            pPagerIndicatior.SetSelectedIndex(e.Position);
             if (PageSelected != null)
             {
-                pPagerIndicatior.SetSelectedIndex(e.Position);
                 PageSelected(this, e);
             }
         }
