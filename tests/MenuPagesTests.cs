@@ -122,6 +122,13 @@ public class MenuPagesTests
 		finally { lock (app.Server.Store) { Rex.QrTags.Clear(); Rex.QrPaid = 0; Rex.Microchip = null; } }
 	}
 
+	/// <summary>The type of the map on the front page (normal, satellite…), as the map service shows it.</summary>
+	int MapType()
+	{
+		var activity = (AndroidX.Fragment.App.FragmentActivity)app.Host.Front;
+		return activity.SupportFragmentManager.Fragments.OfType<com.zalvono.ui.android.controls.EMapFragment>().Single().Map.MapType;
+	}
+
 	void AddSafePlace()
 	{
 		Assert.True(app.Host.Tap("ivSafePlaceWiFiAdd"));
@@ -139,6 +146,11 @@ public class MenuPagesTests
 			AddSafePlace();
 			Assert.True(app.WaitForPage("vcSafePlaceWiFiEdit"), app.Host.Show());
 			Assert.True(Shows("HomeNet"), app.Host.Show());
+			// The map button shows the satellite view, and a second tap the plain map again.
+			Assert.True(app.Host.Tap("btnMapView"));
+			Assert.Equal(Android.Gms.Maps.GoogleMap.MapTypeSatellite, MapType());
+			Assert.True(app.Host.Tap("btnMapView"));
+			Assert.Equal(Android.Gms.Maps.GoogleMap.MapTypeNormal, MapType());
 			Assert.True(app.Host.Type("tbSafePlaceName", "Home"));
 			Assert.True(app.Host.Tap("btnSave"));
 			Confirm("safe_place_wifi_saved");

@@ -186,7 +186,7 @@ namespace com.zalvono.ui.android.controls
 
         public void SetMapStyle(com.zalvono.ui.Widgets.enumMapStyle mapstyle)
         {
-            pMapFragment.SwitchMapStyle();
+            pMapFragment.SetMapStyle(mapstyle);
         }
 
         /// <summary>
