@@ -914,7 +914,6 @@ namespace com.zalvono.ui.android.controls
                 for (int i = 0; i < annShape.PointCount; i++)
                 {
                     Marker nativeMarker = CreateMarker(annShape[i]);
-                    pAllocatedObjects.Add(new EMapInternalElements(nativeMarker, annShape[i]));
                 }
             }
             pAnnotations.Add(annShape);
