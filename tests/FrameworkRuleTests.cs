@@ -189,6 +189,14 @@ public class FrameworkRuleTests
 		Assert.Null(view.FindViewByInstanceName<TextBox>("tbMissing"));
 	}
 
+	/// <summary>An animated pin's info window with a title and no comment is drawn, without a comment.</summary>
+	[Fact]
+	public void AnimatedPinInfoWindowWithoutACommentIsDrawn()
+	{
+		var pin = new MapViewerPushpinAnnotationAnimated("pin", 45.46, 9.19) { InfoWindowVisible = true, InfoWindowTitle = new InfoWindowTexts { Text = "Rex" } };
+		new com.zalvono.ui.android.controls.EMapFrameLayoutPushpinAnimated { Source = pin }.Draw(new Android.Graphics.Canvas());
+	}
+
 	/// <summary>A text comes from the view's entry, else the shared entry, else the key (its part after the last '|').</summary>
 	[Fact]
 	public void TextComesFromTheViewEntryThenTheSharedEntryThenTheKey()

@@ -406,7 +406,7 @@ namespace com.zalvono.ui.android.controls
             }
             #endregion
             #region InfoWindow
-            if (Ann.InfoWindowVisible)
+            if (Ann.InfoWindowVisible && Ann.InfoWindowComment != null)
             {
                 // The bubble's bottom edge sits InfoWindowMarginBottom scaled units above the
                 // current anchor.
@@ -457,8 +457,7 @@ namespace com.zalvono.ui.android.controls
                     iwIconHeight = Ann.InfoWindowIconHeight * pHeightMultiplier;
                 }
                 iwConetenWidth = iwIconWidth + pInfoWindowMarginIconText;
-                // InfoWindowComment and its paint are used without a null check, so a visible
-                // bubble requires a comment.
+                // The bubble is drawn around the comment, so a pin without one shows none.
                 string CommentText = Ann.InfoWindowComment.Text;
                 if (Ann.InfoWindowComment.TextEvaluationFunction != null)
                 {
