@@ -3,6 +3,7 @@ using System.Linq;
 using com.torverio.mobile;
 using com.zalvono.ui;
 using com.zalvono.ui.Widgets;
+using Newtonsoft.Json.Linq;
 using Server;
 using Xunit;
 
@@ -519,6 +520,50 @@ public class SignUpAndAccountTests : IDisposable
 		app.Host.Tap("btnSave");
 		Assert.True(Shows("tvText (TextView): field_not_compiled"), app.Host.Show());
 		Assert.NotNull(u.UserToReview);
+		// The header's back button leaves the page as the back key does: the edit is dropped and the review asks again.
+		app.Host.Tap("btnConfirm");
+		app.Host.Type("tbCity", "Milano");
+		Assert.True(app.Host.Tap("btnBack"));
+		Assert.True(Shows("tbCity (TextBox): Torino"), app.Host.Show());
+	}
+
+	[Fact]
+	public void AStateOfTheFormerCountryIsDroppedWhenAnotherCountryIsPicked()
+	{
+		JToken countries, states;
+		lock (Store)
+		{
+			countries = Store.BaseData["countries"].DeepClone();
+			states = Store.BaseData["states"].DeepClone();
+			((JArray)Store.BaseData["countries"]).Add(new JObject { ["id"] = "3", ["name"] = "United States", ["phone_country_code"] = "1", ["country_code"] = "US", ["support_states"] = true, ["rf_tecnology"] = "LORA", ["rf_band"] = "915" });
+			((JArray)Store.BaseData["countries"]).Add(new JObject { ["id"] = "4", ["name"] = "Canada", ["phone_country_code"] = "1", ["country_code"] = "CA", ["support_states"] = true, ["rf_tecnology"] = "LORA", ["rf_band"] = "915" });
+			Store.BaseData["states"] = new JArray(new JObject { ["id"] = "10", ["name"] = "Texas", ["country_id"] = "3" }, new JObject { ["id"] = "20", ["name"] = "Ontario", ["country_id"] = "4" });
+		}
+		try
+		{
+			var u = Account(phone, x => x.UserToReview = new JObject { ["Name"] = "Anna", ["Surname"] = "Rossi", ["Address"] = "Main St 3", ["City"] = "Austin", ["StateID"] = "10", ["ZIP"] = "73301", ["CountryID"] = "3", ["LanguageID"] = "1" });
+			PetOf(u, "Bobby", 4, "3");
+			LoginAs(u.Email);
+			Assert.True(app.WaitForPage("vcMergeUserDetails"), app.Host.Show());
+			Assert.True(Shows("tbState (TextBox): Texas"), app.Host.Show());
+			// Canada, the fourth country, also has states: Texas is not one of them, so one must be picked again.
+			app.ScrollTo("tbCountry");
+			Assert.True(app.Host.Tap("tbCountry"));
+			Assert.True(app.Host.RunUntil(() => app.Host.Dialog != null, 5), app.Host.Show());
+			app.Host.Tap("item3");
+			app.ScrollTo("btnSave");
+			app.Host.Tap("btnSave");
+			Assert.True(Shows("tvText (TextView): field_not_compiled"), app.Host.Show());
+			Assert.NotNull(u.UserToReview);
+		}
+		finally
+		{
+			lock (Store)
+			{
+				Store.BaseData["countries"] = countries;
+				Store.BaseData["states"] = states;
+			}
+		}
 	}
 
 	[Fact]

@@ -95,6 +95,12 @@ namespace com.torverio.mobile
             tbLanguage.OnItemSelected += TbLanguage_OnItemSelected;
 
             btnSave.Click += BtnSave_Click;
+            btnBack.Click += BtnBack_Click;
+        }
+
+        private void BtnBack_Click(object sender, EventArgs e)
+        {
+            GoBack();
         }
 
         private void IvChangeImage_Click(object sender, EventArgs e)
@@ -159,9 +165,9 @@ namespace com.torverio.mobile
         {
             pSelectedCountry = (KMCountry)item;
 
-            // A country without states clears any earlier state pick and its text. This keeps a
-            // state from another country from staying selected while its row is hidden.
-            if (!pSelectedCountry.SupportStates)
+            // A country without states, or a state of another country, clears the earlier state
+            // pick and its text. This keeps a state from another country from staying selected.
+            if (!pSelectedCountry.SupportStates || (pSelectedState != null && pSelectedState.CountryID != pSelectedCountry.Id))
             {
                 pSelectedState = null;
                 tbState.Text = "";
