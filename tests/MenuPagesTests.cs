@@ -519,6 +519,22 @@ public class MenuPagesTests
 		}
 	}
 
+	// A double-button dialog without a model draws nothing from it; one shown again while open runs its action once.
+	[Fact]
+	public void DoubleButtonDialogTakesNoModelAndRunsItsActionOnce()
+	{
+		app.StartLoggedIn();
+		var empty = new dialogDoubleButton { Window = (iZALVONOApplicationWindow)app.Host.Front };
+		empty.DataContext = null;
+		app.Host.Run(0.2);
+		int confirmed = 0;
+		DialogManager.Instance.ShowDialogDoubleButton(app.Host.Page, null, "first", "first", "OK", () => confirmed++, "No", null);
+		DialogManager.Instance.ShowDialogDoubleButton(app.Host.Page, null, "second", "second", "OK", () => confirmed++, "No", null);
+		app.Host.Run(0.2);
+		Assert.True(app.Host.Tap("btnConfirm"), app.Host.Show());
+		Assert.Equal(1, confirmed);
+	}
+
 	// The fifteenth tap on the app version row crashes the app on purpose.
 	[Fact]
 	public void FifteenthTapOnTheAppVersionCrashes()

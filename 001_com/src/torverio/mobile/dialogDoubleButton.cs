@@ -40,11 +40,14 @@ public partial class dialogDoubleButton : CustomWidget
 		{ 
 			base.DataContext = value;
 			pItem = (DialogModel)value;
-			// A null value reaches UpdateUI, which reads pItem fields inside the UI-thread
-			// callback.
+			// A null value reaches UpdateUI, which then leaves the views as they are.
 			UpdateUI();
 
+			// Removed first: a dialog shown again while open gets a new model here, and each tap
+			// must still run its action once.
+			btnConfirm.Click -= BtnConfirm_Click;
 			btnConfirm.Click += BtnConfirm_Click;
+			btnCancel.Click -= BtnCancel_Click;
 			btnCancel.Click += BtnCancel_Click;
 		} 
 	}
@@ -88,6 +91,11 @@ public partial class dialogDoubleButton : CustomWidget
 	{
 		RunOnUIThread(() =>
 		{
+			if (pItem == null)
+			{
+				return;
+			}
+
 			// An empty or null ImageRes hides the icon, so the text moves up instead of leaving a
 			// blank 90×60 slot.
 			if (!string.IsNullOrEmpty(pItem.ImageRes))
