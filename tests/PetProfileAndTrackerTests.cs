@@ -658,4 +658,16 @@ public class PetProfileAndTrackerTests
 		Assert.True(WaitFor("tvText (TextView): err_103"), Shown);
 		Assert.DoesNotContain(app.Server.Store.Pets, p => p.Name == "Bolt");
 	}
+
+	[Fact]
+	public void AMissingGenderIsAskedForByName()
+	{
+		OpenAddNewGPS();
+		Assert.True(app.Host.Type("tbSerial", "xyz9999"));
+		Assert.True(app.Host.Tap("btnConfirm"));
+		Assert.True(app.Host.RunUntil(() => app.Host.Tap("add_new_pet"), 10), Shown);
+		FillPetForm("Bolt", "tbPetBirthDate", "tbKind", "tbBreedtype", "tbBreed", "tbColour", "tbWhere");
+		Assert.True(app.Host.Tap("btnConfirm"));
+		Assert.True(WaitFor("tvText (TextView): select_pet_gender"), Shown);
+	}
 }

@@ -303,12 +303,11 @@ namespace com.torverio.mobile
                 return false;
             }
 
-            // A missing gender shows the same select_pet_colour text as a missing colour.
             if (SelectedGender == null)
             {
                 DialogManager.Instance.ShowDialogSingleButton(ParentView, "Resources\\Dialogs\\Error.png",
                     CommonGetTText("warning"),
-                    CommonGetTText("select_pet_colour"), "OK", null);
+                    CommonGetTText("select_pet_gender"), "OK", null);
                 return false;
             }
 
