@@ -266,6 +266,24 @@ public class SignUpAndAccountTests : IDisposable
 	}
 
 	[Fact]
+	public void ThePetPageGoesOnWithoutTheFieldsItMarksNotMandatory()
+	{
+		var u = Account(phone, x => x.RegistrationRequirements = "EDITPET");
+		var pet = PetOf(u, "", 4, "3");
+		LoginAs(u.Email);
+		Assert.True(app.WaitForPage("vcRegistrationProcess"), app.Host.Show());
+		Assert.True(app.Host.RunUntil(() => WizardPage == 9, 10), app.Host.Show());
+		app.Host.Type("tbPetName", "Bobby");
+		// Breed type, gender and colour are left empty, as their hints allow.
+		foreach (string field in new[] { "tbPetBirthDate", "tbKind", "tbBreed", "tbWhere" })
+			Pick(field);
+		app.Host.Tap("btnConfirm");
+		Assert.True(app.WaitForPage("vcOnBoarding"), app.Host.Show());
+		Assert.Equal("Bobby", pet.Name);
+		Assert.Equal("", u.RegistrationRequirements);
+	}
+
+	[Fact]
 	public void AnUnpaidServiceKeepsTheWizardOnThePaymentPage()
 	{
 		var u = Account(phone, x => x.RegistrationRequirements = "PAYMENT");

@@ -30,8 +30,8 @@ namespace com.torverio.mobile
           pKMClient = KMCore.GetClient();
         }
         /// <summary>
-        /// Every reference-typed pet property must be set before sending; a null Kind, breed,
-        /// colour or gender throws when its ID or Key is read.
+        /// Kind and breed must be set before sending; a null one throws when its ID is read. A
+        /// breed type, colour or gender left empty is sent as null.
         /// </summary>
         public override void BeforeSendRequest(EXAHTTPRequest request)
         {
@@ -47,11 +47,11 @@ namespace com.torverio.mobile
             // with a 00:00:00 time.
             reqparams["petBirthDate"] = PetBirthDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             reqparams["petKindID"] = PetKind.ID;
-            reqparams["petBreedtypeID"] = PetBreedtype.ID;
+            reqparams["petBreedtypeID"] = PetBreedtype?.ID;
             reqparams["petBreedID"] = PetBreed.ID;
             reqparams["petLivingEnvironment"] = PetDetails.LivingEnvironmentForServer(PetLivingEnvironment);
-            reqparams["petColourID"] = PetColour.ID;
-            reqparams["petGender"] = PetGender.Key;
+            reqparams["petColourID"] = PetColour?.ID;
+            reqparams["petGender"] = PetGender?.Key;
                         
 
             request.Parameters = reqparams.ToString();

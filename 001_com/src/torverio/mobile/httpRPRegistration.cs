@@ -107,18 +107,19 @@ namespace com.torverio.mobile
             reqparams.Add("language_id", languageID);
             reqparams.Add("time_zone_id", TimeZoneID);
 
-            // Pet fields are sent for every product except GPS, so for other products the pet
-            // objects must be non-null or building the request throws.
+            // Pet fields are sent for every product except GPS, so for other products the kind and
+            // breed must be non-null or building the request throws. A breed type, colour or
+            // gender left empty is sent as null.
             if (ProductType != enumProductTypes.GPS)
             {
                 reqparams["petName"] = PetName;
                 reqparams["petBirthDate"] = PetBirthDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
                 reqparams["petKindID"] = PetKind.ID;
-                reqparams["petBreedtypeID"] = PetBreedtype.ID;
+                reqparams["petBreedtypeID"] = PetBreedtype?.ID;
                 reqparams["petBreedID"] = PetBreed.ID;
                 reqparams["petLivingEnvironment"] = PetDetails.LivingEnvironmentForServer(PetLivingEnvironment);
-                reqparams["petColourID"] = PetColour.ID;
-                reqparams["petGender"] = PetGender.Key;
+                reqparams["petColourID"] = PetColour?.ID;
+                reqparams["petGender"] = PetGender?.Key;
             }
             
             request.Parameters = reqparams.ToString();

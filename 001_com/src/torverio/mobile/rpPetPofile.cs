@@ -280,19 +280,12 @@ namespace com.torverio.mobile
 			}
 
 			// The reference checks below work because every list handler sets these properties,
-			// and a kind change resets breed, breed type and colour to null.
+			// and a kind change resets breed, breed type and colour to null. Breed type, gender and
+			// colour are not mandatory, as their hints say, so they are not checked.
 			if (PetKind == null)
 			{
 				DialogManager.Instance.ShowDialogSingleButton(ParentView, "Resources\\Dialogs\\Error.png", CommonGetTText("warning"),
 					CommonGetTText("select_pet_kind"),
-					"OK", null);
-				return false;
-			}
-
-			if (SelectedBreedtype == null)
-			{
-				DialogManager.Instance.ShowDialogSingleButton(ParentView, "Resources\\Dialogs\\Error.png", CommonGetTText("warning"),
-					CommonGetTText("select_pet_breedtype"),
 					"OK", null);
 				return false;
 			}
@@ -321,21 +314,6 @@ namespace com.torverio.mobile
 				return false;
 			}
 
-			if (SelectedColour == null)
-			{
-				DialogManager.Instance.ShowDialogSingleButton(ParentView, "Resources\\Dialogs\\Error.png", CommonGetTText("warning"),
-					CommonGetTText("select_pet_colour"),
-					"OK", null);
-				return false;
-			}
-
-			if (SelectedGender == null)
-			{
-				DialogManager.Instance.ShowDialogSingleButton(ParentView, "Resources\\Dialogs\\Error.png", CommonGetTText("warning"),
-					CommonGetTText("select_pet_colour"),
-					"OK", null);
-				return false;
-			}
 			
 			
 				
