@@ -559,7 +559,7 @@ public class SignUpAndAccountTests : IDisposable
 		}
 		try
 		{
-			var u = Account(phone, x => x.UserToReview = new JObject { ["Name"] = "Anna", ["Surname"] = "Rossi", ["Address"] = "Main St 3", ["City"] = "Austin", ["StateID"] = "10", ["ZIP"] = "73301", ["CountryID"] = "3", ["LanguageID"] = "1" });
+			var u = Account(phone, x => { x.CountryId = "3"; x.StateId = "10"; x.UserToReview = new JObject { ["Name"] = "Anna", ["Surname"] = "Rossi", ["Address"] = "Main St 3", ["City"] = "Austin", ["StateID"] = "10", ["ZIP"] = "73301", ["CountryID"] = "3", ["LanguageID"] = "1" }; });
 			PetOf(u, "Bobby", 4, "3");
 			LoginAs(u.Email);
 			Assert.True(app.WaitForPage("vcMergeUserDetails"), app.Host.Show());
@@ -573,6 +573,17 @@ public class SignUpAndAccountTests : IDisposable
 			app.Host.Tap("btnSave");
 			Assert.True(Shows("tvText (TextView): field_not_compiled"), app.Host.Show());
 			Assert.NotNull(u.UserToReview);
+			// Italy, the first, has no states: the account's Texas is not kept with it either.
+			app.Host.Tap("btnConfirm");
+			app.ScrollTo("tbCountry");
+			Assert.True(app.Host.Tap("tbCountry"));
+			Assert.True(app.Host.RunUntil(() => app.Host.Dialog != null, 5), app.Host.Show());
+			app.Host.Tap("item0");
+			app.ScrollTo("btnSave");
+			app.Host.Tap("btnSave");
+			Assert.True(Shows("tvText (TextView): evo_user_profile_edit_success"), app.Host.Show());
+			Assert.Equal("1", u.CountryId);
+			Assert.Equal("", u.StateId);
 		}
 		finally
 		{

@@ -393,11 +393,15 @@ namespace com.torverio.mobile
             pUserData.City = tbCity.Text;
             pUserData.ZIPCode = tbZIP.Text;
 
-            // State and country are written only when selected. A null selection leaves the
-            // model's previous ID in place.
+            // State and country are written only when selected. A null state leaves the model's
+            // previous ID in place unless the country changes, which clears it.
             if (pSelectedState != null)
             {
                 pUserData.StateID = pSelectedState.Id;
+            }
+            else if (pSelectedCountry != null && !Equals(pUserData.CountryID, pSelectedCountry.Id))
+            {
+                pUserData.StateID = "";
             }
 
             if (pSelectedCountry != null)
