@@ -670,6 +670,22 @@ public class SignUpAndAccountTests : IDisposable
 		Assert.Empty(u.PetsToReview);
 	}
 
+	[Fact]
+	public void AReviewedPetWithoutGenderIsAskedForItsGender()
+	{
+		var u = Account(phone);
+		var pet = PetOf(u, "Bobby", 4, "3");
+		lock (Store) u.PetsToReview.Add(new Newtonsoft.Json.Linq.JObject { ["PetID"] = pet.Id, ["Name"] = "Bobby", ["BirthDate"] = "2020-03-05", ["KindID"] = 4, ["BreedtypeID"] = 1, ["BreedID"] = 1, ["ColourID"] = 1, ["Gender"] = null, ["ImageURL"] = null, ["Microchip"] = null });
+		LoginAs(u.Email);
+		Assert.True(app.WaitForPage("vcMergePetDetails"), app.Host.Show());
+		Assert.True(app.Host.Tap("tvPetName", 1));
+		Assert.True(Shows("tbKind (TextBox): Dog"), app.Host.Show());
+		app.Host.Run(0.2);
+		app.Host.Tap("btnPositive");
+		Assert.True(Shows("tvText (TextView): select_pet_gender"), app.Host.Show());
+		Assert.NotEmpty(u.PetsToReview);
+	}
+
 	// ---- Log out ----
 
 	[Fact]

@@ -557,7 +557,7 @@ namespace com.torverio.mobile
             {
                 DialogManager.Instance.ShowDialogSingleButton(ParentView, @"Resources\Dialogs\Error.png",
                                                               CommonGetTText("warning"),
-                                                              CommonGetTText("select_pet_colour"), "OK", null);
+                                                              CommonGetTText("select_pet_gender"), "OK", null);
                 return false;
             }
 
