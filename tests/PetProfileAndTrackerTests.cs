@@ -452,6 +452,32 @@ public class PetProfileAndTrackerTests
 	}
 
 	[Fact]
+	public void RadioRegionIsWrittenWhenStartIsPressedAgainAfterBluetoothIsSwitchedOn()
+	{
+		WithDogTracker(() =>
+		{
+			try
+			{
+				app.Host.PutTrackerInRange("EVO0000001");
+				Assert.True(app.Host.Tap("btnRadioFrequencyClick"));
+				Assert.True(app.WaitForPage("vcPetProfileRadioFrequency"), Shown);
+				Assert.True(TapRow("lvCountries", "tvName", 1), Shown);
+				app.Host.SwitchBluetooth(false);
+				Assert.True(app.Host.Tap("btnStart"));
+				Assert.True(app.Host.RunUntil(() => Shown.Contains("renronix_remote_log_not_found") && app.Host.Tap("btnConfirm"), 10), Shown);
+				app.Host.SwitchBluetooth(true);
+				Assert.True(app.Host.Tap("btnStart"));
+				Assert.True(app.Host.RunUntil(() => Rex.RfCountry == 2, 40), Shown);
+			}
+			finally
+			{
+				app.Host.SwitchBluetooth(true);
+				app.Host.TakeTrackerAway("EVO0000001");
+			}
+		});
+	}
+
+	[Fact]
 	public void TimeZoneAndDefaultConnectionAreSaved()
 	{
 		OpenPetProfile();

@@ -205,15 +205,16 @@ namespace com.torverio.mobile
                     return;
                 }
 
-                // InitializeBLE subscribes to discovery and scan-complete only if the radio was on
-                // at first initialisation. It does not subscribe again while pBLEInitialized stays
-                // true.
+                // InitializeBLE subscribes to discovery and scan-complete only if the radio is on.
+                // It does not subscribe again while pBLEInitialized stays true.
                 InitializeBLE();
 
-                // If Bluetooth is off, no scan is started and the step stays Start, so the user
-                // can press Start again after turning the radio on.
+                // If Bluetooth is off, no scan is started and the step stays Start. The manager is
+                // released so that pressing Start again after turning the radio on subscribes
+                // again.
                 if (!pBLEManager.IsBluetoothRadioOn)
                 {
+                    ReleaseBLEManager();
                     RunOnUIThread(() =>
                     {
                         DialogManager.Instance.ShowDialogSingleButton(this, "", "", CommonGetTText("renronix_remote_log_not_found"), "OK", null);
@@ -278,13 +279,13 @@ namespace com.torverio.mobile
             {
                 GoBack();
             }
-            // Request is read again here without a null check. The three ComesFrom flags must be
-            // present as "True"/"False" strings, or bool.Parse throws.
-            string countryID = Request.ReadString("CountryID");
+            // Without a request, or without a flag in it, no country is preselected and the
+            // missing ComesFrom flags read as false.
+            string countryID = Request?.ReadString("CountryID");
             pCountry = pKMClient.KMEnviroments.GetCountryByID(countryID);
-            pComesFromRegistration = bool.Parse(Request.ReadString("ComesFromRegistration"));
-            pComesFromFirstData = bool.Parse(Request.ReadString("ComesFromFirstData"));
-            pComesFromAddNew = bool.Parse(Request.ReadString("ComesFromAddNew"));
+            bool.TryParse(Request?.ReadString("ComesFromRegistration"), out pComesFromRegistration);
+            bool.TryParse(Request?.ReadString("ComesFromFirstData"), out pComesFromFirstData);
+            bool.TryParse(Request?.ReadString("ComesFromAddNew"), out pComesFromAddNew);
 
             // In normal profile use, back is shown and the secondary button cancels. In
             // registration, first-data or add-new flows, back is hidden and the same button reads
