@@ -39,10 +39,11 @@ public class MenuPagesTests
 		Assert.True(at >= 0 && app.Host.Tap(part, items.Take(at).Count(w => w.InstanceName == part) + 1), app.Host.Show());
 	}
 
-	/// <summary>Opens the dashboard menu and taps its row with that text.</summary>
-	void OpenFromMenu(string row, string page)
+	/// <summary>Opens the dashboard menu (first reopening the app logged in, unless start is false) and taps its row with that text.</summary>
+	void OpenFromMenu(string row, string page, bool start = true)
 	{
-		app.StartLoggedIn();
+		if (start)
+			app.StartLoggedIn();
 		// The dashboard's first loop tick reloads the base data; the menu is used once it is through.
 		app.Host.Run(2);
 		Assert.True(app.Host.Tap("btnMenu"));
@@ -230,6 +231,43 @@ public class MenuPagesTests
 			app.Host.TakeTrackerAway("EVO0000001");
 			lock (app.Server.Store) { tracker.Type = "3"; tracker.Firmware = "1.2.3"; Rex.RfCountry = null; app.Server.Store.SafePlaces.Clear(); }
 			// The app is left knowing the tracker as it is again.
+			app.StartLoggedIn();
+			app.Host.RunUntil(() => !KMCore.GetClient().KMPetRenronix.HaveRenronixDOG, 30);
+		}
+	}
+
+	// A new area asks for the Bluetooth permission the user refused on the dashboard; once it is allowed, the tracker scans.
+	[Fact]
+	public void SafePlaceScanStartsOnceBluetoothIsAllowed()
+	{
+		var tracker = app.Server.Store.Trackers.First(t => t.Serial == "EVO0000001");
+		lock (app.Server.Store) { tracker.Type = "5"; tracker.Firmware = "1.2.67"; Rex.RfCountry = 1; }
+		try
+		{
+			app.Host.PutTrackerInRange("EVO0000001");
+			app.StartLoggedIn();
+			// Taking them back ends the app's process; the user starts it again and allows all but Bluetooth.
+			app.Host.RevokePermissions();
+			app.Host.Relaunch();
+			Assert.True(app.Host.RunUntil(() =>
+			{
+				if (app.Host.PermissionPrompt?.Contains("BLUETOOTH_SCAN") == true)
+					return app.Host.AnswerPermissionPrompt(false);
+				if (!app.Host.AnswerPermissionPrompt(true))
+					app.Host.Tap("btnConfirm");
+				return false;
+			}, 30), app.Host.Show());
+			OpenFromMenu("energy_saving_area", "vcSafePlaceWiFi", false);
+			Assert.True(app.Host.RunUntil(() => KMCore.GetClient().KMPetRenronix.HaveRenronixDOG, 20));
+			AddSafePlace();
+			Assert.True(app.WaitForPage("vcSafePlaceWiFiEditScan"), app.Host.Show());
+			Assert.True(app.Host.RunUntil(() => app.Host.AnswerPermissionPrompt(true), 10), app.Host.Show());
+			Assert.True(app.Host.RunUntil(() => Shows("Garden"), 40), app.Host.Show());
+		}
+		finally
+		{
+			app.Host.TakeTrackerAway("EVO0000001");
+			lock (app.Server.Store) { tracker.Type = "3"; tracker.Firmware = "1.2.3"; Rex.RfCountry = null; }
 			app.StartLoggedIn();
 			app.Host.RunUntil(() => !KMCore.GetClient().KMPetRenronix.HaveRenronixDOG, 30);
 		}

@@ -134,6 +134,17 @@ namespace com.torverio.mobile
             lvWiFi.SelectedItemChanged += LvWiFi_SelectedItemChanged;
             btnChooseWiFi.Click += BtnChooseWiFi_Click;
             btnCancel.Click += BtnCancel_Click;
+            Window.PermissionsManager.OnPermissionsResult += PermissionsManager_OnPermissionsResult;
+        }
+
+        /// <summary>
+        /// A granted permission restarts the search, which asks for the next permission or starts
+        /// the scan.
+        /// </summary>
+        private void PermissionsManager_OnPermissionsResult(object sender, enumZALVONOPermissions permission, bool granted)
+        {
+            if (granted)
+                StartSearchDevices();
         }
 
         private void BtnCancel_Click(object sender, EventArgs e)
@@ -345,6 +356,7 @@ namespace com.torverio.mobile
             // EndLogRead after the device and manager are gone.
             ReleaseTimer();
             pKMClient.UserLocationChanged -= PKMClient_UserLocationChanged;
+            Window.PermissionsManager.OnPermissionsResult -= PermissionsManager_OnPermissionsResult;
             ReleaseDevice();
             ReleaseBLEManager();
             // The flag is cleared before StartBLEScan so that the general scan can start again
@@ -549,7 +561,8 @@ namespace com.torverio.mobile
                 case OperationSteps.Start:
                     CheckPermissions();
                     // A permission request that was only just shown leaves pPermissionsOk false,
-                    // so this call stops. The search then has to be started again by a later call.
+                    // so this call stops. The permission result handler starts the search again
+                    // once the permission is granted.
                     if (!pPermissionsOk)
                         return;
                     InitializeBLE();
