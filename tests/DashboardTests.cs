@@ -558,6 +558,20 @@ public class ActivityTests : DashboardTestBase
 	}
 
 	[Fact]
+	public void TheCatIndicatorShowsTheIconOfItsActivity()
+	{
+		app.StartLoggedIn();
+		var indicator = new activityIndicatorType3 { Window = app.Host.Page.Window };
+		indicator.SetActivityID(enumActivityID.Walk);
+		app.Host.Run(0.5);
+		Assert.Equal("Resources\\Icons\\Activity\\Cat\\walk.png", indicator.FindViewByInstanceName<ImageView>("ivIcon").Source.Path);
+		indicator.SetActivityID(enumActivityID.Steps);
+		indicator.SetActivityID(enumActivityID.Sleep);
+		app.Host.Run(0.5);
+		Assert.Equal("Resources\\Icons\\Activity\\Cat\\sleep.png", indicator.FindViewByInstanceName<ImageView>("ivIcon").Source.Path);
+	}
+
+	[Fact]
 	public void TimeOfDayShowsTheWalkInItsHour()
 	{
 		RexTracker.Ble.Add(Walk(10, 20, 900));

@@ -72,34 +72,39 @@ namespace com.torverio.mobile{
                         switch (ActivityID)
                         {
                               case enumActivityID.Walk:
+                                    ivIcon.Source.Path = "Resources\\Icons\\Activity\\Cat\\walk.png";
                                     tvActivityName.Text = CommonGetTText("walk_activity");
                                     break;
                               case enumActivityID.Relax:
+                                    ivIcon.Source.Path = "Resources\\Icons\\Activity\\Cat\\rest.png";
                                     tvActivityName.Text = CommonGetTText("rest_activity");
                                     break;
                               case enumActivityID.Grooming:
+                                    ivIcon.Source.Path = "Resources\\Icons\\Activity\\Cat\\grooming.png";
                                     tvActivityName.Text = CommonGetTText("grooming");
                                     break;
                               case enumActivityID.Sleep:
+                                    ivIcon.Source.Path = "Resources\\Icons\\Activity\\Cat\\sleep.png";
                                     tvActivityName.Text = CommonGetTText("sleep_activity");
                                     break;
                               case enumActivityID.Steps:
-                                    // Only Steps sets an icon path. The other activities keep
-                                    // whatever icon is already showing, which starts as the
-                                    // template image.
                                     ivIcon.Source.Path = "Resources\\Icons\\Activity\\Cat\\steps.png";
                                     tvActivityName.Text = CommonGetTText("steps");
                                     break;
                               case enumActivityID.Jumps:
+                                    ivIcon.Source.Path = "Resources\\Icons\\Activity\\Cat\\jump.png";
                                     tvActivityName.Text = CommonGetTText("jumps");
                                     break;
                               case enumActivityID.Calorie:
+                                    ivIcon.Source.Path = "Resources\\Icons\\Activity\\Cat\\calories.png";
                                     tvActivityName.Text = CommonGetTText("calories");
                                     break;
                               case enumActivityID.HighMovement:
+                                    ivIcon.Source.Path = "Resources\\Icons\\Activity\\Cat\\high_movement.png";
                                     tvActivityName.Text = CommonGetTText("high_movement");
                                     break;
                               case enumActivityID.Feed:
+                                    ivIcon.Source.Path = "Resources\\Icons\\Activity\\Cat\\feed.png";
                                     tvActivityName.Text = CommonGetTText("feed");
                                     break;
                         }
