@@ -85,10 +85,9 @@ namespace com.torverio.mobile
             // the axis for this mode and range.
             chartdataActivityReport.PrepareAxesX(pRangeMode, pStartDate, pEndDate, enumActivityID.Relax, true);
 
-            // The first argument is a fixed id, so every visit reads the same record. If the store
-            // has nothing in the range, the list is empty and the chart shows only the seeded
-            // days.
-            List<ActivityDay> days = pKMClient.KMLocalDB.GetActivityDays(204898, pStartDate, pEndDate);
+            // The days are read for the selected pet. If the store has nothing in the range, the
+            // list is empty and the chart shows only the seeded days.
+            List<ActivityDay> days = pKMClient.KMLocalDB.GetActivityDays(pKMClient.WorkSpace.SelectedPetRenronix.ID, pStartDate, pEndDate);
 
             // The seeding and the merging run inside one BeginEdit/EndEdit pair, so the list
             // finishes all the changes before EndEdit is called.
