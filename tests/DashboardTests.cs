@@ -608,8 +608,9 @@ public class ActivityTests : DashboardTestBase
 			app.ScrollTo("btnSimilarPets", 1);
 			Assert.True(app.Host.Tap("btnSimilarPets", 1));
 			Assert.True(app.WaitForPage("vcActivitySimilarPet"), app.Host.Show());
-			// Today's minutes against the week's daily average (20 min over 7 days: 2).
-			WaitFor(() => Shows("tvLegend0 (TextView): walk_activity: 20 / 2"));
+			// Today's minutes against the daily average of the week so far (20 min over its days from Monday).
+			int weekDays = ((int)DateTime.Today.DayOfWeek + 6) % 7 + 1;
+			WaitFor(() => Shows("tvLegend0 (TextView): walk_activity: 20 / " + 20 / weekDays));
 		}
 		finally
 		{
