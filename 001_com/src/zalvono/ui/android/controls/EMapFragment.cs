@@ -913,7 +913,7 @@ namespace com.zalvono.ui.android.controls
             {
                 for (int i = 0; i < annShape.PointCount; i++)
                 {
-                    Marker nativeMarker = CreateMarker(annShape[i]);
+                    CreateMarker(annShape[i]);
                 }
             }
             pAnnotations.Add(annShape);
