@@ -576,9 +576,7 @@ public class SignUpAndAccountTests : IDisposable
 			// Italy, the first, has no states: the account's Texas is not kept with it either.
 			app.Host.Tap("btnConfirm");
 			app.ScrollTo("tbCountry");
-			Assert.True(app.Host.Tap("tbCountry"));
-			Assert.True(app.Host.RunUntil(() => app.Host.Dialog != null, 5), app.Host.Show());
-			app.Host.Tap("item0");
+			Pick("tbCountry");
 			app.ScrollTo("btnSave");
 			app.Host.Tap("btnSave");
 			Assert.True(Shows("tvText (TextView): evo_user_profile_edit_success"), app.Host.Show());
