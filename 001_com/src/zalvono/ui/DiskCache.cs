@@ -93,9 +93,12 @@ namespace com.zalvono.ui
         /// </summary>
         public static void Put(String key, Byte[] data)
         {
-            if (pFileIndex.ContainsKey(key))
+            lock (lckWrite)
             {
-                return;
+                if (pFileIndex.ContainsKey(key))
+                {
+                    return;
+                }
             }
 
             if (data.Length < 50)
@@ -168,11 +171,12 @@ namespace com.zalvono.ui
             cSql = "DELETE FROM FS ";
 
 
+            lock (lckWrite)
+            {
+                pDatabase.Execute(cSql);
 
-            pDatabase.Execute(cSql);
-
-            pFileIndex.Clear();
-
+                pFileIndex.Clear();
+            }
 
         }
 
@@ -218,25 +222,28 @@ namespace com.zalvono.ui
         /// </summary>
         public static Byte[] Get(String key)
         {
-            if (pFileIndex.ContainsKey(key))
+            lock (lckWrite)
             {
-                DiskCacheItem itm = pFileIndex[key];
-
-                string folder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments);
-                string filenameFullPath = Path.Combine(folder, itm.GUID + ".dat");
-                if (File.Exists(filenameFullPath))
+                if (pFileIndex.ContainsKey(key))
                 {
-                    return File.ReadAllBytes(filenameFullPath);
+                    DiskCacheItem itm = pFileIndex[key];
+
+                    string folder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments);
+                    string filenameFullPath = Path.Combine(folder, itm.GUID + ".dat");
+                    if (File.Exists(filenameFullPath))
+                    {
+                        return File.ReadAllBytes(filenameFullPath);
+                    }
+                    else
+                    {
+                        return null;
+                    }
+
                 }
                 else
                 {
                     return null;
                 }
-
-            }
-            else
-            {
-                return null;
             }
 
         }
@@ -247,26 +254,29 @@ namespace com.zalvono.ui
         /// </summary>
         public static FileStream GetFileStream(String key)
         {
-            if (pFileIndex.ContainsKey(key))
+            lock (lckWrite)
             {
-                DiskCacheItem itm = pFileIndex[key];
-
-                string folder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments);
-                string filenameFullPath = Path.Combine(folder, itm.GUID + ".dat");
-
-                if (File.Exists(filenameFullPath))
+                if (pFileIndex.ContainsKey(key))
                 {
-                    return new FileStream(filenameFullPath, FileMode.Open, FileAccess.Read);
+                    DiskCacheItem itm = pFileIndex[key];
+
+                    string folder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments);
+                    string filenameFullPath = Path.Combine(folder, itm.GUID + ".dat");
+
+                    if (File.Exists(filenameFullPath))
+                    {
+                        return new FileStream(filenameFullPath, FileMode.Open, FileAccess.Read);
+                    }
+                    else
+                    {
+                        return null;
+                    }
+
                 }
                 else
                 {
                     return null;
                 }
-
-            }
-            else
-            {
-                return null;
             }
 
         }
@@ -283,13 +293,16 @@ namespace com.zalvono.ui
             }
             else
             {
-                if (pFileIndex.ContainsKey(key))
+                lock (lckWrite)
                 {
-                    return true;
-                }
-                else
-                {
-                    return false;
+                    if (pFileIndex.ContainsKey(key))
+                    {
+                        return true;
+                    }
+                    else
+                    {
+                        return false;
+                    }
                 }
             }
 
