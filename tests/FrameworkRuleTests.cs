@@ -230,4 +230,16 @@ public class FrameworkRuleTests
 		Assert.False(axis.ZoomIn(30, false));
 		Assert.Equal((2f, 8f), (axis.AxesDefinition.MinVisibleValue, axis.AxesDefinition.MaxVisibleValue));
 	}
+
+	/// <summary>Clearing the disk cache deletes its data files, not only its index.</summary>
+	[Fact]
+	public void ClearingTheDiskCacheDeletesItsFiles()
+	{
+		DiskCache.Put("test:cleared", new byte[64]);
+		string file;
+		using (FileStream stream = DiskCache.GetFileStream("test:cleared")) file = stream.Name;
+		DiskCache.DeleteAll();
+		Assert.False(DiskCache.CheckKey("test:cleared", true));
+		Assert.False(File.Exists(file));
+	}
 }

@@ -162,7 +162,7 @@ namespace com.zalvono.ui
         }
 
         /// <summary>
-        /// Clears the FS table and the in-memory index.
+        /// Clears the FS table, the data files of the in-memory index, and the index.
         /// </summary>
         public static void DeleteAll()
         {
@@ -174,6 +174,18 @@ namespace com.zalvono.ui
             lock (lckWrite)
             {
                 pDatabase.Execute(cSql);
+
+                string folder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments);
+
+                foreach (DiskCacheItem itm in pFileIndex.Values)
+                {
+                    string filenameFullPath = Path.Combine(folder, itm.GUID + ".dat");
+
+                    if (File.Exists(filenameFullPath))
+                    {
+                        File.Delete(filenameFullPath);
+                    }
+                }
 
                 pFileIndex.Clear();
             }
