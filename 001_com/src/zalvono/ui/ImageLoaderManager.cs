@@ -128,6 +128,8 @@ namespace com.zalvono.ui
                         queueThreads.TryGetValue(key, out ot);
                         ot.OnDownloadComplete += new OnDownloadComplete(downloadComplete_event);
                         ot.OnDownloadError += new OnDownloadError(downloadError_event);
+                        // Marked InDownload before it runs, so Stop cancels it and Start leaves it.
+                        key.State = CurrentState.InDownload;
                         ThreadPool.QueueUserWorkItem(new WaitCallback(ot.ThreadPoolCallback), key);
                         // The entry is removed only after it has been handed to the thread pool.
                         queueThreads.Remove(key);
@@ -216,11 +218,17 @@ namespace com.zalvono.ui
         public void StopDownload(ILResult result)
         {
             // Only drops a result that is still waiting; one already running keeps going.
-            queueThreads.Remove(result);
+            lock (lckDoQueue)
+            {
+                queueThreads.Remove(result);
+            }
         }
         public void RemoveFromThreadQueue(ILResult result)
         {
-            queueThreads.Remove(result);
+            lock (lckDoQueue)
+            {
+                queueThreads.Remove(result);
+            }
         }
     }
 }
