@@ -242,4 +242,16 @@ public class FrameworkRuleTests
 		Assert.False(DiskCache.CheckKey("test:cleared", true));
 		Assert.False(File.Exists(file));
 	}
+
+	/// <summary>A photo that cannot be written reaches the caller as an error, and its callback does not run.</summary>
+	[Fact]
+	public void APhotoThatCannotBeWrittenFailsToTheCaller()
+	{
+		PhotoAlbumManager.GetInstance().CreateAlbum("Rex", null);
+		PhotoAlbum album = PhotoAlbumManager.GetInstance().GetAlbum("Rex");
+		Directory.Delete(Path.Combine(PhotoAlbumSettings.GetInstance().GetBaseFolder().AbsolutePath, "Rex"), true);
+		bool saved = false;
+		Assert.ThrowsAny<IOException>(() => album.SavePhotoInAlbum("walk.jpg", new byte[64], () => saved = true));
+		Assert.False(saved);
+	}
 }

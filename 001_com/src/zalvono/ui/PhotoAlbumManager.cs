@@ -196,8 +196,8 @@ namespace com.zalvono.ui
         }
 
         /// <summary>
-        /// Overwrites a file of the same name; on any failure the callback is not called and no
-        /// item is added.
+        /// Overwrites a file of the same name; on any failure the callback is not called, no item
+        /// is added and the exception goes on to the caller.
         /// </summary>
         public void SavePhotoInAlbum(string photoName, byte[] data, Action completed)
         {
@@ -214,6 +214,8 @@ namespace com.zalvono.ui
             }
             catch (Exception ex)
             {
+                System.AppLog.Write("###\tPHOTO ALBUM " + pName + " ERROR (SAVE)");
+                throw;
             }
         }
 
