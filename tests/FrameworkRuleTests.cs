@@ -254,4 +254,20 @@ public class FrameworkRuleTests
 		Assert.ThrowsAny<IOException>(() => album.SavePhotoInAlbum("walk.jpg", new byte[64], () => saved = true));
 		Assert.False(saved);
 	}
+
+	/// <summary>Views of the same name in two resource folders do not stop views from loading.</summary>
+	[Fact]
+	public void ViewsOfTheSameNameInTwoFoldersStillLoad()
+	{
+		var resources = new ZALVONOResourceManager(ZALVONOApplication.GetInstance());
+		resources.RegisterEXEAssembly(new TwoFolderViews(), "Views");
+		Assert.NotNull(resources.LoadView("vcMain.xml"));
+	}
+
+	class TwoFolderViews : System.Reflection.Assembly
+	{
+		public override Type[] GetTypes() { return new Type[0]; }
+		public override string[] GetManifestResourceNames() { return new[] { "Views.Phone.vcMain.xml", "Views.Tablet.vcMain.xml" }; }
+		public override Stream GetManifestResourceStream(string name) { return new MemoryStream(Encoding.UTF8.GetBytes("<BaseView />")); }
+	}
 }

@@ -297,8 +297,8 @@ namespace com.zalvono.ui
 
         /// <summary>
         /// Keeps the last two dot-separated parts of the name. For example, "App.Views.Main.xml"
-        /// becomes "Main.xml". A name with no dot throws, and two names with the same short form
-        /// throw on Add.
+        /// becomes "Main.xml". A name with no dot throws; of two names with the same short form,
+        /// the first listed is indexed.
         /// </summary>
         String GetResourceShortName(String s)
         {
@@ -334,7 +334,7 @@ namespace com.zalvono.ui
                     string[] rs = assCurrent.GetManifestResourceNames();
                     foreach (String r in rs)
                     {
-                        pResourcesIndex.Add(GetResourceShortName(r), r);
+                        pResourcesIndex.TryAdd(GetResourceShortName(r), r);
                         System.Console.WriteLine("Indexed -> " + r);
                     }
                 }
@@ -387,7 +387,7 @@ namespace com.zalvono.ui
                 string[] rs = assCurrent.GetManifestResourceNames();
                 foreach (String r in rs)
                 {
-                    pResourcesIndex.Add(GetResourceShortName(r), r);
+                    pResourcesIndex.TryAdd(GetResourceShortName(r), r);
                     System.Console.WriteLine("Indexed -> " + r);
                 }
             }
