@@ -813,7 +813,7 @@ namespace com.zalvono.ui.android.controls
                 ops.Draggable(annPushPin.Draggable);
 
                 ops.SetPosition(new LatLng(annPushPin.Latitude, annPushPin.Longitude));
-                ops.SetRotation((float)MathSupport.ToRadian(annPushPin.Direction));
+                ops.SetRotation((float)annPushPin.Direction);
                 if (annPushPin.InfoActive)
                 {
                     ops.SetTitle(annPushPin.InfoTitle);
