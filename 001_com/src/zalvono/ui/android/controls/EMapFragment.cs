@@ -474,8 +474,13 @@ namespace com.zalvono.ui.android.controls
             {
                 return;
             }
+            // Each handler is taken off before it is attached, so an annotation added again, as
+            // one shown again after being hidden is, runs each handler once.
+            annotation.FocusRequested -= annotation_FocusRequested;
             annotation.FocusRequested += annotation_FocusRequested;
+            annotation.FocusRequestedWithNoAnimation -= annotation_FocusRequestedWithNoAnimation;
             annotation.FocusRequestedWithNoAnimation += annotation_FocusRequestedWithNoAnimation;
+            annotation.PropertiesChanged -= Annotation_PropertiesChanged;
             annotation.PropertiesChanged += Annotation_PropertiesChanged;
             #region PUSHPIN
             if (annotation is com.zalvono.ui.Widgets.MapViewerPushpinAnnotation)
@@ -483,6 +488,7 @@ namespace com.zalvono.ui.android.controls
                 com.zalvono.ui.Widgets.MapViewerPushpinAnnotation annPushPin = (com.zalvono.ui.Widgets.MapViewerPushpinAnnotation)annotation;
                 Marker nativeMarker = CreateMarker(annPushPin);
                 pAnnotations.Add(annPushPin);
+                annPushPin.PropertiesChanged -= AnnPushPin_PropertiesChanged;
                 annPushPin.PropertiesChanged += AnnPushPin_PropertiesChanged;
 
             }
@@ -492,7 +498,9 @@ namespace com.zalvono.ui.android.controls
             {
                 com.zalvono.ui.Widgets.MapViewerShapeAnnotation annShape = (com.zalvono.ui.Widgets.MapViewerShapeAnnotation)annotation;
                 Polygon poly = CreatePolygon(annShape);
+                annShape.Changed -= annShape_Changed;
                 annShape.Changed += annShape_Changed;
+                annShape.PropertiesChanged -= AnnShape_PropertiesChanged;
                 annShape.PropertiesChanged += AnnShape_PropertiesChanged;
                 
             }
