@@ -599,8 +599,8 @@ namespace com.zalvono.ui.android.controls
 
             }
             // Any other property that is still listed rebuilds the whole polygon through
-            // annShape_Changed.
-            if (properties.Count > 0)
+            // annShape_Changed, while the shape is visible: a hidden shape stays off the map.
+            if (properties.Count > 0 && ((com.zalvono.ui.Widgets.MapViewerShapeAnnotation)sender).Visible)
             {
                 annShape_Changed(sender, EventArgs.Empty);
             }
