@@ -698,10 +698,9 @@ namespace com.zalvono.ui.android.controls
                 }
                 else
                 {
-                    // Hiding removes only the native objects and their entries. The annotation
-                    // keeps its event subscriptions.
-                    List<EMapInternalElements> ieToRemove = GetElementsToRemoveFor(annotation);
-                    RemoveAllocatedObjects(ieToRemove);
+                    // Hiding removes only the native objects, their entries and a heat map's
+                    // overlay. The annotation keeps its event subscriptions.
+                    RemoveAnnotation(annotation);
                 }
             }
             List<EMapInternalElements> thisSourceElements = FindIEFromSource(sender);
