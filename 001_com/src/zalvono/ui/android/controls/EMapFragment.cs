@@ -947,9 +947,10 @@ namespace com.zalvono.ui.android.controls
         }
 
         /// <summary>
-        /// This collects every tracked element that belongs to the annotation. For shapes it
-        /// includes the vertex markers, and for groups it recurses into the children. Heat map
-        /// overlays are not tracked here; RemoveAnnotation deletes them separately.
+        /// This collects every tracked element that belongs to the annotation. For shapes and
+        /// editable polylines it includes the vertex markers, and for groups it recurses into the
+        /// children. Heat map overlays are not tracked here; RemoveAnnotation deletes them
+        /// separately.
         /// </summary>
         List<EMapInternalElements> GetElementsToRemoveFor(com.zalvono.ui.Widgets.MapViewerAnnotation objToRemove)
         {
@@ -972,6 +973,10 @@ namespace com.zalvono.ui.android.controls
             {
                 com.zalvono.ui.Widgets.MapViewerPolylineAnnotation annShape = (com.zalvono.ui.Widgets.MapViewerPolylineAnnotation)objToRemove;
                 ieToRemove.AddRange(FindIEFromSource(annShape));
+                for (int i = 0; i < annShape.PointCount; i++)
+                {
+                    ieToRemove.AddRange(FindIEFromSource(annShape[i]));
+                }
             }
             if (objToRemove is com.zalvono.ui.Widgets.MapViewerGroupAnnotations)
             {
