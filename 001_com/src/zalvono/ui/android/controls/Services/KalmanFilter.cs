@@ -94,10 +94,9 @@ namespace com.zalvono.ui.android.controls.Services
 
             mPredicted = false;
 
-            // mLastLocation is set only once, so speed, bearing and time in every result come from
-            // the first fix.
-            if (mLastLocation == null)
-                mLastLocation = new Location(location);
+            // mLastLocation is the fix just processed, so speed, bearing and time in the result come
+            // from it.
+            mLastLocation = new Location(location);
 
             // Predict where we are based on the current time
             // so the location isn't from the past
@@ -112,8 +111,8 @@ namespace com.zalvono.ui.android.controls.Services
             mLongitudeTracker.predict(0);
             result.Longitude = mLongitudeTracker.getPosition();
 
-            // Checks the first fix's altitude flag; if that fix had altitude this tracker exists,
-            // because the altitude block above ran for it.
+            // Checks this fix's altitude flag; if it has altitude this tracker exists, because the
+            // altitude block above ran for it.
             if (mLastLocation.HasAltitude)
             {
                 mAltitudeTracker.predict(0);
