@@ -256,8 +256,8 @@ namespace com.zalvono.ui.android.controls.Services
         /// <returns></returns>
         public double getAccuracy()
         {
-            // Velocity variance d divided by t^2; callers treat this as position accuracy.
-            return Math.Sqrt(mPd / mt2);
+            // The square root of the position variance a, in the position's units.
+            return Math.Sqrt(mPa);
         }
 
     }
