@@ -965,6 +965,13 @@ namespace com.zalvono.ui.android.controls {
                 {  // PictureTaken
                     if (data == null) return;
                     Stream stream = ContentResolver.OpenInputStream(data.Data);
+                    // A content stream cannot seek, so the picture is read into memory, where it
+                    // can be rewound after the EXIF read.
+                    MemoryStream picture = new MemoryStream();
+                    stream.CopyTo(picture);
+                    stream.Dispose();
+                    stream = picture;
+                    stream.Position = 0;
                     // The EXIF orientation is read before any resize. Resizing re-encodes the
                     // image through Bitmap.Compress, which writes no EXIF data, so reading it
                     // later would always give 0.
@@ -1025,6 +1032,13 @@ namespace com.zalvono.ui.android.controls {
                     // "video" is reported as "???".
                     if (uri.ToString().Contains("image")) {
                         mediaType = "image";
+                        // As for a taken picture, the content stream is read into memory so it
+                        // can be rewound.
+                        MemoryStream picture = new MemoryStream();
+                        stream.CopyTo(picture);
+                        stream.Dispose();
+                        stream = picture;
+                        stream.Position = 0;
                         int angle = getImageOrientation(stream);
 
                         if (ZALVONOWindowDialogPickers.ResizeImage) {
