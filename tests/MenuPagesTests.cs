@@ -177,6 +177,45 @@ public class MenuPagesTests
 		finally { app.Host.Wifi(null, null); lock (app.Server.Store) app.Server.Store.SafePlaces.Clear(); }
 	}
 
+	// A delete that fails is reported and undone: the area a save keeps afterwards is not deleted by it.
+	[Fact]
+	public void SafePlaceDeleteThatFailsIsReportedAndUndone()
+	{
+		var store = app.Server.Store;
+		var place = new Store.SafePlace { Id = store.NextId(), Owner = store.Users.First().Id, Name = "Cabin", Ssid = "CabinNet", Bssid = "", Icon = "Mountain", Lat = 45, Lng = 9, Created = DateTime.UtcNow };
+		lock (store) store.SafePlaces.Add(place);
+		try
+		{
+			OpenFromMenu("energy_saving_area", "vcSafePlaceWiFi");
+			Assert.True(app.Host.RunUntil(() => Shows("Cabin"), 10), app.Host.Show());
+			app.Server.Stop();
+			try
+			{
+				Assert.True(app.Host.Tap("btnDelete"));
+				Confirm("warning");
+				Assert.True(app.Host.RunUntil(() => app.Host.Tap("btnErrorUndo"), 10), app.Host.Show());
+			}
+			finally { app.Server.Start(); }
+			Assert.True(app.Host.Tap("btnEdit"));
+			Assert.True(app.WaitForPage("vcSafePlaceWiFiEdit"), app.Host.Show());
+			Assert.True(app.Host.Type("tbSafePlaceName", "Cabin 2"));
+			Assert.True(app.Host.Tap("btnSave"));
+			Confirm("safe_place_wifi_saved");
+			Assert.Contains(place, store.SafePlaces);
+			Assert.Equal("Cabin 2", place.Name);
+
+			// The server no longer knows the area: its answer is shown and the area stays listed.
+			Assert.True(app.WaitForPage("vcSafePlaceWiFi"), app.Host.Show());
+			app.Host.Run(2);
+			lock (store) store.SafePlaces.Clear();
+			Assert.True(app.Host.Tap("btnDelete"));
+			Confirm("warning");
+			Confirm("operation_error");
+			Assert.True(Shows("Cabin 2"), app.Host.Show());
+		}
+		finally { lock (store) store.SafePlaces.Clear(); }
+	}
+
 	// No area without a Wi-Fi network, and none beyond the server's limit.
 	[Fact]
 	public void SafePlaceNeedsAWiFiNetworkAndRoomLeft()

@@ -166,9 +166,13 @@ namespace com.torverio.mobile
             }
 
             // Deletion goes through the edit request with the Deleted flag set on the item itself.
+            // Giving up on the error dialog (network or timeout) clears the flag again, so a later
+            // save of the place does not delete it; its retry keeps the flag.
             pItem.Deleted = true;
             HTTPSafePlaceWiFiEdit.SafePlace = pItem;
-            ParentView.StartTask(HTTPSafePlaceWiFiEdit, DialogManager.Instance.UIOption_Internal_Operation(CommonGetTText("saving")));
+            ZALVONOTask2UIOptions rOptions = DialogManager.Instance.UIOption_Internal_Operation(CommonGetTText("saving"));
+            rOptions.OnError.Deny = () => HTTPSafePlaceWiFiEdit.SafePlace.Deleted = false;
+            ParentView.StartTask(HTTPSafePlaceWiFiEdit, rOptions);
         }
 
         private void HTTPSafePlaceWiFiEdit_OnComplete(object sender)
@@ -176,6 +180,12 @@ namespace com.torverio.mobile
             if (HTTPSafePlaceWiFiEdit.Result.State == EXAHTTPResultState.Success)
             {
                 enumSafePlaceWiFiEdit rValue = HTTPSafePlaceWiFiEdit.Result.Data;
+                // The server kept the place: it is no longer marked deleted, and the user is told.
+                if (rValue != enumSafePlaceWiFiEdit.RETURN_SUCCESS)
+                {
+                    HTTPSafePlaceWiFiEdit.SafePlace.Deleted = false;
+                    ParentView.RunOnUIThread(() => DialogManager.Instance.ShowDialog_Standard_Alert(ParentView, CommonGetTText("error"), CommonGetTText("operation_error")));
+                }
             }
         }
     }
