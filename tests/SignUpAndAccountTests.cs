@@ -517,6 +517,8 @@ public class SignUpAndAccountTests : IDisposable
 		LoginAs(u.Email);
 		Assert.True(app.WaitForPage("vcMergeUserDetails"), app.Host.Show());
 		Assert.True(Shows("tbCity (TextBox): Torino"), app.Host.Show());
+		// The country box has its own caption; Italy has no states, so no state caption shows.
+		Assert.True(Shows("\"Country_upcase\" (TextView)") && !app.Host.Show().Contains("State_mandatory"), app.Host.Show());
 		app.ScrollTo("btnSave");
 		app.Host.Tap("btnSave");
 		Assert.True(Shows("tvText (TextView): evo_user_profile_edit_success"), app.Host.Show());

@@ -1137,7 +1137,7 @@ namespace com.torverio.mobile
             // Country
             com.zalvono.ui.Widgets.TextView countryLabel = new com.zalvono.ui.Widgets.TextView();
             countryLabel.SuspendLayout();
-            countryLabel.Text = "state_mandatory";
+            countryLabel.Text = "country_upcase";
             countryLabel.TextCase = enumTextCase.tcCapitalize;
             countryLabel.MultiLanguage = true;
             countryLabel.InstanceName = "";
