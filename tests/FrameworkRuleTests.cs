@@ -150,6 +150,11 @@ public class FrameworkRuleTests
 		var noReturn = new EXAHTTPResponseValidator { HTTPData = "{}" };
 		loop.ValidateResponse(loop, noReturn);
 		Assert.True(noReturn.RetryCall);
+
+		// An error reply without the consent flag gives its code and keeps the flag sent.
+		var eldarix = new httpEldarixSettings { EldarixAccepted = true };
+		Assert.Equal(enumEldarixSettingsResults.RETURN_INVALID_CREDENTIAL, eldarix.DecodeResponse("{\"return\":5}"));
+		Assert.True(eldarix.EldarixAccepted);
 	}
 
 	/// <summary>A tracker without a pet makes the first load false and is listed for the pet profile page.</summary>

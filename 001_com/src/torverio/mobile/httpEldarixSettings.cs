@@ -58,9 +58,10 @@ namespace com.torverio.mobile
         {
             JObject obj = JObject.Parse(HTTPData);
             
-            // The server's flag overwrites the property whatever the return code; a missing key
-            // throws on the bool cast.
-            EldarixAccepted = (bool)obj["eldarix_accepted"];
+            // The server's flag is taken only on success; an error reply need not carry it, and
+            // its code is returned.
+            if ((int)obj["return"] == (int)enumEldarixSettingsResults.RETURN_SUCCESS)
+                EldarixAccepted = (bool)obj["eldarix_accepted"];
             
             return (enumEldarixSettingsResults)(int)obj["return"];
         }
