@@ -34,6 +34,15 @@ public class rowTutorialViewer : CustomWidget
     
     #region Event Handlers
     private void AttachEvents() { }    
+
+    private void IlResult_OnCompletationEvent(ILResult result)
+    {
+        RunOnUIThread(() =>
+        {
+            if (result == ilResult)
+                ivTutorial.SetBitmap(result.Resource);
+        });
+    }
     #endregion
 
     #region Properties
@@ -63,10 +72,15 @@ public class rowTutorialViewer : CustomWidget
                     ilResult.ReleaseMemory();
                 // The result is kept in a field so it can be released when the row is cleared.
                 ilResult = ImageLoaderManager.GetInstance(ParentView).GetILResult(pDataItem.Url);
-                // The bitmap is set only if the loader reports Ready at bind time. Otherwise the
-                // image already shown stays in place.
+                // A picture already loaded is set at once; otherwise it is downloaded and set when
+                // it arrives, unless the row has been bound to another item meanwhile.
                 if (ilResult.State == CurrentState.Ready)
                     ivTutorial.SetBitmap(ilResult.Resource);
+                else
+                {
+                    ilResult.OnCompletationEvent += IlResult_OnCompletationEvent;
+                    ilResult.Start();
+                }
                 
             }
             else
