@@ -312,6 +312,33 @@ public class MenuPagesTests
 		}
 	}
 
+	// The tracker leaves the range as soon as the phone hears it, so it never connects; after the page's 30 s wait the networks are reported not found, with a retry.
+	[Fact]
+	public void SafePlaceScanReportsNoNetworksWhenTheTrackerNeverConnects()
+	{
+		var tracker = app.Server.Store.Trackers.First(t => t.Serial == "EVO0000001");
+		lock (app.Server.Store) { tracker.Type = "5"; tracker.Firmware = "1.2.67"; Rex.RfCountry = 1; }
+		com.zalvono.networks.personalareanetwork.DeviceDiscoveredDetailsEventHandler leave = (device, rssi, record) => app.Host.TakeTrackerAway("EVO0000001");
+		try
+		{
+			OpenFromMenu("energy_saving_area", "vcSafePlaceWiFi");
+			Assert.True(app.Host.RunUntil(() => KMCore.GetClient().KMPetRenronix.HaveRenronixDOG, 20));
+			AddSafePlace();
+			Assert.True(app.WaitForPage("vcSafePlaceWiFiEditScan"), app.Host.Show());
+			com.zalvono.networks.personalareanetwork.BLEManager.GetInstance().DeviceDiscovered2 += leave;
+			app.Host.PutTrackerInRange("EVO0000001");
+			Assert.True(app.Host.RunUntil(() => Shows("energy_saving_area_scan_no_available"), 45), app.Host.Show());
+		}
+		finally
+		{
+			com.zalvono.networks.personalareanetwork.BLEManager.GetInstance().DeviceDiscovered2 -= leave;
+			app.Host.TakeTrackerAway("EVO0000001");
+			lock (app.Server.Store) { tracker.Type = "3"; tracker.Firmware = "1.2.3"; Rex.RfCountry = null; }
+			app.StartLoggedIn();
+			app.Host.RunUntil(() => !KMCore.GetClient().KMPetRenronix.HaveRenronixDOG, 30);
+		}
+	}
+
 	// A geofence is drawn around the pet, saved, renamed and deleted.
 	[Fact]
 	public void GeofenceIsCreatedEditedAndDeleted()

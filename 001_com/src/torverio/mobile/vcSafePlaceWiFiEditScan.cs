@@ -796,8 +796,11 @@ namespace com.torverio.mobile
         public void EndLogRead()
         {
             // Unsubscribes first, so notifications that arrive late can't append to logText while
-            // it is being parsed or after it has been reset for a retry.
-            pBLEManager.CurrentDevice.Services[ServLogAddress].Characteristics[CharLogReadAddress].CharacteristicValueChanged -= VcDeviceLog_CharacteristicValueChanged;
+            // it is being parsed or after it has been reset for a retry. A device that never
+            // connected, or has no log service, was never subscribed.
+            BLEDevice device = pBLEManager.CurrentDevice;
+            if ((device != null) && (device.Services.Contains(ServLogAddress)) && (device.Services[ServLogAddress].Characteristics.Contains(CharLogReadAddress)))
+                device.Services[ServLogAddress].Characteristics[CharLogReadAddress].CharacteristicValueChanged -= VcDeviceLog_CharacteristicValueChanged;
             // Parse!
             if (pStep == OperationSteps.CommandSent)
             {
