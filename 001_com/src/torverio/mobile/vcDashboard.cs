@@ -1298,6 +1298,11 @@ namespace com.torverio.mobile
 			
 			StoreVersion = BaseAppData.AppStoreVersionAndroid;
 			MinVersion = BaseAppData.AppMinVersionAndroid;
+			if(ZALVONOApplication.GetInstance().DeviceInfo.OperatingSystemBase == enumOperatingSystemBase.osIOS)
+			{
+				StoreVersion = BaseAppData.AppStoreVersionIOS;
+				MinVersion = BaseAppData.AppMinVersionIOS;
+			}
 			
 			// Three outcomes follow. At or above the store version, nothing is shown. Between the
 			// minimum and the store version, an optional prompt is shown once per dashboard

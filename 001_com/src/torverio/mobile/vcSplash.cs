@@ -479,6 +479,11 @@ namespace com.torverio.mobile
             int actV = 0;
             actV = BaseAppData.AppStoreVersionAndroid;
             minV = BaseAppData.AppMinVersionAndroid;
+            if (ZALVONOApplication.GetInstance().DeviceInfo.OperatingSystemBase == enumOperatingSystemBase.osIOS)
+            {
+                actV = BaseAppData.AppStoreVersionIOS;
+                minV = BaseAppData.AppMinVersionIOS;
+            }
             // At or above the store version, startup continues. Between the minimum and the store
             // version, an update dialog appears that can be skipped. Below the minimum, the only
             // choice is the store.
