@@ -685,8 +685,7 @@ namespace com.zalvono.ui.android.controls {
         }
 
         public void OpenRightMenu(System.Type viewType, LaunchParams Params) {
-            // Params are not passed on, so the page opens with no launch parameters.
-            OpenRightMenu(viewType, null, null);
+            OpenRightMenu(viewType, Params, null);
         }
 
         public void OpenRightMenu(System.Type viewType, LaunchParams Params, MenuOptions options) {
