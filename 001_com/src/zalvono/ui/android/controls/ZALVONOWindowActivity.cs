@@ -457,8 +457,10 @@ namespace com.zalvono.ui.android.controls {
                 string[] paramNames = viewParamLst.Split('|', StringSplitOptions.None);
                 for (int i = 0; i < paramNames.Length; i++) {
                     // Parameter values always come from the intent, even when recreating from a
-                    // bundle. Each value is read as a string, so int extras give null.
-                    launchParams.WriteString(paramNames[i], Intent.GetStringExtra(paramNames[i]));
+                    // bundle. An int extra is read as an int, any other as a string.
+                    int intValue = Intent.GetIntExtra(paramNames[i], int.MinValue);
+                    if (intValue != int.MinValue) launchParams.WriteInt(paramNames[i], intValue);
+                    else launchParams.WriteString(paramNames[i], Intent.GetStringExtra(paramNames[i]));
                 }
             }
             return launchParams;
@@ -1412,8 +1414,7 @@ namespace com.zalvono.ui.android.controls {
                     if (Params_String != "") Params_String += "|";
                     Params_String += kp.Key;
                     // Ints go in as ints and DateTimes as their ToString text. Anything else must
-                    // be a string or the cast throws. LoadParams reads every parameter back with
-                    // GetStringExtra, so int values come back null on the receiving side.
+                    // be a string or the cast throws.
                     if (kp.Value is int)
                         intent.PutExtra(kp.Key, (int)kp.Value);
                     else if(kp.Value is DateTime) {

@@ -95,7 +95,8 @@ namespace com.zalvono.ui.android.controls
             if (!string.IsNullOrEmpty(pl))
             {
                 foreach (string pn in pl.Split('|'))
-                    outState.PutString(pn, Arguments.GetString(pn));
+                    if (Arguments.GetInt(pn, int.MinValue) != int.MinValue) outState.PutInt(pn, Arguments.GetInt(pn));
+                    else outState.PutString(pn, Arguments.GetString(pn));
             }
         }
         /// <summary>
@@ -190,7 +191,7 @@ namespace com.zalvono.ui.android.controls
                 GlobalTimer.Set("ZALVONOWindowFragment:OnCreateView instance created");
                 lp = new LaunchParams();
                 // viewParamLst holds parameter names joined by '|', e.g. "petId|mode". Each name
-                // is then looked up as a key in the bundle to get its string value.
+                // is then looked up as a key in the bundle to get its int or string value.
                 if (!string.IsNullOrEmpty(viewParamLst))
                 {
                     lp = new LaunchParams();
@@ -199,11 +200,13 @@ namespace com.zalvono.ui.android.controls
                     {
                         if (savedInstanceState != null)
                         {
-                            lp.WriteString(viewParamLstLst[dd], savedInstanceState.GetString(viewParamLstLst[dd]));
+                            if (savedInstanceState.GetInt(viewParamLstLst[dd], int.MinValue) != int.MinValue) lp.WriteInt(viewParamLstLst[dd], savedInstanceState.GetInt(viewParamLstLst[dd]));
+                            else lp.WriteString(viewParamLstLst[dd], savedInstanceState.GetString(viewParamLstLst[dd]));
                         }
                         else
                         {
-                            lp.WriteString(viewParamLstLst[dd], Arguments.GetString(viewParamLstLst[dd]));
+                            if (Arguments.GetInt(viewParamLstLst[dd], int.MinValue) != int.MinValue) lp.WriteInt(viewParamLstLst[dd], Arguments.GetInt(viewParamLstLst[dd]));
+                            else lp.WriteString(viewParamLstLst[dd], Arguments.GetString(viewParamLstLst[dd]));
                         }
                     }
                 }
